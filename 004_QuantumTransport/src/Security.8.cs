@@ -1,0 +1,12 @@
+using Newtonsoft.Json;
+using static Quantum.ReservedStateRefCategorySet;
+using Newtonsoft.Json.Serialization;
+using Microsoft.AspNet.SignalR.Client;
+using Nito.AsyncEx;
+
+namespace Quantum.Transport
+{
+	public static partial class Security
+	{
+	}
+}

@@ -1,0 +1,60 @@
+using System.Runtime.CompilerServices;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using HJKJNAIICJJGOJJMPMONIAAMAOEHBFLAGEBB;
+using GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM;
+using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
+
+namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
+{
+	/// <summary>
+	/// Static readers over three different object types. Each method casts to its own type.
+	/// </summary>
+	public class MKJIJMMNFKILBCAOMHBLLCMOMCBHHDGCAFJI : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object e)
+		{
+			DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI source = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e;
+			return source.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK();
+		}
+
+		/// <summary>
+		/// The second argument must be a string or null, because any other type makes the cast
+		/// throw.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object e, object m)
+		{
+			JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG source = (JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)e;
+			return source.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI((string)m);
+		}
+
+		/// <summary>
+		/// Expects JJFJGMGDOHDENDMAJGEDDHEOACJPIBONEDMD, not the type used by the other readers.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool hto(object e)
+		{
+			JJFJGMGDOHDENDMAJGEDDHEOACJPIBONEDMD source = (JJFJGMGDOHDENDMAJGEDDHEOACJPIBONEDMD)e;
+			return source.OFKNBBJPANEDJLGKLGHPAOBCPBKDHPHOGAIL();
+		}
+
+		/// <summary>
+		/// Always returns true.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+		{
+			return true;
+		}
+
+		/// <summary>
+		/// Always returns false.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+		{
+			return false;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
+using System.Runtime.CompilerServices;
+
+namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
+{
+    public partial class BGMFIHJIFPJKNDLPGKOOHNFIFIHGIJBJEAAP : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA
+    {
+
+        /// <summary>
+        /// Sends two initial replies in a fixed order. Both are built from the same value read from
+        /// the session, taken fresh for each composer.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
+        {
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            // This second send goes through the helper, so the composer must be of the type the
+            // helper casts to, or the cast throws.
+            SendComposer((object)session, (object)new MKJIJMMNFKILBCAOMHBLLCMOMCBHHDGCAFJI(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BGMFIHJIFPJKNDLPGKOOHNFIFIHGIJBJEAAP()
+        {
+            Initialize();
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SendComposer(object session, object composer)
+        {
+            ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)composer);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void Initialize()
+        {
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+        }
+    }
+}

@@ -1,0 +1,103 @@
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.AMIJDBNJJFMEPJFHGDFNFHINLNCOJPJHFABM;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.FJNDGNJHMBMGBHAMNJNNECCMKCEPAHIOKMDM;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
+using System.Runtime.CompilerServices;
+
+namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
+{
+    public partial class NINGMFIBOFINOBKGLLMFEJIHCJKKFNDPCLDF : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA
+    {
+
+        /// <summary>
+        /// Completes the key exchange for a session whose release is known but whose cipher is not
+        /// yet set. Any other state drops the session with code -1.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
+        {
+            // A cipher already in place means a repeated exchange, and a missing release means the
+            // release step never ran; both are refused.
+            if (session.JKBAPCIHJKBMEBOODLIPLEPAHJOAMCCOHLPN != null || session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB == null)
+            {
+                session.PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(-1);
+                return;
+            }
+
+            string publicKey = (string)GetMessageString((object)packet);
+            OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ crypto = (OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ)GetCryptography((object)session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB);
+
+            // A release without cryptography returns here without dropping the session or
+            // replying.
+            if (crypto == null)
+                return;
+            // The shared value comes from the client's key string combined with a value supplied
+            // by the session.
+            BigInteger sharedKey = crypto.HJCPNNIPNLPKMIGDMLCPEDIHLBGFCOKGMDPL(publicKey, session.OIKBHHCJIHPJBAEAJPMEJAPPOLBIJEGJABPD());
+
+            // A shared value of zero would give a key with no secret part, so it is treated as a
+            // bad key and the session is dropped.
+            if (!AreNotEqual((object)sharedKey, ToBigInteger(0)))
+            {
+                session.PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(-1);
+                return;
+            }
+
+            // The cipher is set before the reply is sent, so the session state already shows the
+            // exchange as done when the reply goes out.
+            session.JKBAPCIHJKBMEBOODLIPLEPAHJOAMCCOHLPN = new GMACBPIBDPJLIIKNHJMHKKBBNHLLFDNAPIEH((byte[])ToByteArray((object)sharedKey));
+            // The reply carries the server's public key string, requested with the flag false.
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND((string)GetPublicKeyString((object)crypto, false)));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NINGMFIBOFINOBKGLLMFEJIHCJKKFNDPCLDF()
+        {
+            Initialize();
+            hnl((object)this);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetCryptography(object release)
+        {
+            return ((BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB)release).BHJEPJKEBBMGCILKEMDDHCFJEPAGKHNPPEFM();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetMessageString(object packet)
+        {
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ToBigInteger(int value)
+        {
+            return (BigInteger)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AreNotEqual(object left, object right)
+        {
+            return (BigInteger)left != (BigInteger)right;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ToByteArray(object value)
+        {
+            return ((BigInteger)value).getBytes();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetPublicKeyString(object crypto, bool flag)
+        {
+            return ((OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ)crypto).HCECOPNBPALPHEKHKIPFOPNIOEGHHFACPJGE(flag);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void Initialize()
+        {
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+        }
+    }
+}

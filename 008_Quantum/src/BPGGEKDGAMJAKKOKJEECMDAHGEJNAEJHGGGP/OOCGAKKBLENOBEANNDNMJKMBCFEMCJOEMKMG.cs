@@ -1,0 +1,47 @@
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.FJNDGNJHMBMGBHAMNJNNECCMKCEPAHIOKMDM;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP.OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
+using System.Runtime.CompilerServices;
+
+namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
+{
+    public class OOCGAKKBLENOBEANNDNMJKMBCFEMCJOEMKMG : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA
+    {
+
+        /// <summary>
+        /// Sends the server's key parameters, built from the release's cryptography, as the step
+        /// before the key exchange.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
+        {
+            // The handler proceeds only when the session has this object and a release, and has no
+            // cipher yet; otherwise the session is dropped with code -1.
+            if (session.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM() == null || session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB == null || session.JKBAPCIHJKBMEBOODLIPLEPAHJOAMCCOHLPN != null)
+            {
+                session.PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(-1);
+                return;
+            }
+
+            OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ crypto = session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB.BHJEPJKEBBMGCILKEMDDHCFJEPAGKHNPPEFM();
+
+            // A missing cryptography returns here without a reply and without dropping the
+            // session.
+            if (crypto == null)
+                return;
+
+            // The two values are passed in this order as the composer's arguments.
+            NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH composer = new PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN(crypto.KAPFICIBMIMMENBHEFNHIBGBHJLIGGBDKGIN(), crypto.MEHGPFONPAJBDDMDAKDIMPKCGEBIOKBEDNAG());
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(composer);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public OOCGAKKBLENOBEANNDNMJKMBCFEMCJOEMKMG()
+        {
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+        }
+    }
+}

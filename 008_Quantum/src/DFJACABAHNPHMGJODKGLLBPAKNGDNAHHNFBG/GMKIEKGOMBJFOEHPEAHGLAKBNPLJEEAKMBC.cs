@@ -1,0 +1,312 @@
+using System.Runtime.CompilerServices;
+using System.Collections.Generic;
+
+using JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.CFDNGMFNNFMKKFILGJPHPBIHMAPFLJBDGABF;
+using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.KCIJGLDLAONILJLGCAENCGIPFNECMPEFIHMF;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.EDBEIGPBIHAJAKIKDDGHFNMKHPHAJJJBKAKG;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.GKNCEJBGFJOKLFGOBCCDGMHDPEJABPPLHHLN;
+using NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.APHBLENJGPCBCFODDKKFIBDAEPKCGNPMJKGI;
+
+namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
+
+	/// <summary>
+	/// Static forwarding helpers over the item type; each casts its object argument, so a value of
+	/// any other type throws InvalidCastException.
+	/// </summary>
+	internal class KJGPHJMGBEOPOINPLJBEMOCGAIMCOOOFEGFC : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InvokeCore() {
+			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetDefinition(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetFirstInteger(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetSecondInteger(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetFirstDouble(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConvertNumber(double e) {
+			return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetSecondDouble(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object FormatValue(object e, object m) {
+			return string.Format((string)e, m);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class CGJKLIAEADDOPIBFOAKFLBKNFKPDGCFCNGAG : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InvokeCore() {
+			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class CMGIIMGMFKGEFIPABEKEAJHBDEINFEEIKMBA : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void WriteItem(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e, int m) {
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD());
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI);
+			// The first height is converted, then formatted with two decimals, for example 1.5
+			// becomes "1.50"; the string form is sent rather than a number, and the result depends
+			// on the current culture's decimal separator.
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string.Format("{0:0.00}", NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF())));
+
+			// The second height is written only when both the definition flag and the flag reached
+			// through GetDefinition are set; otherwise an empty string keeps the field present so
+			// the reader stays aligned.
+			if (e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().CLJAFDJEFBFPMGMELPPCDFGHKHGDGKIJKMBC && ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)GetDefinition(e)).LJLCAPHCFKMGMBLAFKEKGBCKJIDININAKFIJ) {
+				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string.Format("{0:0.00}", NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e.GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO())));
+			} else {
+				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+			}
+
+			// A positive limited-edition number selects the extended form: the literal 1 and 256
+			// precede the extra string, the limited number and the second limited value, so all
+			// five writes must stay together and in this order.
+			if (e.NABJACEHLKOEAMLCCADKHEJFCHKPGHIIFKIF > 0) {
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(256);
+				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.NABJACEHLKOEAMLCCADKHEJFCHKPGHIIFKIF);
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.FMPGCGBHGCOGNDBEIHPAIOKAJADMHBNKMJEH);
+			} else {
+				// With no limited-edition number the item's own extra data is written by this call
+				// instead, using this message as the target; the branch must still leave the
+				// stream at the same position for the -1 that follows.
+				FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MADJPBBJKIGNIKGOLKOBCGPIHLOEABFDJPJE.PFKHKHOOAAFPFGFMHNLEIMIDCIINLEFAPMJL(e, this);
+			}
+
+			// The -1 is written on every path, after the extra-data block and before the
+			// interaction mode.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+
+			FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP definition = (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)GetDefinition(e);
+			// The interaction mode starts as 1 when the definition's count is above 1 and 0
+			// otherwise, for example a count of 2 gives 1 and a count of 1 or 0 gives 0.
+			int o = definition.APLBPCNGAEIBKLBDHBDKBACBIHFMKCBAEGKO > 1 ? 1 : 0;
+
+			// Any of these five type values overrides the count-based mode with 2; the first three
+			// are checked on the item's definition and the last two on the casted definition, so
+			// changing which object is compared changes the result.
+			if (e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)174
+				|| e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)180
+				|| e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)181
+				|| definition.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)65
+				|| definition.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)165) {
+				o = 2;
+			}
+
+			// Interaction mode, then the caller's value, close the item record; readers expect
+			// these two integers last.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(o);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(m);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConcatValues(object e, object m, object o) {
+			return string.Concat(e, m, o);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int CountEntries(object e) {
+			return ((List<string>)e).Count;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetFirstDouble(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object FormatValue(object e, object m) {
+			return string.Format((string)e, m);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetDefinition(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetSecondDouble(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConvertNumber(double e) {
+			return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ApplyToPacket(object e, object m) {
+			FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MADJPBBJKIGNIKGOLKOBCGPIHLOEABFDJPJE.PFKHKHOOAAFPFGFMHNLEIMIDCIINLEFAPMJL((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e, (DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)m);
+		}
+	}
+
+	internal class PGIIPEJLIBDPCGPLEMFMDFNNCOOOGACLMJHF : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object GetDefinition(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int GetFirstInteger(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetFirstDouble(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static double GetSecondDouble(object e) {
+			return ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ConvertNumber(double e) {
+			return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void ApplyToPacket(object e, object m) {
+			FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MADJPBBJKIGNIKGOLKOBCGPIHLOEABFDJPJE.PFKHKHOOAAFPFGFMHNLEIMIDCIINLEFAPMJL((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e, (DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)m);
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class BCJACFLADJMGEPPCOHECAHCBFAKJEFGEAIGJ : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InvokeCore() {
+			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class NAEFEENJJDNKAHGHGNCMCHLALAGAGLBJNECD : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static object ResolveValue(object e) {
+			// Casts e and returns the member's result; any other type throws InvalidCastException.
+			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.JNEAJNKGGOFCKNDPMNJBLLGGOCCAPJKCNKNA)e).GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class FMKAHMEHOBHPLMKKCELJLBHPCEAAGKAAMGKJ : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InvokeCore() {
+			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class MDPJCDMOEDOCANOIMHHIIPEMGJCCPKCFNGPK : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InvokeCore() {
+			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class NAOHAJKKLNMHBKHAEJMJJHKJHECGNPBGNFPC : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InvokeCore() {
+			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+	internal class MIJDLEBBFCPLGALFANHBFKGHHBOFLFDEHPPB : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue() {
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse() {
+			return false;
+		}
+	}
+
+}

@@ -1,0 +1,295 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC;
+using EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO;
+using JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
+using IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK;
+
+namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
+    /// <summary>
+    /// Builds the message listing every entity present in a room; the client reads each entry back
+    /// field by field, so the order and types of every write below are part of the wire format.
+    /// </summary>
+    internal class MLGMOGDAIIFEOJNEMGFAJLOJGECEACIEIAOJ : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MLGMOGDAIIFEOJNEMGFAJLOJGECEACIEIAOJ(ICollection<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users) :
+            base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.UsersMessageComposer) {
+            DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            // The entry count goes first and is taken from the collection before iterating; an
+            // entity that falls through every branch in SerializeUser writes nothing, and the
+            // count would then be higher than the number of entries that follow.
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(users.Count);
+            foreach (var user in users)
+                SerializeUser(user);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void SerializeUser(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user) {
+            // Each branch writes one complete entry and returns, so exactly one layout is emitted
+            // per entity, or none if it is neither a user, a pet nor a bot.
+            if (IsUser(user)) {
+                DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo =
+                    ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN) GetClient(user)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+                HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = null;
+                DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF stats = habbo.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+                // A group is looked up only when stats exist and the value read from them is
+                // positive; otherwise group stays null and the no-group fields are written further
+                // down.
+                if (stats != null && stats.CJOKJADFNMHLKPEJJOGCOOOJHBDHEFEMFHOE() > 0)
+                    ((BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL) GetGroupManager(
+                            ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC()))
+                        .PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(
+                            ((DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF) GetStats(habbo)).CJOKJADFNMHLKPEJJOGCOOOJHBDHEFEMFHOE(),
+                            out group);
+
+                // A user with a non-negative PetId is sent with the pet layout (type 2) instead of
+                // the user layout, so it appears as a pet while keeping its own id and username.
+                if (GetPetId(habbo) >= 0) {
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetId(habbo));
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.NLPCMLIAEEBHELBJLBICPOBAKOJNOHDMNDFD());
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.FDFODFKFOHAOHAKJCEGPAKELJMDNEIKPNDGG());
+                    // The same block of three ints, one value from
+                    // HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI and one more int is written in every
+                    // branch; keeping it identical everywhere keeps every entry aligned.
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                    HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                    // This int is the entity type (2 here), which tells the reader which trailing
+                    // fields follow.
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(2);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.PetId);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsername(habbo));
+                    // The trailing fields are fixed here rather than taken from a pet record,
+                    // since this entity has none.
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
+                    AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                    AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("rip");
+                    return;
+                }
+
+                // This is the user layout, written with entity type 1.
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetId(habbo));
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsername(habbo));
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetMotto(habbo));
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.Look);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
+                // The lowered value is written here; ToLower throws if the accessor returns null.
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ().ToLower());
+                // Group id, an int fixed at 0, and group name are always written as a triple; -1
+                // with an empty name stands for no group, so the field count is the same either
+                // way.
+                if (group != null) {
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetGroupId(group));
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetGroupName(group));
+                } else {
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+                }
+
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+                // GetStats is called again here without the null check used above, so this line
+                // relies on every user having stats.
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetAchievementScore(GetStats(habbo)));
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                return;
+            }
+
+            // This is the pet layout, written with entity type 2.
+            if (user.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD()) {
+                var pet = user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI;
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.Look);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(2);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.ACNCBKFJLBDIHPCILAGMPGOPACCCOJMJBFEN());
+                // HasPetLevel gates this int, so a pet for which it returns false sends 0 instead
+                // of the field's value.
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(HasPetLevel(pet) ? pet.DAOHEKAKOJDKLFCMLLFGCHGMKMBKMDIEHBGK : 0);
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(pet.FPKPMMGEGBIGFDOKCBOMCEMGOGGLIDLOHHHG > 0);
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(IsRiding(user));
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(!pet.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB);
+                // Both flags are read from the same text: one is set when it contains "grw", the
+                // other only on an exact match with "rip". That text is written again as the last
+                // field of the entry.
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM.Contains("grw"));
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(TextEquals(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM, "rip"));
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(pet.CKPHHMLAFGNDBGMFGNHJPKKJPCGPIBNIFCMN);
+                // The second check runs the same member that HasPetLevel calls, so the two
+                // level-dependent fields agree.
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.HEOBIHEGELKDPPBEAEMIEBKNHOHNKJGIJBHJ() ? GetPetLevel(pet) : 0);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM);
+                return;
+            }
+
+            // Entities that are not users, pets or bots are skipped here, which adds nothing to
+            // the count written in the constructor.
+            if (!IsBot(user))
+                return;
+
+            // When this flag is set, the bot uses the user layout (type 1) with no group fields
+            // and a false final flag, so the client treats it as an ordinary user.
+            if (user.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM) {
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.FNINHIKDBOGIIKBFOJHLGIIKJPJCOFHHGEEF);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG.ToLower());
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) ToLowerText(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ));
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.GBEGOEHDIAKGFHDJNNCPHKFGGBKDEOFMIGMD);
+                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                return;
+            }
+
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.FNINHIKDBOGIIKBFOJHLGIIKJPJCOFHHGEEF);
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) ToLowerText(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG));
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+            HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+            // This is the bot layout, written with entity type 4.
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(4);
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ.ToLower());
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN);
+            // The owner's name is resolved from the id just written, so the client receives both
+            // the id and the name.
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsernameById(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN));
+            // A Visitor-type bot writes a 0 count and the entry ends there; every other type
+            // writes 5 and must be followed by exactly the five shorts below.
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(
+                user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EALPCOOADKCGAFJONMEHJMEAJACLAAPBAIEL ==
+                NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Visitor
+                    ? 0
+                    : 5);
+            if (user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EALPCOOADKCGAFJONMEHJMEAJACLAAPBAIEL ==
+                NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Visitor)
+                return;
+
+            // These five values must match the 5 written above, or the reader loses its place in
+            // every entry after this one.
+            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(1);
+            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(2);
+            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(3);
+            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(4);
+            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(5);
+        }
+
+        /// <summary>
+        /// The static helpers below each cast their object argument to the concrete type and read a
+        /// single member; a wrong runtime type throws InvalidCastException.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsUser(object user) =>
+            ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) user).LODHOCLCFNBJOKGNOEFFAGLCDMNNHIMAKECM();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetClient(object user) =>
+            ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) user).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetGroupManager(object game) =>
+            ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO) game).CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetStats(object habbo) =>
+            ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetPetId(object habbo) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).PetId;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetId(object habbo) =>
+            ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetUsername(object habbo) =>
+            ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetMotto(object habbo) =>
+            ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).NLPCMLIAEEBHELBJLBICPOBAKOJNOHDMNDFD();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetGroupId(object group) =>
+            ((HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM) group).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetGroupName(object group) =>
+            ((HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM) group).LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetAchievementScore(object stats) =>
+            ((DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF) stats).OPELDBHPDOOIEIEPGJFKEBICBNHHJDGDGAFE();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool HasPetLevel(object pet) =>
+            ((GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP) pet).HEOBIHEGELKDPPBEAEMIEBKNHOHNKJGIJBHJ();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsRiding(object user) =>
+            ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) user).PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH();
+
+        /// <summary>
+        /// Casting and then comparing with == on strings compares their contents, and it is false
+        /// when exactly one side is null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool TextEquals(object left, object right) => (string) left == (string) right;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetPetLevel(object pet) =>
+            ((GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP) pet).LOOOPGEBPJCPDCIFKDJDLAFDCLAGAHHPECJB();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsBot(object user) =>
+            ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) user).FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK();
+
+        /// <summary>
+        /// This throws on null, because ToLower is called on the cast string.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ToLowerText(object text) => ((string) text).ToLower();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetUsernameById(int id) =>
+            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(id);
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using static JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ;
+
+namespace EMDCAKLEJDAKCFBEPACPENMCKKLMAPKABJFG
+{
+    /// <summary>
+    /// Outgoing CampaignCalendarData message. It uses a fixed campaign name and a 25-day length.
+    /// </summary>
+    internal class GAJPDDKICHHJPIGNPHMHOFNOIEADMKJFFJJM : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+		public GAJPDDKICHHJPIGNPHMHOFNOIEADMKJFFJJM(List<int> openedDays, List<int> missedDays) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CampaignCalendarData)
+		{
+			JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+			// The campaign name is hard-coded, so every calendar sent uses this one name.
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("xmas15");
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+			// Uses the server's local clock, not UTC, so the day changes at local midnight.
+			DateTime date = DateTime.Now;
+			// The current day is zero-based: 1 December sends 0 and 25 December sends 24. The
+			// month is never checked.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(date.Day - 1);
+			// The total number of days is fixed at 25.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(25);
+			// Each list is sent as a count and then its entries. A null list throws, and an empty
+			// list sends only 0.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(openedDays.Count);
+			foreach (int openedDay in openedDays)
+			{
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(openedDay);
+			}
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(missedDays.Count);
+			foreach (int missedDay in missedDays)
+			{
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(missedDay);
+			}
+		}
+	}
+}

@@ -1,0 +1,127 @@
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    public partial class HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN
+    {
+        public void AEHDDNPHLCDCLPJFMPBDINCNPCLHPCKAABAD()
+        {
+            if (GOFLOOJIGNKMHGNMLHDDGDAJJOGDIKIOAHMA == null)
+            {
+                return;
+            }
+
+            int step = 0;
+
+            // The flag is cleared before the walks are sent, so it is set for one cycle only.
+            if (BEICCGFMFEAHOHAMJOCFIFMCPKNLFIGEJPPF)
+            {
+                BEICCGFMFEAHOHAMJOCFIFMCPKNLFIGEJPPF = false;
+
+                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+
+                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                {
+                    ENPDEGGAEJDKDLOGNMGMAKMEMMOEBAPKNMFG();
+                }
+            }
+
+            GOFLOOJIGNKMHGNMLHDDGDAJJOGDIKIOAHMA.IKHOHCIJHDELIHCAHCINMMPAIEJPEBMHLLGP();
+
+            bkp(GOFLOOJIGNKMHGNMLHDDGDAJJOGDIKIOAHMA, 0);
+
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            {
+                // Only flagged members are refreshed and counted.
+                if (!user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH)
+                {
+                    continue;
+                }
+
+                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+
+                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                {
+                    user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = false;
+                }
+
+                step++;
+
+                GOFLOOJIGNKMHGNMLHDDGDAJJOGDIKIOAHMA.LBJDJILOIKJHNNOEFOBDAHJBKLKIMGONKNPC(user);
+            }
+
+            // With no flagged members the room gets no status update this cycle.
+            if (step > 0)
+            {
+                // The status update sent to the room carries the count of members refreshed.
+                GOFLOOJIGNKMHGNMLHDDGDAJJOGDIKIOAHMA.OFKGPKGCPFDMMCOPOHKEFLELIFNOGFMMJHBK(step, 6);
+
+                AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)GOFLOOJIGNKMHGNMLHDDGDAJJOGDIKIOAHMA, false);
+            }
+        }
+
+        /// <summary>
+        /// Walks every member in the enumeration, including null entries when the check below
+        /// passes; the null skip only applies when that check fails.
+        /// </summary>
+        public void ENPDEGGAEJDKDLOGNMGMAKMEMMOEBAPKNMFG()
+        {
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            {
+                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+
+                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                {
+                    if (user == null)
+                    {
+                        continue;
+                    }
+                }
+
+                DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
+            }
+        }
+
+        /// <summary>
+        /// Returns true when the member is taken to belong to this room; a true result from the
+        /// first check runs the ordered tests below, otherwise only the room id comparison decides.
+        /// </summary>
+        private bool HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI e)
+        {
+            if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+            {
+                // This flag rules the member out before any other test, so it wins even over the
+                // two that return true.
+                if (e.EPLDBFEGNJNNKDKMMCIGDDCLAOPDHKKLFLOD)
+                {
+                    return false;
+                }
+
+                if (bim(e))
+                {
+                    return true;
+                }
+
+                if (e.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM)
+                {
+                    return true;
+                }
+
+                if (e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                {
+                    // The lookup is repeated on each use; both null checks must pass before the
+                    // room id is compared.
+                    if (bih(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()) != null)
+                    {
+                        if (bjj(bih(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)
+                        {
+                            return true;
+                        }
+                    }
+                }
+
+                return false;
+            }
+
+            return bjj(bih(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId;
+        }
+    }
+}

@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Runtime.CompilerServices;
+using log4net;
+
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+public partial class HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN
+{
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public void KECNDGLLMBMEIBCKFABICJLEKHCEMDCFFHOE(int id, bool flag)
+    {
+        BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(id);
+        if (user == null || !user.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK())
+        {
+            return;
+        }
+
+        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), user, bid(user));
+
+        BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI removed;
+        // Bots are keyed by their own bot record's id and other room entities by the id on their
+        // second record, so removal must use the same key that was used when the entity was added.
+        KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.TryRemove(bie(user) ? user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL : user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, out removed);
+        // The counter drops only for entries the bie check flags, so it stays equal to the number
+        // of such entries still in the room.
+        if (bie(user))
+        {
+            BCONGDPDENELKECJGCBFEOOGNMOMFHBMMLJE--;
+        }
+
+        LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(user);
+
+        // The handler is read from the user before the disposal call below runs, and it may be
+        // null, so the flag is passed on only when a handler exists.
+        IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF handler = user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF;
+        if (handler != null)
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(handler, flag);
+        }
+
+        AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.HLNDMBKCLNJCEIFNBIHKEDKEHJOABMFJIBAK(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ), false);
+        // This map is keyed by the number from the second counter, not the first id, so it is
+        // cleared with that number; leaving the entry would keep a stale record for the departed
+        // entity.
+        NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryRemove(user.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH, out removed);
+    }
+
+    /// <summary>
+    /// This returns true when the collection is null or when no non-null entry has the flag set; a
+    /// single flagged entry makes it false.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public bool PBOKOMLDKBBANPBELBKCOCFMFDCICDLKKAHN()
+    {
+        if (KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM == null)
+        {
+            return true;
+        }
+
+        foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI current in KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values)
+        {
+            if (current != null && current.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM)
+            {
+                return false;
+            }
+        }
+
+        return true;
+    }
+
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(int x, int y)
+    {
+        return (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bia(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), new Point(x, y));
+    }
+
+    /// <summary>
+    /// Builds a room entity for the session, places it, sets its control level, announces it and
+    /// notifies every bot. It returns false, leaving the entity already in the map, if the model
+    /// lookup fails.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public bool MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
+    {
+        int habboId = bii(bih(session));
+        int roomId = bhz(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+        // Pre-increment, so the first entity gets 1 and the ids never repeat while this instance
+        // lives.
+        int virtualId = ++EPBBNBOKJKEDNENJNOGLJGEELIMEFAJHALFO;
+        BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI(habboId, roomId, virtualId, AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)
+        {
+            CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP = bii(bih(session))
+        };
+        user.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH = ++MNLGAHJMFBABOCHLHJNCEGKLGGPHGDDIINHF;
+
+        AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), 0);
+        // A failed add is treated as a failed entry, and the method stops before any placement or
+        // broadcast.
+        if (!NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryAdd(MNLGAHJMFBABOCHLHJNCEGKLGGPHGDDIINHF, user))
+        {
+            return false;
+        }
+
+        ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) bih(session)).CFICFNKPODEMCJOKPEOOFMIDNLFFPAIGLPED(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId);
+
+        KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD model = (KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD) bij(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK());
+        if (model == null)
+        {
+            return false;
+        }
+
+        // The inner test repeats bik, so only the bim check decides between the two branches. When
+        // bim is true, no position is set here at all.
+        if (bik(bih(session)))
+        {
+            if (!bim(user) && bik(bih(session)))
+            {
+                FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(bin(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+                // Without a teleport item the visitor stands on the model's door tile, using its
+                // X, Y, height and rotation.
+                if (item == null)
+                {
+                    user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(model.GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI, model.FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL, model.LJKOPEJIJJPGDNOJKIAMOCJNANECLDHABOLO);
+                    user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(model.DGJIILBEADBMMFMIJDGBOHFIGICFNBLEEDJE, false, true);
+                    user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+                }
+                else
+                {
+                    item.KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(true);
+                    // The state string depends on the item's type: "1" for a teleport and "2"
+                    // otherwise. The second write below then replaces it with "2" or "0".
+                    item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP) bio(item)).FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.Teleport ? "1" : "2";
+                    item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
+
+                    user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF());
+                    user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(item.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI, false, true);
+
+                    // Records the arriving user on the item before its final state is set and the
+                    // update is sent.
+                    item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = bii(bih(session));
+                    item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.Teleport ? "2" : "0";
+                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(item, false, true);
+                }
+            }
+        }
+        else
+        {
+            // When the model check fails, the door is recomputed from the room layout: it takes X
+            // and Y from the chosen square and the height at that square.
+            if (!bil(model))
+            {
+                Point square = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().HKBELNHBNBHHMGNDOJODINEDGFGOBCCNBPKH(false);
+                model.GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI = square.X;
+                model.FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL = square.Y;
+                model.LJKOPEJIJJPGDNOJKIAMOCJNANECLDHABOLO = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(square);
+            }
+
+            user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(model.GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI, model.FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL, model.LJKOPEJIJJPGDNOJKIAMOCJNANECLDHABOLO);
+            user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(model.DGJIILBEADBMMFMIJDGBOHFIGICFNBLEEDJE, false, true);
+        }
+
+        // The branches are checked in order and only the first match runs. The highest level, "3"
+        // with rank 5, wins over the later checks.
+        if (AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false))
+        {
+            user.CNIIBLABNCGAODECBKCIGKEDGCPMPNNHGJPI("flatctrl", "3");
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(session, new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(session, bhz(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), 5));
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.NDHLMACNCDEOAEIPCBDPKJGEJBINJGDGNACB(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId));
+        }
+        else if (AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA() == null && AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, false, false))
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(user, "flatctrl", "1");
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(session, AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId, 1));
+        }
+        else if (bip(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE) != null && AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, false, true))
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(user, "flatctrl", "3");
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(session, bhz(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), 3));
+        }
+        else
+        {
+            // Default: a visitor with no rights gets "0" and a packet that carries no level.
+            user.CNIIBLABNCGAODECBKCIGKEDGCPMPNNHGJPI("flatctrl", "0");
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(session, new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.MCBEPMAOPKJOMLJGDPHJJCHFHMGDHOPHGIFD(bhz(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)));
+        }
+
+        // The entry packet goes to the whole room before any other per-user status is broadcast.
+        AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.MLGMOGDAIIFEOJNEMGFAJLOJGECEACIEIAOJ(user), false);
+        // With the null-conditional, a null result makes the comparison false, so no packet is
+        // sent.
+        if (biq(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())?.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() > 0)
+        {
+            AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP.PKAKHOKADIPKIKKOPAAKFCPPAMMICLMACDKI(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, bir(biq(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()))), false);
+        }
+
+        // The flag is set again after placement, because the teleport and default paths do not set
+        // it earlier.
+        user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+
+        // Bots are told about the newcomer only after the user is fully placed and announced. Null
+        // entries in the collection are skipped.
+        foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot in KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values)
+        {
+            if (bot == null)
+            {
+                continue;
+            }
+
+            bot.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.KNLAOHCADFJEFOCPHILCFAFOGFDCMEINPPAN(user);
+        }
+
+        COLGBINLMLLEBFHOKCBJBJONOKOFJNNNNILH.AFDJHGLCDGOOBKAILJDELPJENLLMLAGEKFFM entry;
+        if (!bis(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()) && ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO) bhv()).BHBFDIDEMJDFDIDPDMGFMDGDOMGHLOLCLLPD().PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(bit(bih(session)), out entry) && entry.MPMMGLCHJHCDOKBGHGHLKCLJGPICFJMNMNPI() > 0)
+        {
+            ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) bih(session)).NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(entry.MPMMGLCHJHCDOKBGHGHLKCLJGPICFJMNMNPI());
+        }
+
+        // The room's timestamp is updated on every successful entry.
+        AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.DMPGNPOPKDIEFHGHKAPOEAPLEALBNLBONNMF(DateTime.Now);
+
+        // Only one of the two follow-ups runs: either biu, or the asynchronous routine below.
+        if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) bih(session)).KLLCOINIPCMIMIKCDLEDJAFCCCHCABIAKPPH())
+        {
+            biu(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
+        }
+        else
+        {
+            NEOJNFGKPBJNCONAIEGHOJBAJAAEIHFEEEDH(session);
+        }
+
+        return true;
+    }
+
+    /// <summary>
+    /// This starts the state machine right away, and exceptions from it do not reach the caller, so
+    /// the entry still returns true whatever happens afterward.
+    /// </summary>
+    [AsyncStateMachine(typeof(f))]
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    private void NEOJNFGKPBJNCONAIEGHOJBAJAAEIHFEEEDH(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
+    {
+        f stateMachine = new f();
+        stateMachine.cq = this;
+        stateMachine.Session = session;
+        stateMachine.cp = AsyncVoidMethodBuilder.Create();
+        stateMachine.co = -1;
+        stateMachine.cp.Start(ref stateMachine);
+    }
+}
+}

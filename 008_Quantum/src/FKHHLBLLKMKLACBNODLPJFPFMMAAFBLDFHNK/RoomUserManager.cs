@@ -1,0 +1,236 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    public partial class RoomUserManager
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public RoomUserManager(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
+            this._room = room;
+            // _users is keyed by the internal id assigned when a unit is deployed, and _botsById
+            // is keyed by the bot's or pet's own id.
+            this._users = new ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>();
+            this._botsById = new ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>();
+            this._userList = new List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>(0);
+            this._helper = new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.EGGCLOKGKAMAJFGPHAMHCGPGOGILJFDIJOHJ();
+            this._virtualIdCounter = 0;
+            this._internalIdCounter = 0;
+            this.UserCount = 0;
+            this._extraCount = 0;
+            this._sequenceId = 0u;
+            // Every room starts in normal execution mode; ToggleExecutionMode switches it.
+            this._normalExecutionMode = true;
+            this.Flagged = false;
+            this._petCount = 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ToggleExecutionMode()
+        {
+            // The mode is flipped first so that the notice each user receives names the mode that
+            // is now in effect.
+            this._normalExecutionMode = !this._normalExecutionMode;
+            using (IEnumerator<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> enumerator = this.ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL().GetEnumerator())
+            {
+                while (enumerator.MoveNext())
+                {
+                    KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = enumerator.Current.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    // Units without a client, such as bots, are skipped; only connected users are
+                    // told about the mode change.
+                    if (client == null)
+                    {
+                        continue;
+                    }
+                    client.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(this._normalExecutionMode ? "[RoomUserManager] Modo normal de ejecución activado" : "[RoomUserManager] Modo antiguo de ejecución (orden de entrada) activado", 0);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [SpecialName]
+        public int GetActivePercentage()
+        {
+            // An empty room and a room whose flag is set both report 0 without walking the user
+            // list.
+            if (this.UserCount < 1)
+            {
+                return 0;
+            }
+            if (this._room.MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD)
+            {
+                return 0;
+            }
+            int total = 0;
+            int active = 0;
+            using (IEnumerator<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> enumerator = this._users.Values.Where(RoomUserManager.JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.KHFFINJNLMFLIBLMDJDEGCMMBNIAHOFKLNHC ?? (RoomUserManager.JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.KHFFINJNLMFLIBLMDJDEGCMMBNIAHOFKLNHC = new Func<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI, bool>(RoomUserManager.JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.DBDBADDIIHHPOLAMFFLBFHIHCKCGHCAACPLE))).GetEnumerator())
+            {
+                while (enumerator.MoveNext())
+                {
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = enumerator.Current;
+                    total++;
+                    // A user counts as active when this value is below 120. Everyone else who
+                    // passes the filter still counts toward the total.
+                    if (user.MNFKLPMFONINPFIMHEJPBOJHAKMNKNFPNFHP < 120)
+                    {
+                        active++;
+                    }
+                }
+            }
+            // Even when UserCount is positive, the filter may leave nobody. This check prevents
+            // dividing by zero in that case.
+            if (total == 0)
+            {
+                return 0;
+            }
+            // As a worked example, 3 active users out of 4 counted gives 3 / 4 × 100 = 75.0 before
+            // rounding to an int.
+            return bkh(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((double)active / (double)total * 100.0));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [SpecialName]
+        public uint NextSequenceId()
+        {
+            // This returns the current value and then increments it, so the first id is 0. Because
+            // the counter is a uint, it wraps to 0 after uint.MaxValue. The increment is not
+            // atomic.
+            return this._sequenceId++;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI DeployBot(IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.DGNPFEAGAGBJILIGAJBCBIBPOJBMLGNNGIHM bot, IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP pet, bool useSpawnItem = false, int spawnValue = 10)
+        {
+            // Each deployed bot or pet gets two ids: a virtual id from _virtualIdCounter, which is
+            // also written back onto the bot, and an internal id from _internalIdCounter, which
+            // keys _users. Both counters start at 0 and are pre-incremented, so the first
+            // deployment gets 1 for each.
+            int roomId = bhz(this._room);
+            this._virtualIdCounter++;
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI(0, roomId, this._virtualIdCounter, this._room);
+            bot.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ = this._virtualIdCounter;
+
+            int internalId = ++this._internalIdCounter;
+            user.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH = internalId;
+            this._users.TryAdd(internalId, user);
+
+            if (useSpawnItem)
+            {
+                user.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM = true;
+                user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP = bot.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
+                user.GBEGOEHDIAKGFHDJNNCPHKFGGBKDEOFMIGMD = spawnValue;
+            }
+
+            KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD model = ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bia(this._room)).EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB();
+            // The saved position is used only when both coordinates are strictly inside the model
+            // bounds. Zero is treated as "no saved position", so a bot stored at 0 on either axis
+            // falls through to a spawn tile or the door.
+            if (bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK > 0 && bot.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ > 0 && bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK < model.KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE && bot.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ < model.OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH)
+            {
+                this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(user, bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, bot.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, bot.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
+                user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(bot.OIIAFFDLOCCFKODCLLEHBIPDDOPHGCBKGFLM, false, true);
+            }
+            else
+            {
+                bool placed = false;
+                if (useSpawnItem)
+                {
+                    List<NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> spawnItems = null;
+                    NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA spawnKey = ((MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)bib(this._room)).KFFHACBGOBJPAPENIBOFICKJLKCBDOABAHPA(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.BotSpawn);
+                    if (spawnKey != null)
+                    {
+                        spawnItems = ((MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)bib(this._room)).OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(spawnKey).Where(RoomUserManager.JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.PPCOOBLFBLICKJOFJPNICGKGIFJOHGHGLOLH ?? (RoomUserManager.JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.PPCOOBLFBLICKJOFJPNICGKGIFJOHGHGLOLH = new Func<NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, bool>(RoomUserManager.JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.JDNPLHNOHOOCOMENGKICNKKNOEHJCNIMGCEE))).ToList<NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA>();
+                    }
+                    // The first matching spawn item is used, and only if its tile map is not
+                    // empty. Its first tile becomes the placement, so with several spawn items the
+                    // choice depends on their enumeration order.
+                    if (spawnItems != null && spawnItems.Count > 0 && spawnItems.First<NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA>().LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Keys.Count > 0)
+                    {
+                        FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF tile = spawnItems.First<NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA>().LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values.First<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+                        this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(user, tile.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), tile.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), bic(tile));
+                        user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(tile.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI, false, true);
+                        placed = true;
+                    }
+                }
+                // This is the fallback for bots with no usable saved position, for useSpawnItem
+                // being false, or for a room with no qualifying spawn item. The unit is placed at
+                // the model's door coordinates and rotation.
+                if (!placed)
+                {
+                    user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(model.GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI, model.FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL, model.LJKOPEJIJJPGDNOJKIAMOCJNANECLDHABOLO);
+                    user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(model.DGJIILBEADBMMFMIJDGBOHFIGICFNBLEEDJE, false, true);
+                }
+            }
+
+            // The bot must be attached before the next call, because the value built there is
+            // derived from the user's virtual id.
+            user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF = bot;
+            user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF = bot.MJCLPHHNMPHDCEGHMLDJHLPIAJMJBGKPLKON(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+            ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bia(this._room)).CHKDCPHHJEBDBAGODGMKNLJDNOFLLLAPJJMK(user, bid(user));
+
+            // Pets are counted in _petCount and take the virtual id of their room unit. Non-pets
+            // go through the other initializer with the same id and room.
+            if (user.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD())
+            {
+                user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP(bot.HICMBCEJGILMHIAIJOHKNGLCNHCJFKKMOLAA, user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, this._room.RoomId, user, this._room);
+                user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI = pet;
+                user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ = user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
+                this._petCount++;
+            }
+            else
+            {
+                this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF, bot.HICMBCEJGILMHIAIJOHKNGLCNHCJFKKMOLAA, user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, bhz(this._room), user, this._room);
+            }
+
+            // These steps run only after the position and behaviour are set. That way the packet
+            // sent to the room describes the unit as it is actually placed.
+            user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+            this._room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.MLGMOGDAIIFEOJNEMGFAJLOJGECEACIEIAOJ(user), false);
+            // _botsById is keyed by the pet's id for pets and by the bot's id otherwise. TryAdd
+            // leaves an existing entry in place, so a second deployment with the same id is not
+            // registered here, but it is still added to _users and sent to the room.
+            this._botsById.TryAdd(bie(user) ? user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL : user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, user);
+
+            // This second broadcast is sent for non-pets only and carries a value taken from the
+            // bot.
+            if (!bie(user))
+            {
+                this._room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP.IFFKJIJDFGGKEAJPPKCJGNBIFDNDCCCANOEI(user, user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.ELAILNGMMNIDKCKFEALKPGMCLNDGJAIENHLO), false);
+            }
+            this.DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
+            return user;
+        }
+
+        private readonly LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _room;
+
+        private ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> _users;
+
+        private ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> _botsById;
+
+        private List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> _userList;
+
+        private DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.EGGCLOKGKAMAJFGPHAMHCGPGOGILJFDIJOHJ _helper;
+
+        private int _virtualIdCounter;
+
+        private int _internalIdCounter;
+
+        public int UserCount;
+
+        private int _petCount;
+
+        private int _extraCount;
+
+        private uint _sequenceId;
+
+        private bool _normalExecutionMode;
+
+        public bool Flagged;
+    }
+}

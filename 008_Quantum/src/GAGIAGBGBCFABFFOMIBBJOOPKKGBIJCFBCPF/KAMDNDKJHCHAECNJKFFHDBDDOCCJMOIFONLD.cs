@@ -1,0 +1,35 @@
+using Fleck;
+using HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+
+namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
+{
+    partial class KAMDNDKJHCHAECNJKFFHDBDDOCCJMOIFONLD : BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
+    {
+
+        public KAMDNDKJHCHAECNJKFFHDBDDOCCJMOIFONLD()
+        {
+            // Passes this instance to sr when the handler is built.
+            sr(this);
+        }
+
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN e, string m, IWebSocketConnection o)
+        {
+
+            {
+
+                // Only the exact string "1" enables the option. Any other message, including an
+                // empty one, disables it.
+                bool enabled = m == "1";
+
+                // A null user is ignored, so nothing changes.
+                if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+                    return;
+
+                e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FNPMPMALKEAPFKLBCFIHIONACPIPKBFLNBJO(enabled);
+
+            }
+        }
+
+    }
+}

@@ -1,0 +1,36 @@
+using System.Runtime.CompilerServices;
+
+namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
+{
+    internal partial class OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC : HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, string message, Fleck.IWebSocketConnection socket)
+        {
+            FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA instance;
+
+            // A value of zero or below means there is nothing to look up, so the request is
+            // ignored.
+            if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FPJCOOOKOBNMLFIBEJEJPFADDKOOHNAOPBMC() <= 0) return;
+
+            // If the lookup finds no instance for this value, the request is dropped without any
+            // reply.
+            if (!HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC()
+                    .KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB()
+                    .OKJPKHNLBCBEIOAKHILMOOPJKAFCDKOHEOPH(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FPJCOOOKOBNMLFIBEJEJPFADDKOOHNAOPBMC(), out instance))
+            {
+                return;
+            }
+
+            // The action name is passed as a fixed string and must match the name the instance
+            // expects.
+            instance.LOKOAAILBFPJJJBJPLLDHDGFPJJABOOAHOHH(client, "USE_POWERUP");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC()
+        {
+            uf(this);
+        }
+    }
+}

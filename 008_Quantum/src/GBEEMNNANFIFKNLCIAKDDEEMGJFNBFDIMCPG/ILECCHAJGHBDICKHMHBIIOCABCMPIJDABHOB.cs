@@ -1,0 +1,76 @@
+namespace GBEEMNNANFIFKNLCIAKDDEEMGJFNBFDIMCPG {
+    using System;
+    using System.Collections.Generic;
+    using HabboEncryption;
+    using DDHHBKEAGNJDNPLBGLBAKKBGCJFINJMMHGHL;
+    using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
+    using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+
+    /// <summary>
+    /// Builds outgoing message 374 describing one room occupant. The field order written here is
+    /// the wire layout, so moving or dropping a write shifts every later field.
+    /// </summary>
+    class ILECCHAJGHBDICKHMHBIIOCABCMPIJDABHOB : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    {
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ILECCHAJGHBDICKHMHBIIOCABCMPIJDABHOB(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client,
+            NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA entity, List<int> ids) : base((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)374)
+        {
+
+
+            // Runs before any field is written, so whatever this call sets up is in place first.
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(10);
+
+            // The item count goes before the items so the reader knows how many item values
+            // follow. If there are no items, only the 0 is written.
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count);
+            // Each item adds exactly one int. The loop must walk the same collection whose Count
+            // was written above, or the count and the values disagree.
+            foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in entity.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values) {
+
+                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+            }
+
+            // The two values taken from the same nested object are written back to back.
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI);
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+            this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entity.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
+
+
+
+            // Writes 1 when the occupant is of the avatar type and 0 otherwise. This tells the
+            // reader whether the value below it is present.
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity is EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG ? 1 : 0);
+
+            // An avatar that is not a pet or bot writes its value unscaled.
+            if (entity is EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG && entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PET && entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.BOT)
+            {
+                var avatar = ((EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG)entity);
+                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(avatar.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO());
+            }
+            else if (entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PET || entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.BOT)
+            {
+                var avatar = ((EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG)entity);
+                // The multiplication happens before the division, so the result is truncated
+                // toward zero. Very large values can overflow int before the division.
+                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(avatar.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO() * 500 / 5000);
+            }
+
+            // Written for every occupant type.
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(CJNACLAFFIBDOAHDKABNMLIHNLMKCHBBAJIB.LPEDIPAGKNAHAOKALNDBMICPECLPBFGCDMFF(entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO()));
+            // The id count goes before the ids. An empty list writes just 0. Duplicate ids are
+            // written as given.
+            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(ids.Count);
+
+            foreach (int id in ids)
+            {
+                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(id);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace Games
+{
+	public partial class GameTypeException : Exception
+	{
+	}
+}

@@ -1,0 +1,46 @@
+using System;
+using Mango.Habbo.GameClients;
+using Mango.Habbo.Rooms;
+
+namespace Mango.Habbo.Commands.Self
+{
+    internal class CloneCommand : IChatCommand
+    {
+        public string PermissionRequired
+        {
+            get { return "command_cloneroom"; }
+        }
+
+        public string Parameters
+        {
+            get { return "%targetuser%"; }
+        }
+
+        public string Description
+        {
+            get { return "[DEVELOPER ONLY]"; }
+        }
+
+        public void Execute(GameClient session, Room room, string[] parameters)
+        {
+            GameClient target = MangoEnvironment.GetGame().GetClientManager().GetClientByUsername(parameters[1]);
+            // A user with no loaded Habbo counts as absent, so offline or half-connected names
+            // stop here before any copy.
+            if (target == null || target.GetHabbo() == null)
+            {
+                session.SendWhisper("Target is null", 1);
+                return;
+            }
+
+            // Elapsed time covers only the clone call, so the whisper reports copy time alone.
+            DateTime start = DateTime.Now;
+            // The copy goes to the named user, and the room passed is always the caller's current
+            // room, not one owned by the target.
+            RoomData clonedRoom = MangoEnvironment.GetGame().GetRoomManager().CloneRoom(target, room.RoomId);
+            TimeSpan elapsed = DateTime.Now - start;
+
+            session.SendWhisper("Clone done, took " + elapsed.TotalMilliseconds + "ms to complete", 0);
+            session.SendWhisper("New room id is " + clonedRoom.RoomId, 1);
+        }
+    }
+}

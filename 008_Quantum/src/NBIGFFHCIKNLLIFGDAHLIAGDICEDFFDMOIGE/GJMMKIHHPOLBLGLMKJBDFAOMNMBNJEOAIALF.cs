@@ -1,0 +1,25 @@
+using JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using System.Runtime.CompilerServices;
+
+namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
+{
+    public class GJMMKIHHPOLBLGLMKJBDFAOMNMBNJEOAIALF : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+		{
+			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+		{
+			return true;
+		}
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+		{
+			return false;
+		}
+	}
+}

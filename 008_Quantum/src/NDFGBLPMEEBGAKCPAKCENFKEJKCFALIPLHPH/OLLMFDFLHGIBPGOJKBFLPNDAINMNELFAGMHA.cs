@@ -1,0 +1,23 @@
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using System.Runtime.CompilerServices;
+
+namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
+{
+	/// <summary>
+	/// Holds no state; NoInlining keeps both constant helpers real calls instead of folded values.
+	/// </summary>
+	public class OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysTrue()
+		{
+			return true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static bool AlwaysFalse()
+		{
+			return false;
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using Quantum.Clients;
+using Quantum.Rooms;
+using Quantum.Chat.Commands;
+using System.Data.Common;
+
+namespace Quantum.Chat.Commands.General {
+    internal class NewBoxCommand : IChatCommand {
+        public string PermissionRequired {
+            get { return "command_restricted_newbox"; }
+        }
+
+        public string Parameters {
+            get { return ""; }
+        }
+
+        public string Description {
+            get { return "Recibir una caja misteriosa [DEBUG]"; }
+        }
+
+        /// <summary>
+        /// Each call adds one box. No arguments are read and no whisper confirms it.
+        /// </summary>
+        public void Execute(GameClient session, Room room, string[] args) {
+            session.GetHabbo().GetInventoryComponent().AddMysteryBox();
+        }
+    }
+}

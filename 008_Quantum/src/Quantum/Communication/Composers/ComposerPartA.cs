@@ -1,0 +1,30 @@
+using System.Runtime.CompilerServices;
+using Quantum.Runtime;
+
+namespace Quantum.Communication.Composers
+{
+    /// <summary>
+    /// Holds only helpers: the runtime check and constant true and false.
+    /// </summary>
+    internal class ComposerPartA : OutgoingPacket
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void EnsureRuntime()
+        {
+            // Runs the same runtime check the packet constructors call first.
+            RuntimeGuard.Check();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AlwaysTrue()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AlwaysFalse()
+        {
+            return false;
+        }
+    }
+}

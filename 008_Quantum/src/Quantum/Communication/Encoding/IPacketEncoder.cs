@@ -1,0 +1,10 @@
+namespace Quantum.Communication.Encoding
+{
+	/// <summary>
+	/// Turns one packet into the bytes written out for it.
+	/// </summary>
+	public interface IPacketEncoder
+	{
+		byte[] Encode(Quantum.Communication.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB packet);
+	}
+}

@@ -1,0 +1,74 @@
+using System.Runtime.CompilerServices;
+using Quantum.Communication.Packets;
+using Quantum.Communication.Packets.Incoming;
+using Quantum.Communication.Packets.Outgoing;
+using Quantum.Core;
+using Quantum.HabboHotel.GameClients;
+using Quantum.HabboHotel.Games;
+using Quantum.HabboHotel.Games.Leaderboards;
+using Quantum.HabboHotel.Users;
+
+namespace Quantum.Communication.Packets.Incoming.GameCenter
+{
+    /// <summary>
+    /// Answers a query for the leaderboard around one user. Unlike the other handlers, this class
+    /// is not partial and its constructor does not attach the instance.
+    /// </summary>
+    class GetUserGameLeaderboardEvent : IPacketEvent
+    {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void Parse(GameClient session, ClientPacket packet)
+		{
+			if (session == null || HabboOf(session) == null)
+			{
+				return;
+			}
+
+			int gameId = ReadInt(packet);
+			// The scope is passed straight to GetEntriesForUser without any range check.
+			int scope = packet.PopInt();
+
+			GameData game;
+			if (!QuantumEnvironment.GetGame().GetGameDataManager().TryGetGame(gameId, out game))
+			{
+				return;
+			}
+
+			// Only the all-time leaderboard is used here, so type 0 is serialized below.
+			Leaderboard leaderboard = QuantumEnvironment.GetGame().GetGameDataManager().GetLeaderboardManager().GetLeaderboard(game.GetName());
+			if (leaderboard == null)
+			{
+				return;
+			}
+
+			ServerPacket response = new ServerPacket(ServerPacketHeader.GameUserLeaderboardMessageComposer);
+			// The final true is passed to GetEntriesForUser together with the current Habbo.
+			leaderboard.Serialize(response, 0, gameId, leaderboard.GetEntriesForUser(scope, HabboOf(session), true));
+			session.SendPacket(response);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public GetUserGameLeaderboardEvent()
+		{
+			InitializeModule();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static Habbo HabboOf(GameClient session)
+		{
+			return session.GetHabbo();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static int ReadInt(ClientPacket packet)
+		{
+			return packet.PopInt();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeModule()
+		{
+			ModuleInitializer.Initialize();
+		}
+	}
+}

@@ -1,0 +1,17 @@
+namespace Quantum.Communication.Packets.Incoming.Handlers
+{
+    using Quantum.HabboHotel.GameClients;
+    using Quantum.Communication.Packets.Outgoing;
+    using Quantum.Communication.Packets.Messages;
+
+    public class RequestAcknowledgeEvent : IPacketEvent
+    {
+        /// <summary>
+        /// Replies with a bare acknowledgement; the packet body is never read.
+        /// </summary>
+        public void Parse(GameClient e, ClientPacket m)
+        {
+            e.SendPacket(new AcknowledgeComposer());
+        }
+    }
+}

@@ -1,0 +1,87 @@
+namespace Quantum.Communication.Packets.Incoming.Misc
+{
+    using Quantum.Core;
+    using Quantum.Communication.Packets;
+    using Quantum.Communication.Packets.Incoming;
+    using Quantum.HabboHotel.GameClients;
+    using Quantum.HabboHotel.Rooms;
+    using Quantum.HabboHotel.Users;
+    using System.Runtime.CompilerServices;
+
+    internal partial class EventTrackerEvent : IPacketEvent
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public EventTrackerEvent()
+        {
+            Initializer.EnsureInitialized();
+            InitializeHandler(this);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Parse(GameClient session, ClientPacket packet)
+        {
+            if (session.GetHabbo() == null)
+            {
+                return;
+            }
+
+            try
+            {
+                // All three strings are read before any check, so the packet is consumed in order.
+                // Only an InfoStand click with action RWUAM_GROUP_WHISPER goes further.
+                string category = packet.PopString();
+                string type = packet.PopString();
+                string action = packet.PopString();
+
+                if (category != "InfoStand")
+                {
+                    return;
+                }
+
+                if (type != "click" || action != "RWUAM_GROUP_WHISPER")
+                {
+                    return;
+                }
+
+                Room room = session.GetHabbo().GetCurrentRoom();
+                if (room == null)
+                {
+                    return;
+                }
+
+                RoomUser user = room.GetRoomUserManager().GetRoomUserByHabbo(session.GetHabbo().GetId());
+                if (user == null)
+                {
+                    return;
+                }
+
+                // A whisper target id of zero means no target is set, so nothing is added.
+                if (session.GetHabbo().GetWhisperTargetId() == 0)
+                {
+                    return;
+                }
+
+                Habbo target = QuantumEnvironment.GetHabboById(session.GetHabbo().GetWhisperTargetId());
+                if (target == null)
+                {
+                    return;
+                }
+
+                // The target must be a user in the sender's current room. A target found by id but
+                // standing elsewhere is ignored.
+                RoomUser targetUser = room.GetRoomUserManager().GetRoomUserByHabbo(target.GetId());
+                if (targetUser == null)
+                {
+                    return;
+                }
+
+                // This is reached only when the room, the sender's room user, the target and the
+                // target's room user all exist.
+                room.AddToWhisperGroup(session, user, targetUser);
+            }
+            catch
+            {
+            }
+        }
+    }
+}

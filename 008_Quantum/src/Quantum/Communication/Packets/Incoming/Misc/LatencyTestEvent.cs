@@ -1,0 +1,26 @@
+using System.Runtime.CompilerServices;
+using Quantum.Core;
+using Quantum.Communication.Packets;
+using Quantum.Communication.Packets.Incoming;
+using Quantum.Communication.Packets.Outgoing.Misc;
+
+namespace Quantum.Communication.Packets.Incoming.Misc
+{
+    using Quantum.HabboHotel.GameClients;
+
+    internal class LatencyTestEvent : IPacketEvent
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LatencyTestEvent()
+        {
+            Initializer.EnsureInitialized();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Parse(GameClient session, ClientPacket packet)
+        {
+            // The client's integer is sent straight back, so the client can time the round trip.
+            session.SendMessage(new LatencyTestComposer(packet.PopInt()));
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using System;
+using Quantum.Communication.Messages;
+using Quantum.Communication.Packets.Incoming;
+using Quantum.Communication.Packets.Outgoing.Rooms.Avatar;
+using Quantum.Core;
+using Quantum.HabboHotel.GameClients;
+using Quantum.HabboHotel.Quests;
+using Quantum.HabboHotel.Rooms;
+
+namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
+{
+    /// <summary>
+    /// Handles an avatar action (wave, idle, ...) performed by a client in a room.
+    /// </summary>
+    public class ActionEvent : PacketEvent
+    {
+        /// <summary>
+        /// Plays the requested action for the client's room user and notifies the room.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Parse(GameClient Session, ClientPacket Packet)
+        {
+            int Id = 0;
+
+            Room Room;
+            RoomUser User;
+
+            if (!Session.GetHabbo().InRoom)
+            {
+                return;
+            }
+
+            Id = Packet.PopInt();
+
+            // Ids outside 0..10 are dropped here, so the cast to AvatarAction below only ever sees
+            // a value in that range.
+            if (Id > 10 || Id < 0)
+            {
+                return;
+            }
+
+            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(Session.GetHabbo().CurrentRoomId, out Room))
+            {
+                return;
+            }
+
+            User = Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id);
+
+            if (User == null)
+            {
+                return;
+            }
+
+            // Bots and users on a team skip the action entirely, as do frozen users below; none of
+            // them are dancing-reset, unidled or broadcast.
+            if (User.IsBot || (int)User.Team != 0)
+            {
+                return;
+            }
+
+            if ((int)User.FreezeState != 0)
+            {
+                return;
+            }
+
+            // Starting any action ends a dance, so the dance state and the gesture never show
+            // together.
+            if (User.DanceId > 0)
+            {
+                User.DanceId = 0;
+            }
+
+            if (Room.GetRoomUserManager().HasListeners(User, 3))
+            {
+                QuantumEnvironment.GetGame().GetQuestManager().ProgressUserQuest(Session, QuestType.TrackedAction, Id, "");
+            }
+
+            User.UnIdle();
+
+            // Recorded before counting recent actions below, so this user's own action is part of
+            // Count.
+            User.RegisterAction((AvatarAction)Id);
+
+            Room.SendPacket(new ActionComposer(User.VirtualId, Id), false);
+
+            if (Id == 1)
+            {
+                QuantumEnvironment.GetGame().GetQuestManager().ProgressUserQuest(Session, QuestType.SocialWave, 0, "");
+            }
+            else if (Id == 5)
+            {
+                // Sleep keeps its start time and flag on the user, and the room gets a separate
+                // sleep packet besides the action packet.
+                User.SleepStartedAt = DateTime.Now;
+
+                User.IsAsleep = true;
+
+                Room.SendPacket(new SleepComposer(User, true), false);
+            }
+
+            Room.GetRoomUserManager().TriggerEvent(User, 3, QuestType.AvatarAction, Id, "");
+
+            // Actions of the same kind in the last 5000 units; a group event needs at least two,
+            // e.g. two users waving inside that window give Count 2.
+            int Count = Room.GetRoomUserManager().CountRecentActions((AvatarAction)Id, 5000);
+
+            if (Count < 2)
+            {
+                return;
+            }
+
+            // The action id travels as a string, while the count goes as the numeric argument.
+            Room.GetRoomUserManager().TriggerEvent(User, 14, QuestType.GroupAction, Count, Id.ToString());
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ActionEvent() : base()
+        {
+            RuntimeBootstrap.Initialize();
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using Fleck;
+using Quantum.HabboHotel.GameClients;
+using Quantum.HabboHotel.Helpers;
+using Quantum.HabboHotel.Rooms.Chat.Commands;
+
+namespace Quantum.Communication.WebSockets.Events
+{
+    internal class HelperBoxEvent : IWebEvent
+    {
+        public void Execute(GameClient session, string data, IWebSocketConnection socket)
+        {
+            if (!QuantumEnvironment.GetGame().GetWebClientManager().IsConnected(socket))
+                return;
+
+            if (!QuantumEnvironment.GetSettingsManager().IsEnabled("helperbox_enabled"))
+                return;
+
+            // Tab (char 9) separates both fields and records, so the reader splits records by
+            // field count, which depends on the leading type marker.
+            string tab = Convert.ToChar(9).ToString();
+            string helperData = "";
+            string commandData = "";
+
+            // Each record starts with a type marker: 2 for the user's topics, 0 for commands, 1
+            // for all topics. The loop order sets the order sent.
+            foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetUserTopics(session.GetHabbo().Id))
+            {
+                helperData += string.Join(tab, new string[] { "2", topic.Name }) + tab;
+            }
+
+            foreach (KeyValuePair<string, IChatCommand> command in QuantumEnvironment.GetGame().GetChatManager().GetCommands().GetCommandsForUser(session, true))
+            {
+                bool canUse = QuantumEnvironment.GetGame().GetChatManager().GetCommands().CanUse(session, command.Key);
+
+                // Command records have four fields: marker, name, description, then 1 or 0 for
+                // whether this session can use it.
+                helperData += string.Join(tab, new string[] { "0", command.Key, command.Value.Description, canUse ? "1" : "0" }) + tab;
+                // Pairs each command name with its parameter text.
+                commandData += string.Join(tab, new string[] { command.Key, command.Value.Parameters }) + tab;
+            }
+
+            foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetTopics())
+            {
+                helperData += string.Join(tab, new string[] { "1", topic.Name }) + tab;
+            }
+
+            // Drops the trailing tab left by the last record.
+            helperData = helperData.Substring(0, helperData.Length - 1);
+            commandData = commandData.Substring(0, commandData.Length - 1);
+
+            session.SendWebMessage("29|" + helperData);
+            session.SendWebMessage("47|" + commandData);
+        }
+    }
+}

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using log4net;
+using Quantum;
+using Fleck;
+
+namespace Quantum
+{
+    public class ConnectionInfo : IDisposable
+    {
+        public delegate void ConnectionStateChangeHandler(ConnectionInfo Info, ConnectionState State);
+        public ConnectionInfo.ConnectionStateChangeHandler OnConnectionStateChange;
+        public readonly uint ConnectionID;
+        public readonly ConnectionType Type;
+
+        public readonly string IP;
+        public Sock Handler;
+
+        private TCP_Connection Socket;
+        private IWebSocketConnection WebSocket;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionInfo(uint ConnectionID, string IP, Socket Socket, Sock Sock)
+        {
+            // This constructor only builds TCP connections; WebSocket stays null here.
+            this.Type = ConnectionType.Tcp;
+            this.Socket = new TCP_Connection(Socket);
+            this.ConnectionID = ConnectionID;
+            this.IP = IP;
+            this.Handler = Sock;
+        }
+
+        #region WAZIQ
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public bool IsConnected()
+        {
+            // Any type other than Tcp is treated as a websocket, which needs WebSocket to be set.
+            if (this.Type != ConnectionType.Tcp)
+                return this.WebSocket.IsAvailable;
+            else
+                return !this.Socket.IsClosed();
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void StartPacketProcessing()
+        {
+            if (this.Type == ConnectionType.Tcp)
+            {
+                this.Socket.SetDataHandler(new TCP_Connection.PacketHandler(this.HandleData));
+                this.Socket.SetDisconnectHandler(new TCP_Connection.DisconnectHandler(this.OnDisconnect));
+                this.Socket.Start();
+            }
+            else if (this.Type == ConnectionType.WebSocket)
+            {
+                // Delegate.Combine keeps any handlers already set on the websocket, so this one is
+                // added beside them rather than replacing them.
+                this.WebSocket.OnBinary = (Action<byte[]>)Delegate.Combine(this.WebSocket.OnBinary, new Action<byte[]>(this.HandleData));
+                this.WebSocket.OnClose = (Action)Delegate.Combine(this.WebSocket.OnClose, new Action(this.OnDisconnect));
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Dispose()
+        {
+            this.Disconnect();
+        }
+
+        #endregion
+
+        #region AALEY
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OnDisconnect()
+        {
+            if (this.Type == ConnectionType.Tcp)
+            {
+                this.Socket.RemoveDataHandler(new TCP_Connection.PacketHandler(this.HandleData));
+                this.Socket.RemoveDisconnectHandler(new TCP_Connection.DisconnectHandler(this.OnDisconnect));
+            }
+            else if (this.Type == ConnectionType.WebSocket)
+            {
+                // A new delegate over the same target and method compares equal, so this removes
+                // the handler added at start; unsubscribing before raising the event keeps a later
+                // close from reporting this client twice.
+                this.WebSocket.OnBinary = (Action<byte[]>)Delegate.Remove(this.WebSocket.OnBinary, new Action<byte[]>(this.HandleData));
+                this.WebSocket.OnClose = (Action)Delegate.Remove(this.WebSocket.OnClose, new Action(this.OnDisconnect));
+            }
+
+            // Raised on every disconnect path; throws if no listener is attached, since the field
+            // is invoked without a null check.
+            OnConnectionStateChange(this, ConnectionState.Closed);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        public void Disconnect()
+        {
+            // Errors while closing are swallowed so Dispose and a failed Send never throw from
+            // here.
+            try
+            {
+
+                if (this.Type == ConnectionType.Tcp)
+                {
+                    this.Socket.Disconnect();
+
+                }
+                else if (this.Type == ConnectionType.WebSocket)
+                    this.WebSocket.Close();
+
+            }
+            catch { }
+
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Send(byte[] Packet)
+        {
+            try
+            {
+                if (this.Type == ConnectionType.Tcp)
+                {
+                    this.Socket.SendData(Packet);
+                    return;
+                }
+                else if (this.Type == ConnectionType.WebSocket)
+                    this.WebSocket.Send(Packet);
+
+            }
+            catch (Exception)
+            {
+                // A failed send drops the link instead of rethrowing, so callers never see the
+                // error; any close notice comes through OnDisconnect.
+                Disconnect();
+                return;
+            }
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void HandleData(byte[] Packet)
+        {
+            // Websocket frames carry no separate length, so the whole array length is passed.
+            this.HandleData(Packet.Length, Packet);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+
+        private void HandleData(int Length, byte[] buffer)
+        {
+            // Data arriving with no handler is dropped.
+            if (Handler != null)
+                this.Handler.HandleData(Length, buffer);
+        }
+        #endregion
+    }
+}

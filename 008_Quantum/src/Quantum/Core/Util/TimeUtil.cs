@@ -1,0 +1,34 @@
+using System;
+
+namespace Quantum.Core.Util
+{
+    internal static class TimeUtil
+    {
+        /// <summary>
+        /// 获取当前时间戳(秒)
+        /// </summary>
+        public static Double GetUnixTimestamp()
+        {
+            // DateTime.Now is local time, so the result is offset from true Unix time by the local
+            // UTC offset.
+            return (GetNow() - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
+        }
+
+        /// <summary>
+        /// 用于时间戳获取时间
+        /// </summary>
+        /// <param name="seconds">秒数 13位版本以下</param>
+        public static DateTime FromUnixTimestamp(Double seconds)
+        {
+            // Kind is Unspecified; the result carries no time zone.
+            DateTime time = new DateTime(1970, 1, 1, 0, 0, 0, 0);
+            time = time.AddSeconds(seconds);
+            return time;
+        }
+
+        internal static DateTime GetNow()
+        {
+            return DateTime.Now;
+        }
+    }
+}

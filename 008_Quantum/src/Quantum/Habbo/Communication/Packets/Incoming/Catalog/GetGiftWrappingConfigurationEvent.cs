@@ -1,0 +1,15 @@
+using Quantum.Habbo;
+using Quantum.Habbo.Communication.Encoding.Datastream;
+using Quantum.Habbo.Communication.Packets.Outgoing.Catalog;
+
+namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
+{
+    class GetGiftWrappingConfigurationEvent : IPacketEvent
+    {
+        public void Parse(GameClient Session, ClientPacket Packet)
+        {
+            // Sends the gift wrapping configuration and reads nothing from the packet.
+            Session.SendMessage(new GiftWrappingConfigurationComposer());
+        }
+    }
+}

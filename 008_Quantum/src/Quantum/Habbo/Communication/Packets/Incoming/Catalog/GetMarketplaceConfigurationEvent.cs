@@ -1,0 +1,15 @@
+using Quantum.Habbo;
+using Quantum.Habbo.Communication.Encoding.Datastream;
+using Quantum.Habbo.Communication.Packets.Outgoing.Catalog;
+
+namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
+{
+    public class GetMarketplaceConfigurationEvent : IPacketEvent
+    {
+        public void Parse(GameClient Session, ClientPacket Packet)
+        {
+            // Reads nothing from the packet; the reply is the same for every session.
+            Session.SendMessage(new MarketplaceConfigurationComposer());
+        }
+    }
+}

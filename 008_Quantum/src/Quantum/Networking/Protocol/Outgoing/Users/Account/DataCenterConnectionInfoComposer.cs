@@ -1,0 +1,12 @@
+namespace Quantum.Networking.Protocol.Outgoing.Users.Account
+{
+    class DataCenterConnectionInfoComposer : PacketLibrary.ServerPacket
+    {
+        /// <summary>
+        /// Sends only the header; the message carries no fields.
+        /// </summary>
+        public DataCenterConnectionInfoComposer() : base(PacketLibrary.OutgoingHeaders.DataCenterConnectionInfoMessageComposer)
+        {
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Quantum.Networking.Protocol.Outgoing.Users.Badges
+{
+    /// <summary>
+    /// Declares the message type with no fields or constructor.
+    /// </summary>
+    class BadgesComposer : PacketLibrary.ServerPacket
+    {
+    }
+    class BadgePointLimitsComposer : PacketLibrary.ServerPacket
+    {
+    }
+}

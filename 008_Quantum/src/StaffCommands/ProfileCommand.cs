@@ -1,0 +1,65 @@
+using Commands;
+using GameClients;
+using Handlers;
+using Rooms;
+using Server;
+using Users;
+
+namespace StaffCommands
+{
+    class ProfileCommand : IChatCommand
+    {
+        public string PermissionRequired
+        {
+            get { return "command_profile"; }
+        }
+
+        public string Parameters
+        {
+            get { return "%usuario/id%"; }
+        }
+
+        public string Description
+        {
+            get { return "Abrir el perfil de un usuario"; }
+        }
+
+        /// <summary>
+        /// Looks a player up by id or username and opens their profile for the caller.
+        /// </summary>
+        public void Execute(GameClient session, Room room, string[] parameters)
+        {
+            Habbo habbo;
+        
+            int id;
+
+            // parameters[0] is the command itself, so a length of one means no user was given.
+            if (parameters.Length == 1)
+            {
+                session.SendWhisper("Introduce el usuario o id", 1);
+                return;
+            }
+
+            habbo = null;
+
+            // Any input that parses as an integer is treated as an id, so a username made only of
+            // digits cannot be looked up by name.
+            if (int.TryParse(parameters[1], out id))
+            {
+                habbo = QuantumEnvironment.GetHabboById(id);
+            }
+            else
+            {
+                habbo = QuantumEnvironment.GetHabboByUsername(parameters[1]);
+            }
+
+            if (habbo != null)
+            {
+                ProfileHandler.OpenProfile(session, habbo.Id);
+                return;
+            }
+
+            session.SendWhisper("No se encontró ese usuario en la base de datos", 1);
+        }
+    }
+}
