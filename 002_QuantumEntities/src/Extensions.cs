@@ -36,7 +36,7 @@ namespace Quantum.Entities
             return roDict.ToDictionary(kv => kv.Key, kv => kv.Value);
         }
 
-        public static HashSet<T> ToHashSet<T>(this IEnumerable<T> col)
+        internal static HashSet<T> ToHashSet<T>(this IEnumerable<T> col)
         {
             if (col == null)
                 return null;
@@ -179,6 +179,14 @@ namespace Quantum.Entities
             }
 
             return value.ToString();
+        }
+
+        /// <summary>
+        /// Cuts the time down to the start of its step of the given granularity, keeping its Kind.
+        /// </summary>
+        public static DateTime ApplyGranularity(this DateTime value, TemporalGranularity granularity)
+        {
+            return new DateTime(value.Ticks - value.Ticks % TimeSpan.TicksPerSecond, value.Kind);
         }
 
         public static void SetIfNotNull<T>(this string value, Action<T> setter)

@@ -17,7 +17,7 @@ namespace Quantum.Entities
     /// asynchronously writes an import or export transfer
     /// file
     /// </summary>
-    private async Task serializeAsync(XmlWriter writer)
+    public async Task SerializeAsync(XmlWriter writer)
     {
       // Every child element is written with a null namespace, so under XmlWriter rules it inherits
       // the default namespace declared on this root and no prefixes appear in the output.

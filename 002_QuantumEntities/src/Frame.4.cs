@@ -11,7 +11,7 @@ namespace Quantum.Entities
         /// Serializes this frame into the given JSON writer
         /// </summary>
         /// <param name="writer">Writer to serialize into</param>
-        public async Task Serialize(JsonTextWriter writer)
+        public async Task SerializeAsync(JsonTextWriter writer)
         {
             // Every start call must be matched by its end call before returning, or the writer is
             // left inside an open object and later output is malformed. The writer is neither
@@ -90,7 +90,7 @@ namespace Quantum.Entities
                 await writer.WritePropertyNameAsync("e").ConfigureAwait(false);
                 await writer.WriteStartArrayAsync().ConfigureAwait(false);
 
-                foreach (KeyValuePair<Guid, EnumerationValue> x in EnumerationValues)
+                foreach (KeyValuePair<Guid, AttributeCorrelation<EnumerationValue>> x in EnumerationValues)
                 {
                     await writer.WriteStartObjectAsync().ConfigureAwait(false);
                     await writer.WritePropertyNameAsync("i").ConfigureAwait(false);
@@ -117,7 +117,7 @@ namespace Quantum.Entities
 
                 // "t" and "p" hold the item and person ids, so the receiver can resolve them
                 // against the "t" and "p" sections of the same frame.
-                foreach (KeyValuePair<Guid, Interest> x in Interests)
+                foreach (KeyValuePair<Guid, ItemPersonCorrelation<Interest>> x in Interests)
                 {
                     await writer.WriteStartObjectAsync().ConfigureAwait(false);
                     await writer.WritePropertyNameAsync("i").ConfigureAwait(false);
@@ -208,7 +208,7 @@ namespace Quantum.Entities
                 await writer.WriteStartArrayAsync().ConfigureAwait(false);
 
                 // Periods use the same "t" and "p" id links as interests.
-                foreach (KeyValuePair<Guid, Period> x in Periods)
+                foreach (KeyValuePair<Guid, ItemPersonCorrelation<Period>> x in Periods)
                 {
                     await writer.WriteStartObjectAsync().ConfigureAwait(false);
                     await writer.WritePropertyNameAsync("i").ConfigureAwait(false);
