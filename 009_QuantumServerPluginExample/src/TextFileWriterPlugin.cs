@@ -14,7 +14,7 @@ using Attribute = Quantum.Entities.Attribute;
 namespace Quantum.Server.Plugin.Example
 {
     [PluginDetails("{24705922-D437-4AA6-B4B2-1F8C8344BA6B}", "Text File Writer Plug-in", "Writes changes made to the team's data to a text file")]
-    public class TextFileWriterPlugin : Plugin
+    public class TextFileWriterPlugin : Quantum.Server.Plugins.Plugin
     {
         private DirectoryInfo auditDirectory = null;
         private FileInfo auditFile = null;
