@@ -125,7 +125,7 @@ namespace Quantum.Entities
                     null,
                     null,
                     null,
-                    diff.PeriodsStopTiming.Except(diff.CreateOrUpdatePeriods.Keys).ToDictionary(periodId => periodId, periodId => other.Periods[periodId]),
+                    diff.PeriodsStopTiming.Except(diff.CreateOrUpdatePeriods?.Keys ?? Enumerable.Empty<Guid>()).ToDictionary(periodId => periodId, periodId => other.Periods[periodId]),
                     null,
                     null,
                     null,
