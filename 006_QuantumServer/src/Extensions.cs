@@ -18,7 +18,7 @@ namespace Quantum.Server
 
             }
 
-            return Quantum.Extensions.GetDetails(ex);
+            return ex.ToString();
         }
     }
 }
