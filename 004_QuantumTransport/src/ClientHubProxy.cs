@@ -194,7 +194,7 @@ namespace Quantum.Transport
         {
             // Any value other than Ok is treated as failure, even when the result also carries a
             // value. Callers therefore never see a value that arrived together with an error.
-            if (returnValue.Error != ClientError.Ok)
+            if (returnValue.Error != ClientError.None)
             {
                 throw new ClientErrorException(returnValue.Error);
             }
@@ -214,7 +214,7 @@ namespace Quantum.Transport
             // first. Only after that passes can the server still refuse the changes themselves,
             // and any reason other than Ok becomes a rejection exception that carries the original
             // change set.
-            if (result.Value != ChangeSetRejectionReason.Ok)
+            if (result.Value != ChangeSetRejectionReason.None)
             {
                 // The rejection reason is formatted into the localized message, so the text
                 // changes if that resource's placeholders change.

@@ -12,7 +12,7 @@ namespace Quantum.Transport
 		/// Every value is set explicitly, so adding or reordering members never renumbers existing
 		/// codes; new codes should take the next unused number.
 		/// </summary>
-		Unknown = 1,
+		UnknownError = 1,
 
 		UnknownTryAgain = 2,
 
@@ -49,6 +49,24 @@ namespace Quantum.Transport
 		MaximumPeopleOnline = 18,
 
 		ApiLevelAlreadyNegotiated = 19,
+
+		ClientSessionNotActive = 20,
+
+		HostStopped = 21,
+
+		TransactorDisconnected = 22,
+
+		NameNotSpecified = 23,
+
+		PasswordNotSet = 24,
+
+		PasswordIncorrect = 25,
+
+		AlreadyPaired = 26,
+
+		IpBlacklisted = 27,
+
+		PairedClientNotFound = 28,
 	}
 
 	/// <summary>
@@ -144,21 +162,21 @@ namespace Quantum.Transport
 		/// Stored as a byte, so values must stay within 0 to 255; no member is 0, so
 		/// default(ClientType) matches no named type.
 		/// </summary>
-		Grindstone_4_Windows = 1,
+		GrindstoneWindowsDesktop = 1,
 
-		Grindstone_4_Mobile = 2,
+		GrindstoneMobile = 2,
 
-		Grindstone_4_Android = 3,
+		GrindstoneAndroid = 3,
 
-		Grindstone_4_Android_Phone = 4,
+		GrindstoneAndroidPhone = 4,
 
-		Grindstone_4_Android_Tablet = 5,
+		GrindstoneAndroidTablet = 5,
 
-		Grindstone_4_iOS = 6,
+		GrindstoneIos = 6,
 
-		Grindstone_4_iOS_Phone = 7,
+		GrindstoneIosPhone = 7,
 
-		Grindstone_4_iOS_Tablet = 8,
+		GrindstoneIosTablet = 8,
 	}
 
 	/// <summary>
@@ -172,5 +190,15 @@ namespace Quantum.Transport
 		Server = 1,
 
 		Cloud = 2,
+
+		/// <summary>
+		/// The server's own name for <see cref="Server"/> mode, whose local API serves its plug-ins.
+		/// </summary>
+		LocalApi = Server,
+
+		/// <summary>
+		/// The server's own name for <see cref="Cloud"/> mode, in which it hosts many teams.
+		/// </summary>
+		MultipleTeams = Cloud,
 	}
 }

@@ -15,7 +15,7 @@ namespace Quantum.Transport
 {
   public static partial class Security
   {
-    public static async Task AssertPermissionAsync(SignalR.Subject pip, NetworkSecurityPolicy ssp, ConfigurationChangesToBeApplied changesToBeApplied, Database.Transactor transactor)
+    public static async Task VerifyChangesToBeAppliedAsync(ChangeSet changesToBeApplied, Transactor transactor, ISecuritySettingsProvider ssp, ISecurityPersonInfoProvider pip)
     {
       Debug.Assert(ssp != null);
       Debug.Assert(changesToBeApplied != null);
@@ -23,7 +23,7 @@ namespace Quantum.Transport
 
       // Runs before the administrator return, so even an administrator cannot delete their own
       // person record in a batch.
-      AssertNone(changesToBeApplied, transactor, changesToBeApplied.DeletePeople, x => pip.IsDataChangeOfSelf(x), Quantum.Transport.Localization.Text.SecurityCannotDeleteYourselfException);
+      AssertNone(changesToBeApplied, transactor, changesToBeApplied.DeletePeople, x => x == pip.PersonId, Quantum.Transport.Localization.Text.SecurityCannotDeleteYourselfException);
 
 
       // Administrators skip every check below, including all purview and period-window rules.
@@ -35,37 +35,28 @@ namespace Quantum.Transport
 
       // Each set is lazy so the frame is fetched and indexed only when a check on a non-empty
       // change list needs it, and at most once per set.
-      var frame = new AsyncLazy<IndexedFrame>(() => pip.GetFrameAsync());
+      var frame = new AsyncLazy<IndexedFrame>(() => pip.IndexedSnapshotAsync());
 
-      var supervisees = new AsyncLazy<HashSet<Guid>>(async () =>
-        {
-          var indexedFrame = await pip.GetFrameAsync().ConfigureAwait(false);
-          // Without the lower-frames policy, or with no bearer, this is empty and the member's
-          // purview is only themselves.
-          var supervisors = (ssp.MembersCanModifyLowerFrames && pip.Bearer != null) ? indexedFrame.Parties.WithBearer(pip.Bearer.IdValue) : Enumerable.Empty<IndexedParty>();
-          // Supervisees are the subordinates of every party in the frame whose bearer is this
-          // member's bearer.
-          return new HashSet<Guid>(supervisors.SelectMany(x => x.Subordinates).Select(x => x.PersonIdValue));
-        });
+      var supervisees = new AsyncLazy<HashSet<Guid>>(() => pip.GetSuperviseesAsync());
 
       var superviseesAndSelf = new AsyncLazy<HashSet<Guid>>(async () =>
-        new HashSet<Guid>((await supervisees).Concat(new[] { pip.IdValue })));
+        new HashSet<Guid>((await supervisees).Concat(new[] { pip.PersonId })));
 
       var frameAttributeIds = new AsyncLazy<HashSet<Guid>>(async () =>
-        new HashSet<Guid>((await frame).Attributes.Select(x => x.IdValue)));
+        new HashSet<Guid>((await frame).Attributes.Keys));
 
       var frameItemIds = new AsyncLazy<HashSet<Guid>>(async () =>
-        new HashSet<Guid>((await frame).Items.Select(x => x.IdValue)));
+        new HashSet<Guid>((await frame).Items.Keys));
 
       var frameInterestIds = new AsyncLazy<HashSet<Guid>>(async () =>
-        new HashSet<Guid>((await frame).Interests.Select(x => x.Value.IdValue)));
+        new HashSet<Guid>((await frame).Interests.Keys));
 
       var assignedItemIds = new AsyncLazy<HashSet<Guid>>(async () =>
         {
           var people = await superviseesAndSelf;
           // Items this member or a supervisee already holds an interest in. Without
           // read-all-items, new interests must stay within these.
-          return new HashSet<Guid>((await frame).Interests.Where(x => people.Contains(x.UnderlyingPersonIdValue)).Select(x => x.UnderlyingItemIdValue));
+          return new HashSet<Guid>((await frame).Interests.Where(x => people.Contains(x.Value.PersonId)).Select(x => x.Value.ItemId));
         });
 
       var manageableItemIds = new AsyncLazy<HashSet<Guid>>(async () =>
@@ -74,7 +65,7 @@ namespace Quantum.Transport
           var assigned = await assignedItemIds;
           // Assigned items plus items where this member or a supervisee has a period. This wider
           // set limits periods, not interests.
-          return new HashSet<Guid>(assigned.Concat((await frame).Periods.Where(x => people.Contains(x.UnderlyingPersonIdValue)).Select(x => x.UnderlyingItemIdValue)));
+          return new HashSet<Guid>(assigned.Concat((await frame).Periods.Where(x => people.Contains(x.Value.PersonId)).Select(x => x.Value.ItemId)));
         });
 
       // The remainder of this method is devoted to validation of the changes to
@@ -153,8 +144,8 @@ namespace Quantum.Transport
         // attribute is not found. This lets one item-existence predicate cover creates, updates
         // and deletes together.
         await AssertNoneAsync(changesToBeApplied, transactor, changesToBeApplied.CreateOrUpdateAttributeValues.Coalesce(await (changesToBeApplied.DeleteAttributeValues?.Select(async x =>
-          new KeyValuePair<AttributeObjectCompositeKey, object>(x, (await frame).Items.SingleOrDefault(item => item.IdValue == x.ObjectIdValue)?.Attributes.SingleOrDefault(attr => attr.IdValue == x.AttributeIdValue)?.Value))).WhenAll().ConfigureAwait(false)), async x =>
-          (await frameItemIds).Contains(x.Key.ObjectIdValue), Quantum.Transport.Localization.Text.SecurityCannotCreateUpdateOrDeleteAttributeValues).ConfigureAwait(false);
+          new KeyValuePair<AttributeObjectCompositeKey, object>(x, (await frame).AttributeValues.TryGetValue(x, out var value) ? value : null))).WhenAll().ConfigureAwait(false)), async x =>
+          (await frameItemIds).Contains(x.Key.ObjectId), Quantum.Transport.Localization.Text.SecurityCannotCreateUpdateOrDeleteAttributeValues).ConfigureAwait(false);
       }
 
       if(ssp.MembersCanDeleteItems)
@@ -185,21 +176,21 @@ namespace Quantum.Transport
 
         await AssertNoneAsync(changesToBeApplied, transactor, changesToBeApplied.CreateOrUpdatePeriods, async x =>
         {
-          var (i, y) = x;
+          var y = x.Value;
           // Checks the new state of a period. One wholly before the lower bound or wholly after
           // the upper bound is refused. Periods with a nil item, person or period id are not
           // checked here.
-          return !IdValue<Guid>.IsNil(y.UnderlyingItemIdValue) && !IdValue<Guid>.IsNil(y.UnderlyingPersonIdValue) && !IdValue<Guid>.IsNil(y.Value.IdValue) && (y.Value.Until < lower | y.Value.From > upper);
+          return y.ItemId != Guid.Empty && y.PersonId != Guid.Empty && x.Key != Guid.Empty && (y.CorrelatedEntity.End < lower | y.CorrelatedEntity.Start > upper);
         }, Quantum.Transport.Localization.Text.SecurityCannotCreateOrUpdatePeriodsOutsideOfWindow).ConfigureAwait(false);
 
         // Checks the stored state of every period being updated or deleted. This stops a member
         // moving or removing a period that currently lies outside the window. Ids not found in the
         // frame pair with null and pass.
         await AssertNoneAsync(changesToBeApplied, transactor, await (changesToBeApplied.CreateOrUpdatePeriods?.Select(p => p.Key).Coalesce(changesToBeApplied.DeletePeriods).Select(async x =>
-          new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(x, (await frame).Periods.SingleOrDefault(z => z.Value.IdValue == x)))).WhenAll().ConfigureAwait(false), async x =>
+          new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(x, (await frame).Periods.TryGetValue(x, out var period) ? period : null))).WhenAll().ConfigureAwait(false), async x =>
         {
-          var (i, y) = x;
-          return y != null && (y.Value.Until < lower | y.Value.From > upper);
+          var y = x.Value;
+          return y != null && (y.CorrelatedEntity.End < lower | y.CorrelatedEntity.Start > upper);
         }, Quantum.Transport.Localization.Text.SecurityCannotCreateOrUpdatePeriodsOutsideOfWindow).ConfigureAwait(false);
       }
 
@@ -213,24 +204,24 @@ namespace Quantum.Transport
 
       // The new owner of each interest must be within purview.
       await AssertNoneAsync(changesToBeApplied, transactor, changesToBeApplied.CreateOrUpdateInterests, async x =>
-        !(await superviseesAndSelf).Contains(x.Value.UnderlyingPersonIdValue), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
+        !(await superviseesAndSelf).Contains(x.Value.PersonId), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
 
       // The stored owner must also be within purview. Otherwise an interest could be taken over
       // from someone outside it. Interests not yet in the frame have no stored state and pass.
       await AssertNoneAsync(changesToBeApplied, transactor, await (changesToBeApplied.CreateOrUpdateInterests?.Select(i => i.Key).Coalesce(changesToBeApplied.DeleteInterests).Select(async x =>
-        new KeyValuePair<Guid, ItemPersonCorrelation<Interest>>(x, (await frame).Interests.SingleOrDefault(z => z.Value.IdValue == x)))).WhenAll(), async x =>
-        x.Value != null && !(await superviseesAndSelf).Contains(x.Value.UnderlyingPersonIdValue), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
+        new KeyValuePair<Guid, ItemPersonCorrelation<Interest>>(x, (await frame).Interests.TryGetValue(x, out var interest) ? interest : null))).WhenAll(), async x =>
+        x.Value != null && !(await superviseesAndSelf).Contains(x.Value.PersonId), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
 
       // Without read-all-items, members may only touch interests on items already assigned to
       // their purview. Both the new and the stored item are checked.
       if(!ssp.MembersCanReadAllItems)
       {
         await AssertNoneAsync(changesToBeApplied, transactor, changesToBeApplied.CreateOrUpdateInterests, async x =>
-          !(await assignedItemIds).Contains(x.Value.UnderlyingItemIdValue), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
+          !(await assignedItemIds).Contains(x.Value.ItemId), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
 
         await AssertNoneAsync(changesToBeApplied, transactor, await (changesToBeApplied.CreateOrUpdateInterests?.Select(i => i.Key).Coalesce(changesToBeApplied.DeleteInterests).Select(async x =>
-          new KeyValuePair<Guid, ItemPersonCorrelation<Interest>>(x, (await frame).Interests.SingleOrDefault(z => z.Value.IdValue == x)))).WhenAll(), async x =>
-          x.Value != null && !(await assignedItemIds).Contains(x.Value.UnderlyingItemIdValue), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
+          new KeyValuePair<Guid, ItemPersonCorrelation<Interest>>(x, (await frame).Interests.TryGetValue(x, out var interest) ? interest : null))).WhenAll(), async x =>
+          x.Value != null && !(await assignedItemIds).Contains(x.Value.ItemId), Quantum.Transport.Localization.Text.SecurityInterestOutOfPurview).ConfigureAwait(false);
       }
 
       // Deleting an interest id that the frame does not contain is refused, not ignored.
@@ -240,24 +231,24 @@ namespace Quantum.Transport
       // A period with a nil person is not tied to anyone, so only person-bound periods are limited
       // to purview.
       await AssertNoneAsync(changesToBeApplied, transactor, changesToBeApplied.CreateOrUpdatePeriods, async x =>
-        !IdValue<Guid>.IsNil(x.Value.UnderlyingPersonIdValue) && !(await superviseesAndSelf).Contains(x.Value.UnderlyingPersonIdValue), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
+        x.Value.PersonId != Guid.Empty && !(await superviseesAndSelf).Contains(x.Value.PersonId), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
 
       // Same check as for interests: the stored owner of an updated or deleted period must also be
       // within purview.
       await AssertNoneAsync(changesToBeApplied, transactor, await (changesToBeApplied.CreateOrUpdatePeriods?.Select(i => i.Key).Coalesce(changesToBeApplied.DeletePeriods).Select(async x =>
-        new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(x, (await frame).Periods.SingleOrDefault(z => z.Value.IdValue == x)))).WhenAll().ConfigureAwait(false), async x =>
-        x.Value != null && !(await superviseesAndSelf).Contains(x.Value.UnderlyingPersonIdValue), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
+        new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(x, (await frame).Periods.TryGetValue(x, out var period) ? period : null))).WhenAll().ConfigureAwait(false), async x =>
+        x.Value != null && !(await superviseesAndSelf).Contains(x.Value.PersonId), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
 
       if(!ssp.MembersCanReadAllItems)
       {
         // Periods use manageable items, which also count items reached through existing periods,
         // not just through interests.
         await AssertNoneAsync(changesToBeApplied, transactor, changesToBeApplied.CreateOrUpdatePeriods, async x =>
-          !(await manageableItemIds).Contains(x.Value.UnderlyingItemIdValue), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
+          !(await manageableItemIds).Contains(x.Value.ItemId), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
 
         await AssertNoneAsync(changesToBeApplied, transactor, await (changesToBeApplied.CreateOrUpdatePeriods?.Select(i => i.Key).Coalesce(changesToBeApplied.DeletePeriods).Select(async x =>
-          new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(x, (await frame).Periods.SingleOrDefault(z => z.Value.IdValue == x)))).WhenAll().ConfigureAwait(false), async x =>
-          x.Value != null && !(await manageableItemIds).Contains(x.Value.UnderlyingItemIdValue), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
+          new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(x, (await frame).Periods.TryGetValue(x, out var period) ? period : null))).WhenAll().ConfigureAwait(false), async x =>
+          x.Value != null && !(await manageableItemIds).Contains(x.Value.ItemId), Quantum.Transport.Localization.Text.SecurityPeriodOutOfPurview).ConfigureAwait(false);
       }
     }
   }

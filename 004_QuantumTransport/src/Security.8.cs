@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using static Quantum.ReservedStateRefCategorySet;
 using Newtonsoft.Json.Serialization;
 using Microsoft.AspNet.SignalR.Client;
 using Nito.AsyncEx;

@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using static Quantum.ReservedStateRefCategorySet;
 using Newtonsoft.Json.Serialization;
 using Microsoft.AspNet.SignalR.Client;
 using Nito.AsyncEx;

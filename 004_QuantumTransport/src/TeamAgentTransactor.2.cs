@@ -6,11 +6,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using Microsoft.AspNet.SignalR.Client;
 using Nito.AsyncEx;
-using Quantum.Definitions;
 using Quantum.Entities;
-using Quantum.Properties;
-using Quantum.Specification;
-using Supervision = Quantum.TeamAgent.Supervision;
 
 
 namespace Quantum.Transport
@@ -24,32 +20,6 @@ namespace Quantum.Transport
 
 		#region Establishing and Pausing Connection
 
-		/// <summary>
-		/// Instructs the server to refresh all frame data with the latest state, and, if successful,
-		/// restores the live connection after an offline session exited on its own
-		/// because it could not be sure it was not superseded by another session.
-		/// </summary>
-		/// <returns>Current state of the frame on the server.</returns>
-		public async Task<Frame> ResetSynchronizationAsync()
-		{
-			var response = await SendAsync<AgentSessionStarted>
-			(startArguments =>
-				new HubInvocation<AgentSessionStarted>
-				{
-					Method = "AttachTeamAgent",
-					Arguments = new object[]
-						{
-							TeamAgentVersion.Current.Value,
-							Settings.AuthentificationKey,
-							null
-						}
-				}.SetTimeout(CommunicationSettings
-						.Settings.ClientResetConnectionTimeout));
-			// The session counts as active only after the server accepted the attach; a failed
-			// attach throws before this and leaves the flag unchanged.
-			IsSessionActive = true;
-			return response.Frame.ToFrame();
-		}
 
 
 		#endregion
@@ -62,7 +32,7 @@ namespace Quantum.Transport
 		/// </summary>
 		public async Task SendChangeApplicationAsync(ChangeSet changeSet)
 		{
-			await SendAsync(c => c.ApplyChangesAsync(new PortableChangeSet(changeSet)));
+			await CheckedClientHubProxyInvocationAsync(c => c.ApplyChangesAsync(new PortableChangeSet(changeSet)));
 		}
 
 		#endregion
@@ -71,64 +41,13 @@ namespace Quantum.Transport
 		#region Own Person
 		#region Modification
 
-		/// <summary>
-		/// Attempts to change the password of the active agent session, if allowed by the team settings.
-		/// </summary>
-		/// <param name="newPassword">The new password.</param>
-		public async Task SetOwnPasswordAsync(string oldPassword,
-			string newPassword)
-		{
-			await SendAsync(c => c.SetOwnPasswordAsync(oldPassword, newPassword));
-		}
 		#endregion
 		#endregion
 
 
-		#region People
-		#region Querying
-
-		public async Task SetPersonIsAdminAsync(Guid personId, bool isAdmin)
-		{
-			await SendAsync(c => c.SetPersonIsAdminAsync(personId, isAdmin));
-		}
-
-
-		public async Task SetPersonIsEnabledAsync(Guid personId, bool isEnabled)
-		{
-			await SendAsync(c => c.SetPersonIsEnabledAsync(personId, isEnabled));
-		}
-
-
-		public async Task SetPersonLoginAsync(Guid personId, string login)
-		{
-			await SendAsync(c => c.SetPersonLoginAsync(personId, login));
-		}
-
-
-		public async Task SetPersonPasswordAsync(Guid personId, string password)
-		{
-			await SendAsync(c => c.SetPersonPasswordAsync(personId, password));
-		}
-
-
-		public async Task SetPersonSupervisionAsync(Guid personId, Supervision supervision)
-		{
-			await SendAsync(c => c.SetPersonSupervisionAsync(personId, supervision));
-		}
-		#endregion
-		#endregion
 
 
 		#region Team
-
-		/// <summary>
-		/// Sets team permissions to specified values. Only accepted from authenticated admin person agents.
-		/// </summary>
-		/// <param name="permissions">New permissions (full permissions state).</param>
-		public async Task SetTeamPermissionsAsync(Permissions permissions)
-		{
-			await SendAsync(c => c.SetTeamPermissionsAsync(permissions));
-		}
 
 		/// <summary>
 		/// Attempts to take the control of timing from server.
@@ -138,7 +57,7 @@ namespace Quantum.Transport
 		{
 			// Success is inferred from the call not throwing; a refusal reaches the caller as an
 			// exception, never as false.
-			await SendAsync(c => c.TakeTimingControlAsync());
+			await CheckedClientHubProxyInvocationAsync(c => c.TakeTimingControlAsync());
 			return true;
 		}
 		#endregion
@@ -214,120 +133,6 @@ namespace Quantum.Transport
 		#endregion
 
 
-		#region Determining the Nature of Invocation
-
-		#region Invoking and sending via Constructed Invocation
-
-		#region Versions taking HubProxy as parameter
-		#region Sending without a reply (one way)
-
-		/// <summary>
-		/// Sends a constructed invocation to the hub subject to default timeout.
-		/// </summary>
-		/// <param name="invocation">Constructed invocation that has a request and no response.</param>
-		async Task SendAsync(Func<ClientHubProxy, Task> invocation)
-		{
-			try
-			{
-				// A pending transient offline connector means the previous call failed; the live
-				// connection is switched back before the invocation is tried again.
-				if (TransientOfflineConnector != null)
-				{
-					await SwitchFromTransientOfflineModeAsync().ConfigureAwait(continueOnCapturedContext: false);
-				}
-
-				await invocation(ticModel);
-			}
-			catch (HubException ex)
-			{
-				var convertedEx = TransportException.From(Data.TeamId, Data.TeamName, ex);
-
-				// Client errors and invalid sessions end the session, so later disconnects do not
-				// trigger transient offline mode for it.
-				if (convertedEx is ClientErrorException || convertedEx is SessionInvalidException)
-				{
-					Data.IsSessionActive = false;
-				}
-
-				throw convertedEx;
-			}
-			catch (InvalidOperationException ex)
-			{
-				throw TransportException.From(Data.TeamId, Data.TeamName, ex);
-			}
-			catch (HttpRequestException ex)
-			{
-				throw TransportException.From(Data.TeamId, Data.TeamName, ex);
-			}
-			catch (ClientErrorException ex) when (ex.StatusCode == 401 || ex.StatusCode == 403)
-			{
-				throw TransportException.From(Data.TeamId, Data.TeamName, ex);
-			}
-			catch
-			{
-				await SwitchToTransientOfflineModeAsync().ConfigureAwait(continueOnCapturedContext: false);
-
-				throw;
-			}
-		}
-		#endregion
-
-
-		#region Sending with a reply (request-response)
-
-		/// <summary>
-		/// Sends a constructed invocation to the hub subject to default timeout.
-		/// </summary>
-		/// <param name="invocation">Constructed invocation that has a request and response.</param>
-		async Task<T> SendAsync<T>(Func<ClientHubProxy, Task<T>> invocation)
-		{
-			try
-			{
-				if (TransientOfflineConnector != null)
-				{
-					await SwitchFromTransientOfflineModeAsync().ConfigureAwait(continueOnCapturedContext: false);
-				}
-
-				return await invocation(ticModel);
-			}
-			catch (HubException ex)
-			{
-				var convertedEx = TransportException.From(Data.TeamId, Data.TeamName, ex);
-
-				if (convertedEx is ClientErrorException || convertedEx is SessionInvalidException)
-				{
-					Data.IsSessionActive = false;
-				}
-
-				throw convertedEx;
-			}
-			catch (InvalidOperationException ex)
-			{
-				throw TransportException.From(Data.TeamId, Data.TeamName, ex);
-			}
-			catch (HttpRequestException ex)
-			{
-				throw TransportException.From(Data.TeamId, Data.TeamName, ex);
-			}
-			catch (ClientErrorException ex) when (ex.StatusCode == 401 || ex.StatusCode == 403)
-			{
-				throw TransportException.From(Data.TeamId, Data.TeamName, ex);
-			}
-			catch (NullReferenceException)
-			{
-				return default(T);
-			}
-			catch
-			{
-				await SwitchToTransientOfflineModeAsync().ConfigureAwait(continueOnCapturedContext: false);
-
-				throw;
-			}
-		}
-		#endregion
-		#endregion
-		#endregion
-		#endregion
 
 
 		#region Handling Events

@@ -23,7 +23,7 @@ namespace Quantum.Transport
         {
             try
             {
-                await CheckedClientHubProxyInvocationAsync(p => p.DeletePairedClientAsync(pairedClientId)).ConfigureAwait(false);             
+                await CheckedClientHubProxyInvocationAsync(p => p.DeleteOwnPairedClientAsync(pairedClientId)).ConfigureAwait(false);             
             }
             catch(InvalidOperationException e)
             {

@@ -67,7 +67,7 @@ namespace Quantum.Transport
 			{
 				SessionStarted serverSession = null;
 				bool isFullSnapshotReplacementRequired = false;
-				ChangeSetRejectedException changeSetRejectedException = null;
+				PortableChangeSetRejectionException changeSetRejectedException = null;
 				ChangeSet rejectedChanges = null;
 
 				IndexedFrame snapshot = await IndexedSnapshotAsync().ConfigureAwait(false);
@@ -104,7 +104,7 @@ namespace Quantum.Transport
 						if (!person.WentAway.HasValue)
 						{
 							ChangeSet affirmOnlineChangeSet = new ChangeSet(
-								createPeople: new Dictionary<Guid, Person> { { PersonId, person.Clone() } });
+								createOrUpdatePeople: new Dictionary<Guid, Person> { { PersonId, person.Clone() } });
 
 							// Merge accepts a null first argument here, which happens when there
 							// is no offline frame or changes are being reverted.
@@ -120,11 +120,11 @@ namespace Quantum.Transport
 
 					// A zero tick count stands for a client that has never synchronized.
 					serverSession = await ClientHubProxy.StartSessionAsync(
-						personId: clientId,
-						lastSyncTicks: LastSync?.Ticks ?? 0L,
-						periodsTimingId: snapshot.TimingByPersonId.TryGetValue(PersonId, out timingPeriodId) ? timingPeriodId : (Guid?)null,
+						pairedClientId: clientId,
+						clientLastSyncTicks: LastSync?.Ticks ?? 0L,
+						timingPeriodId: snapshot.TimingByPersonId.TryGetValue(PersonId, out timingPeriodId) ? timingPeriodId : (Guid?)null,
 						// ReSharper disable once AssignNullToNotNullAttribute
-						portableClientChanges: temporaryOfflineChanges == null ? null : new PortableChangeSet(temporaryOfflineChanges)
+						offlineChanges: temporaryOfflineChanges == null ? null : new PortableChangeSet(temporaryOfflineChanges)
 					).ConfigureAwait(false);
 
 					// 

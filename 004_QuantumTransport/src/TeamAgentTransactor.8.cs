@@ -1,4 +1,3 @@
-using Quantum.Implementation;
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;

@@ -305,7 +305,7 @@ namespace Quantum.Transport
         private ConcurrentQueue<ChangeSet> ClientPendingChangeSets = new ConcurrentQueue<ChangeSet>();
         private AsyncManualResetEvent ClientPendingChangesProcessingClear = new AsyncManualResetEvent();
         private ITimer ClientPendingChangeSetProcessor;
-        private HubConnection HubConnection;
+        private ClientHubProxyConnection HubConnection;
         private bool isSuperseded;
         private Frame LastOnlineFrame;
         private SortedDictionary<DateTime, object> ServerPendingChanges = new SortedDictionary<DateTime, object>();
@@ -352,7 +352,7 @@ namespace Quantum.Transport
                 // observed.
                 this.HubConnection.StateChanged += HubConnection_StateChanged;
                 this.HubConnection.Error += HubConnection_Error;
-                this.ClientHubProxy = (ClientHubProxy)this.HubConnection.CreateHubProxy("AgentClientHub");
+                this.ClientHubProxy = new ClientHubProxy(this.HubConnection);
 
                 // Connect to the client hub proxy.
                 await this.HubConnection.Start();
@@ -363,7 +363,7 @@ namespace Quantum.Transport
             ClientHubProxy.ChangesApplied += ClientHubProxy_ChangesApplied;
             // Proxy handlers are attached only after the connection started. A failed start leaves
             // none to remove.
-            ClientHubProxy.Disconnecting += ClientHubProxy_DisconnectingAsync;
+            ClientHubProxy.DisconnectingAsync += ClientHubProxy_DisconnectingAsync;
             ClientHubProxy.ExtrapolatedSuperviseesUpdated += ClientHubProxy_ExtrapolatedSuperviseesUpdated;
             ClientHubProxy.FrameRefreshed += ClientHubProxy_FrameRefreshed;
             ClientHubProxy.AdminIdsChanged += ClientHubProxy_AdminIdsChanged;
@@ -383,7 +383,7 @@ namespace Quantum.Transport
 
             // Remove event handlers.
             ClientHubProxy.ChangesApplied -= ClientHubProxy_ChangesApplied;
-            ClientHubProxy.Disconnecting -= ClientHubProxy_DisconnectingAsync;
+            ClientHubProxy.DisconnectingAsync -= ClientHubProxy_DisconnectingAsync;
             ClientHubProxy.ExtrapolatedSuperviseesUpdated -= ClientHubProxy_ExtrapolatedSuperviseesUpdated;
             ClientHubProxy.FrameRefreshed -= ClientHubProxy_FrameRefreshed;
             ClientHubProxy.AdminIdsChanged -= ClientHubProxy_AdminIdsChanged;
@@ -417,9 +417,9 @@ namespace Quantum.Transport
                         var clientPaired = await this.ClientHubProxy.PairWithCloudAsync(teamLogin, personLogin, password, name, clientType);
                         this.PersonId = clientPaired.PersonId;
                         this.AdminIds = clientPaired.AdminIds;
-                        this.LastSync = clientPaired.VersionTimeStamp;
-                        this.PairedClientId = clientPaired.ClientId;
-                        this.UpdatePermissionsProperties(clientPaired);
+                        this.LastSync = clientPaired.LastSync;
+                        this.PairedClientId = clientPaired.PairedClientId;
+                        this.UpdatePermissionsProperties(clientPaired.Permissions);
                         return clientPaired;
                     }
                     catch (ExceptionWithReason interruption) when (interruption.Reason == ExceptionReason.Interrupted)
@@ -456,9 +456,9 @@ namespace Quantum.Transport
                         var clientPaired = await this.ClientHubProxy.PairWithServerAsync(login, password, name, clientType);
                         this.PersonId = clientPaired.PersonId;
                         this.AdminIds = clientPaired.AdminIds;
-                        this.LastSync = clientPaired.VersionTimeStamp;
-                        this.PairedClientId = clientPaired.ClientId;
-                        this.UpdatePermissionsProperties(clientPaired);
+                        this.LastSync = clientPaired.LastSync;
+                        this.PairedClientId = clientPaired.PairedClientId;
+                        this.UpdatePermissionsProperties(clientPaired.Permissions);
                         return clientPaired;
                     }
                     catch (ExceptionWithReason interruption) when (interruption.Reason == ExceptionReason.Interrupted)
@@ -478,34 +478,6 @@ namespace Quantum.Transport
 
             // Every attempt was interrupted, roughly two minutes of retries.
             throw new TransactorCommunicationException();
-        }
-
-        public async Task<AgentSessionStarted> StartSessionAsync(bool sendOfflineChanges = true)
-        {
-            // A session can only start from a connected transactor that is currently offline.
-            if (this.Status != TransportStatus.Connected || !this.IsOffline) throw new TransactorStatusException();
-
-            this.OnSynchronizationReacquisitionStarted(new SynchronizationReacquisitionStartedEventArgs(true));
-            // A fresh session clears the superseded flag that an earlier session may have set.
-            this.isSuperseded = false;
-            var result = await this.ClientHubProxy.StartSessionAsync(sendOfflineChanges);
-            this.LastOnlineFrame = result.Frame;
-            this._IsSessionActive = true;
-            this.SetProperty(nameof(this.IsOffline), false, v => this.IsOffline = v);
-            this.StartProcessingClientPendingChanges();
-            this.StartProcessingServerPendingChanges();
-            // Server changes queued before this session are discarded. The session start result
-            // becomes the new baseline.
-            foreach (var dateTime in this.ServerPendingChanges.Keys.ToList())
-            {
-                this.ServerPendingChanges.Remove(dateTime);
-            }
-            // This sync point is reported back to the server only after the reacquisition-finished
-            // event has been raised.
-            this.LastSync = result.StartedAt;
-            this.OnSynchronizationReacquisitionFinished(EventArgs.Empty);
-            await this.ClientHubProxy.RefreshLastSyncAsync(this.LastSync.Value);
-            return result;
         }
 
         private void StartProcessingServerPendingChanges()
@@ -578,7 +550,7 @@ namespace Quantum.Transport
                 transmitting = true;
 
                 await this.PreCommitAsync(changeSet);
-                var result = await proxy.SubmitChangesAsync(changeSet, this.LastSync);
+                await proxy.ApplyChangesAsync(new PortableChangeSet(changeSet));
                 await this.PostCommitAsync(changeSet);
 
                 using (await this.ClientPendingChangesAccess.LockAsync())
@@ -587,7 +559,6 @@ namespace Quantum.Transport
                     // ClientHubProxy_ChangesApplied may already have dropped it while the upload
                     // was in flight.
                     if (this.ClientPendingChangeSets.TryPeek(out var nextChangeSet) && nextChangeSet == changeSet) this.ClientPendingChangeSets.TryDequeue(out changeSet);
-                    this.LastSync = result.StartedAt;
                 }
                 return;
             }
@@ -685,7 +656,7 @@ namespace Quantum.Transport
                             while (this.ClientPendingChangeSets.TryDequeue(out _)) { }
                         }
                         // LastSync is left unchanged here. The server resends from it.
-                        await this.ClientHubProxy.RefreshLastSyncAsync(this.LastSync ?? DateTime.MinValue);
+                        await this.RetrieveFrameAsync();
                         return;
                     case ExceptionReason.ClientInstanceSuperseded:
                         this.isSuperseded = true;
@@ -762,19 +733,7 @@ namespace Quantum.Transport
             this._IsSessionActive = false;
             await this.SwitchToTransientOfflineModeAsync();
             this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
-            // HTTP and web exceptions are classified as network errors. Everything else is
-            // reported as unknown.
-            this.OnCommunicationError(new CommunicationErrorEventArgs(this, obj is HttpRequestException || obj is WebException ? CommunicationErrorReason.Network : CommunicationErrorReason.Unknown));
-        }
-
-        private async void HubConnection_StateChanged(StateChange obj)
-        {
-            // Only the transition to Disconnected is handled. Other state changes are ignored.
-            if (obj.NewState != ConnectionState.Disconnected) return;
-            this._IsSessionActive = false;
-            await this.SwitchToTransientOfflineModeAsync();
-            this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
-            this.OnCommunicationError(new CommunicationErrorEventArgs(this, CommunicationErrorReason.Unknown));
+            this.OnCommunicationError(new CommunicationErrorEventArgs(obj));
         }
 
         private async Task LockTransientOfflineModeAccessAsync(Func<Task> asyncAction)
@@ -819,41 +778,16 @@ namespace Quantum.Transport
             this.AdminIds = e.AdminIds;
         }
 
-        private async void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e)
-        {
-            using (await this.ClientPendingChangesAccess.LockAsync())
-            {
-                // The server reports it has applied everything before IntervalStart, so queued
-                // change sets created earlier are dropped instead of being uploaded again.
-                while (this.ClientPendingChangeSets.TryPeek(out var changeSet) && (DateTime)changeSet.Delta.CreatedOn < e.IntervalStart)
-                {
-                    this.ClientPendingChangeSets.TryDequeue(out changeSet);
-                }
-            }
+        private void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e) => this.OnChangesApplied(e);
 
-            this.ScheduleNextClientPendingChangeSetProcessing();
-        }
-
-        private async Task ClientHubProxy_DisconnectingAsync(object sender, ClientHubDisconnectingEventArgs e)
-        {
-            // For Terminate, the disconnect is left to the caller. For every other reason,
-            // including supersession, the team connection is closed here before the event is
-            // raised.
-            if (e.Reason != DisconnectingReason.Terminate) await this.DisconnectFromTeamAsync();
-            if (e.Reason == DisconnectingReason.ClientInstanceSuperseded) this.OnSessionSuperseded(EventArgs.Empty);
-        }
+        private Task ClientHubProxy_DisconnectingAsync(object sender, ClientHubDisconnectingEventArgs e) => this.OnDisconnecting(e);
 
         private void ClientHubProxy_ExtrapolatedSuperviseesUpdated(object sender, ClientHubExtrapolatedSuperviseesUpdatedEventArgs e)
         {
             this.ExtrapolatedSuperviseeIds = e.SuperviseeIds;
         }
 
-        private async void ClientHubProxy_FrameRefreshed(object sender, ClientHubFrameRefreshedEventArgs e)
-        {
-            // The frame is only replaced once one is already held, so a null LastOnlineFrame stays
-            // null.
-            if (this.LastOnlineFrame != null) this.LastOnlineFrame = e.Frame;
-        }
+        private void ClientHubProxy_FrameRefreshed(object sender, ClientHubFrameRefreshedEventArgs e) => this.OnFrameRefreshed(e);
 
         private void ClientHubProxy_PermissionsChanged(object sender, ClientHubPermissionsChangedEventArgs e)
         {
@@ -900,9 +834,10 @@ namespace Quantum.Transport
             // True is returned only when validation passes and the submission does not throw.
             using (await this.ClientPendingChangesAccess.LockAsync().ConfigureAwait(false))
             {
-                if (changesToBeApplied.Validate(out var processedChangeSet, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                await Security.VerifyChangesToBeAppliedAsync(changesToBeApplied, this, this, this).ConfigureAwait(false);
+                if (!changesToBeApplied.IsEmpty)
                 {
-                    await this.ClientHubProxy.SubmitChangesAsync(processedChangeSet, this.LastSync);
+                    await this.ClientHubProxy.ApplyChangesAsync(new PortableChangeSet(changesToBeApplied));
                     commit = true;
                 }
                 else commit = false;
@@ -966,7 +901,7 @@ namespace Quantum.Transport
             throw new Exception("This overload of `Transactor.CheckedClientHubProxyInvocationAsync<T>` must be asynchronous.");
         }
 
-        public async Task CreateApiAccessGrantAsync(Guid apiAccessGrantId, string name) => await this.CheckedClientHubProxyInvocationAsync(p => p.CreateAccessGrantAsync(apiAccessGrantId, name));
+        public async Task CreateApiAccessGrantAsync(Guid apiAccessGrantId, string name) => await this.CheckedClientHubProxyInvocationAsync(p => p.CreateApiAccessGrantAsync(apiAccessGrantId, name));
 
         public async Task DeleteApiAccessGrantAsync(Guid apiAccessGrantId) => await this.CheckedClientHubProxyInvocationAsync(p => p.DeleteApiAccessGrantAsync(apiAccessGrantId));
 
