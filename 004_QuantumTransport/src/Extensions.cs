@@ -348,13 +348,13 @@ namespace Quantum.Transport
       var periodsStopTiming = changeSet.PeriodsStopTiming == null
         ? new HashSet<Guid>()
         : changeSet.PeriodsStopTiming.ToHashSet();
-      deleteAttributes.ExceptWith(frame.Attributes.Keys);
-      deleteAttributeValues.ExceptWith(frame.AttributeValues.Keys);
-      deleteEnumerationValues.ExceptWith(frame.EnumerationValues.Keys);
-      deleteInterests.ExceptWith(frame.Interests.Keys);
-      deleteItems.ExceptWith(frame.Items.Keys);
-      deletePeople.ExceptWith(frame.People.Keys);
-      deletePeriods.ExceptWith(frame.Periods.Keys);
+      deleteAttributes.IntersectWith(frame.Attributes.Keys);
+      deleteAttributeValues.IntersectWith(frame.AttributeValues.Keys);
+      deleteEnumerationValues.IntersectWith(frame.EnumerationValues.Keys);
+      deleteInterests.IntersectWith(frame.Interests.Keys);
+      deleteItems.IntersectWith(frame.Items.Keys);
+      deletePeople.IntersectWith(frame.People.Keys);
+      deletePeriods.IntersectWith(frame.Periods.Keys);
       // A period can be timed if it exists in the snapshot or is created in this change set, and
       // it is not deleted in this change set. For example, with snapshot periods {A, B}, created
       // {C} and deleted {B}, timing survives only for A and C.

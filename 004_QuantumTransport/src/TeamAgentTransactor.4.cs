@@ -6,53 +6,15 @@ namespace Quantum.Transport
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
 
-    using Common;
     using Entities;
-    using Interchange;
     using Localization;
     using Microsoft.AspNet.SignalR.Client.Transports;
-    using Platform;
 
     /// <summary>
     /// Provides agent-role-specific communications.
     /// </summary>
     public partial class TeamAgentTransactor : Transactor, INotifyPropertyChanged, ISecuritySettingsProvider, ISecurityPersonInfoProvider
     {
-        /// <summary>
-        /// A <see cref="Task"/> that will complete asynchronously after acquiring and releasing
-        /// <see cref="Transactor.TransientOfflineConnectorAccessLock"/>.
-        /// </summary>
-        /// <param name="asyncAction">
-        ///         A <see cref="Func{Task}"/> that is to be completed between acquiring and releasing
-        ///         <see cref="Transactor.TransientOfflineConnectorAccessLock"/>.
-        ///     </param>
-        protected async Task PerformTransactionallyAsync(Func<Task> asyncAction)
-        {
-            // A null value means this flow holds no lock yet, so it acquires one; a non-null value
-            // means an outer call already holds it and the action runs inside that hold instead of
-            // awaiting the lock again.
-            if (TransientOfflineConnectorAccessLock.Value == null)
-            {
-                TransientOfflineConnectorAccessLock.Value = await TransientOfflineConnectorAccess.LockAsync().ConfigureAwait(false);
-                try
-                {
-                    await asyncAction().ConfigureAwait(false);
-                }
-                finally
-                {
-                    // Releasing in finally keeps the lock from staying held when the action
-                    // throws; clearing the value afterwards lets the next top-level call acquire
-                    // it again.
-                    TransientOfflineConnectorAccessLock.Value?.Dispose();
-                    TransientOfflineConnectorAccessLock.Value = null;
-                }
-            }
-            else
-            {
-                await asyncAction().ConfigureAwait(false);
-            }
-        }
-
         /// <summary>
         ///     Registers a <see cref="ClientInfo" /> as paired with a <see cref="Person" />.
         /// </summary>
@@ -81,13 +43,6 @@ namespace Quantum.Transport
             SessionEnded ended;
             try
             {
-                // Services at API level 2 or below are sent no client type for
-                // OnlineAdministrative or higher, so they fall back to the older default pairing.
-                if (this.ServiceApiLevel <= 2 && clientType >= ClientType.OnlineAdministrative)
-                {
-                    // previous desktop version paired as OnlineClient
-                    clientType = null;
-                }
                 pairing = await ClientHubProxy.PairWithCloudAsync(teamLogin, personLogin, password, name, clientType).ConfigureAwait(false);
 
                 // The snapshot and the closing change set are requested inside a session opened

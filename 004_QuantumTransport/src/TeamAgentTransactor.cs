@@ -341,7 +341,7 @@ namespace Quantum.Transport
         {
             // This assignment is static, so a custom transport type affects every
             // ClientHubProxyConnection created later, not only this one.
-            if (this.Status != TransportStatus.Disconnected) throw new TransactorStatusException();
+            if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
 
             // Create connection and client hub proxy
             if (this.TransportType != null) ClientHubProxyConnection.TransportFactory = () => (IClientTransport)Activator.CreateInstance(this.TransportType, new DefaultHttpClient());
@@ -396,88 +396,6 @@ namespace Quantum.Transport
             this.HubConnection.StateChanged -= HubConnection_StateChanged;
             this.HubConnection.Error -= HubConnection_Error;
             this.ClientHubProxy = null;
-        }
-
-        public async Task<ClientPaired> PairWithCloudAsync(string teamLogin, string personLogin, string password, string name, ClientType? clientType)
-        {
-            // Pairing requires an open hub connection, so ConnectToTeamAsync must have succeeded.
-            if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
-
-            const int interruptedAttemptLimit = 60;
-            const int completedAttemptLimit = 3;
-            const int attemptIntervalSeconds = 2;
-            // Up to 60 attempts are made, about 2 seconds apart, retrying only while the server
-            // reports an interruption. Any other failure is wrapped and thrown at once.
-            for (var interruptedRemaining = interruptedAttemptLimit; interruptedRemaining > 0; interruptedRemaining--)
-            {
-                for (var completedRemaining = completedAttemptLimit; completedRemaining > 0; completedRemaining--)
-                {
-                    try
-                    {
-                        var clientPaired = await this.ClientHubProxy.PairWithCloudAsync(teamLogin, personLogin, password, name, clientType);
-                        this.PersonId = clientPaired.PersonId;
-                        this.AdminIds = clientPaired.AdminIds;
-                        this.LastSync = clientPaired.LastSync;
-                        this.PairedClientId = clientPaired.PairedClientId;
-                        this.UpdatePermissionsProperties(clientPaired.Permissions);
-                        return clientPaired;
-                    }
-                    catch (ExceptionWithReason interruption) when (interruption.Reason == ExceptionReason.Interrupted)
-                    {
-                        // Ignore this exception and try again.
-                    }
-                    catch (Exception e) { throw new TransactorCommunicationException(e); }
-
-                    break;
-                }
-                await Task.Delay(attemptIntervalSeconds * 1000);
-            }
-
-            // Every attempt was interrupted, roughly two minutes of retries.
-            throw new TransactorCommunicationException();
-        }
-
-        public async Task<ClientPaired> PairWithServerAsync(string login, string password, string name, ClientType? clientType)
-        {
-            // Pairing requires an open hub connection, so ConnectToTeamAsync must have succeeded.
-            if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
-
-            const int interruptedAttemptLimit = 60;
-            const int completedAttemptLimit = 3;
-            const int attemptIntervalSeconds = 2;
-            // Up to 60 attempts are made, about 2 seconds apart, retrying only while the server
-            // reports an interruption. Any other failure is wrapped and thrown at once.
-            for (var interruptedRemaining = interruptedAttemptLimit; interruptedRemaining > 0; interruptedRemaining--)
-            {
-                for (var completedRemaining = completedAttemptLimit; completedRemaining > 0; completedRemaining--)
-                {
-                    try
-                    {
-                        var clientPaired = await this.ClientHubProxy.PairWithServerAsync(login, password, name, clientType);
-                        this.PersonId = clientPaired.PersonId;
-                        this.AdminIds = clientPaired.AdminIds;
-                        this.LastSync = clientPaired.LastSync;
-                        this.PairedClientId = clientPaired.PairedClientId;
-                        this.UpdatePermissionsProperties(clientPaired.Permissions);
-                        return clientPaired;
-                    }
-                    catch (ExceptionWithReason interruption) when (interruption.Reason == ExceptionReason.Interrupted)
-                    {
-                        // Ignore this exception and try again.
-                    }
-                    catch (Exception exception)
-                    {
-                        System.Diagnostics.Debug.WriteLine($"Unable to pair restartedClientHubProxy with Exception:{exception}");
-                        throw new TransactorCommunicationException(exception);
-                    }    
-
-                    break;
-                }
-                await Task.Delay(attemptIntervalSeconds * 1000);
-            }
-
-            // Every attempt was interrupted, roughly two minutes of retries.
-            throw new TransactorCommunicationException();
         }
 
         private void StartProcessingServerPendingChanges()
