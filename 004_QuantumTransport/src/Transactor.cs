@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Immutable;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
@@ -282,10 +283,38 @@ namespace Quantum.Transport
             {
                 if (!force && !await this.ProcessBeforeApplicationAsync(changesToBeApplied).ConfigureAwait(false)) return false;
                 var originalState = this.Frame;
-                this.Frame = Index(Apply(originalState, changesToBeApplied));
+                var newState = Index(Apply(originalState, changesToBeApplied));
+                await this.BackingStoreCommitAsync(
+                    changesToBeApplied,
+                    (changesToBeApplied.CreateOrUpdateAttributeValues?.Keys ?? Enumerable.Empty<AttributeObjectCompositeKey>()).Where(originalState.AttributeValues.ContainsKey).ToImmutableHashSet(),
+                    UpdatedIds(originalState, changesToBeApplied).ToImmutableHashSet(),
+                    originalState.Attributes.Where(kv => kv.Value.IsEnumeration).Select(kv => kv.Key).ToImmutableHashSet()).ConfigureAwait(false);
+                this.Frame = newState;
                 await this.DispatchAppliedChangesAsync(originalState, changesToBeApplied, changesToBeApplied).ConfigureAwait(false);
                 return true;
             }
+        }
+
+        /// <summary>
+        /// Commits applied changes to where the core keeps its state, before the new frame takes
+        /// effect; a failure leaves the frame as it was. The sets name the attribute values and
+        /// the entities the changes update (rather than create), and the attributes that were
+        /// enumerations before the changes.
+        /// </summary>
+        protected virtual Task BackingStoreCommitAsync(ChangeSet changes, ImmutableHashSet<AttributeObjectCompositeKey> attributeValueUpdates, ImmutableHashSet<Guid> guidUpdates, ImmutableHashSet<Guid> lastFrameEnumeratedAttributeIds) =>
+            Task.CompletedTask;
+
+        private static IEnumerable<Guid> UpdatedIds(Frame frame, ChangeSet changes)
+        {
+            IEnumerable<Guid> Updated<T>(IReadOnlyDictionary<Guid, T> existing, IReadOnlyDictionary<Guid, T> createsOrUpdates) =>
+                (createsOrUpdates?.Keys ?? Enumerable.Empty<Guid>()).Where(existing.ContainsKey);
+
+            return Updated(frame.Attributes, changes.CreateOrUpdateAttributes)
+                .Concat(Updated(frame.EnumerationValues, changes.CreateOrUpdateEnumerationValues))
+                .Concat(Updated(frame.Interests, changes.CreateOrUpdateInterests))
+                .Concat(Updated(frame.Items, changes.CreateOrUpdateItems))
+                .Concat(Updated(frame.People, changes.CreateOrUpdatePeople))
+                .Concat(Updated(frame.Periods, changes.CreateOrUpdatePeriods));
         }
 
         public override Task DeletePairedClient(Guid pairedClientId) =>
