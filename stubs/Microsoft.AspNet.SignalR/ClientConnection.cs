@@ -16,6 +16,7 @@ namespace Microsoft.AspNet.SignalR
       long lastMessageId;
       TaskCompletionSource<bool> messageArrived = NewSignal();
       int openTransports;
+      CancellationTokenSource transport;
       DateTime lastActiveUtc = DateTime.UtcNow;
 
       public ClientConnection(string id, Type[] hubTypes, IRequest request)
@@ -71,10 +72,20 @@ namespace Microsoft.AspNet.SignalR
             return lastMessageId > cursor ? Task.CompletedTask : messageArrived.Task;
       }
 
-      public void TransportOpened()
+      /// <summary>Counts a transport request of the connection as open and ends the one before it,
+      /// if that is still open, so messages go out only on the newest. The token ends with the
+      /// request or the connection.</summary>
+      public CancellationToken TransportOpened()
       {
+         CancellationTokenSource previous, current = CancellationTokenSource.CreateLinkedTokenSource(Ended.Token);
          lock (gate)
+         {
             openTransports++;
+            previous = transport;
+            transport = current;
+         }
+         previous?.Cancel();
+         return current.Token;
       }
 
       public void TransportClosed()

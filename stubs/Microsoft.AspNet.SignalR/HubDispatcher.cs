@@ -217,12 +217,12 @@ namespace Microsoft.AspNet.SignalR
       /// connection timeout when asked to and there is none yet.</summary>
       async Task RespondToPollAsync(HttpListenerContext http, ClientConnection connection, long cursor, bool wait)
       {
-         connection.TransportOpened();
+         CancellationToken superseded = connection.TransportOpened();
          try
          {
             if (wait)
             {
-               Task timeout = Task.Delay(GlobalHost.Configuration.ConnectionTimeout, connection.Ended.Token);
+               Task timeout = Task.Delay(GlobalHost.Configuration.ConnectionTimeout, superseded);
                await Task.WhenAny(connection.WaitForMessageAsync(cursor), timeout);
             }
             List<string> messages = connection.TakeAfter(cursor, out cursor);
@@ -246,16 +246,18 @@ namespace Microsoft.AspNet.SignalR
          response.Headers["Cache-Control"] = "no-cache";
          Stream output = response.OutputStream;
 
-         connection?.TransportOpened();
+         if (connection == null)
+         {
+            await WriteEventAsync(output, "initialized");
+            await WriteEventAsync(output, first);
+            return;
+         }
+         CancellationToken ended = connection.TransportOpened();
          try
          {
             await WriteEventAsync(output, "initialized");
             if (first != null)
                await WriteEventAsync(output, first);
-            if (connection == null)
-               return;
-
-            CancellationToken ended = connection.Ended.Token;
             while (!ended.IsCancellationRequested)
             {
                Task message = connection.WaitForMessageAsync(cursor);
@@ -275,7 +277,7 @@ namespace Microsoft.AspNet.SignalR
          }
          finally
          {
-            connection?.TransportClosed();
+            connection.TransportClosed();
          }
       }
 
