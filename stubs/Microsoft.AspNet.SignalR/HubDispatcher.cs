@@ -97,16 +97,6 @@ namespace Microsoft.AspNet.SignalR
             {
             }
          }
-         finally
-         {
-            try
-            {
-               http.Response.Close();
-            }
-            catch
-            {
-            }
-         }
       }
 
       async Task NegotiateAsync(HttpListenerContext http, ServerRequest request)
