@@ -153,7 +153,12 @@ namespace Microsoft.AspNet.SignalR
          {
             // A reconnect may come for a connection this server no longer holds (it timed out,
             // or the server restarted): the hubs decide in OnReconnected whether it may go on.
-            connection = Connections.GetOrAdd(connectionId, id => new ClientConnection(id, hubTypes, request));
+            if (!Connections.TryGetValue(connectionId, out connection))
+            {
+               connection = Connections.GetOrAdd(connectionId, id => new ClientConnection(id, hubTypes, request));
+               // The client's cursor counts messages of the connection this server no longer holds.
+               cursor = 0;
+            }
             connection.LastRequest = request;
             connection.MarkActive();
             try
@@ -285,7 +290,6 @@ namespace Microsoft.AspNet.SignalR
       async Task SendAsync(HttpListenerContext http, ServerRequest request)
       {
          string connectionId = ConnectionIdOf(request);
-         ResolveHubs(request.QueryString["connectionData"]);
          if (Connections.TryGetValue(connectionId, out ClientConnection connection))
          {
             connection.LastRequest = request;
