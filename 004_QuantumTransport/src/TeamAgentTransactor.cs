@@ -672,11 +672,13 @@ namespace Quantum.Transport
         private Task SwitchToTransientOfflineModeAsync() => this.LockTransientOfflineModeAccessAsync(async () =>
         {
             // This is a one-shot timer. One second later it restarts the hub connection over long
-            // polling, and IsReconnecting is true while that start is running.
+            // polling, and IsReconnecting is true while that start is running. A start that fails
+            // (or finds no connection) is reported as a communication error.
             this.TransientOfflineConnector = Entanglement.TimerTimeSpanConstructor(async _ =>
             {
                 this.IsReconnecting = true;
-                await this.HubConnection.Start(new LongPollingTransport());
+                try { await this.HubConnection.Start(new LongPollingTransport()); }
+                catch (Exception exception) { this.OnCommunicationError(new CommunicationErrorEventArgs(exception)); }
                 this.IsReconnecting = false;
                 this._IsSessionActive = false;
                 this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);

@@ -40,6 +40,20 @@ namespace Quantum.Transport.Tests
         }
 
         [Fact]
+        public async Task AFailedReconnectWhileOfflineIsReportedAsACommunicationError()
+        {
+            var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters());
+            var reported = new TaskCompletionSource<CommunicationErrorEventArgs>();
+            agent.CommunicationError += (sender, e) => reported.TrySetResult(e);
+
+            await agent.StartOfflineAsync();
+
+            Assert.Same(reported.Task, await Task.WhenAny(reported.Task, Task.Delay(10000)));
+            Assert.NotNull(reported.Task.Result.Exception);
+            Assert.True(agent.IsOffline);
+        }
+
+        [Fact]
         public async Task AMemberWhoMayNotCreateItemsHasTheChangeSetRejected()
         {
             var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { MembersCanCreateItems = false });
