@@ -128,6 +128,32 @@ namespace Quantum.Transport
                 }
             }
         }
+
+        /// <summary>
+        /// The one reconnection attempt an offline session schedules: the offline session ends,
+        /// its changes going to the frame, and a session with the team starts, which sends them
+        /// on. If that fails, the failure is reported and the agent goes back to an offline
+        /// session, with no further attempt.
+        /// </summary>
+        private async void TryReconnect()
+        {
+            Exception failure;
+            try
+            {
+                await ProcessClientPendingChangesAsync().ConfigureAwait(false);
+                OnExitedTransientOfflineMode(new ExitedTransientOfflineModeEventArgs(await StartSessionAsync(true).ConfigureAwait(false)));
+                return;
+            }
+            catch (Exception exception)
+            {
+                failure = exception;
+            }
+            OnCommunicationError(new CommunicationErrorEventArgs(failure));
+            if (!IsOffline)
+            {
+                await StartOfflineSessionAsync(tryToReconnect: false).ConfigureAwait(false);
+            }
+        }
         #endregion
     }
 }

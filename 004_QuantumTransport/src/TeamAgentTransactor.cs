@@ -620,20 +620,6 @@ namespace Quantum.Transport
             }
         }
 
-        public async Task StartOfflineAsync(Guid? personId = null, DateTime? clipAwayTime = null, bool tryToReconnect = true)
-        {
-            // Offline mode can only start from a connected transactor that is not already offline.
-            if (this.Status == TransportStatus.Disconnected || this.IsOffline) throw new TransactorStatusException();
-
-            // With tryToReconnect false, no reconnect timer is scheduled and the agent stays
-            // offline until a session is started.
-            if (tryToReconnect) await this.SwitchToTransientOfflineModeAsync();
-            this._IsSessionActive = false;
-            this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
-            this.StopProcessingClientPendingChanges();
-            this.StopProcessingServerPendingChanges();
-        }
-
         private void UpdatePermissionsProperties(Permissions permissions)
         {
             this.MemberPeriodWindow = permissions.MemberPeriodWindow;

@@ -29,7 +29,7 @@ namespace Quantum.Transport.Tests
             var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { AdminIds = new[] { PersonId } });
             var itemId = Guid.NewGuid();
 
-            await agent.StartOfflineAsync(tryToReconnect: false);
+            await agent.StartOfflineSessionAsync(tryToReconnect: false);
             Assert.True(agent.IsOffline);
             await agent.SendChangeSetAsync(CreateItem(itemId));
             await agent.EndSessionAsync();
@@ -40,17 +40,23 @@ namespace Quantum.Transport.Tests
         }
 
         [Fact]
-        public async Task AFailedReconnectWhileOfflineIsReportedAsACommunicationError()
+        public async Task GoingOfflineClosesThePersonsTimedPeriodAtTheClipAwayTime()
         {
-            var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters());
-            var reported = new TaskCompletionSource<CommunicationErrorEventArgs>();
-            agent.CommunicationError += (sender, e) => reported.TrySetResult(e);
+            var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { AdminIds = new[] { PersonId } });
+            var itemId = Guid.NewGuid();
+            var periodId = Guid.NewGuid();
+            var start = new DateTime(2026, 3, 2, 9, 0, 0, DateTimeKind.Utc);
+            await core.ApplyChangesAsync(new ChangeSet(
+                createOrUpdateItems: new Dictionary<Guid, Item> { [itemId] = new Item("Write the report") },
+                createOrUpdatePeople: new Dictionary<Guid, Person> { [PersonId] = new Person("Ada") },
+                createOrUpdatePeriods: new Dictionary<Guid, ItemPersonCorrelation<Period>> { [periodId] = new ItemPersonCorrelation<Period>(itemId, PersonId, new Period(start, start)) },
+                periodsStartTiming: new[] { periodId }));
 
-            await agent.StartOfflineAsync();
+            await agent.StartOfflineSessionAsync(PersonId, start.AddMinutes(90).AddMilliseconds(400), tryToReconnect: false);
 
-            Assert.Same(reported.Task, await Task.WhenAny(reported.Task, Task.Delay(10000)));
-            Assert.NotNull(reported.Task.Result.Exception);
-            Assert.True(agent.IsOffline);
+            var frame = await core.SnapshotAsync();
+            Assert.Equal(start.AddMinutes(90), frame.Periods[periodId].CorrelatedEntity.End);
+            Assert.Empty(frame.PeriodsTiming);
         }
 
         [Fact]
@@ -60,7 +66,7 @@ namespace Quantum.Transport.Tests
             ChangesApplicationRejectedEventArgs rejection = null;
             agent.ChangesApplicationRejected += (sender, e) => rejection = e;
 
-            await agent.StartOfflineAsync(tryToReconnect: false);
+            await agent.StartOfflineSessionAsync(tryToReconnect: false);
             await agent.SendChangeSetAsync(CreateItem(Guid.NewGuid()));
             await agent.EndSessionAsync();
 
