@@ -204,7 +204,7 @@ namespace Quantum.Transport
 				// Unlike applied changes, a refreshed frame is added without bumping the key, so a
 				// frame whose LastSync is already queued makes Add throw inside an async void
 				// handler.
-				ServerPendingChanges.Add(e.LastSync, e.Frame.ToFrame());
+				ServerPendingChanges.Add(e.LastSync, new ResizeRequest(e.Frame.ToFrame(), e.LastSync));
 			}
 		}
 		#endregion

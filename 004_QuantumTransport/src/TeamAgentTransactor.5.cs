@@ -168,7 +168,7 @@ namespace Quantum.Transport
 
 			// The snapshot frame is queued as a server pending change keyed by its LastSync, so
 			// the processor applies it in turn with the other server changes.
-			ServerPendingChanges.Add(sliceSnapshot.LastSync, sliceFrame);
+			ServerPendingChanges.Add(sliceSnapshot.LastSync, new ResizeRequest(sliceFrame, sliceSnapshot.LastSync));
 
 			return sliceFrame;
 		}

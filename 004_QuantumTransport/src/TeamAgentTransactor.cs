@@ -402,7 +402,7 @@ namespace Quantum.Transport
         {
             // A zero due time with a -1 ms period runs the processor once right away. Later runs
             // are scheduled explicitly.
-            this.ServerPendingChangeProcessor = Entanglement.TimerTimeSpanConstructor(this.ProcessServerPendingChange, null, TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
+            this.ServerPendingChangeProcessor = Entanglement.TimerTimeSpanConstructor(_ => this.ProcessServerPendingChanges(), null, TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
         }
 
         private void StopProcessingServerPendingChanges()
@@ -512,90 +512,6 @@ namespace Quantum.Transport
             this.IsOffline = true;
         }
 
-        private async void ProcessServerPendingChange(object state)
-        {
-            KeyValuePair<DateTime, object> serverPendingChange;
-            var transmitting = false;
-            // The event stays reset while a pass is running and is set again in the finally block
-            // on every exit path.
-            this.ServerPendingChangesProcessingClear.Reset();
-            try
-            {
-                if (this.IsOffline) return;
-
-                DateTime? proxyLastSync = null;
-                using (await this.ServerPendingChangesAccess.LockAsync())
-                {
-                    // Server changes are applied only once every local change set has been
-                    // uploaded and a sync point is known. The oldest time stamp goes first because
-                    // the dictionary is sorted.
-                    if (!(this.ServerPendingChanges.Any() && this.ClientPendingChangeSets.IsEmpty && this.LastSync != null)) return;
-                    serverPendingChange = this.ServerPendingChanges.First();
-                    proxyLastSync = this.LastSync;
-                }
-                this.StartTransmitting();
-                transmitting = true;
-                await this.ProcessServerPendingChangeAsync(serverPendingChange);
-                using (await this.ServerPendingChangesAccess.LockAsync())
-                {
-                    // If the entry was removed while it was being applied, because
-                    // StartSessionAsync or an error path cleared the queue, LastSync is left where
-                    // it is.
-                    if (!this.ServerPendingChanges.TryGetValue(serverPendingChange.Key, out var observedResize)) return;
-                    this.ServerPendingChanges.Remove(serverPendingChange.Key);
-                    // LastSync moved past the snapshot while this change was being applied, so it
-                    // is not moved back. The cast cannot fail because the snapshot was checked for
-                    // null under the lock.
-                    if ((DateTime)proxyLastSync > this.LastSync) return;
-                    // A different resize request now sits under the same time stamp, so it
-                    // replaced the one just applied and LastSync must not claim it.
-                    if (observedResize is ResizeRequest r && r.Resize.Request.Id != ((ResizeRequest)serverPendingChange.Value).Resize.Request.Id) return;
-                    this.LastSync = serverPendingChange.Key;
-                }
-                return;
-            }
-            catch (ExceptionWithReason withReason)
-            {
-                switch (withReason.Reason)
-                {
-                    case ExceptionReason.Interrupted:
-                        return;
-                    case ExceptionReason.ForeignEntityFailure:
-                    case ExceptionReason.InvalidTimeStamp:
-                        // These reasons mean local state no longer matches the server. Both queues
-                        // are discarded and the server is asked to resend from the last sync
-                        // point, or from DateTime.MinValue when none is known.
-                        using (await this.ServerPendingChangesAccess.LockAsync())
-                        {
-                            this.ServerPendingChanges.Clear();
-                        }
-                        using (await this.ClientPendingChangesAccess.LockAsync())
-                        {
-                            while (this.ClientPendingChangeSets.TryDequeue(out _)) { }
-                        }
-                        // LastSync is left unchanged here. The server resends from it.
-                        await this.RetrieveFrameAsync();
-                        return;
-                    case ExceptionReason.ClientInstanceSuperseded:
-                        this.isSuperseded = true;
-                        this.OnSessionSuperseded(EventArgs.Empty);
-                        await this.DisconnectFromTeamAsync();
-                        return;
-                }
-            }
-            catch (Exception exception)
-            {
-                if (UnwrapFramingException(exception) is ExceptionWithReason unwrapped && unwrapped.Reason == ExceptionReason.Interrupted) return;
-            }
-            finally
-            {
-                if (transmitting) this.StopTransmitting();
-                this.ServerPendingChangesProcessingClear.Set();
-            }
-            await this.SwitchToTransientOfflineModeAsync();
-            this.IsOffline = true;
-        }
-
         private async Task ProcessServerPendingChangeAsync(KeyValuePair<DateTime, object> serverPendingChange)
         {
             switch (serverPendingChange.Value)
@@ -684,7 +600,11 @@ namespace Quantum.Transport
             this.AdminIds = e.AdminIds;
         }
 
-        private void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e) => this.OnChangesApplied(e);
+        private void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e)
+        {
+            this.OnChangesApplied(e);
+            this.ScheduleNextClientPendingChangeSetProcessing();
+        }
 
         private Task ClientHubProxy_DisconnectingAsync(object sender, ClientHubDisconnectingEventArgs e) => this.OnDisconnecting(e);
 
