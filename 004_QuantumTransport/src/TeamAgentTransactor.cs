@@ -474,8 +474,8 @@ namespace Quantum.Transport
                 using (await this.ClientPendingChangesAccess.LockAsync())
                 {
                     // The head is dequeued only if it is still the same instance.
-                    // ClientHubProxy_ChangesApplied may already have dropped it while the upload
-                    // was in flight.
+                    // Ending the session may already have drained the queue while the upload was in
+                    // flight.
                     if (this.ClientPendingChangeSets.TryPeek(out var nextChangeSet) && nextChangeSet == changeSet) this.ClientPendingChangeSets.TryDequeue(out changeSet);
                 }
                 return;
