@@ -92,17 +92,40 @@ namespace Quantum.Server.Plugin.Example
                                 throw new Exception("Unrecognized attribute value type");
                             }
                         }
-                        else
+                        else if (kvp.Value is AttributeCorrelation<EnumerationValue> enumerationValueCorrelation)
                         {
-                            // For any other existing key, the value is read as a list value
-                            // correlation whose AttributeId points at the owning list property.
-                            AttributeCorrelation<EnumerationValue> enumerationValueCorrelation
-                                = (AttributeCorrelation<EnumerationValue>)(object)kvp.Value;
-
+                            // A list value correlation's AttributeId points at the owning list
+                            // property.
                             return "updated list value " + enumerationValueCorrelation
                                 .CorrelatedEntity.Name + " (" + kvp.Key + ") for list property "
                                 + originalState.Attributes[enumerationValueCorrelation.AttributeId].Name
                                 + " (" + enumerationValueCorrelation.AttributeId + ")";
+                        }
+                        else if (kvp.Value is ItemPersonCorrelation<Interest> interestCorrelation)
+                        {
+                            return "updated assignment of item " + originalState.Items[interestCorrelation.ItemId].Name
+                                + " (" + interestCorrelation.ItemId + ")"
+                                + " to person " + originalState.People[interestCorrelation.PersonId].Name
+                                + " (" + interestCorrelation.PersonId + ")";
+                        }
+                        else if (kvp.Value is Item item)
+                        {
+                            return "updated work item \"" + item.Name + "\" (" + kvp.Key + ")";
+                        }
+                        else if (kvp.Value is ItemPersonCorrelation<Period> periodCorrelation)
+                        {
+                            return "updated time slice for person " + originalState.People[periodCorrelation.PersonId].Name
+                                + " (" + periodCorrelation.PersonId + ")"
+                                + " logged against item " + originalState.Items[periodCorrelation.ItemId].Name
+                                + " (" + periodCorrelation.ItemId + ")";
+                        }
+                        else if (kvp.Value is Person person)
+                        {
+                            return "updated person \"" + person.Name + "\" (" + kvp.Key + ")";
+                        }
+                        else
+                        {
+                            throw new NotSupportedException();
                         }
                     }
                     else
