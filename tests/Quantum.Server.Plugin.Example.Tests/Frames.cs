@@ -2,6 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Quantum.Entities;
+using Xunit;
+
+// Each test points the plug-ins' data folder (XDG_DATA_HOME) at a directory of its own.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Quantum.Server.Plugin.Example.Tests
 {
