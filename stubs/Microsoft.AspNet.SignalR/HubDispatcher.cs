@@ -97,16 +97,6 @@ namespace Microsoft.AspNet.SignalR
             {
             }
          }
-         finally
-         {
-            try
-            {
-               http.Response.Close();
-            }
-            catch
-            {
-            }
-         }
       }
 
       async Task NegotiateAsync(HttpListenerContext http, ServerRequest request)
@@ -163,7 +153,12 @@ namespace Microsoft.AspNet.SignalR
          {
             // A reconnect may come for a connection this server no longer holds (it timed out,
             // or the server restarted): the hubs decide in OnReconnected whether it may go on.
-            connection = Connections.GetOrAdd(connectionId, id => new ClientConnection(id, hubTypes, request));
+            if (!Connections.TryGetValue(connectionId, out connection))
+            {
+               connection = Connections.GetOrAdd(connectionId, id => new ClientConnection(id, hubTypes, request));
+               // The client's cursor counts messages of the connection this server no longer holds.
+               cursor = 0;
+            }
             connection.LastRequest = request;
             connection.MarkActive();
             try
@@ -217,12 +212,12 @@ namespace Microsoft.AspNet.SignalR
       /// connection timeout when asked to and there is none yet.</summary>
       async Task RespondToPollAsync(HttpListenerContext http, ClientConnection connection, long cursor, bool wait)
       {
-         connection.TransportOpened();
+         CancellationToken superseded = connection.TransportOpened();
          try
          {
             if (wait)
             {
-               Task timeout = Task.Delay(GlobalHost.Configuration.ConnectionTimeout, connection.Ended.Token);
+               Task timeout = Task.Delay(GlobalHost.Configuration.ConnectionTimeout, superseded);
                await Task.WhenAny(connection.WaitForMessageAsync(cursor), timeout);
             }
             List<string> messages = connection.TakeAfter(cursor, out cursor);
@@ -246,16 +241,18 @@ namespace Microsoft.AspNet.SignalR
          response.Headers["Cache-Control"] = "no-cache";
          Stream output = response.OutputStream;
 
-         connection?.TransportOpened();
+         if (connection == null)
+         {
+            await WriteEventAsync(output, "initialized");
+            await WriteEventAsync(output, first);
+            return;
+         }
+         CancellationToken ended = connection.TransportOpened();
          try
          {
             await WriteEventAsync(output, "initialized");
             if (first != null)
                await WriteEventAsync(output, first);
-            if (connection == null)
-               return;
-
-            CancellationToken ended = connection.Ended.Token;
             while (!ended.IsCancellationRequested)
             {
                Task message = connection.WaitForMessageAsync(cursor);
@@ -275,7 +272,7 @@ namespace Microsoft.AspNet.SignalR
          }
          finally
          {
-            connection?.TransportClosed();
+            connection.TransportClosed();
          }
       }
 
@@ -293,7 +290,6 @@ namespace Microsoft.AspNet.SignalR
       async Task SendAsync(HttpListenerContext http, ServerRequest request)
       {
          string connectionId = ConnectionIdOf(request);
-         ResolveHubs(request.QueryString["connectionData"]);
          if (Connections.TryGetValue(connectionId, out ClientConnection connection))
          {
             connection.LastRequest = request;
