@@ -264,10 +264,6 @@ namespace Quantum.Transport
             // serializing is lost.
             if (long.TryParse(parametersXml.Attribute(XName.Get("l"))?.Value, out long lastSyncTicks))
                 parameters.LastSync = new DateTime(lastSyncTicks);
-            // Runs after the tick parse, so when SetIfNotNull<DateTime> accepts the same "l" text
-            // its result replaces the value built from ticks. When it does not accept it, the
-            // tick-based value stays.
-            parametersXml.Attribute(XName.Get("l"))?.Value.SetIfNotNull<DateTime>(l => parameters.LastSync = l);
             parametersXml.Attribute(XName.Get("pw"))?.Value.SetIfNotNull<TimeSpan>(pw => parameters.MemberPeriodWindow = pw);
             parametersXml.Attribute(XName.Get("ca"))?.Value.SetIfNotNull<bool>(ca => parameters.MembersCanCreateAttributes = ca);
             parametersXml.Attribute(XName.Get("ci"))?.Value.SetIfNotNull<bool>(ci => parameters.MembersCanCreateItems = ci);
@@ -301,7 +297,7 @@ namespace Quantum.Transport
             // The frame is looked up by its own element name and namespace, not by a short key as
             // in JSON. So it must match whatever Frame.SerializeAsync(XmlWriter) emits, or the
             // last online frame is silently dropped.
-            var lastOnlineFrameElement = parametersXml.Element(XName.Get("frame", "http://schemas.vendor.example/quantum/frame/v1.0"));
+            var lastOnlineFrameElement = parametersXml.Element(XName.Get("frame", Frame.XmlNamespaceUri));
             if (lastOnlineFrameElement != null)
                 parameters.LastOnlineFrame = Frame.Deserialize(lastOnlineFrameElement);
             return parameters;
