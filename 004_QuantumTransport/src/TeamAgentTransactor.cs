@@ -266,11 +266,12 @@ namespace Quantum.Transport
 
         /// <summary>
         /// DisconnectFromTeamAsync throws unless Status is Connected, so it runs before the timers
-        /// are stopped and while the transactor is still connected.
+        /// are stopped and while the transactor is still connected; it runs only while the team
+        /// connection is open (pairing and ending a session close it themselves).
         /// </summary>
         protected override async Task OnDisconnectingAsync(DisconnectingEventArgs e)
         {
-            await this.DisconnectFromTeamAsync();
+            if (this.ClientHubProxy != null) await this.DisconnectFromTeamAsync();
             this.StopProcessingServerPendingChanges();
             this.StopProcessingClientPendingChanges();
         }

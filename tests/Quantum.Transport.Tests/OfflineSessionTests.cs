@@ -37,6 +37,9 @@ namespace Quantum.Transport.Tests
             Assert.False(agent.IsOffline);
             Assert.Equal("Write the report", (await core.SnapshotAsync()).Items[itemId].Name);
             Assert.Equal(new[] { itemId }, (await agent.IndexedSnapshotAsync()).Items.Keys);
+
+            await agent.DisconnectAsync();
+            Assert.Equal(TransportStatus.Disconnected, agent.Status);
         }
 
         [Fact]
