@@ -195,7 +195,7 @@ namespace System.Data.SQLite.EF6.Migrations
                 case string s: return "'" + s.Replace("'", "''") + "'";
                 case bool b: return b ? "1" : "0";
                 case byte[] bytes: return "X'" + string.Concat(bytes.Select(x => x.ToString("X2"))) + "'";
-                case Guid guid: return Literal(guid.ToByteArray());
+                case Guid guid: return Literal(guid.ToString());
                 case DateTime dateTime: return "'" + dateTime.ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture) + "'";
                 case IFormattable formattable: return formattable.ToString(null, CultureInfo.InvariantCulture);
                 default: return Literal(value.ToString());

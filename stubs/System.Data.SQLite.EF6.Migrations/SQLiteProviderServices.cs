@@ -6,6 +6,7 @@
 //   - the store type datetime2 (see SQLiteProviderManifest),
 //   - database existence, creation and deletion for a SQLite file,
 //   - the migration SQL generator (SQLiteMigrationSqlGenerator),
+//   - the canonical function DiffDays (DiffDaysFunction), registered for every connection,
 //   - the factory of a SQLite connection, which System.Data.SQLite's .NET Standard build doesn't
 //     give (DbProviderFactories.GetFactory(connection) is null for it), and the provider name of
 //     that factory.
@@ -30,6 +31,11 @@ namespace System.Data.SQLite.EF6.Migrations
 
         private readonly DbProviderServices _sqlite = (DbProviderServices)((IServiceProvider)SQLiteProviderFactory.Instance).GetService(typeof(DbProviderServices));
         private readonly ConcurrentDictionary<string, SQLiteProviderManifest> _manifests = new ConcurrentDictionary<string, SQLiteProviderManifest>();
+
+        static SQLiteProviderServices()
+        {
+            SQLiteFunction.RegisterFunction(typeof(DiffDaysFunction));
+        }
 
         private SQLiteProviderServices()
         {
