@@ -625,7 +625,7 @@ namespace Quantum.Server
                     t.TeamId,
                     People = t.People.Count(
                         p => p.InsertionTime >= start && p.InsertionTime < end
-                        && (p.DeletionTime == null || SqlFunctions.DateDiff("d", p.InsertionTime, p.DeletionTime) >= 14)
+                        && (p.DeletionTime == null || DbFunctions.DiffDays(p.InsertionTime, p.DeletionTime) >= 14)
                         || p.PairedClients.Any(pc => pc.ClientSessions.Any(cs => cs.InsertionTime >= start && cs.InsertionTime < end)))
                 }).ToListAsync().ConfigureAwait(false)
             ).ConfigureAwait(false);
