@@ -5,6 +5,7 @@ using System.Net;
 using System.Threading.Tasks;
 using Quantum.Server.Data;
 using Quantum.Transport;
+using ClientType = Quantum.Transport.ClientType;
 
 namespace Quantum.Server {
 
@@ -55,7 +56,7 @@ namespace Quantum.Server {
         /// Each tuple is one supervisory relationship. The add and remove collections are applied
         /// in the same call.
         /// </summary>
-        public abstract Task CommitSupervisionAsync(IEnumerable<(Guid, Guid)> add, IEnumerable<(Guid, Guid)> remove);
+        public abstract Task CommitSupervisionAsync(IEnumerable<(Guid SuperviseeId, Guid SupervisorId)> add, IEnumerable<(Guid SuperviseeId, Guid SupervisorId)> remove);
 
         public abstract Task CommitTeamLoginAsync(Guid teamId, string login);
         public abstract Task CommitTeamNameAsync(Guid teamId, string name);
@@ -84,7 +85,7 @@ namespace Quantum.Server {
 
         public abstract Task<PairedClientTransactorParameters> LoadPairedClientTransactorAsync(Guid pairedClientId, ImmutableHashSet<Guid> enumeratedAttributeIds);
         public abstract Task<PersonTransactorParameters> LoadPersonTransactorAsync(Guid personId);
-        public abstract Task<IEnumerable<(Guid, Guid)>> LoadSupervisoryRelationshipsAsync(IEnumerable<Guid> forPersonIds);
+        public abstract Task<IEnumerable<(Guid SuperviseeId, Guid SupervisorId)>> LoadSupervisoryRelationshipsAsync(IEnumerable<Guid> forPersonIds);
         /// <summary>
         /// When ignoreWhetherDisabled is true, the implementation is asked to load a team even if
         /// it is disabled.

@@ -17,7 +17,7 @@ namespace Quantum.Server
 		/// parallel, and returns them as one parameter object. Throws InvalidOperationException
 		/// when no matching team exists, or when it is disabled and ignoreWhetherDisabled is false.
 		/// </summary>
-		private async Task<TeamTransactorParameters> ReadTeamParametersAsync(Guid teamId, bool ignoreWhetherDisabled)
+		public override async Task<TeamTransactorParameters> LoadTeamTransactorAsync(Guid teamId, bool ignoreWhetherDisabled)
 		{
 			string login;
 			string name;

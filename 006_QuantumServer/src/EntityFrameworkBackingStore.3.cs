@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Quantum.Server.Data;
 using Quantum.Transport;
+using ClientType = Quantum.Transport.ClientType;
 
 namespace Quantum.Server
 {
@@ -31,7 +32,7 @@ namespace Quantum.Server
             }
         }
 
-        private async Task AddPairedClientToDatabaseAsync( Guid pairedClientId, Guid personId, string name, ClientType? clientType, DateTime lastSync )
+        public override async Task CreatePairedClientTransactorAsync( Guid personId, Guid pairedClientId, string name, ClientType? clientType, DateTime lastSync )
         {
             using (TeamContext context = CreateTeamContext())
             {

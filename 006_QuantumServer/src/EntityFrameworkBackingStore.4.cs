@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Immutable;
 using System.Data.Entity;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
@@ -7,7 +8,6 @@ using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Quantum.Entities;
-using Quantum.Server.Api.Client.Data;
 using Quantum.Server.Data;
 using Quantum.Transport;
 using Attribute = Quantum.Entities.Attribute;
@@ -23,11 +23,11 @@ namespace Quantum.Server {
         /// contents are passed on rather than read back here, which is what the analyzer reports.
         /// </summary>
         [SuppressMessage ("ReSharper", "CollectionNeverQueried.Local")]
-        public override async Task <PairedClientTransactorParameters> GetPairedClientTransactorParameters (Guid pairedClientId) {
+        public override async Task <PairedClientTransactorParameters> LoadPairedClientTransactorAsync (Guid pairedClientId, ImmutableHashSet<Guid> enumeratedAttributeIds) {
             // The context is disposed at the end of this block, so every projected collection must
             // be materialized into dictionaries and hash sets before the return leaves it. Lazy
             // sequences enumerated afterward would run against a disposed context.
-            using (PairAppDbContext c = CreateTeamContext ()) {
+            using (TeamContext c = CreateTeamContext ()) {
                 // Get just the parts of the paired client that we need for the transactor, and load those parts.
                 var pairedClientInfo = await c.PairedClients.Where (pc => pc.PairedClientId == pairedClientId && pc.DeletionTime == null).Select (pc => new {
                     ForceRefreshOnNextConnect = pc.ForceRefreshOnNextConnect,

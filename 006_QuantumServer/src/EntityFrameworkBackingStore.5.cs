@@ -12,26 +12,7 @@ namespace Quantum.Server
 {
     public partial class EntityFrameworkBackingStore : BackingStore
     {
-        async Task<PairedClientTransactorParameters> GetPairedClientTransactorParameters(string login)
-        {
-            using (var db = CreateTeamContext())
-            {
-                // A soft-deleted client counts as absent. Callers get an exception rather than
-                // null when no live client has this login.
-                var pairedClient = await db.PairedClients.Where(pc => pc.Login == login && pc.DeletionTime == null).FirstOrDefaultAsync().ConfigureAwait(false);
-                if (pairedClient == null)
-                    throw new InvalidOperationException("Could not find paired client");
-
-                return new PairedClientTransactorParameters(
-                    pairedClient.PairedSecret.ToByteArray(),
-                    pairedClient.PairedInit.ToByteArray(),
-                    pairedClient.PairedClientId
-                );
-            }
-        }
-
-
-        async Task<PersonTransactorParameters> GetPersonTransactorParameters(Guid personId)
+        public override async Task<PersonTransactorParameters> LoadPersonTransactorAsync(Guid personId)
         {
             using (var db = CreateTeamContext())
             {
@@ -72,7 +53,7 @@ namespace Quantum.Server
         }
 
 
-        async Task<IEnumerable<(Guid SuperviseeId, Guid SupervisorId)>> GetPersonSupervisoryRelationships(IEnumerable<Guid> forPersonIds)
+        public override async Task<IEnumerable<(Guid SuperviseeId, Guid SupervisorId)>> LoadSupervisoryRelationshipsAsync(IEnumerable<Guid> forPersonIds)
         {
             using (var db = CreateTeamContext())
             {
