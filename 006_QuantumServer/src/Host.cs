@@ -22,6 +22,7 @@ using Quantum;
 using Quantum.Server.Configuration;
 using Quantum.Server.Docs;
 using Quantum.Server.Plugins;
+using Quantum.Transport;
 using Microsoft.AspNet.SignalR;
 using Microsoft.Owin.Cors;
 using Microsoft.Owin.Hosting;

@@ -2,13 +2,11 @@ using System;
 using System.Data.Entity;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
 using System.Threading.Tasks;
 using Quantum.Entities;
 using Quantum.Server.Configuration;
-using Quantum.Server.Domains.DataAccess;
 using Quantum.Server.Entities;
-using Quantum.Server.Logging;
-using Quantum.Server.Security;
 using Quantum.Transport;
 
 namespace Quantum.Server
@@ -35,7 +33,7 @@ namespace Quantum.Server
 		/// The same paired client attempted to connect, but a previous session that was never closed cleanly
 		/// is still running on the server.
 		/// </exception>
-		public Task<StartClientSessionResult> StartSessionAsync(string ipAddress, int clientApiLevel, TransportType clientTransportType, DateTime? clientLastSync, PortableChangeSet portableOfflineChanges)
+		public Task<StartClientSessionResult> StartSessionAsync(IPAddress ipAddress, int clientApiLevel, ClientTransportType? clientTransportType, DateTime? clientLastSync, Guid? timingPeriodId, PortableChangeSet portableOfflineChanges)
 		{
 			// The whole body runs on the thread pool, so every exception below reaches the caller
 			// through the returned task rather than being thrown synchronously.
@@ -123,7 +121,7 @@ namespace Quantum.Server
 						// Inside the write lock no other transaction can commit between the sync
 						// check and the commit. Accepted changes are stamped with currentSync, and
 						// whatever the server refuses comes back as rejectedChanges.
-						rejectedChanges = Backstage.ApplyOfflineChanges(currentSync, offlineChanges);
+						rejectedChanges = await bck.ApplyOfflineChangesAsync(offlineChanges).ConfigureAwait(false);
 					}).ConfigureAwait(false);
 
 					// Now determine if the rejected changes will eventually result in a change set

@@ -14,7 +14,7 @@ using System.Web.Http;
 namespace Quantum.Server
 {
 
-    public class PairedClientTransactor
+    public partial class PairedClientTransactor
         : Transactor
     {
 
@@ -589,95 +589,6 @@ namespace Quantum.Server
                     return new SynchronizedSnapshot(frame, lastSync);
                 }
             );
-        }
-
-        public Task<StartClientSessionResult> StartSessionAsync(
-            IPAddress ipAddress,
-            int clientApiLevel,
-            ClientTransportType? clientTransportType,
-            DateTime? clientLastSync,
-            Guid? timingPeriodId,
-            PortableChangeSet portableOfflineChanges
-            )
-        {
-
-            const bool cFalse = false;
-            // Session start runs under the alteration lock, whereas the refresh and change paths
-            // use the stability lock.
-            return AlterationLockFlowStackAsync(
-                 async () =>
-                 {
-
-                     // determine transport level
-                     if (clientLastSync == null)
-                     {
-                         // A missing client sync time becomes DateTime.MinValue, which makes every
-                         // change newer than the client's state.
-                         clientLastSync = DateTime.MinValue;
-                     }
-
-                     Log.Log(
-                         "    clientApiLevel     : " + clientApiLevel);
-                     Log.Log(
-                         "    clientTransportType: " + clientTransportType);
-                     Log.Log(
-                         "    clientLastSync     : " + ((DateTime)clientLastSync).ToString("o"));
-                     Log.Log(
-                         "    timingPeriodId     : " + timingPeriodId);
-                     Log.Log(
-                         "    ClientApplicationId: " + TeamApiRequestContext.Current.ClientApplicationId);
-                     Log.Log(
-                         "    PairedClientId     : " + PairedClientId);
-                     Log.Log(
-                         "    ipAddress          : " + ipAddress);
-
-                     var config = Configuration.Config.Current;
-
-                     // create session
-                     var clientSessionTransactor = ClientSessionTransactor.Create(
-                         ipAddress,
-                         clientApiLevel, // needed for estimating data usage
-                         clientTransportType,
-                         (DateTime)clientLastSync,
-                         PairedClientId,
-                         timingPeriodId,
-                         portableOfflineChanges,
-                         cFalse
-                         );
-
-                     Log.Log("Created new client session " + clientSessionTransactor.ClientSessionId + ".");
-
-                     // block until client session is open (all sub-transactors are created by then); throw on failure
-                     await clientSessionTransactor.WaitAsync().ConfigureAwait(cFalse);
-
-                     // WaitAsync returning does not mean success. A session that disconnected
-                     // while opening is reported here. An unsupported transport type is rethrown
-                     // as is; any other cause becomes a generic exception.
-                     if (clientSessionTransactor.Disconnected)
-                     {
-                         // catch unsupported transport types
-                         if (clientSessionTransactor.Exception is UnsupportedClientTransportType)
-                         {
-                             throw clientSessionTransactor.Exception;
-                         }
-                         else
-                         {
-                             throw new Exception("Debug me: client session could not be opened and cst exception is not a UnsupportedClientTransportType");
-                         }
-                     }
-
-                     var person = await GetRegistrarAsync<PersonTransactor>().ConfigureAwait(cFalse);
-
-                     return new StartClientSessionResult()
-                     {
-                         ClientSessionId = clientSessionTransactor.ClientSessionId,
-                         PersonId = person.PersonId,
-                         AcceptableTransportTypes = config.GetAcceptableTransportTypes(clientApiLevel),
-                         ClientRefreshPageSize = config.ClientRefreshPageSize,
-                     };
-
-                 }
-             );
         }
 
         /// <summary>

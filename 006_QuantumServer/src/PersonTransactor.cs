@@ -390,9 +390,9 @@ namespace Quantum.Server
                         if ( teamTransactor.MembersCanReadAllItems )
                         {
                             return underlyingFrame.GetSubset
-                                ( interestIds: id => superviseesAndSelf.Contains( underlyingFrame.Interests[ id ].PersonId ),
-                                  periodIds: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId ),
-                                  timedPeriodIds: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId )
+                                ( interestIdPredicate: id => superviseesAndSelf.Contains( underlyingFrame.Interests[ id ].PersonId ),
+                                  periodIdPredicate: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId ),
+                                  periodTimingPredicate: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId )
                                 );
                         }
 
@@ -401,13 +401,13 @@ namespace Quantum.Server
                                                                                 .Select ( i => i.Value.ItemId ) );
                         
                         return underlyingFrame.GetSubset
-                            ( attributeValueKeys: key => visibleItemIds.Contains( key.ObjectId ),
-                              interestIds: id => visibleItemIds.Contains( underlyingFrame.Interests[ id ].ItemId )
+                            ( attributeValueKeyPredicate: key => visibleItemIds.Contains( key.ObjectId ),
+                              interestIdPredicate: id => visibleItemIds.Contains( underlyingFrame.Interests[ id ].ItemId )
                                               && superviseesAndSelf.Contains( underlyingFrame.Interests[ id ].PersonId ),
-                              itemIds: id => visibleItemIds.Contains( id ),
-                              periodIds: id => visibleItemIds.Contains( underlyingFrame.Periods[ id ].ItemId )
+                              itemIdPredicate: id => visibleItemIds.Contains( id ),
+                              periodIdPredicate: id => visibleItemIds.Contains( underlyingFrame.Periods[ id ].ItemId )
                                             && superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId ),
-                              timedPeriodIds: id =>
+                              periodTimingPredicate: id =>
                                                   {
                                                       var p = underlyingFrame.Periods[ id ];
 
@@ -430,9 +430,9 @@ namespace Quantum.Server
                         if ( teamTransactor.MembersCanReadAllItems )
                         {
                             return underlyingFrame.GetSubset
-                                ( interestIds: id => superviseesAndSelf.Contains( underlyingFrame.Interests[ id ].PersonId ),
-                                  periodIds: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId ),
-                                  timedPeriodIds: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId )
+                                ( interestIdPredicate: id => superviseesAndSelf.Contains( underlyingFrame.Interests[ id ].PersonId ),
+                                  periodIdPredicate: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId ),
+                                  periodTimingPredicate: id => superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId )
                                 );
                         }
 
@@ -442,13 +442,13 @@ namespace Quantum.Server
                                              .Select ( i => i.Value.ItemId ) );
                         
                         return underlyingFrame.GetSubset
-                            ( attributeValueKeys: key => visibleItemIds.Contains( key.ObjectId ),
-                              interestIds: id => visibleItemIds.Contains( underlyingFrame.Interests[ id ].ItemId )
+                            ( attributeValueKeyPredicate: key => visibleItemIds.Contains( key.ObjectId ),
+                              interestIdPredicate: id => visibleItemIds.Contains( underlyingFrame.Interests[ id ].ItemId )
                                               && superviseesAndSelf.Contains( underlyingFrame.Interests[ id ].PersonId ),
-                              itemIds: id => visibleItemIds.Contains( id ),
-                              periodIds: id => visibleItemIds.Contains( underlyingFrame.Periods[ id ].ItemId )
+                              itemIdPredicate: id => visibleItemIds.Contains( id ),
+                              periodIdPredicate: id => visibleItemIds.Contains( underlyingFrame.Periods[ id ].ItemId )
                                             && superviseesAndSelf.Contains( underlyingFrame.Periods[ id ].PersonId ),
-                              timedPeriodIds: id =>
+                              periodTimingPredicate: id =>
                                                   {
                                                       var p = underlyingFrame.Periods[ id ];
 
@@ -799,7 +799,7 @@ namespace Quantum.Server
                                 {
                                     filteredItems.UnionWith ( inScopeChangesApplied.CreateOrUpdateItems.Where ( kv => visibleItemIds.Value.Contains ( kv.Key ) )
                                                                                    .ToDictionary ( kv => kv.Key, kv => kv.Value ),
-                                                              reciprocateNullness: false );
+                                                              overwriteDuplicates: false );
                                 }
 
                                 HashSet<Guid> introduceItemIds = null;
@@ -821,7 +821,7 @@ namespace Quantum.Server
                                         itemId => newState.Items[ itemId ]
                                     );
 
-                                    filteredItems.UnionWith( introduceItems, reciprocateNullness: false );
+                                    filteredItems.UnionWith( introduceItems, overwriteDuplicates: false );
                                 }
 
                                 if ( filteredItems.Count == 0 )
@@ -840,7 +840,7 @@ namespace Quantum.Server
                                                                .Where ( kv => visibleItemIds.Value.Contains ( kv.Key.ObjectId ) )
                                                                .ToDictionary ( kv => kv.Key,
                                                                                kv => kv.Value ) ),
-                                        reciprocateNullness: false
+                                        overwriteDuplicates: false
                                     );
                                 }
 
@@ -853,7 +853,7 @@ namespace Quantum.Server
                                                   .Where ( kv => introduceItems.ContainsKey ( kv.Key.ObjectId ) )
                                                   .ToDictionary ( kv => kv.Key, 
                                                                   kv => kv.Value ) ),
-                                        reciprocateNullness: false
+                                        overwriteDuplicates: false
                                     );
                                 }
 
@@ -873,7 +873,7 @@ namespace Quantum.Server
                                                                            && superviseesAndSelf.Value.Contains ( kv.Value.PersonId ) )
                                                                .ToDictionary ( kv => kv.Key,
                                                                                kv => kv.Value ) ),
-                                        reciprocateNullness: false
+                                        overwriteDuplicates: false
                                     );
                                 }
 

@@ -15,6 +15,7 @@ using Quantum.Server.Configuration;
 using Quantum.Server.Data;
 using Quantum.Server.Entities;
 using Quantum.Transport;
+using ClientType = Quantum.Transport.ClientType;
 
 namespace Quantum.Server
 {

@@ -19,7 +19,7 @@ namespace Quantum.Server
     /// deleted IDs, commits them to the backing store and fans the results out to plugins and
     /// client sessions.
     /// </summary>
-    public class TeamTransactor : Core, ISecuritySettingsProvider
+    public partial class TeamTransactor : Core, ISecuritySettingsProvider
     {
         private int ActiveSessions;
         private readonly bool IgnoreWhetherDisabled;
@@ -533,7 +533,7 @@ namespace Quantum.Server
                             throw new CannotBeBlankException("User name cannot be blank");
                         person = new Person(
                             name: null,
-                            entryTime: DateTime.UtcNow.ApplyGranularity(TemporalGranularity.Second));
+                            wentAway: DateTime.UtcNow.ApplyGranularity(TemporalGranularity.Second));
                         modifyPeople = true;
                     }
                     else

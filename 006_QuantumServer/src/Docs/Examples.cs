@@ -136,8 +136,8 @@ namespace Quantum.Server.Docs
                     },
                     new System.Collections.Generic.Dictionary<Guid, Quantum.Entities.ItemPersonCorrelation<Quantum.Entities.Interest>>
                     {
-                        { interestJamesSmith, new Quantum.Entities.ItemPersonCorrelation<Quantum.Entities.Interest>(itemABCPrintCampaign, personJamesSmith, new Quantum.Entities.Interest(start: null, end: new DateTime(2017, 3, 24, 9, 0, 0, DateTimeKind.Utc), expectedDuration: null)) },
-                        { interestMaryJohnson, new Quantum.Entities.ItemPersonCorrelation<Quantum.Entities.Interest>(itemXYZWebSite, personMaryJohnson, new Quantum.Entities.Interest(start: new DateTime(2017, 3, 16, 19, 13, 17, DateTimeKind.Utc), end: null, expectedDuration: TimeSpan.FromDays(1).Add(TimeSpan.FromHours(8)))) }
+                        { interestJamesSmith, new Quantum.Entities.ItemPersonCorrelation<Quantum.Entities.Interest>(itemABCPrintCampaign, personJamesSmith, new Quantum.Entities.Interest(complete: null, due: new DateTime(2017, 3, 24, 9, 0, 0, DateTimeKind.Utc), estimate: null)) },
+                        { interestMaryJohnson, new Quantum.Entities.ItemPersonCorrelation<Quantum.Entities.Interest>(itemXYZWebSite, personMaryJohnson, new Quantum.Entities.Interest(complete: new DateTime(2017, 3, 16, 19, 13, 17, DateTimeKind.Utc), due: null, estimate: TimeSpan.FromDays(1).Add(TimeSpan.FromHours(8)))) }
                     },
                     new System.Collections.Generic.Dictionary<Guid, Quantum.Entities.Item>
                     {
