@@ -52,61 +52,56 @@ namespace Quantum.Server
 				membersCanUpdateItems = fields.MembersCanUpdateItems;
 			}
 
-			// Each read runs on its own Task.Run and takes only teamId. None of them uses the
-			// context above, so they can all run at once. The awaits below only collect results,
-			// and the order they are awaited in does not change what is read.
-			var teamNamesByTeamIdTask = Task.Run(async () => await ReadTeamNamesByTeamId(teamId).ConfigureAwait(false));
-			var inheritedItemAttributeEnumerationValueIdByAttributeEnumerationValueIdTask = Task.Run(async () => await ReadInheritedItemAttributeEnumerationValueIdByAttributeEnumerationValueId(teamId).ConfigureAwait(false));
-			var inheritedItemAttributeInterestByPersonIdAndItemIdTask = Task.Run(async () => await ReadInheritedItemAttributeInterestByPersonIdAndItemId(teamId).ConfigureAwait(false));
-			var inheritedItemByItemIdTask = Task.Run(async () => await ReadInheritedItemByItemId(teamId).ConfigureAwait(false));
-			var inheritedPersonByPersonIdTask = Task.Run(async () => await ReadInheritedPersonByPersonId(teamId).ConfigureAwait(false));
-			var inheritedItemAttributePeriodByPersonIdAndItemIdTask = Task.Run(async () => await ReadInheritedItemAttributePeriodByPersonIdAndItemId(teamId).ConfigureAwait(false));
-			var inheritedItemRootIdsInOrderTask = Task.Run(async () => await ReadInheritedItemRootIdsInOrder(teamId).ConfigureAwait(false));
-			var inheritedAttributeByAttributeIdTask = Task.Run(async () => await ReadInheritedAttributeByAttributeId(teamId).ConfigureAwait(false));
-			var inheritedItemAttributeValueByCompositeKeyTask = Task.Run(async () => await ReadInheritedItemAttributeValueByCompositeKey(teamId).ConfigureAwait(false));
-			var attributeByAttributeIdTask = Task.Run(async () => await ReadAttributeByAttributeId(teamId).ConfigureAwait(false));
-			var itemAttributeValueByCompositeKeyTask = Task.Run(async () => await ReadItemAttributeValueByCompositeKey(teamId).ConfigureAwait(false));
-			var personItemIdPairsTask = Task.Run(async () => await ReadPersonItemIdPairs(teamId).ConfigureAwait(false));
-			var inheritedIdsInOrderTask = Task.Run(async () => await ReadInheritedIdsInOrder(teamId).ConfigureAwait(false));
-			var idsInOrderTask = Task.Run(async () => await ReadIdsInOrder(teamId).ConfigureAwait(false));
-			var interestedPeopleTask = Task.Run(async () => await ReadInterestedPersonIds(teamId).ConfigureAwait(false));
-			var unreadItemIdsInOrderTask = Task.Run(async () => await ReadUnreadItemIds(teamId).ConfigureAwait(false));
-			var unappliedItemAttributeIdsInOrderTask = Task.Run(async () => await ReadUnappliedItemAttributeIds(teamId).ConfigureAwait(false));
-			var unappliedAttributeIdsInOrderTask = Task.Run(async () => await ReadUnappliedItemAttributeEnumerationValueIds(teamId).ConfigureAwait(false));
-			var inheritedEnumerationValueIdsInOrderTask = Task.Run(async () => await ReadInheritedEnumerationValueIds(teamId).ConfigureAwait(false));
+			// Each load opens its own context and takes only the team's id, so they all run at
+			// once; the awaits below only collect the results.
+			var loader = new TeamLoader(this, teamId);
+			var apiAccessGrantsTask = loader.LoadApiAccessGrantsAsync();
+			var enumeratedAttributesTask = loader.LoadEnumeratedAttributesAsync();
+			var enumeratedAttributeValuesTask = loader.LoadEnumeratedAttributeValuesAsync();
+			var freeFormAttributesTask = loader.LoadFreeFormAttributesAsync();
+			var freeFormAttributeValuesTask = loader.LoadFreeFormAttributeValuesAsync();
+			var enumerationValuesTask = loader.LoadEnumerationValuesAsync();
+			var interestsTask = loader.LoadInterestsAsync();
+			var itemsTask = Impl_SelectItemsAsync(teamId);
+			var peopleTask = Impl_SelectPeopleAsync(teamId);
+			var periodsTask = Impl_SelectPeriodsAsync(teamId);
+			var timedPeriodsTask = Impl_SelectTimedPeriodsAsync(teamId);
+			var deletedEnumeratedAttributesTask = loader.LoadDeletedItemEnumeratedAttributesAsync();
+			var deletedFreeFormAttributesTask = loader.LoadDeletedItemFreeFormAttributesAsync();
+			var deletedEnumerationValuesTask = loader.LoadDeletedItemEnumerationValuesAsync();
+			var deletedInterestsTask = loader.LoadDeletedInterestsAsync();
+			var deletedItemsTask = loader.LoadDeletedItemsAsync();
+			var deletedPeriodsTask = loader.LoadDeletedPeriodsAsync();
+			var deletedPeopleTask = loader.LoadDeletedPeopleAsync();
+			var supervisoryRelationshipsTask = loader.LoadDeletedSupervisoryRelationshipsAsync();
 
-			var teamNamesByTeamId = await teamNamesByTeamIdTask.ConfigureAwait(false);
-			var inheritedIdsInOrder = await inheritedIdsInOrderTask.ConfigureAwait(false);
-			// Inherited ids come first, then the team's own ids. With 2 inherited and 3 own ids,
-			// the list holds 5 in that order.
-			IReadOnlyList<Guid> allIdsInOrder = inheritedIdsInOrder.Concat(await idsInOrderTask.ConfigureAwait(false)).ToImmutableArray();
-			// Awaiting the same task again returns the same result, so inheritedIds holds the same
-			// value as inheritedIdsInOrder.
-			var inheritedIds = await inheritedIdsInOrderTask.ConfigureAwait(false);
-			var unreadItemIdsInOrder = await unreadItemIdsInOrderTask.ConfigureAwait(false);
-			var unappliedItemAttributeIdsInOrder = await unappliedItemAttributeIdsInOrderTask.ConfigureAwait(false);
-			var unappliedAttributeIdsInOrder = await unappliedAttributeIdsInOrderTask.ConfigureAwait(false);
-			var inheritedEnumerationValueIdsInOrder = await inheritedEnumerationValueIdsInOrderTask.ConfigureAwait(false);
-			var inheritedAttributeIds = (await inheritedAttributeByAttributeIdTask.ConfigureAwait(false)).Keys;
-			// Inherited attribute ids come first, in the dictionary's key order, followed by the
-			// other inherited ids.
-			IReadOnlyList<Guid> inheritedAttributeAndOtherIds = inheritedAttributeIds.Concat(await inheritedIdsInOrderTask.ConfigureAwait(false)).ToImmutableArray();
+			var enumeratedAttributes = await enumeratedAttributesTask.ConfigureAwait(false);
 
-			// The null arguments leave parts of the change set empty. Inherited people, items,
-			// interests, periods and root ids go here.
-			var inheritedChangeSet = new ChangeSet(null, null, await inheritedItemAttributeEnumerationValueIdByAttributeEnumerationValueIdTask.ConfigureAwait(false), await inheritedItemAttributeInterestByPersonIdAndItemIdTask.ConfigureAwait(false), await inheritedItemByItemIdTask.ConfigureAwait(false), await inheritedPersonByPersonIdTask.ConfigureAwait(false), await inheritedItemAttributePeriodByPersonIdAndItemIdTask.ConfigureAwait(false), null, null, null, null, null, null, null, await inheritedItemRootIdsInOrderTask.ConfigureAwait(false), null);
-			var inheritedAttributeChangeSet = new ChangeSet(await inheritedAttributeByAttributeIdTask.ConfigureAwait(false), await inheritedItemAttributeValueByCompositeKeyTask.ConfigureAwait(false), null, null, null, null, null, null, null, null, null, null, null, null, null, null);
+			// The team's live data as one change set, applied to the empty transactor; periods
+			// with a running timer start timing.
+			var initializationChangeSet = new ChangeSet(
+				createOrUpdateAttributes: enumeratedAttributes.Concat(await freeFormAttributesTask.ConfigureAwait(false)).ToDictionary(kv => kv.Key, kv => kv.Value),
+				createOrUpdateAttributeValues: (await enumeratedAttributeValuesTask.ConfigureAwait(false)).Concat(await freeFormAttributeValuesTask.ConfigureAwait(false)).ToDictionary(kv => kv.Key, kv => kv.Value),
+				createOrUpdateEnumerationValues: await enumerationValuesTask.ConfigureAwait(false),
+				createOrUpdateInterests: await interestsTask.ConfigureAwait(false),
+				createOrUpdateItems: await itemsTask.ConfigureAwait(false),
+				createOrUpdatePeople: await peopleTask.ConfigureAwait(false),
+				createOrUpdatePeriods: await periodsTask.ConfigureAwait(false),
+				periodsStartTiming: await timedPeriodsTask.ConfigureAwait(false));
 
-			// The sets are merged in this order: inherited data, then inherited attributes and
-			// values, then the team's own attributes and values. The team's own attribute data is
-			// passed last.
-			var mergedChangeSet = ChangeSet.Merge(inheritedChangeSet,
-				inheritedAttributeChangeSet,
-				new ChangeSet(await attributeByAttributeIdTask.ConfigureAwait(false), await itemAttributeValueByCompositeKeyTask.ConfigureAwait(false), null, null, null, null, null, null, null, null, null, null, null, null, null, null));
-
-			// The person-item id pairs task is awaited last. It is the only result used directly
-			// in this return statement.
-			return new TeamTransactorParameters(teamNamesByTeamId, allIdsInOrder, inheritedIds, unreadItemIdsInOrder, unappliedItemAttributeIdsInOrder, unappliedAttributeIdsInOrder, inheritedEnumerationValueIdsInOrder, inheritedAttributeAndOtherIds, mergedChangeSet, login, name, memberPeriodWindowSeconds, membersCanCreateAttributes, membersCanCreateItems, membersCanDeleteAttributes, membersCanDeleteItems, membersCanReadAllItems, membersCanUpdateAttributes, membersCanUpdateItems, await personItemIdPairsTask.ConfigureAwait(false));
+			return new TeamTransactorParameters(
+				await apiAccessGrantsTask.ConfigureAwait(false),
+				(await deletedEnumeratedAttributesTask.ConfigureAwait(false)).Concat(await deletedFreeFormAttributesTask.ConfigureAwait(false)).ToList(),
+				await deletedEnumerationValuesTask.ConfigureAwait(false),
+				await deletedInterestsTask.ConfigureAwait(false),
+				await deletedItemsTask.ConfigureAwait(false),
+				await deletedPeriodsTask.ConfigureAwait(false),
+				await deletedPeopleTask.ConfigureAwait(false),
+				enumeratedAttributes.Keys.ToList(),
+				initializationChangeSet,
+				login, name, memberPeriodWindowSeconds, membersCanCreateAttributes, membersCanCreateItems, membersCanDeleteAttributes, membersCanDeleteItems, membersCanReadAllItems, membersCanUpdateAttributes, membersCanUpdateItems,
+				// The load gives (supervisee, supervisor); the parameters take the supervisor first.
+				(await supervisoryRelationshipsTask.ConfigureAwait(false)).Select(sr => (sr.Item2, sr.Item1)).ToList());
 		}
 	}
 }

@@ -23,11 +23,11 @@ namespace Quantum.Server
         {
             #region Methods
 
-            private async Task<Dictionary<Guid, string>> LoadApiAccessGrantsAsync()
+            internal async Task<Dictionary<Guid, string>> LoadApiAccessGrantsAsync()
             {
                 // Each load opens and disposes its own context, so the loads do not share a
                 // context.
-                using (var teamContext = this.teamDataContextFactory.CreateTeamContext())
+                using (var teamContext = this.backingStore.CreateTeamContext())
                 {
                     Host.Current.Log($"Backing store: loading API access grants for team {this.teamId}.", LogEntryType.Info, LoggingLevel.Diagnostic);
                     // The elapsed time is taken from two UtcNow readings, so it includes the query
@@ -55,9 +55,9 @@ namespace Quantum.Server
                 }
             }
 
-            private async Task<Dictionary<Guid, AttributeCorrelation<EnumerationValue>>> LoadEnumerationValuesAsync()
+            internal async Task<Dictionary<Guid, AttributeCorrelation<EnumerationValue>>> LoadEnumerationValuesAsync()
             {
-                using (var teamContext = this.teamDataContextFactory.CreateTeamContext())
+                using (var teamContext = this.backingStore.CreateTeamContext())
                 {
                     Host.Current.Log($"Backing store: loading enumeration values for team {this.teamId}.", LogEntryType.Info, LoggingLevel.Diagnostic);
                     var startTime = DateTime.UtcNow;
@@ -82,9 +82,9 @@ namespace Quantum.Server
                 }
             }
 
-            private async Task<Dictionary<Guid, ItemPersonCorrelation<Interest>>> LoadInterestsAsync()
+            internal async Task<Dictionary<Guid, ItemPersonCorrelation<Interest>>> LoadInterestsAsync()
             {
-                using (var teamContext = this.teamDataContextFactory.CreateTeamContext())
+                using (var teamContext = this.backingStore.CreateTeamContext())
                 {
                     Host.Current.Log($"Backing store: loading interests for team {this.teamId}.", LogEntryType.Info, LoggingLevel.Diagnostic);
                     var startTime = DateTime.UtcNow;

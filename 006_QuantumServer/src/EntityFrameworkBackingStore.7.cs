@@ -13,7 +13,7 @@ namespace Quantum.Server
 {
 	public partial class EntityFrameworkBackingStore : BackingStore
 	{
-		protected async override Task<Dictionary<Guid, Item>> Impl_SelectItemsAsync(Guid teamId)
+		private async Task<Dictionary<Guid, Item>> Impl_SelectItemsAsync(Guid teamId)
 		{
 			// Each load opens its own context and disposes it on return, so the loads share no
 			// tracked state.
@@ -33,7 +33,7 @@ namespace Quantum.Server
 			}
 		}
 
-		protected async override Task<Dictionary<Guid, Person>> Impl_SelectPeopleAsync(Guid teamId)
+		private async Task<Dictionary<Guid, Person>> Impl_SelectPeopleAsync(Guid teamId)
 		{
 			using (Data.TeamContext context = this.CreateTeamContext())
 			{
@@ -49,7 +49,7 @@ namespace Quantum.Server
 			}
 		}
 
-		protected async override Task<Dictionary<Guid, ItemPersonCorrelation<Period>>> Impl_SelectPeriodsAsync(Guid teamId)
+		private async Task<Dictionary<Guid, ItemPersonCorrelation<Period>>> Impl_SelectPeriodsAsync(Guid teamId)
 		{
 			using (Data.TeamContext context = this.CreateTeamContext())
 			{
@@ -68,7 +68,7 @@ namespace Quantum.Server
 			}
 		}
 
-		protected async override Task<List<Guid>> Impl_SelectTimedPeriodsAsync(Guid teamId)
+		private async Task<List<Guid>> Impl_SelectTimedPeriodsAsync(Guid teamId)
 		{
 			using (Data.TeamContext context = this.CreateTeamContext())
 			{
@@ -80,27 +80,6 @@ namespace Quantum.Server
 				var result = rawResult;
 				var t1 = DateTime.UtcNow;
 				Host.Current.Log(String.Format("Backing store: loaded timed periods for team {0} in {1:N0} ms.", teamId, (t1 - t0).TotalMilliseconds), LogEntryType.Info, LoggingLevel.Diagnostic);
-				return (result);
-			}
-		}
-
-		protected async override Task<Dictionary<Guid, Quantum.Entities.Attribute>> Impl_SelectAttributesAsync(Guid teamId)
-		{
-			using (Data.TeamContext context = this.CreateTeamContext())
-			{
-				Host.Current.Log(String.Format("Backing store: loading attributes for team {0}.", teamId), LogEntryType.Info, LoggingLevel.Diagnostic);
-				var t0 = DateTime.UtcNow;
-				// Attributes whose property type is deleted are dropped as well as those of
-				// deleted people. The tag name is passed as both the second and third constructor
-				// argument.
-				var rawResult = await (from a in context.Attributes where a.Person.TeamId == teamId && a.DeletionTime == null && a.Person.DeletionTime == null && a.PropertyType.DeletionTime == null select new { a.AttributeId, a.PersonId, a.PropertyType.TagName, a.Value }).ToListAsync().ConfigureAwait(false);
-				var resultBuilder = new List<KeyValuePair<Guid, Quantum.Entities.Attribute>>();
-				rawResult.ForEach(a => resultBuilder.Add(new KeyValuePair<Guid, Quantum.Entities.Attribute>(a.AttributeId, new Quantum.Entities.Attribute(a.PersonId, a.TagName, a.TagName, a.Value))));
-				// ToDictionary throws on a duplicate key; AttributeId is expected to be unique per
-				// row.
-				var result = resultBuilder.ToDictionary(kv => kv.Key, kv => kv.Value);
-				var t1 = DateTime.UtcNow;
-				Host.Current.Log(String.Format("Backing store: loaded attributes for team {0} in {1:N0} ms.", teamId, (t1 - t0).TotalMilliseconds), LogEntryType.Info, LoggingLevel.Diagnostic);
 				return (result);
 			}
 		}

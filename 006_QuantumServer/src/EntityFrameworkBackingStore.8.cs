@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Quantum.Entities;
 using Quantum.Server.Data;
 using EntityAttribute = Quantum.Entities.Attribute;
-using ServerAttribute = Quantum.Server.Entities.Attribute;
 
 namespace Quantum.Server
 {
@@ -35,7 +34,7 @@ namespace Quantum.Server
           var items = await q.ToListAsync().ConfigureAwait(false);
           var dictionary = items.ToDictionary(
             ea => ea.ItemEnumeratedAttributeId,
-            ea => new EntityAttribute(ea.Name, ea.Notes, isEnumerated: true));
+            ea => new EntityAttribute(ea.Name, ea.Notes, isEnumeration: true));
           var loadEndTime = DateTime.UtcNow;
           Host.Current.Log($"Backing store: loaded enumerated attributes for team {teamId} in {(loadEndTime - loadStartTime).TotalMilliseconds:N0} ms.", LogEntryType.Info,
             LoggingLevel.Diagnostic);
@@ -88,7 +87,7 @@ namespace Quantum.Server
           var items = await q.ToListAsync().ConfigureAwait(false);
           var dictionary = items.ToDictionary(
             ffa => ffa.ItemFreeFormAttributeId,
-            ffa => new EntityAttribute(ffa.Name, ffa.Notes, isEnumerated: false));
+            ffa => new EntityAttribute(ffa.Name, ffa.Notes, isEnumeration: false));
           var loadEndTime = DateTime.UtcNow;
           Host.Current.Log($"Backing store: loaded freeform attributes for team {teamId} in {(loadEndTime - loadStartTime).TotalMilliseconds:N0} ms.", LogEntryType.Info,
             LoggingLevel.Diagnostic);

@@ -7,12 +7,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 
-using Photon.Library;
-
 using Quantum.Server.Data;
-using Quantum.Server.Exceptions;
-using Quantum.Server.Model;
-using Quantum.Server.Query;
 
 #endregion
 
@@ -22,6 +17,8 @@ namespace Quantum.Server
 
   public partial class EntityFrameworkBackingStore : BackingStore
   {
+  private sealed partial class TeamLoader
+  {
     #region Private Methods
 
     /// <summary>
@@ -29,9 +26,9 @@ namespace Quantum.Server
     /// are materialized first, so nothing depends on the context afterwards. A team with no deleted
     /// rows yields an empty list, not null.
     /// </summary>
-    private async Task<List<Guid>> LoadDeletedItemEnumeratedAttributesAsync()
+    internal async Task<List<Guid>> LoadDeletedItemEnumeratedAttributesAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         var ids = await context.ItemEnumeratedAttributes.Where(
           a => a.TeamId == this.teamId && a.DeletionTime != null).Select(
@@ -41,9 +38,9 @@ namespace Quantum.Server
       }
     }
 
-    private async Task<List<Guid>> LoadDeletedItemFreeFormAttributesAsync()
+    internal async Task<List<Guid>> LoadDeletedItemFreeFormAttributesAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         var ids = await context.ItemFreeFormAttributes.Where(
           a => a.TeamId == this.teamId && a.DeletionTime != null).Select(
@@ -53,9 +50,9 @@ namespace Quantum.Server
       }
     }
 
-    private async Task<List<Guid>> LoadDeletedItemEnumerationValuesAsync()
+    internal async Task<List<Guid>> LoadDeletedItemEnumerationValuesAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         // Enumeration values carry no team id of their own, so the team is reached through the
         // owning attribute. The context must be able to translate that navigation into a join.
@@ -65,9 +62,9 @@ namespace Quantum.Server
       }
     }
 
-    private async Task<List<Guid>> LoadDeletedInterestsAsync()
+    internal async Task<List<Guid>> LoadDeletedInterestsAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         // Interests and periods are scoped through their person's team, so a deleted interest is
         // included even when its person is not deleted.
@@ -79,9 +76,9 @@ namespace Quantum.Server
       }
     }
 
-    private async Task<List<Guid>> LoadDeletedItemsAsync()
+    internal async Task<List<Guid>> LoadDeletedItemsAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         var ids = await context.Items.Where(i => i.TeamId == this.teamId && i.DeletionTime != null).Select(
           a => a.ItemId).ToListAsync().ConfigureAwait(false);
@@ -90,9 +87,9 @@ namespace Quantum.Server
       }
     }
 
-    private async Task<List<Guid>> LoadDeletedPeriodsAsync()
+    internal async Task<List<Guid>> LoadDeletedPeriodsAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         var ids = await context.Periods.Where (
           p => p.Person.TeamId == this.teamId && p.DeletionTime != null).Select (
@@ -102,9 +99,9 @@ namespace Quantum.Server
       }
     }
 
-    private async Task<List<Guid>> LoadDeletedPeopleAsync()
+    internal async Task<List<Guid>> LoadDeletedPeopleAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         var ids = await context.People.Where (
           p => p.TeamId == this.teamId && p.DeletionTime != null).Select (
@@ -118,9 +115,9 @@ namespace Quantum.Server
     /// Despite the name, this loads every supervisory relationship of the team. It has no
     /// DeletionTime filter, and team membership is judged by the supervisor's team only.
     /// </summary>
-    private async Task<IEnumerable<ValueTuple<Guid, Guid>>> LoadDeletedSupervisoryRelationshipsAsync()
+    internal async Task<IEnumerable<ValueTuple<Guid, Guid>>> LoadDeletedSupervisoryRelationshipsAsync()
     {
-      using (var context = CreateTeamContext())
+      using (var context = this.backingStore.CreateTeamContext())
       {
         Host.Current.Log(
           $"Backing store: loading supervisory relationships for team {this.teamId}.",
@@ -152,6 +149,7 @@ namespace Quantum.Server
       }
     }
     #endregion
+  }
   }
   #endregion
 }

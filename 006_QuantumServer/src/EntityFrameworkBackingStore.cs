@@ -30,11 +30,11 @@ namespace Quantum.Server
                 context.Configuration.AutoDetectChangesEnabled = false;
 
                 if (changes.CreateOrUpdateAttributes != null)
-                    foreach (KeyValuePair<Guid, Entities.Attribute> createOrUpdateAttribute in changes
+                    foreach (KeyValuePair<Guid, global::Quantum.Entities.Attribute> createOrUpdateAttribute in changes
                         .CreateOrUpdateAttributes)
                     {
                         Guid id = createOrUpdateAttribute.Key;
-                        Entities.Attribute attribute = createOrUpdateAttribute.Value;
+                        global::Quantum.Entities.Attribute attribute = createOrUpdateAttribute.Value;
                         // An id found in guidUpdates is treated as an existing row and only
                         // updated. Any other id is inserted. An id that already exists but is
                         // missing from guidUpdates fails as a duplicate key on save.
@@ -99,10 +99,10 @@ namespace Quantum.Server
                     }
 
                 if (changes.CreateOrUpdateItems != null)
-                    foreach (KeyValuePair<Guid, Entities.Item> createOrUpdateItem in changes.CreateOrUpdateItems)
+                    foreach (KeyValuePair<Guid, global::Quantum.Entities.Item> createOrUpdateItem in changes.CreateOrUpdateItems)
                     {
                         Guid id = createOrUpdateItem.Key;
-                        Entities.Item item = createOrUpdateItem.Value;
+                        global::Quantum.Entities.Item item = createOrUpdateItem.Value;
                         if (guidUpdates.Contains(id))
                         {
                             Data.Item item1 = new Data.Item
@@ -130,10 +130,10 @@ namespace Quantum.Server
                     }
 
                 if (changes.CreateOrUpdatePeople != null)
-                    foreach (KeyValuePair<Guid, Entities.Person> createOrUpdatePerson in changes.CreateOrUpdatePeople)
+                    foreach (KeyValuePair<Guid, global::Quantum.Entities.Person> createOrUpdatePerson in changes.CreateOrUpdatePeople)
                     {
                         Guid id = createOrUpdatePerson.Key;
-                        Entities.Person person = createOrUpdatePerson.Value;
+                        global::Quantum.Entities.Person person = createOrUpdatePerson.Value;
                         if (guidUpdates.Contains(id))
                         {
                             // Only Name and WentAway change here. Login, password, admin and
@@ -214,12 +214,12 @@ namespace Quantum.Server
                     }
 
                 if (changes.CreateOrUpdateInterests != null)
-                    foreach (KeyValuePair<Guid, ItemPersonCorrelation<Entities.Interest>> createOrUpdateInterest in changes
+                    foreach (KeyValuePair<Guid, ItemPersonCorrelation<global::Quantum.Entities.Interest>> createOrUpdateInterest in changes
                         .CreateOrUpdateInterests
                     )
                     {
                         Guid id = createOrUpdateInterest.Key;
-                        ItemPersonCorrelation<Entities.Interest> itemPersonCorrelation = createOrUpdateInterest.Value;
+                        ItemPersonCorrelation<global::Quantum.Entities.Interest> itemPersonCorrelation = createOrUpdateInterest.Value;
                         if (guidUpdates.Contains(id))
                         {
                             Data.Interest interest = new Data.Interest
@@ -253,12 +253,12 @@ namespace Quantum.Server
                     }
 
                 if (changes.CreateOrUpdatePeriods != null)
-                    foreach (KeyValuePair<Guid, ItemPersonCorrelation<Entities.Period>> createOrUpdatePeriod in changes
+                    foreach (KeyValuePair<Guid, ItemPersonCorrelation<global::Quantum.Entities.Period>> createOrUpdatePeriod in changes
                         .CreateOrUpdatePeriods
                     )
                     {
                         Guid id = createOrUpdatePeriod.Key;
-                        ItemPersonCorrelation<Entities.Period> itemPersonCorrelation = createOrUpdatePeriod.Value;
+                        ItemPersonCorrelation<global::Quantum.Entities.Period> itemPersonCorrelation = createOrUpdatePeriod.Value;
                         if (guidUpdates.Contains(id))
                         {
                             Data.Period period = new Data.Period
@@ -505,7 +505,7 @@ namespace Quantum.Server
         {
             // Applies every pending migration before use, and does nothing when the schema is
             // already current.
-            DbMigrator migrator = new DbMigrator(new Configuration());
+            DbMigrator migrator = new DbMigrator(new Migrations.Configuration());
             if (migrator.GetPendingMigrations().Any())
                 migrator.Update();
         }
