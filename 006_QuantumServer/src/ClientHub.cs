@@ -7,6 +7,10 @@ using Microsoft.AspNet.SignalR.Hubs;
 using Quantum.Server.Configuration;
 using Quantum.Transport;
 
+// Host runs OnHostLoaded of the types its assembly names, which hooks the hub to instance start
+// and stop and so to the engine's client-session events.
+[assembly: Quantum.Server.HostLoadedHandler(typeof(Quantum.Server.ClientHub))]
+
 namespace Quantum.Server
 {
 	public class ClientHub : Hub

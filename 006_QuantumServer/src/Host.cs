@@ -332,7 +332,7 @@ namespace Quantum.Server
 				});
 		}
 
-		public void LogApiMethodInvocationStarted(HttpRequestMessage request, string controllerName, string controllerMethodName, object controllerMethodParameters) {
+		public void LogApiMethodInvocationStarted(HttpRequestMessage request, string controllerName, string controllerMethodName, object controllerMethodParameters = null) {
 			// The level is tested before the message is built, so reflection and JSON
 			// serialization of parameters happen only when the entry will actually be emitted.
 			if (_LoggingLevel >= LoggingLevel.Diagnostic)

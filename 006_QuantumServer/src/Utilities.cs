@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 
@@ -21,9 +22,9 @@ namespace Quantum.Server
 
 		/// <summary>
 		/// The name a method is logged under: its name without the "Async" suffix, so
-		/// "ApplyChangesAsync" logs as "ApplyChanges".
+		/// "ApplyChangesAsync" logs as "ApplyChanges". Without an argument, the calling method's.
 		/// </summary>
-		public static string GetMethodName(string methodName)
+		public static string GetMethodName([CallerMemberName] string methodName = null)
 			=> methodName != null && methodName.EndsWith("Async", StringComparison.Ordinal) ? methodName.Substring(0, methodName.Length - "Async".Length) : methodName;
 
 		/// <summary>

@@ -75,7 +75,7 @@ namespace Quantum.Server.Graph
 
         // The key is queued as dropped from the frame through the change manager. The change is
         // applied asynchronously, so the response is 202 rather than 200 or 204.
-        await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(attributeValueKeysDroppedFromFrame: new [] {attributeObjectKey}), apiAccessGrantId));
+        await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(deleteAttributeValues: new [] {attributeObjectKey}), apiAccessGrantId));
 
         LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
         return StatusCode(HttpStatusCode.Accepted);
@@ -373,7 +373,7 @@ namespace Quantum.Server.Graph
         // Only the single key is sent, so other values of the same attribute or item are left
         // unchanged. For an enumeration attribute, the boxed Guid parsed above is unboxed here and
         // stored as a Guid.
-        await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(attributeValues: new Dictionary<AttributeObjectCompositeKey, object> { [attributeObjectKey] = attribute.IsEnumeration ? (Guid)value : value }), apiAccessGrantId));
+        await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(createOrUpdateAttributeValues: new Dictionary<AttributeObjectCompositeKey, object> { [attributeObjectKey] = attribute.IsEnumeration ? (Guid)value : value }), apiAccessGrantId));
 
         if (attributeValueUpdated)
         {

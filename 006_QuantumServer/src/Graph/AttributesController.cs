@@ -54,7 +54,7 @@ namespace Quantum.Server.Graph
 
 				// The deletion goes through a change set tied to the grant rather than straight to
 				// storage; 202 shows it is accepted and not yet confirmed as applied.
-				await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(attributeIdsForDeletion: new[] { attributeId }), apiAccessGrantId));
+				await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(deleteAttributes: new[] { attributeId }), apiAccessGrantId));
 
 				LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
 
@@ -176,7 +176,7 @@ namespace Quantum.Server.Graph
 
 				// The same change set serves both create and update: the stored attribute is fully
 				// replaced by the body's three fields, with no partial merge.
-				await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(attributes: new Dictionary<Guid, Quantum.Entities.Attribute> { { attributeId, new Quantum.Entities.Attribute(attribute.Name, attribute.Notes, attribute.IsEnumeration) } }), apiAccessGrantId));
+				await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(createOrUpdateAttributes: new Dictionary<Guid, Quantum.Entities.Attribute> { { attributeId, new Quantum.Entities.Attribute(attribute.Name, attribute.Notes, attribute.IsEnumeration) } }), apiAccessGrantId));
 
 				// 204 for an existing id and 201 for a new one are decided only by the earlier
 				// snapshot; another writer acting between the two calls can make this outcome

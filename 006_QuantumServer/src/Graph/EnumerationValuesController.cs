@@ -63,7 +63,7 @@ namespace Quantum.Server.Graph
                 // The change set carries only the id to delete and is applied under the caller's
                 // access grant, the same grant that was used to take the snapshot.
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
-                    enumerationValuesToDelete: new[] {enumerationValueId}), apiAccessGrantId));
+                    deleteEnumerationValues: new[] {enumerationValueId}), apiAccessGrantId));
 
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
 
@@ -119,7 +119,7 @@ namespace Quantum.Server.Graph
                 }
 
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
-                    enumerationValuesToDelete: new[] {enumerationValueId}), apiAccessGrantId));
+                    deleteEnumerationValues: new[] {enumerationValueId}), apiAccessGrantId));
 
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
 
@@ -393,7 +393,7 @@ namespace Quantum.Server.Graph
                 }
 
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
-                    enumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
+                    createOrUpdateEnumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
                     {
                         {
                             enumerationValueId, new AttributeCorrelation<Quantum.Entities.EnumerationValue>(enumerationValue.AttributeId ?? attributeId,
@@ -473,7 +473,7 @@ namespace Quantum.Server.Graph
                 }
 
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
-                    enumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
+                    createOrUpdateEnumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
                     {
                         {
                             enumerationValueId, new AttributeCorrelation<Quantum.Entities.EnumerationValue>(enumerationValue.AttributeId ?? attributeId,

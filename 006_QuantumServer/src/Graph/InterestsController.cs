@@ -12,6 +12,7 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Web.Http;
 using Interest = Quantum.Server.Api.Client.Interest;
+using Frame = Quantum.Entities.Frame;
 
 namespace Quantum.Server.Graph {
   /// <summary>
@@ -64,7 +65,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestRemoveIds: new Guid[] { interestId }
+              deleteInterests: new Guid[] { interestId }
             ),
             apiAccessGrantId
           )
@@ -104,7 +105,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestRemoveIds: new Guid[] { interestId }
+              deleteInterests: new Guid[] { interestId }
             ),
             apiAccessGrantId
           )
@@ -140,7 +141,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestRemoveIds: new Guid[] { interestId }
+              deleteInterests: new Guid[] { interestId }
             ),
             apiAccessGrantId
           )
@@ -185,7 +186,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestRemoveIds: new Guid[] { intersection.First() }
+              deleteInterests: new Guid[] { intersection.First() }
             ),
             apiAccessGrantId
           )
@@ -477,7 +478,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestCorrelations: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
+              createOrUpdateInterests: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
                 {
                   interestId,
                   new ItemPersonCorrelation<Quantum.Entities.Interest>(
@@ -551,7 +552,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestCorrelations: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
+              createOrUpdateInterests: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
                 {
                   interestId,
                   new ItemPersonCorrelation<Quantum.Entities.Interest>(
@@ -627,7 +628,7 @@ namespace Quantum.Server.Graph {
         await fsm.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
-              interestCorrelations: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
+              createOrUpdateInterests: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
                 {
                   interestIdToUse,
                   new ItemPersonCorrelation<Quantum.Entities.Interest>(

@@ -68,7 +68,7 @@ namespace Quantum.Server.Graph
 				ApiInitiatedChangeSet changes =
 					new ApiInitiatedChangeSet(
 						new ChangeSet(
-							deletedItems: new[]
+							deleteItems: new[]
 							              {
 								              itemId
 							              } ),
@@ -231,7 +231,7 @@ namespace Quantum.Server.Graph
 				ApiInitiatedChangeSet changes =
 					new ApiInitiatedChangeSet(
 						new ChangeSet(
-							changedItems: new Dictionary<Guid, Item>
+							createOrUpdateItems: new Dictionary<Guid, Item>
 							              {
 								              {
 									              itemId,

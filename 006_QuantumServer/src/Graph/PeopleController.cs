@@ -64,7 +64,7 @@ namespace Quantum.Server.Graph
 				ApiInitiatedChangeSet changes =
 					new ApiInitiatedChangeSet(
 						new ChangeSet(
-							deletedPeople: new[]
+							deletePeople: new[]
 							               {
 								               personId
 							               } ),
@@ -220,7 +220,7 @@ namespace Quantum.Server.Graph
 				ApiInitiatedChangeSet changes =
 					new ApiInitiatedChangeSet(
 						new ChangeSet(
-							changedPeople: new Dictionary<Guid, Person>
+							createOrUpdatePeople: new Dictionary<Guid, Person>
 							               {
 								               {
 									               personId,

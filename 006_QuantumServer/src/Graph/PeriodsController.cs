@@ -13,6 +13,8 @@ namespace Quantum.Server.Graph
     using Swashbuckle.Swagger.Annotations;
     using Period = Api.Client.Period;
     using EntityPeriod = Quantum.Entities.Period;
+    using Frame = Quantum.Entities.Frame;
+    using Quantum.Transport;
 
     /// <summary>
     /// Provides access to periods.
