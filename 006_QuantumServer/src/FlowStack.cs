@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -91,9 +92,28 @@ namespace Quantum.Server
 			return (T)node;
 		}
 
+		/// <summary>
+		/// The transactors registered with a transactor, directly or through others, that are Ts and
+		/// match the predicate; each registrant comes before those registered with it.
+		/// </summary>
+		internal static async Task<IReadOnlyList<T>> FindRegistrantsAsync<T>(Quantum.Transport.Transactor transactor, Func<T, bool> predicate) where T : Quantum.Transport.Transactor
+		{
+			var registrants = new List<T>();
+
+			foreach (var registrant in await transactor.GetRegistrantsAsync<Quantum.Transport.Transactor>().ConfigureAwait(false))
+			{
+				if (registrant is T t && (predicate == null || predicate(t)))
+					registrants.Add(t);
+
+				registrants.AddRange(await FindRegistrantsAsync(registrant, predicate).ConfigureAwait(false));
+			}
+
+			return registrants;
+		}
+
 		internal static async Task<T> FindRegistrantAsync<T>(Quantum.Transport.Transactor transactor, Func<T, bool> predicate, bool throwIfNotFound) where T : Quantum.Transport.Transactor
 		{
-			var registrant = (await transactor.GetRegistrantsAsync(predicate).ConfigureAwait(false)).FirstOrDefault();
+			var registrant = (await FindRegistrantsAsync(transactor, predicate).ConfigureAwait(false)).FirstOrDefault();
 
 			if (registrant == null && throwIfNotFound)
 				throw new TransactorNotFoundException<T>();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace Quantum.Server
@@ -31,6 +32,19 @@ namespace Quantum.Server
 
 		public Task<T> GetRegistrantAsync<T>(Func<T, bool> predicate, bool throwIfNotFound) where T : Quantum.Transport.Transactor
 			=> FlowStack.FindRegistrantAsync(this, predicate, throwIfNotFound);
+
+		/// <summary>
+		/// Registrants are looked for down the whole tree below this transactor, so a team finds
+		/// its people's client sessions.
+		/// </summary>
+		public new Task<IReadOnlyList<T>> GetRegistrantsAsync<T>(Func<T, bool> predicate = null) where T : Quantum.Transport.Transactor
+			=> FlowStack.FindRegistrantsAsync(this, predicate);
+
+		public new Task<T> GetRegistrantAsync<T>(Func<T, bool> predicate = null) where T : Quantum.Transport.Transactor
+			=> FlowStack.FindRegistrantAsync(this, predicate, false);
+
+		public new async Task<bool> HasRegistrantAsync<T>(Func<T, bool> predicate = null) where T : Quantum.Transport.Transactor
+			=> (await FlowStack.FindRegistrantsAsync(this, predicate).ConfigureAwait(false)).Count > 0;
 	}
 
 	/// <summary>
@@ -70,5 +84,18 @@ namespace Quantum.Server
 
 		public Task<T> GetRegistrantAsync<T>(Func<T, bool> predicate, bool throwIfNotFound) where T : Quantum.Transport.Transactor
 			=> FlowStack.FindRegistrantAsync(this, predicate, throwIfNotFound);
+
+		/// <summary>
+		/// Registrants are looked for down the whole tree below this transactor, so a team finds
+		/// its people's client sessions.
+		/// </summary>
+		public new Task<IReadOnlyList<T>> GetRegistrantsAsync<T>(Func<T, bool> predicate = null) where T : Quantum.Transport.Transactor
+			=> FlowStack.FindRegistrantsAsync(this, predicate);
+
+		public new Task<T> GetRegistrantAsync<T>(Func<T, bool> predicate = null) where T : Quantum.Transport.Transactor
+			=> FlowStack.FindRegistrantAsync(this, predicate, false);
+
+		public new async Task<bool> HasRegistrantAsync<T>(Func<T, bool> predicate = null) where T : Quantum.Transport.Transactor
+			=> (await FlowStack.FindRegistrantsAsync(this, predicate).ConfigureAwait(false)).Count > 0;
 	}
 }

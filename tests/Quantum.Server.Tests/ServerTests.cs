@@ -1,0 +1,57 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Quantum.Server.Api.Client;
+using Quantum.Transport;
+using Xunit;
+
+namespace Quantum.Server.Tests
+{
+    /// <summary>
+    /// Starts Host.Current (web services on 127.0.0.1:8734, the engine on a fresh SQLite file)
+    /// once for the tests, and stops it after them.
+    /// </summary>
+    public sealed class RunningHost : IAsyncLifetime
+    {
+        public async Task InitializeAsync()
+        {
+            File.Delete("Quantum.Server.Tests.sqlite");
+            await Host.Current.StartAsync();
+        }
+
+        public Task DisposeAsync() => Host.Current.StopAsync();
+    }
+
+    public class ServerTests : IClassFixture<RunningHost>
+    {
+        [Fact]
+        public async Task InstanceModeAnswersTheConfiguredServiceMode()
+        {
+            using (var client = new HttpClient())
+            {
+                var body = await client.GetStringAsync("http://127.0.0.1:8734/instance/mode");
+
+                Assert.Equal(((int)ServiceMode.Server).ToString(), body);
+            }
+        }
+
+        [Fact]
+        public async Task WithoutLicenceASecondSessionOfAPersonIsRefusedASeat()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "acme", Name = "Acme" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "ann", Name = "Ann", Password = "secret", IsEnabled = true, IsAdmin = true });
+            var paired = await plexus.PairClientInCloudAsync("acme", "ann", "secret", "Laptop", ClientType.GrindstoneWindowsDesktop);
+
+            var first = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            Assert.NotEqual(Guid.Empty, first.ClientSessionId);
+
+            await Assert.ThrowsAsync<MaximumPeopleOnlineException>(
+                () => plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null));
+        }
+    }
+}
