@@ -8,7 +8,7 @@ namespace Quantum.Transport
 {
     public static partial class Security
     {
-        static async Task<bool> HasEntitlement(this Scope data, KeyValuePair<Guid, Item> item)
+        static async Task<bool> HasEntitlement(this ApplicationData data, KeyValuePair<Guid, Item> item)
         {
             IReadOnlyDictionary<Guid, ItemPersonCorrelation<Interest>> interests = data.my.changesToBeApplied.CreateOrUpdateInterests;
 
@@ -17,7 +17,7 @@ namespace Quantum.Transport
             return await (interests?.AnyAsync(kv => Task.FromResult(kv.Value.ItemId == item.Key)) ?? Task.FromResult(false)).ConfigureAwait(false);
         }
 
-        static async Task<KeyValuePair<Guid, bool>> ItemIdWithOwnNewInterest(this Scope data, KeyValuePair<Guid, ItemPersonCorrelation<Interest>> kv)
+        static async Task<KeyValuePair<Guid, bool>> ItemIdWithOwnNewInterest(this ApplicationData data, KeyValuePair<Guid, ItemPersonCorrelation<Interest>> kv)
         {
             Guid itemId = kv.Value.ItemId;
             // The interest counts as "own new" when the current person holds it and its id is not
@@ -28,20 +28,20 @@ namespace Quantum.Transport
             return new KeyValuePair<Guid, bool>(itemId, isOwnNew);
         }
 
-        static async Task<Guid> interestIdToItemId(this Scope data, Guid i)
+        static async Task<Guid> interestIdToItemId(this ApplicationData data, Guid i)
         {
             IndexedFrame frame = await data.frame.Task.ConfigureAwait(false);
             // The dictionary indexer throws KeyNotFoundException for an unknown interest id.
             return frame.Interests[i].ItemId;
         }
 
-        static async Task<Guid> IndexedInterestIdToItemId(this Scope data, Guid i)
+        static async Task<Guid> IndexedInterestIdToItemId(this ApplicationData data, Guid i)
         {
             IndexedFrame frame = await data.frame.Task.ConfigureAwait(false);
             return frame.Interests[i].ItemId;
         }
 
-        static async Task<HashSet<Guid>> GetSuperviseesAndSelf(this Scope data)
+        static async Task<HashSet<Guid>> GetSuperviseesAndSelf(this ApplicationData data)
         {
             // Adding self goes into a new set, so the supervisees collection itself is left
             // unchanged. If the user is already a supervisee, the set keeps one entry.
@@ -51,7 +51,7 @@ namespace Quantum.Transport
             return superviseesAndSelf;
         }
 
-        static async Task<bool> HasManageableUpdate(this Scope data, KeyValuePair<Guid, ItemPersonCorrelation<Interest>> interest)
+        static async Task<bool> HasManageableUpdate(this ApplicationData data, KeyValuePair<Guid, ItemPersonCorrelation<Interest>> interest)
         {
             // An empty key is the not-found sentinel from IndexedInterest, so an unknown interest
             // yields false. Otherwise true only when the interest's person is neither the user nor
@@ -59,14 +59,14 @@ namespace Quantum.Transport
             return interest.Key != Guid.Empty && !(await data.superviseesAndSelf.Task.ConfigureAwait(false)).Contains(interest.Value.PersonId);
         }
 
-        static async Task<bool> HasManageableUpdate(this Scope data, KeyValuePair<AttributeObjectCompositeKey, object> av)
+        static async Task<bool> HasManageableUpdate(this ApplicationData data, KeyValuePair<AttributeObjectCompositeKey, object> av)
         {
             // Here the sentinel works the other way. A missing attribute (Empty key) yields true,
             // as does one whose object is not among the manageable item ids.
             return av.Key == AttributeObjectCompositeKey.Empty || !(await data.manageableItemIds.Task.ConfigureAwait(false)).Contains(av.Key.ObjectId);
         }
 
-        static async Task<KeyValuePair<AttributeObjectCompositeKey, object>> IndexedAttribute(this Scope data, AttributeObjectCompositeKey key)
+        static async Task<KeyValuePair<AttributeObjectCompositeKey, object>> IndexedAttribute(this ApplicationData data, AttributeObjectCompositeKey key)
         {
             IndexedFrame frame = await data.frame.Task.ConfigureAwait(false);
             object value;
@@ -75,14 +75,14 @@ namespace Quantum.Transport
             return frame.AttributeValues.TryGetValue(key, out value) ? new KeyValuePair<AttributeObjectCompositeKey, object>(key, value) : new KeyValuePair<AttributeObjectCompositeKey, object>(AttributeObjectCompositeKey.Empty, (object)null);
         }
 
-        static async Task<KeyValuePair<Guid, ItemPersonCorrelation<Period>>> IndexedPeriod(this Scope data, Guid key)
+        static async Task<KeyValuePair<Guid, ItemPersonCorrelation<Period>>> IndexedPeriod(this ApplicationData data, Guid key)
         {
             IndexedFrame frame = await data.frame.Task.ConfigureAwait(false);
             ItemPersonCorrelation<Period> value;
             return frame.Periods.TryGetValue(key, out value) ? new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(key, value) : new KeyValuePair<Guid, ItemPersonCorrelation<Period>>(Guid.Empty, null);
         }
 
-        static async Task<KeyValuePair<Guid, ItemPersonCorrelation<Interest>>> IndexedInterest(this Scope data, Guid key)
+        static async Task<KeyValuePair<Guid, ItemPersonCorrelation<Interest>>> IndexedInterest(this ApplicationData data, Guid key)
         {
             IndexedFrame frame = await data.frame.Task.ConfigureAwait(false);
             ItemPersonCorrelation<Interest> value;
@@ -91,7 +91,7 @@ namespace Quantum.Transport
             return frame.Interests.TryGetValue(key, out value) ? new KeyValuePair<Guid, ItemPersonCorrelation<Interest>>(key, value) : new KeyValuePair<Guid, ItemPersonCorrelation<Interest>>(Guid.Empty, null);
         }
 
-        static async Task<Guid[]> ManageableItems(this Scope data, Guid s)
+        static async Task<Guid[]> ManageableItems(this ApplicationData data, Guid s)
         {
             IndexedFrame transaction = await data.frame.Task.ConfigureAwait(false);
             // A person with no indexed interests gets an empty array. Two interests on the same

@@ -8,7 +8,7 @@ namespace Quantum.Transport
 {
     public static partial class Security
     {
-        private sealed partial class Scope
+        private sealed partial class Session
         {
             /// <summary>
             /// Each call builds a new set from the awaited frame, so callers may change it without

@@ -7,7 +7,7 @@ using Quantum.Entities;
 
 namespace Quantum.Transport {
 	public static partial class Security {
-		private sealed partial class Scope {
+		private sealed partial class at {
 			/// <summary>
 			/// Result is the person's own interests plus, when members may create items, interests
 			/// in this change set for which IsFiltered yields true.
@@ -48,7 +48,7 @@ namespace Quantum.Transport {
 
 		private sealed class InterestOfSuperviseeForItem {
 			public KeyValuePair<Guid, Item> item;
-			public Scope context;
+			public at context;
 
 			public InterestOfSuperviseeForItem() {
 			}
@@ -65,7 +65,7 @@ namespace Quantum.Transport {
 		private sealed class PeriodOutsideRange {
 			public DateTime lower;
 			public DateTime upper;
-			public Scope context;
+			public at context;
 
 			public PeriodOutsideRange() {
 			}

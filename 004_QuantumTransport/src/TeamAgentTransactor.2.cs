@@ -18,13 +18,6 @@ namespace Quantum.Transport
 	{
 		#region Methods
 
-		#region Establishing and Pausing Connection
-
-
-
-		#endregion
-
-
 		#region Team
 
 		/// <summary>
@@ -36,15 +29,6 @@ namespace Quantum.Transport
 		}
 
 		#endregion
-
-
-		#region Own Person
-		#region Modification
-
-		#endregion
-		#endregion
-
-
 
 
 		#region Team
