@@ -189,12 +189,14 @@ namespace Quantum.Transport
 						// recovered by a full snapshot, so the session still starts and the caller
 						// only sees the exception inside AgentSessionStarted.
 						isFullSnapshotReplacementRequired = true;
+						OnSynchronizationReacquisitionStarted(new SynchronizationReacquisitionStartedEventArgs(changeSetRejectedException));
 
 						PortableSynchronizedSnapshot fastForward = await ClientHubProxy.SnapshotAsync().ConfigureAwait(false);
 
 						await Registrar.ApplyChangesAsync(currentFrame.Difference(fastForward.Frame.ToFrame()), force: false).ConfigureAwait(false);
 
 						LastSync = fastForward.LastSync;
+						OnSynchronizationReacquisitionFinished(EventArgs.Empty);
 					}
 
 					// 
