@@ -18,7 +18,7 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
 
         private Socket _listener;
 
-        private AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.KGEKPEJCCFLNOFOKHHLOLGNMICFMLOCNBLKI _manager;
+        private Quantum.Communication.ConnectionHandling _manager;
 
 
         private bool _noDelay;
@@ -30,7 +30,7 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
         #region Their Properties
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG> GetClients()
+        public override List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG> GetFlags()
         {
             
             return _clients;
@@ -54,6 +54,20 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
         public SocketListener.ConnectionHandler OnConnection;
         private List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG> _clients;
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SocketListener(Quantum.Communication.ConnectionHandling manager, Quantum.Core.ConfigurationData config)
+        {
+            _manager = manager;
+            _clients = new List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG>();
+            _noDelay = true;
+            System.Net.IPAddress bindIp = System.Net.IPAddress.Parse((string)LookupByName(config, "game.tcp.bindip"));
+            int port = int.Parse((string)LookupByName(config, "game.tcp.port"));
+            _listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            _listener.Bind(new System.Net.IPEndPoint(bindIp, port));
+            _listener.Listen(100);
+            LogInfo(Quantum.Communication.ConnectionHandling.Log, "Game socket listening on " + GetLocalEndPoint(_listener));
+        }
+
         #region Listen For Connections
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WaitForConnection()
@@ -62,7 +76,7 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
             {
                 // If the manager refuses, no accept is pending afterwards and nothing here re-arms
                 // the loop.
-                if (_manager.GELIDCPLNBEIGNCOHBLIPBFNFLKEBHKLNIFF())
+                if (_manager.CanAcceptConnections())
                 {
                     _listener.BeginAccept(new AsyncCallback(OnAcceptSocket), _listener);
                     
@@ -98,7 +112,7 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
             // A new accept is armed at once unless the manager's counter is a multiple of
             // AcceptBatchSize (30). On a multiple, including zero, accepting pauses for
             // AcceptDelay (20 ms) first, which throttles bursts of connections.
-            if (_manager.EIALECIMPJJFLHBIJOOAMEOGABKPNMNJFMKA % AcceptBatchSize != 0)
+            if (_manager.ConnectionCounter % AcceptBatchSize != 0)
             {
                 WaitForConnection();
                 return;
@@ -169,13 +183,13 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object LookupByName(object e, object m)
-        { return ((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.JLNIMJFBKJNOGPFKLJGEGAOKBNGKHLAINMJI)e).GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN((string)m); }
+        { return ((Quantum.Core.ConfigurationData)e).GetValue((string)m); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetLocalEndPoint(object e) { return ((Socket)e).LocalEndPoint; }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void LogInfo(object e, object m) { ((ILog)e).Info(m); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CanAccept(object e) { return ((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.KGEKPEJCCFLNOFOKHHLOLGNMICFMLOCNBLKI)e).GELIDCPLNBEIGNCOHBLIPBFNFLKEBHKLNIFF(); }
+        internal static bool CanAccept(object e) { return ((Quantum.Communication.ConnectionHandling)e).CanAcceptConnections(); }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object
         EndAccept(object e, object m)
@@ -214,6 +228,8 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
 
         public static readonly int LargeBufferSize;
 
+        public static readonly int MaxQueuedPackets;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         static SocketBufferSettings()
         {
@@ -223,6 +239,7 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
             MaxMessageSize = BufferSize - 4;
             HeaderSize = 12;
             LargeBufferSize = 16384;
+            MaxQueuedPackets = 50;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime() {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using Fleck;
-using IHDHKMGPAJNPLIMFCAFIEDKHPBHGGPCLOJFK;
-using AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG;
+using Quantum.Communication;
+using Quantum.Core;
 using System.IO;
 using System.Windows.Forms;
 using System.Security.Cryptography.X509Certificates;
@@ -33,22 +33,22 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
             RequiredHeaders = new string[] { "Connection", "Upgrade", "Cache-Control", "User-Agent", OriginHeader, CloudflareIpHeader };
         }
 
-        public GameWebSocketListener(JLNIMJFBKJNOGPFKLJGEGAOKBNGKHLAINMJI config)
+        public GameWebSocketListener(ConfigurationData config)
             : base()
         {
             ListenerFlags = new List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG>();
-            string bindIp = config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.tcp.bindip");
-            int port = int.Parse(config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.tcp.html5.port"));
-            bool secure = Convert.ToBoolean(config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.tcp.secure"));
-            string certFile = config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.secure.cert.file");
-            string certPassword = config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.secure.cert.pw");
-            if (!Convert.ToBoolean(config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.tcp.html5.enabled")))
+            string bindIp = config.GetValue("ws.tcp.bindip");
+            int port = int.Parse(config.GetValue("ws.tcp.html5.port"));
+            bool secure = Convert.ToBoolean(config.GetValue("ws.tcp.secure"));
+            string certFile = config.GetValue("ws.secure.cert.file");
+            string certPassword = config.GetValue("ws.secure.cert.pw");
+            if (!Convert.ToBoolean(config.GetValue("ws.tcp.html5.enabled")))
             {
                 return;
             }
-            if (Convert.ToBoolean(config.GABAOCNEKNCGIAKOHOOPLJLLDAPFJPPKELIN("ws.tcp.html5.proxybycloudflare")))
+            if (Convert.ToBoolean(config.GetValue("ws.tcp.html5.proxybycloudflare")))
             {
-                ListenerFlags.Add(MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG.COOJMOMBDEFALLNJCPOGCKFJKLHKNEPJELEP);
+                ListenerFlags.Add(MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG.UseForwardedHeader);
             }
             Server = new WebSocketServer(string.Concat(secure ? "wss" : "ws", "://", bindIp, ":", port))
             {
@@ -60,17 +60,17 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
             }
             Server.ListenerSocket.NoDelay = true;
             Server.Start(OnClientConnected);
-            KGEKPEJCCFLNOFOKHHLOLGNMICFMLOCNBLKI.EOADOOFKLGPEGGPADMHJFGJBANDBOGKPGCHA.Info((object)("Game websocket manager started in " + Server.Location));
+            ConnectionHandling.Log.Info((object)("Game websocket manager started in " + Server.Location));
         }
 
-        public List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG> GetListenerFlags()
+        public override List<MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG> GetFlags()
         {
             return ListenerFlags;
         }
 
         private void LogError(string message)
         {
-            KGEKPEJCCFLNOFOKHHLOLGNMICFMLOCNBLKI.EOADOOFKLGPEGGPADMHJFGJBANDBOGKPGCHA.Error((object)("Listener websocket error: " + message));
+            ConnectionHandling.Log.Error((object)("Listener websocket error: " + message));
         }
 
         private void OnClientConnected(IWebSocketConnection connection)
@@ -92,11 +92,11 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
                 {
                     continue;
                 }
-                if (header == CloudflareIpHeader && !ListenerFlags.Contains(MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG.COOJMOMBDEFALLNJCPOGCKFJKLHKNEPJELEP))
+                if (header == CloudflareIpHeader && !ListenerFlags.Contains(MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG.UseForwardedHeader))
                 {
                     continue;
                 }
-                KGEKPEJCCFLNOFOKHHLOLGNMICFMLOCNBLKI.EOADOOFKLGPEGGPADMHJFGJBANDBOGKPGCHA.Warn((object)("WebSocket connection denied, missing header: " + header));
+                ConnectionHandling.Log.Warn((object)("WebSocket connection denied, missing header: " + header));
                 connection.Close();
                 return;
             }
@@ -106,7 +106,7 @@ namespace EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL
             }
             else
             {
-                ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.ILOLMPHJDELNAODAMNIKAADGMHGLLBGCKLCP().OBMFOBOPGEEJLACPFOBPNPOHMKHILAKMAOOJ(ListenerFlags.Contains(MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG.COOJMOMBDEFALLNJCPOGCKFJKLHKNEPJELEP) ? connection.ConnectionInfo.Headers[CloudflareIpHeader] : connection.ConnectionInfo.ClientIpAddress, FJGMDCGEDHDOJIGFLCCMDBGMGKFNJANHGNEP.Warning);
+                ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetConnectionManager().RegisterAttempt(ListenerFlags.Contains(MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG.UseForwardedHeader) ? connection.ConnectionInfo.Headers[CloudflareIpHeader] : connection.ConnectionInfo.ClientIpAddress, FJGMDCGEDHDOJIGFLCCMDBGMGKFNJANHGNEP.Warning);
                 connection.Close();
             }
         }

@@ -3,33 +3,46 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using log4net;
-using Quantum;
+using Quantum.Communication.Connections;
+using Quantum.Communication.Interfaces;
+using Quantum.Network;
 using Fleck;
 
-namespace Quantum
+namespace Quantum.Communication
 {
-    public class ConnectionInfo : IDisposable
+    public class ConnectionInformation : IDisposable
     {
-        public delegate void ConnectionStateChangeHandler(ConnectionInfo Info, ConnectionState State);
-        public ConnectionInfo.ConnectionStateChangeHandler OnConnectionStateChange;
-        public readonly uint ConnectionID;
+        public delegate void ConnectionChangeHandler(ConnectionInformation Info, ConnectionState State);
+        public ConnectionInformation.ConnectionChangeHandler ConnectionChanged;
+        public readonly uint ConnectionId;
         public readonly ConnectionType Type;
 
-        public readonly string IP;
-        public Sock Handler;
+        public readonly string IpAddress;
+        public IDataParser Parser;
 
-        private TCP_Connection Socket;
+        private SocketConnection Socket;
         private IWebSocketConnection WebSocket;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ConnectionInfo(uint ConnectionID, string IP, Socket Socket, Sock Sock)
+        public ConnectionInformation(uint ConnectionID, string IP, Socket Socket, IDataParser Parser)
         {
             // This constructor only builds TCP connections; WebSocket stays null here.
             this.Type = ConnectionType.Tcp;
-            this.Socket = new TCP_Connection(Socket);
-            this.ConnectionID = ConnectionID;
-            this.IP = IP;
-            this.Handler = Sock;
+            this.Socket = new SocketConnection(Socket);
+            this.ConnectionId = ConnectionID;
+            this.IpAddress = IP;
+            this.Parser = Parser;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConnectionInformation(uint ConnectionID, string IP, IWebSocketConnection WebSocket, IDataParser Parser)
+        {
+            // This constructor only builds websocket connections; Socket stays null here.
+            this.Type = ConnectionType.WebSocket;
+            this.WebSocket = WebSocket;
+            this.ConnectionId = ConnectionID;
+            this.IpAddress = IP;
+            this.Parser = Parser;
         }
 
         #region WAZIQ
@@ -41,7 +54,7 @@ namespace Quantum
             if (this.Type != ConnectionType.Tcp)
                 return this.WebSocket.IsAvailable;
             else
-                return !this.Socket.IsClosed();
+                return !this.Socket.IsDisconnected;
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,9 +62,9 @@ namespace Quantum
         {
             if (this.Type == ConnectionType.Tcp)
             {
-                this.Socket.SetDataHandler(new TCP_Connection.PacketHandler(this.HandleData));
-                this.Socket.SetDisconnectHandler(new TCP_Connection.DisconnectHandler(this.OnDisconnect));
-                this.Socket.Start();
+                this.Socket.DataReceived += new SocketConnection.DataReceivedHandler(this.HandleData);
+                this.Socket.Disconnected += new SocketConnection.DisconnectedHandler(this.OnDisconnect);
+                this.Socket.BeginReceive();
             }
             else if (this.Type == ConnectionType.WebSocket)
             {
@@ -76,8 +89,8 @@ namespace Quantum
         {
             if (this.Type == ConnectionType.Tcp)
             {
-                this.Socket.RemoveDataHandler(new TCP_Connection.PacketHandler(this.HandleData));
-                this.Socket.RemoveDisconnectHandler(new TCP_Connection.DisconnectHandler(this.OnDisconnect));
+                this.Socket.DataReceived -= new SocketConnection.DataReceivedHandler(this.HandleData);
+                this.Socket.Disconnected -= new SocketConnection.DisconnectedHandler(this.OnDisconnect);
             }
             else if (this.Type == ConnectionType.WebSocket)
             {
@@ -90,7 +103,7 @@ namespace Quantum
 
             // Raised on every disconnect path; throws if no listener is attached, since the field
             // is invoked without a null check.
-            OnConnectionStateChange(this, ConnectionState.Closed);
+            ConnectionChanged(this, ConnectionState.Closed);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
 
@@ -114,13 +127,13 @@ namespace Quantum
 
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Send(byte[] Packet)
+        public void SendData(byte[] Packet)
         {
             try
             {
                 if (this.Type == ConnectionType.Tcp)
                 {
-                    this.Socket.SendData(Packet);
+                    this.Socket.Send(Packet);
                     return;
                 }
                 else if (this.Type == ConnectionType.WebSocket)
@@ -147,8 +160,8 @@ namespace Quantum
         private void HandleData(int Length, byte[] buffer)
         {
             // Data arriving with no handler is dropped.
-            if (Handler != null)
-                this.Handler.HandleData(Length, buffer);
+            if (Parser != null)
+                this.Parser.HandlePacketData(Length, buffer);
         }
         #endregion
     }

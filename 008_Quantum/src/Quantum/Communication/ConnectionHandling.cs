@@ -6,7 +6,7 @@ using Fleck;
 using log4net;
 using Quantum.Communication.Connections;
 using Quantum.Communication.Interfaces;
-using Quantum.Communication.Packets;
+using Quantum.Core;
 
 #nullable disable
 namespace Quantum.Communication;
@@ -14,8 +14,8 @@ namespace Quantum.Communication;
 public class ConnectionHandling
 {
   public static readonly ILog Log;
-  private readonly SocketManager socketManager;
-  private readonly WebSocketManager webSocketManager;
+  private readonly EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.SocketListener socketManager;
+  private readonly EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.GameWebSocketListener webSocketManager;
   private bool disposed;
   private IDataParser parser;
   public bool AcceptingConnections;
@@ -34,15 +34,15 @@ public class ConnectionHandling
     this.MaxConnectionsPerIp = int.Parse(config.GetValue("game.connection.conperip"));
     this.ConnectionCounter = 0U;
     this.parser = new InitialPacketParser();
-    this.socketManager = new SocketManager(this, config);
-    this.webSocketManager = new WebSocketManager(config);
+    this.socketManager = new EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.SocketListener(this, config);
+    this.webSocketManager = new EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.GameWebSocketListener(config);
   }
 
   public void Init()
   {
     this.AcceptingConnections = true;
-    this.socketManager.ConnectionEvent += new SocketManager.ConnectionEventHandler(this.OnConnectionEvent);
-    this.webSocketManager.Start(new WebSocketManager.ConnectionEventHandler(this.OnConnectionEvent));
+    this.socketManager.OnConnection += new EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.SocketListener.ConnectionHandler(this.OnConnectionEvent);
+    this.webSocketManager.ConnectionReceived += new EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.GameWebSocketListener.ConnectionHandler(this.OnConnectionEvent);
     this.ResumeListening();
   }
 
@@ -50,9 +50,9 @@ public class ConnectionHandling
   {
     if (!this.CanAcceptConnections())
       return;
-    if (this.socketManager.IsListening)
+    if (this.socketManager.IsAccepting)
       return;
-    this.socketManager.StartListening();
+    this.socketManager.WaitForConnection();
   }
 
   /// <summary>
@@ -113,7 +113,7 @@ public class ConnectionHandling
       // Subscribing here ties the slot release to the Closed state; without it, per-address counts
       // would never drop.
       information.ConnectionChanged += new ConnectionInformation.ConnectionChangeHandler(this.OnConnectionChanged);
-      QuantumEnvironment.GetGame().GetClientManager().CreateAndStartClient(information.ConnectionId, information);
+      QuantumEnvironment.GetClientManager().CreateAndStartClient(information.ConnectionId, information);
     }
     catch (Exception ex)
     {
@@ -124,7 +124,7 @@ public class ConnectionHandling
   private static string GetForwardedAddress(IWebSocketConnection connection)
   {
     string forwarded;
-    if (!connection.ConnectionInfo.Headers.TryGetValue(WebSocketManager.ForwardedHeader, out forwarded) || string.IsNullOrWhiteSpace(forwarded))
+    if (!connection.ConnectionInfo.Headers.TryGetValue(EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.GameWebSocketListener.CloudflareIpHeader, out forwarded) || string.IsNullOrWhiteSpace(forwarded))
       return connection.ConnectionInfo.ClientIpAddress;
     string[] entries = forwarded.Split(',');
     string last = entries[entries.Length - 1].Trim();
@@ -167,7 +167,7 @@ public class ConnectionHandling
       // The count is released first, so a failure in the later disposal steps does not leak the
       // slot.
       this.DecrementConnectionCount(information.IpAddress);
-      QuantumEnvironment.GetGame().GetClientManager().DisposeConnection(information.ConnectionId);
+      QuantumEnvironment.GetClientManager().DisposeConnection(information.ConnectionId);
       information.Dispose();
     }
     catch (Exception ex)
@@ -226,8 +226,8 @@ public class ConnectionHandling
       return;
     this.AcceptingConnections = false;
     this.disposed = true;
-    this.socketManager.Destroy();
-    this.webSocketManager.Destroy();
+    this.socketManager.Shutdown();
+    this.webSocketManager.Stop();
   }
 
   static ConnectionHandling()

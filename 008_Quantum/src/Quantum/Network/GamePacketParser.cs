@@ -2,10 +2,9 @@ using log4net;
 using System;
 using System.IO;
 using System.Threading;
-using Quantum.Communication.Packets.Incoming;
-using Quantum.Network.Parsers;
-using Quantum.Network.Connections;
-using Quantum.HabboHotel.GameClients;
+using EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL;
+using Quantum.Communication;
+using Quantum.Communication.Interfaces;
 using Quantum.Utilities;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -145,7 +144,7 @@ namespace Quantum.Network
                     // The length counts the header and body but not its own 4 bytes. For example,
                     // a value of 10 means 14 bytes on the wire. Values below 2 cannot hold a
                     // header, so they throw and disconnect through the catch below.
-                    if (packetLength < 2 || packetLength > SocketSettings.MaxPacketSize - 4)
+                    if (packetLength < 2 || packetLength > SocketBufferSettings.MaxMessageSize)
                         throw new Exception(string.Empty);
 
                     if (packetLength > remaining - 4)
@@ -209,7 +208,7 @@ namespace Quantum.Network
                 }
 
                 // When the queue is over its limit, the packet is dropped but parsing continues.
-                if (_packets.Count > SocketSettings.MaxQueuedPackets)
+                if (_packets.Count > SocketBufferSettings.MaxQueuedPackets)
                     return true;
 
                 // Before a user is logged in, the same header arriving twice in a row disconnects

@@ -15,6 +15,12 @@ namespace Quantum.Network
 
 		public event DisconnectedHandler Disconnected;
 
+		public SocketConnection(Socket socket)
+		{
+			_socket = socket;
+			_buffer = new byte[EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.SocketBufferSettings.BufferSize];
+		}
+
 		public bool IsDisconnected
 		{
 			get

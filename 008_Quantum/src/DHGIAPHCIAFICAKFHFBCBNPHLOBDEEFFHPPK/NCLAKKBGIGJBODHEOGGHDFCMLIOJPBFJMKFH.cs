@@ -1,0 +1,83 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using Quantum;
+using Quantum.Utilities;
+
+namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
+{
+    /// <summary>
+    /// The headers of outgoing packets (ServerPacketHeader). Composers name the member they send
+    /// under; the value is the header written on the wire.
+    /// </summary>
+    public enum DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN
+    {
+    }
+
+    /// <summary>
+    /// One outgoing packet (ServerPacket): a header and the values written after it.
+    /// </summary>
+    public class NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    {
+        private readonly List<byte> _body = new List<byte>();
+
+        public DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN Header { get; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH()
+        {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN header)
+        {
+            Header = header;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void WriteInteger(int value)
+        {
+            _body.AddRange(HabboEncoding.EncodeInt32(value));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void WriteShort(int value)
+        {
+            _body.AddRange(HabboEncoding.EncodeInt16((short)value));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void WriteBoolean(bool value)
+        {
+            _body.Add(value ? (byte)1 : (byte)0);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void WriteString(string value)
+        {
+            byte[] data = QuantumEnvironment.GetDefaultEncoding().GetBytes(value ?? string.Empty);
+            WriteShort(data.Length);
+            _body.AddRange(data);
+        }
+
+        /// <summary>
+        /// The framed packet: a 4-byte length (header and body), the 2-byte header, the body.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public byte[] GetBytes()
+        {
+            var frame = new List<byte>(_body.Count + 6);
+            frame.AddRange(HabboEncoding.EncodeInt32(_body.Count + 2));
+            frame.AddRange(HabboEncoding.EncodeInt16((short)Header));
+            frame.AddRange(_body);
+            return frame.ToArray();
+        }
+
+        public void EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(int value) => WriteInteger(value);
+
+        public void GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string value) => WriteString(value);
+
+        public void AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(bool value) => WriteBoolean(value);
+
+        public void LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(int value) => WriteShort(value);
+    }
+}

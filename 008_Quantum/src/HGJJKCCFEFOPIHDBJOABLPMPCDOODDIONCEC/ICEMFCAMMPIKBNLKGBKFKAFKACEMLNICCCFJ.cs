@@ -1,0 +1,20 @@
+using System.Runtime.CompilerServices;
+
+namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
+{
+    /// <summary>
+    /// The environment under its obfuscated name: the same static state as
+    /// Quantum.QuantumEnvironment, whose members it inherits.
+    /// </summary>
+    public class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
+    {
+        /// <summary>
+        /// The host whose pages may open WebSocket connections to the game.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string CNEIKNKNGEAKKNODHCIJDGBKILCFBEDHPFEN()
+        {
+            return GetConfig().GetValue("ws.tcp.html5.origin");
+        }
+    }
+}
