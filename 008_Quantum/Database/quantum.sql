@@ -1,0 +1,244 @@
+-- Quantum schema for MariaDB: the tables and columns the server reads and writes.
+-- Load into an empty database:  mysql quantum < quantum.sql
+
+SET NAMES utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `server_settings` (
+  `variable` VARCHAR(100) NOT NULL,
+  `value` TEXT NOT NULL,
+  PRIMARY KEY (`variable`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
+  ('rewardtimer_credits_amount', '120'),
+  ('rewardtimer_pixels_amount', '20'),
+  ('rewardtimer_minutes', '30'),
+  ('tutorial_sethomeroomid', '');
+
+CREATE TABLE IF NOT EXISTS `users` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `username` VARCHAR(50) NOT NULL,
+  `look` VARCHAR(255) NOT NULL DEFAULT '',
+  `gender` ENUM('M','F') NOT NULL DEFAULT 'M',
+  `online` ENUM('0','1') NOT NULL DEFAULT '0',
+  `home_room` INT NOT NULL DEFAULT 0,
+  `room_id` INT NOT NULL DEFAULT 0,
+  `time_muted` INT NOT NULL DEFAULT 0,
+  `last_change` INT NOT NULL DEFAULT 0,
+  `changename` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`),
+  UNIQUE KEY `username` (`username`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_auth_ticket` (
+  `user_id` INT NOT NULL,
+  `auth_ticket` VARCHAR(120) NOT NULL,
+  PRIMARY KEY (`user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_badges` (
+  `user_id` INT NOT NULL,
+  `badge_id` VARCHAR(50) NOT NULL,
+  `badge_slot` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `badge_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_cmdbans` (
+  `user_id` INT NOT NULL,
+  `command` VARCHAR(50) NOT NULL,
+  `expiration` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `command`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_movements` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL,
+  `reward_type` VARCHAR(50) NOT NULL,
+  `amount_before` INT NOT NULL DEFAULT 0,
+  `change` INT NOT NULL DEFAULT 0,
+  `event` VARCHAR(100) NOT NULL DEFAULT '',
+  `timestamp` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_mysterybox` (
+  `user_id` INT NOT NULL,
+  `item_id` INT NOT NULL DEFAULT 0,
+  `box_color` VARCHAR(20) NOT NULL DEFAULT '',
+  `key_color` VARCHAR(20) NOT NULL DEFAULT '',
+  PRIMARY KEY (`user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_roomvisits` (
+  `user_id` INT NOT NULL,
+  `room_id` INT NOT NULL,
+  `entry_timestamp` INT NOT NULL DEFAULT 0,
+  `exit_timestamp` INT NOT NULL DEFAULT 0,
+  `hour` INT NOT NULL DEFAULT 0,
+  `minute` INT NOT NULL DEFAULT 0,
+  KEY `user_room` (`user_id`, `room_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_scores` (
+  `userid` INT NOT NULL,
+  `week` INT NOT NULL,
+  `year` INT NOT NULL,
+  `game` VARCHAR(50) NOT NULL,
+  `score` INT NOT NULL DEFAULT 0,
+  `winner` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`userid`, `week`, `year`, `game`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_subscription` (
+  `user_id` INT NOT NULL,
+  `subscription_id` VARCHAR(50) NOT NULL,
+  `timestamp_first` INT NOT NULL DEFAULT 0,
+  `timestamp_last` INT NOT NULL DEFAULT 0,
+  `timestamp_expire` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `rooms` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` INT NOT NULL DEFAULT 0,
+  `users_now` INT NOT NULL DEFAULT 0,
+  `users_max` INT NOT NULL DEFAULT 25,
+  `diagonal_enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `roller_speed` INT NOT NULL DEFAULT 4,
+  `hide_wired` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `items` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL DEFAULT 0,
+  `room_id` INT NOT NULL DEFAULT 0,
+  `base_item` INT NOT NULL DEFAULT 0,
+  `extra_data` TEXT NOT NULL,
+  `x` INT NOT NULL DEFAULT 0,
+  `y` INT NOT NULL DEFAULT 0,
+  `z` DOUBLE NOT NULL DEFAULT 0,
+  `rot` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`),
+  KEY `room_id` (`room_id`),
+  KEY `user_id` (`user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `items_changes` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL,
+  `object_id` INT NOT NULL,
+  `change` VARCHAR(50) NOT NULL,
+  `data` TEXT NOT NULL,
+  `timestamp` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `items_crackable` (
+  `item_baseid` INT NOT NULL,
+  `rewards` TEXT NOT NULL,
+  PRIMARY KEY (`item_baseid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `items_photos` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `file_state` ENUM('preview','purchased') NOT NULL DEFAULT 'preview',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `bots` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `look` VARCHAR(255) NOT NULL DEFAULT '',
+  `gender` ENUM('M','F') NOT NULL DEFAULT 'M',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `bots_petdata` (
+  `id` INT NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `chatlogs` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL,
+  `room_id` INT NOT NULL,
+  `timestamp` INT NOT NULL DEFAULT 0,
+  `message` TEXT NOT NULL,
+  PRIMARY KEY (`id`),
+  KEY `room_id` (`room_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `logs_client_staff` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL,
+  `data_string` TEXT NOT NULL,
+  `roomid` INT NOT NULL DEFAULT 0,
+  `machine_id` VARCHAR(255) NOT NULL DEFAULT '',
+  `timestamp` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `games_config` (
+  `id` INT NOT NULL,
+  `last_reset` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `games_player_spawns` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `game` VARCHAR(50) NOT NULL,
+  `room_id` INT NOT NULL,
+  `team_id` INT NOT NULL DEFAULT 0,
+  `x` INT NOT NULL DEFAULT 0,
+  `y` INT NOT NULL DEFAULT 0,
+  `z` DOUBLE NOT NULL DEFAULT 0,
+  `rot` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_competitions` (
+  `campaignname` VARCHAR(100) NOT NULL,
+  `requireditems` TEXT NOT NULL,
+  `votesperday` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`campaignname`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_competitions_rooms` (
+  `user_id` INT NOT NULL,
+  `room_id` INT NOT NULL,
+  `competition` VARCHAR(100) NOT NULL,
+  `rating` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`room_id`, `competition`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `server_landing_campaign_rewards` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `campaign` VARCHAR(100) NOT NULL,
+  `minpos` INT NOT NULL DEFAULT 0,
+  `maxpos` INT NOT NULL DEFAULT 0,
+  `rewardtype` VARCHAR(50) NOT NULL,
+  `rewarddata` VARCHAR(255) NOT NULL DEFAULT '',
+  `extradata` VARCHAR(255) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `server_landing_campaign_users` (
+  `id` VARCHAR(100) NOT NULL,
+  `userid` INT NOT NULL,
+  `score` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`, `userid`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `server_landing_widgets` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `wired_leaderboard` (
+  `user_id` INT NOT NULL,
+  `room_id` INT NOT NULL,
+  `points` INT NOT NULL DEFAULT 0,
+  `timestamp` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `room_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
