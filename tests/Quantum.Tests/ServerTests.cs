@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using log4net.Appender;
+using log4net.Config;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Core;
+using Quantum.Database;
+using Xunit;
+using JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+
+namespace Quantum.Tests
+{
+    public class ServerTests
+    {
+        private static ConfigurationData Config(params string[] lines)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, lines.Select(l => "profile.test." + l));
+            return new ConfigurationData("test", path);
+        }
+
+        private static void SetEnvironment(string field, object value)
+        {
+            typeof(QuantumEnvironment).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        }
+
+        /// <summary>Answers a packet with its id and the string it carried.</summary>
+        private sealed class EchoHandler : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA
+        {
+            public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
+            {
+                var answer = new NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)7);
+                answer.WriteString(packet.PopString());
+                answer.WriteInteger(packet.PopInt());
+                session.SendPacket(answer);
+            }
+        }
+
+        private static byte[] ReadExactly(Stream stream, int count)
+        {
+            byte[] data = new byte[count];
+            for (int read = 0; read < count;)
+            {
+                int n = stream.Read(data, read, count - read);
+                Assert.True(n > 0, "connection closed");
+                read += n;
+            }
+            return data;
+        }
+
+        [Fact]
+        public void GamePacketReachesItsHandlerAndTheAnswerComesBack()
+        {
+            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
+            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
+                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
+            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)42, new EchoHandler());
+            SetEnvironment("_packetManager", packetManager);
+            SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
+
+            var connections = new ConnectionHandling(Config(
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=30910",
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=30911", "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"));
+            connections.Init();
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", 30910))
+                {
+                    NetworkStream stream = client.GetStream();
+                    // length 2 + 2 + 5 + 4 = 13, header 42, string "hello", int 1234; sent in two
+                    // pieces so the parser has to hold the first part back.
+                    byte[] frame = { 0, 0, 0, 13, 0, 42, 0, 5, (byte)'h', (byte)'e', (byte)'l', (byte)'l', (byte)'o', 0, 0, 4, 210 };
+                    stream.Write(frame, 0, 6);
+                    stream.Flush();
+                    System.Threading.Thread.Sleep(200);
+                    stream.Write(frame, 6, frame.Length - 6);
+                    client.ReceiveTimeout = 5000;
+
+                    byte[] answer = ReadExactly(stream, 17);
+                    Assert.Equal(new byte[] { 0, 0, 0, 13, 0, 7, 0, 5, (byte)'h', (byte)'e', (byte)'l', (byte)'l', (byte)'o', 0, 0, 4, 210 }, answer);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
+        public void UnknownConsoleCommandIsReported()
+        {
+            var memory = new MemoryAppender();
+            BasicConfigurator.Configure(memory);
+
+            ConsoleCommands.InvokeCommand("frobnicate now");
+
+            Assert.Contains(memory.GetEvents(), e => e.RenderedMessage == "frobnicate is an unknown or unsupported command.");
+        }
+
+        [Fact]
+        public void ServerSettingsAreReadFromTheDatabase()
+        {
+            var manager = new DatabaseManager(Config(
+                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
+                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"));
+            Assert.True(manager.IsConnected());
+            SetEnvironment("_manager", manager);
+
+            var settings = new Quantum.Core.ServerSettings();
+
+            Assert.Equal(30, settings.GetInt("rewardtimer_minutes", 0));
+            Assert.True(settings.ContainsKey("tutorial_sethomeroomid"));
+        }
+    }
+}
