@@ -53,5 +53,23 @@ namespace Quantum.Server.Tests
             await Assert.ThrowsAsync<MaximumPeopleOnlineException>(
                 () => plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null));
         }
+            [Fact]
+        public async Task AClientPairsOverTheHubAndReceivesItsTeam()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+            var personId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "globex", Name = "Globex" });
+            await plexus.PostUserAsync(teamId, personId, new User { Login = "bob", Name = "Bob", Password = "secret", IsEnabled = true, IsAdmin = true });
+
+            var core = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
+            var agent = await core.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
+
+            var paired = await agent.PairWithCloudAsync("globex", "bob", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
+
+            Assert.Equal(personId, paired.PersonId);
+            Assert.Equal("Bob", (await core.SnapshotAsync()).People[personId].Name);
+        }
     }
 }
