@@ -71,5 +71,28 @@ namespace Quantum.Server.Tests
             Assert.Equal(personId, paired.PersonId);
             Assert.Equal("Bob", (await core.SnapshotAsync()).People[personId].Name);
         }
+            [Fact]
+        public async Task TheGraphApiCreatesAndReadsAnItemUnderAnAccessGrant()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "initech", Name = "Initech" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "peter", Name = "Peter", Password = "secret", IsEnabled = true, IsAdmin = true });
+            var paired = await plexus.PairClientInCloudAsync("initech", "peter", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
+            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            var apiKey = Guid.NewGuid();
+            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Reports");
+            var itemUrl = $"http://127.0.0.1:8734/graph/items/{Guid.NewGuid()}?api_key={apiKey}";
+
+            using (var client = new HttpClient())
+            {
+                var put = await client.PutAsync(itemUrl, new StringContent("{\"name\":\"TPS reports\"}", System.Text.Encoding.UTF8, "application/json"));
+                Assert.Equal(HttpStatusCode.Created, put.StatusCode);
+
+                Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
+                Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
+            }
+        }
     }
 }

@@ -94,7 +94,7 @@ namespace Quantum.Server.Graph
     protected void LogApiMethodInvocationFinished(string loggingMethod, object loggingParameters, HttpStatusCode statusCode, object content)
     {
       // This overload also records the response content alongside the request details.
-      Host.Current.LogApiMethodInvocationFinished(Request, LoggingController, loggingMethod, loggingParameters, HttpStatusCode.OK, content);
+      Host.Current.LogApiMethodInvocationFinished(Request, LoggingController, loggingMethod, loggingParameters, statusCode, content);
     }
 
     /// <summary>
