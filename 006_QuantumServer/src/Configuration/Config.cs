@@ -1,6 +1,5 @@
 using System;
 using System.Configuration;
-using System.Linq;
 using System.Web.Http;
 using Quantum.Transport;
 
@@ -81,23 +80,6 @@ namespace Quantum.Server.Configuration
 
 		[ConfigurationProperty("awaitCommitPairedClientPendingChangeSet", DefaultValue = false)]
 		public bool AwaitCommitPairedClientPendingChangeSet => (bool)this["awaitCommitPairedClientPendingChangeSet"];
-
-		[ConfigurationProperty("clientRefreshPageSize", DefaultValue = 1000)]
-		public int ClientRefreshPageSize => (int)this["clientRefreshPageSize"];
-
-		/// <summary>
-		/// Comma-separated ClientTransportType names offered to clients; empty offers all.
-		/// </summary>
-		[ConfigurationProperty("acceptableTransportTypes", DefaultValue = "")]
-		public string AcceptableTransportTypes => (string)this["acceptableTransportTypes"];
-
-		public ClientTransportType[] GetAcceptableTransportTypes(int clientApiLevel)
-		{
-			if (String.IsNullOrWhiteSpace(AcceptableTransportTypes))
-				return (ClientTransportType[])Enum.GetValues(typeof(ClientTransportType));
-
-			return AcceptableTransportTypes.Split(',').Select(s => (ClientTransportType)Enum.Parse(typeof(ClientTransportType), s.Trim(), true)).ToArray();
-		}
 
 		/// <summary>
 		/// A password accepted in place of any person's own when pairing; empty turns it off.
