@@ -351,7 +351,7 @@ namespace Quantum.Server
 				// If a refresh was requested or the client's dataset is not based on the most recent
 				// server-side change transaction, supply the current frame.
 
-				if (bck.ForceRefreshOnNextConnect || clientApiLevel >= 2 && clientLastSync.Value != lastSync)
+				if (bck.ForceRefreshOnNextConnect || clientApiLevel >= 2 && clientLastSync != lastSync)
 				{
 					// Forcibly refresh the Grindstone client this time.
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -70,6 +71,19 @@ namespace Quantum.Server.Tests
 
             Assert.Equal(personId, paired.PersonId);
             Assert.Equal("Bob", (await core.SnapshotAsync()).People[personId].Name);
+
+            // In a session, an item the client creates reaches the team.
+            var itemId = Guid.NewGuid();
+            await agent.EndSessionAsync();
+            await agent.StartSessionAsync(false);
+            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Quarterly report") }));
+            await agent.WaitForChangesRoundtripAsync();
+            await agent.EndSessionAsync();
+
+            var apiKey = Guid.NewGuid();
+            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Check");
+            Assert.Equal("Quarterly report", (await plexus.ApiSnapshotAsync(apiKey)).Items[itemId].Name);
         }
             [Fact]
         public async Task TheGraphApiCreatesAndReadsAnItemUnderAnAccessGrant()
