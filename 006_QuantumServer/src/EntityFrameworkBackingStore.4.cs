@@ -84,6 +84,21 @@ namespace Quantum.Server {
                                         Notes = cu.Period.Notes,
                                         Start = cu.Period.Start
                             }),
+                }).FirstOrDefaultAsync ().ConfigureAwait (false);
+
+                // A missing id and a paired client whose DeletionTime is set both end here,
+                // because the query filters out deleted rows. The caller cannot tell the two cases
+                // apart from this exception.
+                if (pairedClientInfo == null) {
+                    // This throws instead of returning null, so callers always receive parameters
+                    // for a live paired client or an exception. There is no empty result meaning
+                    // nothing is pending.
+                    throw new InvalidOperationException ("Could not find paired client");
+                }
+
+                // SQLite's parser can't take all twenty collections in one statement, so the
+                // deletions and timers come in a second query.
+                var pairedClientDeletions = await c.PairedClients.Where (pc => pc.PairedClientId == pairedClientId && pc.DeletionTime == null).Select (pc => new {
                             DeleteInterests = pc.PairedClientPendingChangeSetDeleteInterests.Select (d => d.InterestId),
                             DeleteItemEnumeratedAttributes = pc.PairedClientPendingChangeSetDeleteItemEnumeratedAttributes.Select (d => d.ItemEnumeratedAttributeId),
                             DeleteItemEnumeratedAttributeValues = pc.PairedClientPendingChangeSetDeleteItemEnumeratedAttributeValues.Select (d => new {
@@ -103,16 +118,6 @@ namespace Quantum.Server {
                             StopTimingPeriods = pc.PairedClientPendingChangeSetStopTimingPeriods.Select (t => t.PeriodId),
                 }).FirstOrDefaultAsync ().ConfigureAwait (false);
 
-                // A missing id and a paired client whose DeletionTime is set both end here,
-                // because the query filters out deleted rows. The caller cannot tell the two cases
-                // apart from this exception.
-                if (pairedClientInfo == null) {
-                    // This throws instead of returning null, so callers always receive parameters
-                    // for a live paired client or an exception. There is no empty result meaning
-                    // nothing is pending.
-                    throw new InvalidOperationException ("Could not find paired client");
-                }
-
                 // Translate database objects into a paired client transactor parameters data structure.
                 return (new PairedClientTransactorParameters (pairedClientInfo.ForceRefreshOnNextConnect,
                                                               pairedClientInfo.LastSync,
@@ -125,15 +130,15 @@ namespace Quantum.Server {
                                                                   CreateOrUpdateItems = pairedClientInfo.CreateOrUpdateItems.ToDictionary (i => i.ItemId, i => new Item (i.Name, i.Notes)),
                                                                   CreateOrUpdatePeople = pairedClientInfo.CreateOrUpdatePeople.ToDictionary (p => p.PersonId, p => new Person (p.Name, p.WentAway == null ? (DateTime? )null : DateTime.SpecifyKind (p.WentAway.Value, DateTimeKind.Utc))),
                                                                   CreateOrUpdatePeriods = pairedClientInfo.CreateOrUpdatePeriods.ToDictionary (p => p.PeriodId, p => new ItemPersonCorrelation<Period> (p.ItemId, p.PersonId, new Period (DateTime.SpecifyKind (p.End, DateTimeKind.Utc), DateTime.SpecifyKind (p.Start, DateTimeKind.Utc), p.Notes))),
-                                                                  DeleteAttributes = new HashSet<Guid> (pairedClientInfo.DeleteItemEnumeratedAttributes.Union (pairedClientInfo.DeleteItemFreeFormAttributes)),
-                                                                  DeleteAttributeValues = new HashSet<AttributeObjectCompositeKey> (pairedClientInfo.DeleteItemEnumeratedAttributeValues.Select (ea => new AttributeObjectCompositeKey (ea.ItemEnumeratedAttributeId, ea.ItemId)).Union (pairedClientInfo.DeleteItemFreeFormAttributeValues.Select (ffa => new AttributeObjectCompositeKey (ffa.ItemFreeFormAttributeId, ffa.ItemId)))),
-                                                                  DeleteEnumerationValues = new HashSet<Guid> (pairedClientInfo.DeleteItemEnumerationValues),
-                                                                  DeleteInterests = new HashSet<Guid> (pairedClientInfo.DeleteInterests),
-                                                                  DeleteItems = new HashSet<Guid> (pairedClientInfo.DeleteItems),
-                                                                  DeletePeople = new HashSet<Guid> (pairedClientInfo.DeletePeople),
-                                                                  DeletePeriods = new HashSet<Guid> (pairedClientInfo.DeletePeriods),
-                                                                  PeriodsStartTiming = new HashSet<Guid> (pairedClientInfo.StartTimingPeriods),
-                                                                  PeriodsStopTiming = new HashSet<Guid> (pairedClientInfo.StopTimingPeriods),
+                                                                  DeleteAttributes = new HashSet<Guid> (pairedClientDeletions.DeleteItemEnumeratedAttributes.Union (pairedClientDeletions.DeleteItemFreeFormAttributes)),
+                                                                  DeleteAttributeValues = new HashSet<AttributeObjectCompositeKey> (pairedClientDeletions.DeleteItemEnumeratedAttributeValues.Select (ea => new AttributeObjectCompositeKey (ea.ItemEnumeratedAttributeId, ea.ItemId)).Union (pairedClientDeletions.DeleteItemFreeFormAttributeValues.Select (ffa => new AttributeObjectCompositeKey (ffa.ItemFreeFormAttributeId, ffa.ItemId)))),
+                                                                  DeleteEnumerationValues = new HashSet<Guid> (pairedClientDeletions.DeleteItemEnumerationValues),
+                                                                  DeleteInterests = new HashSet<Guid> (pairedClientDeletions.DeleteInterests),
+                                                                  DeleteItems = new HashSet<Guid> (pairedClientDeletions.DeleteItems),
+                                                                  DeletePeople = new HashSet<Guid> (pairedClientDeletions.DeletePeople),
+                                                                  DeletePeriods = new HashSet<Guid> (pairedClientDeletions.DeletePeriods),
+                                                                  PeriodsStartTiming = new HashSet<Guid> (pairedClientDeletions.StartTimingPeriods),
+                                                                  PeriodsStopTiming = new HashSet<Guid> (pairedClientDeletions.StopTimingPeriods),
                 }));
             }
         }
