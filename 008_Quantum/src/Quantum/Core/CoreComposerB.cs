@@ -13,7 +13,7 @@ namespace Quantum.Core
         internal static void EnsureRuntime()
         {
             // Runs the same runtime check the packet constructors call first.
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
