@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
 
 namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
@@ -8,6 +9,11 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
     /// </summary>
     public class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
     {
+        /// <summary>
+        /// The culture numbers are written in, the same on every machine.
+        /// </summary>
+        public static readonly CultureInfo CNAJJAJFMILMFKBADOMPHDLEPMMDIEHNEOJB = CultureInfo.InvariantCulture;
+
         /// <summary>
         /// The host whose pages may open WebSocket connections to the game.
         /// </summary>

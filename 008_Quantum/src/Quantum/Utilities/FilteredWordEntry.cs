@@ -49,7 +49,7 @@ namespace Quantum.Utilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EnsureRuntime()
         {
-            RuntimeLoader.Current.Initialize();
+            RuntimeGuard.Touch();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

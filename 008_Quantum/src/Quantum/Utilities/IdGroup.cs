@@ -15,7 +15,7 @@ namespace Quantum.Utilities
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public IdGroup(string name)
 		{
-			RuntimeGuard.Verify();
+			RuntimeGuard.Touch();
 			Name = name;
 			Ids = new List<int>();
 		}

@@ -18,7 +18,7 @@ namespace Quantum.Utilities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public WordFilter(System.Collections.Generic.IEnumerable<string> words = null)
         {
-            RuntimeLoader.Current.Initialize();
+            RuntimeGuard.Touch();
 
             // The words are copied, so later changes to the caller's sequence do not reach the
             // filter. Passing null gives an empty list.
