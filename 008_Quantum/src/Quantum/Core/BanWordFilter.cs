@@ -72,7 +72,7 @@ namespace Quantum.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void EnsureRuntime()
         {
-            RuntimeLoader.Current.Initialize();
+            RuntimeGuard.Touch();
         }
     }
 }
