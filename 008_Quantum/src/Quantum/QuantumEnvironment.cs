@@ -7,6 +7,7 @@ using System.Threading;
 using log4net;
 using Quantum.Communication;
 using Quantum.Core;
+using Quantum.Core.Avatar;
 using Quantum.Database;
 
 namespace Quantum
@@ -26,6 +27,7 @@ namespace Quantum
         private static DatabaseManager _manager;
         private static Quantum.Core.ServerSettings _settings;
         private static ConnectionHandling _connectionManager;
+        private static FigureDataManager _figureManager;
         private static JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI _packetManager;
         private static KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO _clientManager;
         private static readonly Encoding _defaultEncoding = Encoding.UTF8;
@@ -54,6 +56,9 @@ namespace Quantum
 
             _settings = new Quantum.Core.ServerSettings();
             Quantum.ServerSettings.Load(_settings);
+
+            _figureManager = new FigureDataManager();
+            _figureManager.Init();
 
             _packetManager = new JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
             _clientManager = new KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO();

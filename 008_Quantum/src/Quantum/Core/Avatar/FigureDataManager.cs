@@ -14,6 +14,13 @@ namespace Quantum.Core.Avatar
         private Dictionary<int, Dictionary<int, string>> _palettes;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public FigureDataManager()
+        {
+            _setTypes = new Dictionary<string, Dictionary<string, FigureSet>>();
+            _palettes = new Dictionary<int, Dictionary<int, string>>();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Init()
         {
             string type = "";
@@ -23,7 +30,7 @@ namespace Quantum.Core.Avatar
 
             try
             {
-                XDocument figureData = XDocument.Load(Path.Combine(Application.StartupPath, QuantumEnvironment.GetConfig().GetValue("figuredata.path", "Extra/figuredata.xml")));
+                XDocument figureData = XDocument.Load(Path.Combine(Application.StartupPath, QuantumEnvironment.GetConfig().GetValueOrDefault("figuredata.path", "Extra/figuredata.xml")));
 
                 foreach (var setType in figureData.Descendants("sets").SelectMany(e => figureData.Descendants("settype"), (e, m) => new { Part = m.Elements("set"), Type = m.Attribute("type") }))
                 {
