@@ -110,7 +110,7 @@ namespace Quantum.Tests
         [Fact]
         public void ServerSettingsAreReadFromTheDatabase()
         {
-            var manager = new DatabaseManager(Config(
+            var manager = new LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB.DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(Config(
                 "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
                 "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"));
             Assert.True(manager.IsConnected());

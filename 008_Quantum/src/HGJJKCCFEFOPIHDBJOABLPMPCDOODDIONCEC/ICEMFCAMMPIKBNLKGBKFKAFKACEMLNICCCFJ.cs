@@ -14,6 +14,10 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
         /// </summary>
         public static readonly CultureInfo CNAJJAJFMILMFKBADOMPHDLEPMMDIEHNEOJB = CultureInfo.InvariantCulture;
 
+        public static double IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() => GetUnixTimestamp();
+
+        public static DatabaseManager HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG() => GetDatabaseManager();
+
         /// <summary>
         /// The host whose pages may open WebSocket connections to the game.
         /// </summary>

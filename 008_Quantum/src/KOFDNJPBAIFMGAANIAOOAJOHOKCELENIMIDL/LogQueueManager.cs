@@ -11,6 +11,13 @@ namespace KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL
         private readonly global::System.Collections.Generic.List<IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK> _staffLogs;
         private global::System.Diagnostics.Stopwatch _flushTimer;
 
+        public LogQueueManager()
+        {
+            _chatlogs = new global::System.Collections.Generic.List<JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE>();
+            _staffLogs = new global::System.Collections.Generic.List<IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK>();
+            _flushTimer = global::System.Diagnostics.Stopwatch.StartNew();
+        }
+
         public void AddChatlog(JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE entry)
         {
             lock (_chatlogs)

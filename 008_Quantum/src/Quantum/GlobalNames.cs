@@ -10,3 +10,4 @@ global using ServerPacketHeader = DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMB
 global using CMCAFLPHCMHIEPLOFGHFHCFBNJENHHJAMIPI = Quantum.Communication.Connections.ConnectionListener;
 global using MALGBAJHOCKGCDMKFJOFEHHDGFNENGHDMNAG = Quantum.Communication.Connections.ListenerFlag;
 global using FJGMDCGEDHDOJIGFLCCMDBGMGKFNJANHGNEP = Quantum.Communication.Connections.ConnectionAttempt.AttemptState;
+global using DatabaseManager = LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB.DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO;

@@ -72,10 +72,10 @@ namespace Quantum.Core
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ServerSettings() {
-            using (var conn = QuantumEnvironment.GetDatabaseManager().GetQueryReactor()) {
-                conn.SetQuery("SELECT * FROM `server_settings`");
+            using (var conn = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK()) {
+                conn.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE("SELECT * FROM `server_settings`");
 
-                using (var dt = conn.GetTable()) {
+                using (var dt = conn.KAMPFHMAIDBEGJOOCOKEDHOBHHGHOPPPMMMG()) {
                     Values = new Dictionary<string, string>(dt.Rows.Count);
                     
                     foreach (System.Data.DataRow row in dt.Rows) {

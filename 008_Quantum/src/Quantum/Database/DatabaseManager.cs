@@ -1,24 +1,29 @@
 using System;
+using System.Data;
+using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using log4net;
 using MySql.Data.MySqlClient;
+using BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ;
 using Quantum.Core;
+using Quantum.Database;
 using Quantum.Database.Adapter;
 using Quantum.Database.Interfaces;
 
-namespace Quantum.Database
+namespace LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB
 {
     /// <summary>
-    /// Hands out query adapters over pooled MySQL connections built from the db.* settings.
+    /// The database manager (DatabaseManager): hands out query adapters over pooled MySQL
+    /// connections built from the db.* settings.
     /// </summary>
-    public sealed class DatabaseManager
+    public sealed class DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO
     {
         private static readonly ILog Log = LogManager.GetLogger("Quantum.Database.DatabaseManager");
 
         private readonly string _connectionString;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DatabaseManager(ConfigurationData config)
+        public DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(ConfigurationData config)
         {
             var builder = new MySqlConnectionStringBuilder
             {
@@ -69,7 +74,13 @@ namespace Quantum.Database
             client.Connect();
             return client.GetQueryAdapter();
         }
+
+        public CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK() => (CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK)GetQueryReactor();
     }
+}
+
+namespace Quantum.Database
+{
 
     /// <summary>
     /// One opened MySQL connection; it is closed when its query adapter reports done.
@@ -129,7 +140,7 @@ namespace Quantum.Database.Adapter
     /// <summary>
     /// The query adapter handed out for one connection: runs the commands it creates.
     /// </summary>
-    public sealed class NormalQueryReactor : QueryAdapter, IQueryAdapter
+    public sealed class NormalQueryReactor : QueryAdapter, IQueryAdapter, CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NormalQueryReactor(IDatabaseClient client)
@@ -148,6 +159,20 @@ namespace Quantum.Database.Adapter
             Client?.ReportDone();
             base.Dispose();
         }
+
+        public void IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE(string query) => SetQuery(query);
+
+        public void EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP(string name, object value) => AddParameter(name, value);
+
+        public DataTable KAMPFHMAIDBEGJOOCOKEDHOBHHGHOPPPMMMG() => GetTable();
+
+        public DataRow KFNPLFECDGFFFIKJLBNLGINBFMKOPNJMHCOO() => GetRow();
+
+        public void MMIAABHBOFKJIENLKHLGGDMGINKGNJCNMKKA(string query) => RunQuery(query);
+
+        public void MMIAABHBOFKJIENLKHLGGDMGINKGNJCNMKKA() => RunQuery();
+
+        public Task HMOJDMFHCNFINELBGGJBKOPHKCNNMBNINNBN(string query) => RunQueryAsync(query);
     }
 }
 
