@@ -14,6 +14,13 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
         /// </summary>
         public static readonly CultureInfo CNAJJAJFMILMFKBADOMPHDLEPMMDIEHNEOJB = CultureInfo.InvariantCulture;
 
+        /// <summary>
+        /// The culture dates are counted in, the same on every machine.
+        /// </summary>
+        public static readonly CultureInfo BMCKFOBONFIHGOALPJCOIPAOHJDBABJKHIBK = CultureInfo.InvariantCulture;
+
+        public static Quantum.Core.ServerSettings BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC() => GetSettingsManager();
+
         public static double IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() => GetUnixTimestamp();
 
         public static DatabaseManager HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG() => GetDatabaseManager();

@@ -103,6 +103,39 @@ namespace Quantum
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DatabaseManager GetDatabase()
+        {
+            return _manager;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Quantum.Core.ServerSettings GetSettings()
+        {
+            return _settings;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int GetRandomNumber(int min, int max)
+        {
+            return Quantum.Core.Util.RandomUtil.GetRandomNumber(min, max);
+        }
+
+        /// <summary>
+        /// Database enum columns hold "1" for true and "0" for false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool EnumToBool(string value)
+        {
+            return value == "1";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string BoolToEnum(bool value)
+        {
+            return value ? "1" : "0";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static ConnectionHandling GetConnectionManager()
         {
             return _connectionManager;
