@@ -97,6 +97,60 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void WebSocketGamePacketReachesItsHandlerAndTheAnswerComesBack()
+        {
+            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
+            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
+                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
+            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)42, new EchoHandler());
+            ConfigurationData config = Config(
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=30920",
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=30921", "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=true",
+                "ws.tcp.html5.proxybycloudflare=false", "ws.tcp.html5.origin=localhost");
+            SetEnvironment("_configuration", config);
+            SetEnvironment("_packetManager", packetManager);
+            SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
+
+            var connections = new ConnectionHandling(config);
+            connections.Init();
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", 30921))
+                {
+                    NetworkStream stream = client.GetStream();
+                    client.ReceiveTimeout = 5000;
+                    byte[] request = System.Text.Encoding.ASCII.GetBytes(
+                        "GET / HTTP/1.1\r\nHost: 127.0.0.1:30921\r\nUpgrade: websocket\r\nConnection: Upgrade\r\n" +
+                        "Sec-WebSocket-Key: dGhlIHNhbXBsZSBub25jZQ==\r\nSec-WebSocket-Version: 13\r\n" +
+                        "Origin: http://localhost\r\nCache-Control: no-cache\r\nUser-Agent: test\r\n\r\n");
+                    stream.Write(request, 0, request.Length);
+                    string response = "";
+                    while (!response.EndsWith("\r\n\r\n"))
+                        response += (char)ReadExactly(stream, 1)[0];
+                    Assert.StartsWith("HTTP/1.1 101", response);
+
+                    byte[] frame = { 0, 0, 0, 13, 0, 42, 0, 5, (byte)'h', (byte)'e', (byte)'l', (byte)'l', (byte)'o', 0, 0, 4, 210 };
+                    byte[] mask = { 1, 2, 3, 4 };
+                    var message = new List<byte> { 0x82, (byte)(0x80 | frame.Length) };
+                    message.AddRange(mask);
+                    message.AddRange(frame.Select((b, i) => (byte)(b ^ mask[i % 4])));
+                    stream.Write(message.ToArray(), 0, message.Count);
+
+                    byte[] head = ReadExactly(stream, 2);
+                    Assert.Equal(0x82, head[0]);
+                    byte[] answer = ReadExactly(stream, head[1]);
+                    Assert.Equal(new byte[] { 0, 0, 0, 13, 0, 7, 0, 5, (byte)'h', (byte)'e', (byte)'l', (byte)'l', (byte)'o', 0, 0, 4, 210 }, answer);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void UnknownConsoleCommandIsReported()
         {
             var memory = new MemoryAppender();
