@@ -97,6 +97,35 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void FrameTooShortForAHeaderClosesTheConnection()
+        {
+            SetEnvironment("_packetManager", new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI());
+            SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
+            var connections = new ConnectionHandling(Config(
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=30930",
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=30931", "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"));
+            connections.Init();
+            try
+            {
+                using (var client = new TcpClient("127.0.0.1", 30930))
+                {
+                    NetworkStream stream = client.GetStream();
+                    client.ReceiveTimeout = 5000;
+                    byte[] frame = { 0, 0, 0, 1, 0, 42, 0, 0 };
+                    stream.Write(frame, 0, frame.Length);
+
+                    Assert.Equal(0, stream.Read(new byte[1], 0, 1));
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void WebSocketGamePacketReachesItsHandlerAndTheAnswerComesBack()
         {
             var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
