@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
 
 namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
@@ -8,6 +9,22 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
     /// </summary>
     public class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
     {
+        /// <summary>
+        /// The culture numbers are written in, the same on every machine.
+        /// </summary>
+        public static readonly CultureInfo CNAJJAJFMILMFKBADOMPHDLEPMMDIEHNEOJB = CultureInfo.InvariantCulture;
+
+        /// <summary>
+        /// The culture dates are counted in, the same on every machine.
+        /// </summary>
+        public static readonly CultureInfo BMCKFOBONFIHGOALPJCOIPAOHJDBABJKHIBK = CultureInfo.InvariantCulture;
+
+        public static Quantum.Core.ServerSettings BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC() => GetSettingsManager();
+
+        public static double IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() => GetUnixTimestamp();
+
+        public static DatabaseManager HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG() => GetDatabaseManager();
+
         /// <summary>
         /// The host whose pages may open WebSocket connections to the game.
         /// </summary>

@@ -7,6 +7,7 @@ using System.Threading;
 using log4net;
 using Quantum.Communication;
 using Quantum.Core;
+using Quantum.Core.Avatar;
 using Quantum.Database;
 
 namespace Quantum
@@ -26,6 +27,7 @@ namespace Quantum
         private static DatabaseManager _manager;
         private static Quantum.Core.ServerSettings _settings;
         private static ConnectionHandling _connectionManager;
+        private static FigureDataManager _figureManager;
         private static JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI _packetManager;
         private static KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO _clientManager;
         private static readonly Encoding _defaultEncoding = Encoding.UTF8;
@@ -54,6 +56,9 @@ namespace Quantum
 
             _settings = new Quantum.Core.ServerSettings();
             Quantum.ServerSettings.Load(_settings);
+
+            _figureManager = new FigureDataManager();
+            _figureManager.Init();
 
             _packetManager = new JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
             _clientManager = new KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO();
@@ -95,6 +100,39 @@ namespace Quantum
         public static Quantum.Core.ServerSettings GetSettingsManager()
         {
             return _settings;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DatabaseManager GetDatabase()
+        {
+            return _manager;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Quantum.Core.ServerSettings GetSettings()
+        {
+            return _settings;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int GetRandomNumber(int min, int max)
+        {
+            return Quantum.Core.Util.RandomUtil.GetRandomNumber(min, max);
+        }
+
+        /// <summary>
+        /// Database enum columns hold "1" for true and "0" for false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool EnumToBool(string value)
+        {
+            return value == "1";
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string BoolToEnum(bool value)
+        {
+            return value ? "1" : "0";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
