@@ -305,7 +305,7 @@ namespace Quantum.Transport
         private ConcurrentQueue<ChangeSet> ClientPendingChangeSets = new ConcurrentQueue<ChangeSet>();
         private AsyncManualResetEvent ClientPendingChangesProcessingClear = new AsyncManualResetEvent();
         private ITimer ClientPendingChangeSetProcessor;
-        private HubConnection HubConnection;
+        private ClientHubProxyConnection HubConnection;
         private bool isSuperseded;
         private Frame LastOnlineFrame;
         private SortedDictionary<DateTime, object> ServerPendingChanges = new SortedDictionary<DateTime, object>();
@@ -341,7 +341,7 @@ namespace Quantum.Transport
         {
             // This assignment is static, so a custom transport type affects every
             // ClientHubProxyConnection created later, not only this one.
-            if (this.Status != TransportStatus.Disconnected) throw new TransactorStatusException();
+            if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
 
             // Create connection and client hub proxy
             if (this.TransportType != null) ClientHubProxyConnection.TransportFactory = () => (IClientTransport)Activator.CreateInstance(this.TransportType, new DefaultHttpClient());
@@ -352,7 +352,7 @@ namespace Quantum.Transport
                 // observed.
                 this.HubConnection.StateChanged += HubConnection_StateChanged;
                 this.HubConnection.Error += HubConnection_Error;
-                this.ClientHubProxy = (ClientHubProxy)this.HubConnection.CreateHubProxy("AgentClientHub");
+                this.ClientHubProxy = new ClientHubProxy(this.HubConnection);
 
                 // Connect to the client hub proxy.
                 await this.HubConnection.Start();
@@ -363,7 +363,7 @@ namespace Quantum.Transport
             ClientHubProxy.ChangesApplied += ClientHubProxy_ChangesApplied;
             // Proxy handlers are attached only after the connection started. A failed start leaves
             // none to remove.
-            ClientHubProxy.Disconnecting += ClientHubProxy_DisconnectingAsync;
+            ClientHubProxy.DisconnectingAsync += ClientHubProxy_DisconnectingAsync;
             ClientHubProxy.ExtrapolatedSuperviseesUpdated += ClientHubProxy_ExtrapolatedSuperviseesUpdated;
             ClientHubProxy.FrameRefreshed += ClientHubProxy_FrameRefreshed;
             ClientHubProxy.AdminIdsChanged += ClientHubProxy_AdminIdsChanged;
@@ -383,7 +383,7 @@ namespace Quantum.Transport
 
             // Remove event handlers.
             ClientHubProxy.ChangesApplied -= ClientHubProxy_ChangesApplied;
-            ClientHubProxy.Disconnecting -= ClientHubProxy_DisconnectingAsync;
+            ClientHubProxy.DisconnectingAsync -= ClientHubProxy_DisconnectingAsync;
             ClientHubProxy.ExtrapolatedSuperviseesUpdated -= ClientHubProxy_ExtrapolatedSuperviseesUpdated;
             ClientHubProxy.FrameRefreshed -= ClientHubProxy_FrameRefreshed;
             ClientHubProxy.AdminIdsChanged -= ClientHubProxy_AdminIdsChanged;
@@ -398,121 +398,11 @@ namespace Quantum.Transport
             this.ClientHubProxy = null;
         }
 
-        public async Task<ClientPaired> PairWithCloudAsync(string teamLogin, string personLogin, string password, string name, ClientType? clientType)
-        {
-            // Pairing requires an open hub connection, so ConnectToTeamAsync must have succeeded.
-            if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
-
-            const int interruptedAttemptLimit = 60;
-            const int completedAttemptLimit = 3;
-            const int attemptIntervalSeconds = 2;
-            // Up to 60 attempts are made, about 2 seconds apart, retrying only while the server
-            // reports an interruption. Any other failure is wrapped and thrown at once.
-            for (var interruptedRemaining = interruptedAttemptLimit; interruptedRemaining > 0; interruptedRemaining--)
-            {
-                for (var completedRemaining = completedAttemptLimit; completedRemaining > 0; completedRemaining--)
-                {
-                    try
-                    {
-                        var clientPaired = await this.ClientHubProxy.PairWithCloudAsync(teamLogin, personLogin, password, name, clientType);
-                        this.PersonId = clientPaired.PersonId;
-                        this.AdminIds = clientPaired.AdminIds;
-                        this.LastSync = clientPaired.VersionTimeStamp;
-                        this.PairedClientId = clientPaired.ClientId;
-                        this.UpdatePermissionsProperties(clientPaired);
-                        return clientPaired;
-                    }
-                    catch (ExceptionWithReason interruption) when (interruption.Reason == ExceptionReason.Interrupted)
-                    {
-                        // Ignore this exception and try again.
-                    }
-                    catch (Exception e) { throw new TransactorCommunicationException(e); }
-
-                    break;
-                }
-                await Task.Delay(attemptIntervalSeconds * 1000);
-            }
-
-            // Every attempt was interrupted, roughly two minutes of retries.
-            throw new TransactorCommunicationException();
-        }
-
-        public async Task<ClientPaired> PairWithServerAsync(string login, string password, string name, ClientType? clientType)
-        {
-            // Pairing requires an open hub connection, so ConnectToTeamAsync must have succeeded.
-            if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
-
-            const int interruptedAttemptLimit = 60;
-            const int completedAttemptLimit = 3;
-            const int attemptIntervalSeconds = 2;
-            // Up to 60 attempts are made, about 2 seconds apart, retrying only while the server
-            // reports an interruption. Any other failure is wrapped and thrown at once.
-            for (var interruptedRemaining = interruptedAttemptLimit; interruptedRemaining > 0; interruptedRemaining--)
-            {
-                for (var completedRemaining = completedAttemptLimit; completedRemaining > 0; completedRemaining--)
-                {
-                    try
-                    {
-                        var clientPaired = await this.ClientHubProxy.PairWithServerAsync(login, password, name, clientType);
-                        this.PersonId = clientPaired.PersonId;
-                        this.AdminIds = clientPaired.AdminIds;
-                        this.LastSync = clientPaired.VersionTimeStamp;
-                        this.PairedClientId = clientPaired.ClientId;
-                        this.UpdatePermissionsProperties(clientPaired);
-                        return clientPaired;
-                    }
-                    catch (ExceptionWithReason interruption) when (interruption.Reason == ExceptionReason.Interrupted)
-                    {
-                        // Ignore this exception and try again.
-                    }
-                    catch (Exception exception)
-                    {
-                        System.Diagnostics.Debug.WriteLine($"Unable to pair restartedClientHubProxy with Exception:{exception}");
-                        throw new TransactorCommunicationException(exception);
-                    }    
-
-                    break;
-                }
-                await Task.Delay(attemptIntervalSeconds * 1000);
-            }
-
-            // Every attempt was interrupted, roughly two minutes of retries.
-            throw new TransactorCommunicationException();
-        }
-
-        public async Task<AgentSessionStarted> StartSessionAsync(bool sendOfflineChanges = true)
-        {
-            // A session can only start from a connected transactor that is currently offline.
-            if (this.Status != TransportStatus.Connected || !this.IsOffline) throw new TransactorStatusException();
-
-            this.OnSynchronizationReacquisitionStarted(new SynchronizationReacquisitionStartedEventArgs(true));
-            // A fresh session clears the superseded flag that an earlier session may have set.
-            this.isSuperseded = false;
-            var result = await this.ClientHubProxy.StartSessionAsync(sendOfflineChanges);
-            this.LastOnlineFrame = result.Frame;
-            this._IsSessionActive = true;
-            this.SetProperty(nameof(this.IsOffline), false, v => this.IsOffline = v);
-            this.StartProcessingClientPendingChanges();
-            this.StartProcessingServerPendingChanges();
-            // Server changes queued before this session are discarded. The session start result
-            // becomes the new baseline.
-            foreach (var dateTime in this.ServerPendingChanges.Keys.ToList())
-            {
-                this.ServerPendingChanges.Remove(dateTime);
-            }
-            // This sync point is reported back to the server only after the reacquisition-finished
-            // event has been raised.
-            this.LastSync = result.StartedAt;
-            this.OnSynchronizationReacquisitionFinished(EventArgs.Empty);
-            await this.ClientHubProxy.RefreshLastSyncAsync(this.LastSync.Value);
-            return result;
-        }
-
         private void StartProcessingServerPendingChanges()
         {
             // A zero due time with a -1 ms period runs the processor once right away. Later runs
             // are scheduled explicitly.
-            this.ServerPendingChangeProcessor = Entanglement.TimerTimeSpanConstructor(this.ProcessServerPendingChange, null, TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
+            this.ServerPendingChangeProcessor = Entanglement.TimerTimeSpanConstructor(_ => this.ProcessServerPendingChanges(), null, TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
         }
 
         private void StopProcessingServerPendingChanges()
@@ -578,16 +468,15 @@ namespace Quantum.Transport
                 transmitting = true;
 
                 await this.PreCommitAsync(changeSet);
-                var result = await proxy.SubmitChangesAsync(changeSet, this.LastSync);
+                await proxy.ApplyChangesAsync(new PortableChangeSet(changeSet));
                 await this.PostCommitAsync(changeSet);
 
                 using (await this.ClientPendingChangesAccess.LockAsync())
                 {
                     // The head is dequeued only if it is still the same instance.
-                    // ClientHubProxy_ChangesApplied may already have dropped it while the upload
-                    // was in flight.
+                    // Ending the session may already have drained the queue while the upload was in
+                    // flight.
                     if (this.ClientPendingChangeSets.TryPeek(out var nextChangeSet) && nextChangeSet == changeSet) this.ClientPendingChangeSets.TryDequeue(out changeSet);
-                    this.LastSync = result.StartedAt;
                 }
                 return;
             }
@@ -623,90 +512,6 @@ namespace Quantum.Transport
             this.IsOffline = true;
         }
 
-        private async void ProcessServerPendingChange(object state)
-        {
-            KeyValuePair<DateTime, object> serverPendingChange;
-            var transmitting = false;
-            // The event stays reset while a pass is running and is set again in the finally block
-            // on every exit path.
-            this.ServerPendingChangesProcessingClear.Reset();
-            try
-            {
-                if (this.IsOffline) return;
-
-                DateTime? proxyLastSync = null;
-                using (await this.ServerPendingChangesAccess.LockAsync())
-                {
-                    // Server changes are applied only once every local change set has been
-                    // uploaded and a sync point is known. The oldest time stamp goes first because
-                    // the dictionary is sorted.
-                    if (!(this.ServerPendingChanges.Any() && this.ClientPendingChangeSets.IsEmpty && this.LastSync != null)) return;
-                    serverPendingChange = this.ServerPendingChanges.First();
-                    proxyLastSync = this.LastSync;
-                }
-                this.StartTransmitting();
-                transmitting = true;
-                await this.ProcessServerPendingChangeAsync(serverPendingChange);
-                using (await this.ServerPendingChangesAccess.LockAsync())
-                {
-                    // If the entry was removed while it was being applied, because
-                    // StartSessionAsync or an error path cleared the queue, LastSync is left where
-                    // it is.
-                    if (!this.ServerPendingChanges.TryGetValue(serverPendingChange.Key, out var observedResize)) return;
-                    this.ServerPendingChanges.Remove(serverPendingChange.Key);
-                    // LastSync moved past the snapshot while this change was being applied, so it
-                    // is not moved back. The cast cannot fail because the snapshot was checked for
-                    // null under the lock.
-                    if ((DateTime)proxyLastSync > this.LastSync) return;
-                    // A different resize request now sits under the same time stamp, so it
-                    // replaced the one just applied and LastSync must not claim it.
-                    if (observedResize is ResizeRequest r && r.Resize.Request.Id != ((ResizeRequest)serverPendingChange.Value).Resize.Request.Id) return;
-                    this.LastSync = serverPendingChange.Key;
-                }
-                return;
-            }
-            catch (ExceptionWithReason withReason)
-            {
-                switch (withReason.Reason)
-                {
-                    case ExceptionReason.Interrupted:
-                        return;
-                    case ExceptionReason.ForeignEntityFailure:
-                    case ExceptionReason.InvalidTimeStamp:
-                        // These reasons mean local state no longer matches the server. Both queues
-                        // are discarded and the server is asked to resend from the last sync
-                        // point, or from DateTime.MinValue when none is known.
-                        using (await this.ServerPendingChangesAccess.LockAsync())
-                        {
-                            this.ServerPendingChanges.Clear();
-                        }
-                        using (await this.ClientPendingChangesAccess.LockAsync())
-                        {
-                            while (this.ClientPendingChangeSets.TryDequeue(out _)) { }
-                        }
-                        // LastSync is left unchanged here. The server resends from it.
-                        await this.ClientHubProxy.RefreshLastSyncAsync(this.LastSync ?? DateTime.MinValue);
-                        return;
-                    case ExceptionReason.ClientInstanceSuperseded:
-                        this.isSuperseded = true;
-                        this.OnSessionSuperseded(EventArgs.Empty);
-                        await this.DisconnectFromTeamAsync();
-                        return;
-                }
-            }
-            catch (Exception exception)
-            {
-                if (UnwrapFramingException(exception) is ExceptionWithReason unwrapped && unwrapped.Reason == ExceptionReason.Interrupted) return;
-            }
-            finally
-            {
-                if (transmitting) this.StopTransmitting();
-                this.ServerPendingChangesProcessingClear.Set();
-            }
-            await this.SwitchToTransientOfflineModeAsync();
-            this.IsOffline = true;
-        }
-
         private async Task ProcessServerPendingChangeAsync(KeyValuePair<DateTime, object> serverPendingChange)
         {
             switch (serverPendingChange.Value)
@@ -731,20 +536,6 @@ namespace Quantum.Transport
             }
         }
 
-        public async Task StartOfflineAsync(Guid? personId = null, DateTime? clipAwayTime = null, bool tryToReconnect = true)
-        {
-            // Offline mode can only start from a connected transactor that is not already offline.
-            if (this.Status == TransportStatus.Disconnected || this.IsOffline) throw new TransactorStatusException();
-
-            // With tryToReconnect false, no reconnect timer is scheduled and the agent stays
-            // offline until a session is started.
-            if (tryToReconnect) await this.SwitchToTransientOfflineModeAsync();
-            this._IsSessionActive = false;
-            this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
-            this.StopProcessingClientPendingChanges();
-            this.StopProcessingServerPendingChanges();
-        }
-
         private void UpdatePermissionsProperties(Permissions permissions)
         {
             this.MemberPeriodWindow = permissions.MemberPeriodWindow;
@@ -762,19 +553,7 @@ namespace Quantum.Transport
             this._IsSessionActive = false;
             await this.SwitchToTransientOfflineModeAsync();
             this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
-            // HTTP and web exceptions are classified as network errors. Everything else is
-            // reported as unknown.
-            this.OnCommunicationError(new CommunicationErrorEventArgs(this, obj is HttpRequestException || obj is WebException ? CommunicationErrorReason.Network : CommunicationErrorReason.Unknown));
-        }
-
-        private async void HubConnection_StateChanged(StateChange obj)
-        {
-            // Only the transition to Disconnected is handled. Other state changes are ignored.
-            if (obj.NewState != ConnectionState.Disconnected) return;
-            this._IsSessionActive = false;
-            await this.SwitchToTransientOfflineModeAsync();
-            this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
-            this.OnCommunicationError(new CommunicationErrorEventArgs(this, CommunicationErrorReason.Unknown));
+            this.OnCommunicationError(new CommunicationErrorEventArgs(obj));
         }
 
         private async Task LockTransientOfflineModeAccessAsync(Func<Task> asyncAction)
@@ -795,11 +574,13 @@ namespace Quantum.Transport
         private Task SwitchToTransientOfflineModeAsync() => this.LockTransientOfflineModeAccessAsync(async () =>
         {
             // This is a one-shot timer. One second later it restarts the hub connection over long
-            // polling, and IsReconnecting is true while that start is running.
+            // polling, and IsReconnecting is true while that start is running. A start that fails
+            // (or finds no connection) is reported as a communication error.
             this.TransientOfflineConnector = Entanglement.TimerTimeSpanConstructor(async _ =>
             {
                 this.IsReconnecting = true;
-                await this.HubConnection.Start(new LongPollingTransport());
+                try { await this.HubConnection.Start(new LongPollingTransport()); }
+                catch (Exception exception) { this.OnCommunicationError(new CommunicationErrorEventArgs(exception)); }
                 this.IsReconnecting = false;
                 this._IsSessionActive = false;
                 this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
@@ -819,41 +600,20 @@ namespace Quantum.Transport
             this.AdminIds = e.AdminIds;
         }
 
-        private async void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e)
+        private void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e)
         {
-            using (await this.ClientPendingChangesAccess.LockAsync())
-            {
-                // The server reports it has applied everything before IntervalStart, so queued
-                // change sets created earlier are dropped instead of being uploaded again.
-                while (this.ClientPendingChangeSets.TryPeek(out var changeSet) && (DateTime)changeSet.Delta.CreatedOn < e.IntervalStart)
-                {
-                    this.ClientPendingChangeSets.TryDequeue(out changeSet);
-                }
-            }
-
+            this.OnChangesApplied(e);
             this.ScheduleNextClientPendingChangeSetProcessing();
         }
 
-        private async Task ClientHubProxy_DisconnectingAsync(object sender, ClientHubDisconnectingEventArgs e)
-        {
-            // For Terminate, the disconnect is left to the caller. For every other reason,
-            // including supersession, the team connection is closed here before the event is
-            // raised.
-            if (e.Reason != DisconnectingReason.Terminate) await this.DisconnectFromTeamAsync();
-            if (e.Reason == DisconnectingReason.ClientInstanceSuperseded) this.OnSessionSuperseded(EventArgs.Empty);
-        }
+        private Task ClientHubProxy_DisconnectingAsync(object sender, ClientHubDisconnectingEventArgs e) => this.OnDisconnecting(e);
 
         private void ClientHubProxy_ExtrapolatedSuperviseesUpdated(object sender, ClientHubExtrapolatedSuperviseesUpdatedEventArgs e)
         {
             this.ExtrapolatedSuperviseeIds = e.SuperviseeIds;
         }
 
-        private async void ClientHubProxy_FrameRefreshed(object sender, ClientHubFrameRefreshedEventArgs e)
-        {
-            // The frame is only replaced once one is already held, so a null LastOnlineFrame stays
-            // null.
-            if (this.LastOnlineFrame != null) this.LastOnlineFrame = e.Frame;
-        }
+        private void ClientHubProxy_FrameRefreshed(object sender, ClientHubFrameRefreshedEventArgs e) => this.OnFrameRefreshed(e);
 
         private void ClientHubProxy_PermissionsChanged(object sender, ClientHubPermissionsChangedEventArgs e)
         {
@@ -900,9 +660,10 @@ namespace Quantum.Transport
             // True is returned only when validation passes and the submission does not throw.
             using (await this.ClientPendingChangesAccess.LockAsync().ConfigureAwait(false))
             {
-                if (changesToBeApplied.Validate(out var processedChangeSet, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+                await Security.VerifyChangesToBeAppliedAsync(changesToBeApplied, this, this, this).ConfigureAwait(false);
+                if (!changesToBeApplied.IsEmpty)
                 {
-                    await this.ClientHubProxy.SubmitChangesAsync(processedChangeSet, this.LastSync);
+                    await this.ClientHubProxy.ApplyChangesAsync(new PortableChangeSet(changesToBeApplied));
                     commit = true;
                 }
                 else commit = false;
@@ -966,7 +727,7 @@ namespace Quantum.Transport
             throw new Exception("This overload of `Transactor.CheckedClientHubProxyInvocationAsync<T>` must be asynchronous.");
         }
 
-        public async Task CreateApiAccessGrantAsync(Guid apiAccessGrantId, string name) => await this.CheckedClientHubProxyInvocationAsync(p => p.CreateAccessGrantAsync(apiAccessGrantId, name));
+        public async Task CreateApiAccessGrantAsync(Guid apiAccessGrantId, string name) => await this.CheckedClientHubProxyInvocationAsync(p => p.CreateApiAccessGrantAsync(apiAccessGrantId, name));
 
         public async Task DeleteApiAccessGrantAsync(Guid apiAccessGrantId) => await this.CheckedClientHubProxyInvocationAsync(p => p.DeleteApiAccessGrantAsync(apiAccessGrantId));
 
