@@ -15,6 +15,17 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
         public static readonly CultureInfo CNAJJAJFMILMFKBADOMPHDLEPMMDIEHNEOJB = CultureInfo.InvariantCulture;
 
         /// <summary>
+        /// The culture dates are counted in, the same on every machine.
+        /// </summary>
+        public static readonly CultureInfo BMCKFOBONFIHGOALPJCOIPAOHJDBABJKHIBK = CultureInfo.InvariantCulture;
+
+        public static Quantum.Core.ServerSettings BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC() => GetSettingsManager();
+
+        public static double IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() => GetUnixTimestamp();
+
+        public static DatabaseManager HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG() => GetDatabaseManager();
+
+        /// <summary>
         /// The host whose pages may open WebSocket connections to the game.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
