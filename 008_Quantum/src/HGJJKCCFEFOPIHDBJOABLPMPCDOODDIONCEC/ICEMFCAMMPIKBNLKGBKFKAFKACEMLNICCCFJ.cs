@@ -7,7 +7,7 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
     /// The environment under its obfuscated name: the same static state as
     /// Quantum.QuantumEnvironment, whose members it inherits.
     /// </summary>
-    public partial class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
+    public class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
     {
         /// <summary>
         /// The culture numbers are written in, the same on every machine.
