@@ -1,0 +1,66 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Quantum;
+using Quantum.Core;
+using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
+using Xunit;
+using FFCOADIHOGDNLLFPDMBDOLGJEOGEIMHLGBEK;
+
+namespace Quantum.Tests
+{
+    public class ItemTests
+    {
+        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
+                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
+            }.Select(l => "profile.test." + l));
+            var manager = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
+            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
+            return manager;
+        }
+
+        [Fact]
+        public void QueuedItemChangesAreWrittenOnTheFirstTickAfterFiveSeconds()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            int objectId = new Random().Next(1000000, int.MaxValue);
+            var saver = new AMBJGOFLOGHHOBOMICBOGJFFECFJNEPDEJGK();
+            saver.HJANHAOGAJMLGKNDAJBCCFOIDHKFOLONJEKF(7, objectId, "state", "1", 1700000000);
+            saver.HJANHAOGAJMLGKNDAJBCCFOIDHKFOLONJEKF(7, objectId, "state", "2'; --", 1700000001);
+
+            // Ticks inside the first five seconds write nothing.
+            saver.KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG();
+            Assert.Empty(Rows(database, objectId));
+
+            Thread.Sleep(5100);
+            saver.KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG();
+            DataRow[] rows = Rows(database, objectId);
+            for (int i = 0; i < 50 && rows.Length < 2; i++)
+            {
+                Thread.Sleep(100);
+                rows = Rows(database, objectId);
+            }
+
+            Assert.Equal(new[] { "state|1|1700000000", "state|2'; --|1700000001" },
+                rows.Select(r => r["change"] + "|" + r["data"] + "|" + r["timestamp"]).ToArray());
+        }
+
+        private static DataRow[] Rows(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, int objectId)
+        {
+            using (var adapter = database.GetQueryReactor())
+            {
+                adapter.SetQuery("SELECT `change`, `data`, `timestamp` FROM items_changes WHERE object_id = @id ORDER BY id");
+                adapter.AddParameter("id", objectId);
+                return adapter.GetTable().Rows.Cast<DataRow>().ToArray();
+            }
+        }
+    }
+}
