@@ -11,6 +11,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
     /// </summary>
     public enum DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN
     {
+        // The room word quiz's headers (P2); each carries its number in its name.
+        C1 = 1,
+        C3 = 3,
+        C57 = 57,
     }
 
     /// <summary>

@@ -9,10 +9,12 @@ using Quantum.Core;
 using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
 using Xunit;
 using FFCOADIHOGDNLLFPDMBDOLGJEOGEIMHLGBEK;
+using NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 
 namespace Quantum.Tests
 {
-    public class ItemTests
+    public class DomainTests
     {
         private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
         {
@@ -51,6 +53,36 @@ namespace Quantum.Tests
 
             Assert.Equal(new[] { "state|1|1700000000", "state|2'; --|1700000001" },
                 rows.Select(r => r["change"] + "|" + r["data"] + "|" + r["timestamp"]).ToArray());
+        }
+
+        [Fact]
+        public void WordQuizCountsEachUserOncePerAnswerAndOnlyWhileAQuestionIsOpen()
+        {
+            var quiz = new RoomWordQuiz(3);
+            quiz.AddOption("yes");
+            quiz.AddOption("no");
+            quiz.StartQuestion("Ready?");
+            quiz.AddAnswer("yes", 5);
+            quiz.AddAnswer("yes", 5);
+            NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH totals = quiz.AddAnswer("yes", 6);
+            quiz.EndQuestion();
+            NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH late = quiz.AddAnswer("no", 7);
+
+            Assert.Equal(Totals(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.C1, 6, "yes", 2, 0), totals.GetBytes());
+            Assert.Equal(Totals(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.C1, 7, "no", 2, 0), late.GetBytes());
+        }
+
+        private static byte[] Totals(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN header, int userId, string answer, int yes, int no)
+        {
+            var expected = new NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH(header);
+            expected.WriteInteger(userId);
+            expected.WriteString(answer);
+            expected.WriteInteger(2);
+            expected.WriteString("yes");
+            expected.WriteInteger(yes);
+            expected.WriteString("no");
+            expected.WriteInteger(no);
+            return expected.GetBytes();
         }
 
         private static DataRow[] Rows(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, int objectId)

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+
+namespace NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG
+{
+    public partial class RoomWordQuiz
+    {
+        /// <summary>
+        /// The per-instance hook the constructors call; the instance needs nothing beyond the
+        /// fields its constructor sets.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(RoomWordQuiz instance)
+        {
+        }
+    }
+}
