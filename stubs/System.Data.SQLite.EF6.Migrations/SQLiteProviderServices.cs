@@ -7,6 +7,7 @@
 //   - database existence, creation and deletion for a SQLite file,
 //   - the migration SQL generator (SQLiteMigrationSqlGenerator),
 //   - the canonical function DiffDays (DiffDaysFunction), registered for every connection,
+//   - SqlClient's answer for the connection of a finished transaction (FinishedTransactionInterceptor),
 //   - the factory of a SQLite connection, which System.Data.SQLite's .NET Standard build doesn't
 //     give (DbProviderFactories.GetFactory(connection) is null for it), and the provider name of
 //     that factory.
@@ -16,6 +17,7 @@ using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Metadata.Edm;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Infrastructure.DependencyResolution;
+using System.Data.Entity.Infrastructure.Interception;
 using System.Data.Entity.Migrations.Sql;
 using System.Collections.Concurrent;
 using System.IO;
@@ -35,6 +37,7 @@ namespace System.Data.SQLite.EF6.Migrations
         static SQLiteProviderServices()
         {
             SQLiteFunction.RegisterFunction(typeof(DiffDaysFunction));
+            DbInterception.Add(new FinishedTransactionInterceptor());
         }
 
         private SQLiteProviderServices()
