@@ -112,6 +112,25 @@ namespace Quantum.Server.Data.Tests
             Assert.Equal(new[] { periodId }, pairedClient.PendingChangeSet.DeletePeriods);
         }
 
+        [Fact]
+        public async Task UsageCountsPeopleKeptAtLeastFourteenDays()
+        {
+            var teamId = await NewTeamAsync("initech");
+            var inserted = DateTime.UtcNow.AddDays(-30);
+            await _store.DirectCommitAsync(c =>
+            {
+                foreach (var (login, deleted) in new[] { ("kept", (DateTime?)null), ("left late", inserted.AddDays(20)), ("left early", inserted.AddDays(3)) })
+                {
+                    c.People.Add(new Data.Person { PersonId = Guid.NewGuid(), TeamId = teamId, InsertionTime = inserted, DeletionTime = deleted, Login = login, Name = login, Password = new byte[16], PasswordSalt = new byte[16] });
+                }
+                return Task.FromResult(true);
+            });
+
+            var usage = await Host.Current.FlowStacksManager.GetTeamsUsageAsync(new[] { teamId }, inserted.AddDays(-1), DateTime.UtcNow);
+
+            Assert.Equal(2, usage[teamId]);
+        }
+
         private async Task<Guid> NewTeamAsync(string login)
         {
             var teamId = Guid.NewGuid();
