@@ -17,7 +17,6 @@ using OGFKENGDIOLCGDFCHPMIHJPNGPNAFFFFGODC;
 using Quantum_Emu;
 using Quantum_Emu.Core.Storage;
 using Quantum_Emu.HabboHotel.GameClients;
-using Quantum.FAMOGIDHENNPMFAOPNIPJDDGLKCDCMFHNDFAC;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
