@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Runtime.CompilerServices;
 
 namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
@@ -6,8 +7,13 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
     /// The environment under its obfuscated name: the same static state as
     /// Quantum.QuantumEnvironment, whose members it inherits.
     /// </summary>
-    public class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
+    public partial class ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ : Quantum.QuantumEnvironment
     {
+        /// <summary>
+        /// The culture numbers are written in, the same on every machine.
+        /// </summary>
+        public static readonly CultureInfo CNAJJAJFMILMFKBADOMPHDLEPMMDIEHNEOJB = CultureInfo.InvariantCulture;
+
         /// <summary>
         /// The host whose pages may open WebSocket connections to the game.
         /// </summary>
