@@ -11,6 +11,33 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
     /// </summary>
     public enum DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN
     {
+        // The headers the packet layer's composers name. Composer10 and Composer260 carry their
+        // number in their name; no number ships for the others, so they take their own from 1001
+        // up, clear of every number the code casts to a header.
+        Composer10 = 10,
+        Composer260 = 260,
+        AchievementsComposer = 1001,
+        BCCBDBNOMHEOKCKOJFGPDCKJDDENPDFAMIJA = 1002,
+        BCCLCJMGMIALBLHGLEBIDMLNCCHEIIGFKHBH = 1003,
+        BCELMLLPJGPBIDFPMJLINBJLDMIKKLFHJFCJ = 1004,
+        BJBFELODAEFMGPDNJMKAMHDPNGDOKFMPNKPD = 1005,
+        BODNJMKAMPLIBKDFHKPDHFIKKPDFFOIHLLAB = 1006,
+        BOPOIEAPGPANHDKFFECABYPNFOIFBBLKKPNA = 1007,
+        CDFKCKBEJBOBHGKJGAOANMDNDPKAECPLHFOI = 1008,
+        CampaignCalendarData = 1009,
+        CloseConnectionComposer = 1010,
+        FDKHDPKKLLBNOOGGNNDOHPFHLLLAGBJAOFIB = 1011,
+        GroupMembersComposer = 1012,
+        JOHDIMDEOGDFKKDBBIGEEFMNGPFFBJIBIKEB = 1013,
+        LGPNOICBCNMFFDJODIBGKNBAJLFLABLINDDD = 1014,
+        LHHPDLNDDIFFMOIKJBIKCMPKOOEOIJEGJCIJ = 1015,
+        MIONPKPJPHAFCEFNMDEMPHBCHFCKPBKCLGFE = 1016,
+        NFNMONKLHNHLJECDBOLMDDMFADGAJPLLIPLO = 1017,
+        ODKCPJMNNPCGONIBHAIKKOFCBBBPHNGCLEDL = 1018,
+        OLIHDIEGJAHEDHBJHOHKGIBIMPOBAPBMEPOH = 1019,
+        ONNFCKOHMIIOINPLPDHCOKHPJDFFNFIKOKAA = 1020,
+        UserBadges = 1021,
+        UsersMessageComposer = 1022,
     }
 
     /// <summary>
