@@ -1,4 +1,3 @@
-using HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO;
 using System;
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
