@@ -43,7 +43,7 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
     /// <summary>
     /// One outgoing packet (ServerPacket): a header and the values written after it.
     /// </summary>
-    public class NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    public class NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH : BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK
     {
         private readonly List<byte> _body = new List<byte>();
 
