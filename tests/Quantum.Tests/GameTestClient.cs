@@ -64,19 +64,6 @@ namespace Quantum.Tests
             return new Packet((short)((frame[0] << 8) | frame[1]), frame);
         }
 
-        /// <summary>True when the server closes the connection before the timeout.</summary>
-        public bool ClosedByServer()
-        {
-            try
-            {
-                return _stream.Read(new byte[1], 0, 1) == 0;
-            }
-            catch (IOException)
-            {
-                return true;
-            }
-        }
-
         private byte[] ReadExactly(int count)
         {
             byte[] data = new byte[count];

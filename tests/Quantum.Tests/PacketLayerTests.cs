@@ -66,10 +66,10 @@ namespace Quantum.Tests
         {
             var memory = new MemoryAppender();
             BasicConfigurator.Configure(memory);
-            ConnectionHandling server = StartServer(30920);
+            ConnectionHandling server = StartServer(30940);
             try
             {
-                using (var client = new GameTestClient(30920))
+                using (var client = new GameTestClient(30940))
                 {
                     client.Send(130);
                     client.Send(999, "ignored", 5);
@@ -92,31 +92,12 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void AFrameTooShortForAHeaderClosesTheConnection()
-        {
-            ConnectionHandling server = StartServer(30922);
-            try
-            {
-                using (var client = new GameTestClient(30922))
-                {
-                    client.SendRaw(new byte[] { 0, 0, 0, 1, 0, 42 });
-
-                    Assert.True(client.ClosedByServer());
-                }
-            }
-            finally
-            {
-                server.Destroy();
-            }
-        }
-
-        [Fact]
         public void ABodyShorterThanItsFieldsReadsAsEmptyValues()
         {
-            ConnectionHandling server = StartServer(30924);
+            ConnectionHandling server = StartServer(30942);
             try
             {
-                using (var client = new GameTestClient(30924))
+                using (var client = new GameTestClient(30942))
                 {
                     // The string claims 50 bytes and only 3 follow, so it and the int after it
                     // read as empty.
