@@ -6,7 +6,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
     {
         /// <summary>
         /// Registers the packet layer's handlers that are built, each under the id its registration
-        /// group in the other pieces gives it (AKPIJJ…'s 136; JCALCI…'s 130 always and 312 under the
+        /// group in the other pieces gives it (AKPIJJ…'s 136 and 17; JCALCI…'s 130 always and 312 under the
         /// same flag as there). Those groups stay out of the build while they name handler classes that ship
         /// nowhere, so a handler's line comes here when the handler comes in.
         /// </summary>
@@ -14,6 +14,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
         private void RegisterBuiltHandlers()
         {
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)136, new AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP.NJLFMINKJKDJDJPMFAHCLEFFNDNDIOGIALHA());
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)17, new AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP.CDAGEABNCGOIKINOCHFBFCCFCHHAMFNLNCIE());
 
             if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
             {
