@@ -38,6 +38,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         ONNFCKOHMIIOINPLPDHCOKHPJDFFNFIKOKAA = 1020,
         UserBadges = 1021,
         UsersMessageComposer = 1022,
+        // The room word quiz's headers (P2); each carries its number in its name.
+        C1 = 1,
+        C3 = 3,
+        C57 = 57,
     }
 
     /// <summary>
