@@ -1,0 +1,63 @@
+namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
+{
+    /// <summary>
+    /// The kind of a wired box. A furniture's wired interaction is read as this type and the room's
+    /// wired component builds its box by the number (PBGPEELJ….KJCAOCGM…), so each member carries the
+    /// number of the box that returns it as its own kind; the kinds no box there returns follow on
+    /// after the last of them.
+    /// </summary>
+    public enum HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP
+    {
+        APEJIAIGOEMGKMFGNHKFFLKECHBOEANKMEDI = 1,
+        Triggers = 2,
+        TriggerWalkOnFurni = 4,
+        IIMAGIAMLJEKODLMCPGFFOGMKMGHECDBCJEBE = 11,
+        CHNHDGGJBBJLNDOILDEHNFMEBCBOUNDHMEILC = 12,
+        HHDDJEFCBLEJELECKEJPFAKCFFPNAGIPJHNA = 14,
+        HANCNCAEIFJNGFEKOAOBGBNDMDIFBLCIMLC = 16,
+        OMILFEAEIEEJNOHMCLBGAOFAMMDJJCACALOD = 18,
+        BKEOFCFBKNEHLDJBFNLDBFEBFALHIFBJBLHK = 21,
+        EffectGiveScore = 22,
+        Ph = 25,
+        EffectMoveFurniFromNearestUser = 28,
+        EffectExecuteWiredStacks = 34,
+        MKLKPCDKHKGLPDOBGEGNDMJDEENEJKAIFCGK = 35,
+        BotChangeFigure = 36,
+        AJCFHEJIFGOFKMPMFODIKLJCHJNKFLFEEPBA = 37,
+        RollerCycle = 38,
+        AKIGKIBLNGGPKGAPMLOFDAPJGCEAIMCDFD = 39,
+        GGHIJLLPKGEFGMNPCBPCAOCCPACBHLMCMLOF = 42,
+        EffectJoinTeam = 43,
+        EffectSetRollerSpeed = 45,
+        EffectGiveUserEnable = 49,
+        HPDALEJCGIOIAHLFKAJDJBKKFJPEJPCGIIK = 51,
+        AIKLEIIKKMFPFCOFNIIGNGCMIGOPCFKCOBDI = 54,
+        ConditionFurniHasUsers = 55,
+        FIEEMCHIHAHGLBCBGOPFLFNFMEGGPMGPGCHI = 56,
+        IPHBJLDDOAJFJNEGPFOGFIPOOPNPAFJMECHG = 61,
+        KGOEJHFKDEHJLKDBOLELCCJMJIMPGBGHLHLB = 63,
+        IMFINJMMIKANNNPLMBCLJPJLDEPKFEGNGECM = 66,
+        NEKECHBCAGPKCGOMEEIFCFLLPDBLPAINGBG = 67,
+        RANGE_CHECK = 68,
+        JGDJNLNPIOHONFLBBKLALJAKNPAHLBKCCFEJ = 69,
+        DCNPKLHEPFHGFFKHCKJLGENGKENNMDIPKHKA = 73,
+        ActorInTeam = 75,
+        HIPADLIJAPMLAGENLIOKGPFDFMPCJGPODPGP = 80,
+        IACOANGCGKFDNIHFKAOGFBADIHLKCDMDCMLL = 81,
+        ConditionFurniIsNotSelected = 82,
+
+        TriggerUserSaysCommand = 85,
+        TriggerUserEntersRoom,
+        PHECIHHFNJHIMIKMLAJHIPPLPIAAHFKDEIIAB,
+        UserClicksFurni,
+        BotSpawn,
+        EffectGiveReward,
+        EffectGiveRewardPoints,
+        EffectGiveUserBadge,
+        EffectSetFurniBranding,
+        PET,
+        BOT,
+        HORSE,
+        MONSTERPLANT
+    }
+}
