@@ -5,19 +5,19 @@ using System.Threading.Tasks;
 namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP {
     class OIIPEKBAKKCLMMNLMKIKEHPCEBLLALGCLFOJ : NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL
     {
-        public string GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF
+        public string GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF()
         {
-            get { return "command_restricted_dead"; }
+            return "command_restricted_dead";
         }
 
-        public string JLMBIKDFIKFBLCAGPAMALBKDKNOBGDIIOGFD
+        public string JLMBIKDFIKFBLCAGPAMALBKDKNOBGDIIOGFD()
         {
-            get { return "%usuario%"; }
+            return "%usuario%";
         }
 
-        public string GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID
+        public string GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID()
         {
-            get { return "'Asesinar' a un usuario"; }
+            return "'Asesinar' a un usuario";
         }
 
         /// <summary>

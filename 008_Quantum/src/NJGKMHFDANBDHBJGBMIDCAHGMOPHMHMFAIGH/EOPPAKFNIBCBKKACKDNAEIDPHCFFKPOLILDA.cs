@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
+
+namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
+{
+    /// <summary>
+    /// The chat commands, each kept under the name its class gives less the "command_" prefix, so
+    /// ":sit" typed in a room finds "command_sit". The chat manager hands every room message here
+    /// first.
+    /// </summary>
+    public class EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA
+    {
+        private const string NamePrefix = "command_";
+
+        private readonly Dictionary<string, BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL> _commands = new Dictionary<string, BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL>();
+
+        public EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA()
+        {
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.BEDHBFNDDJOEBEPLNKIGMBLJEMMBDPPBKJFM());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.CGIPMGDOMCCLNNPCONFBKLOEDIIMCAMPNMON());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.GNPAMGMJJMLGOHCKFNLIPDGKKOJDNJFKCNJB());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.JKAIDMIEHIDCCOFJFGGINNKGLPFOPAPGFOIF());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.KMIMNHOCNJDKPCFLDFOCDDGMNJBIFAOOJICA());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.LKCPHFBFJPGHAFFOHKMFDOKDADFCDJHGFHJA());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.MBIPEBGJCDAOEJOEMHOKJCGMDMJCGKAJLDDM());
+            Register(new KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN.NAFCECAMDGIGIEPFLEBMHCNKCJMDBIBFMHBM());
+            Register(new JHHKPPCHAMFBIGMAPPKCANEDKBKNCEBEKDDI.HDBLEDKPLDMDMOBADIIDHDMEHDHMLPJAAMLJ());
+            Register(new JHHKPPCHAMFBIGMAPPKCANEDKBKNCEBEKDDI.JODJMBKNHGLKOLOGIPCMDGEMFPMFPOMIAABP());
+            Register(new JHHKPPCHAMFBIGMAPPKCANEDKBKNCEBEKDDI.OLDOBNCAODIPPJNEPKMKGFGNOIOPNBGCCICH());
+            Register(new HMOIOPEACOOHKLELAIAGKAALOHCAPGKPNHIB.ENLONEDGHPFLAPPFJJCIDPCJBOIHPMEMEFCM());
+            Register(new NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP.GCHKHJOLAFJACEFINKJMFFENNDKHNFABLBEP());
+            Register(new NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP.OIIPEKBAKKCLMMNLMKIKEHPCEBLLALGCLFOJ());
+            Register(new PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG.ENJEDIPGMIPHDAEJEDMMBHIJJJOFFOCNEBDG());
+            Register(new PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG.LHLBLBEDCLHFHMBDGEBIIHKJJPENCNPKCGDM());
+        }
+
+        private void Register(BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL command)
+        {
+            string name = command.GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF();
+            if (name.StartsWith(NamePrefix))
+            {
+                name = name.Substring(NamePrefix.Length);
+            }
+            _commands[name] = command;
+        }
+
+        /// <summary>
+        /// Finds a command by the word typed after the colon, in lower case.
+        /// </summary>
+        public bool CEPODPKIAPAPFIECHBJOFPMFJCALPPJMLIKP(string name, out BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL command)
+        {
+            return _commands.TryGetValue(name, out command);
+        }
+
+        /// <summary>
+        /// Runs a message of the form ":name words…" as a command when the player's permissions
+        /// hold the command's name. True when the message was a command, which then never reaches
+        /// the room.
+        /// </summary>
+        public bool EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser)
+        {
+            if (session == null || string.IsNullOrEmpty(message) || !message.StartsWith(":"))
+            {
+                return false;
+            }
+
+            string[] parameters = message.Substring(1).Split(' ');
+            string name = parameters[0].ToLower();
+            BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL command;
+            if (!CEPODPKIAPAPFIECHBJOFPMFJCALPPJMLIKP(name, out command))
+            {
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("El comando ':" + name + "' no existe", 1);
+                return true;
+            }
+
+            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+            if (!habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI(command.GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF()))
+            {
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No tienes permiso para usar el comando ':" + name + "'", 1);
+                return true;
+            }
+
+            command.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(session, room, parameters);
+            return true;
+        }
+
+        /// <summary>
+        /// The words from index start on, joined by spaces.
+        /// </summary>
+        public static string BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(string[] parameters, int start)
+        {
+            return start < parameters.Length ? string.Join(" ", parameters, start, parameters.Length - start) : "";
+        }
+    }
+}
