@@ -109,6 +109,28 @@ CREATE TABLE IF NOT EXISTS `rooms` (
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `furniture` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `item_name` VARCHAR(100) NOT NULL DEFAULT '',
+  `public_name` VARCHAR(100) NOT NULL DEFAULT '',
+  `type` ENUM('s','i') NOT NULL DEFAULT 's',
+  `width` INT NOT NULL DEFAULT 1,
+  `length` INT NOT NULL DEFAULT 1,
+  `stack_height` DOUBLE NOT NULL DEFAULT 1,
+  `can_stack` ENUM('0','1') NOT NULL DEFAULT '1',
+  `is_walkable` ENUM('0','1') NOT NULL DEFAULT '0',
+  `ignore_tile_state` ENUM('0','1') NOT NULL DEFAULT '0',
+  `free_rotation` ENUM('0','1') NOT NULL DEFAULT '0',
+  `sprite_id` INT NOT NULL DEFAULT 0,
+  `interaction_type` VARCHAR(50) NOT NULL DEFAULT '',
+  `wired_type` INT NOT NULL DEFAULT 0,
+  `interaction_modes_count` INT NOT NULL DEFAULT 1,
+  `effect_id` INT NOT NULL DEFAULT 0,
+  `achievement_id` INT NOT NULL DEFAULT 0,
+  `vending_ids` VARCHAR(255) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `items` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `user_id` INT NOT NULL DEFAULT 0,
