@@ -17,7 +17,7 @@ namespace Quantum
     /// settings, starts the packet and client managers and the connection listeners, and shuts them
     /// down again. The obfuscated code reaches it as HGJJKC….ICEMFC….
     /// </summary>
-    public class QuantumEnvironment
+    public partial class QuantumEnvironment
     {
         private static readonly ILog Log = LogManager.GetLogger("Quantum.QuantumEnvironment");
 
@@ -63,12 +63,20 @@ namespace Quantum
             _packetManager = new JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
             _clientManager = new KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO();
 
+            // The game and its modules are loaded and its loop started before the listeners open.
+            InitializeGame();
+
             _connectionManager = new ConnectionHandling(_configuration);
             _connectionManager.Init();
 
             TimeSpan started = DateTime.Now - ServerStarted;
             Log.Info("Quantum has started in " + started.TotalSeconds.ToString("0.00") + " s.");
         }
+
+        /// <summary>
+        /// Creates the game and starts its loop (QuantumEnvironment.Game.cs).
+        /// </summary>
+        static partial void InitializeGame();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PerformShutdown(bool crashed)

@@ -1,0 +1,161 @@
+using System.Runtime.CompilerServices;
+
+namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
+{
+    /// <summary>
+    /// The game under its obfuscated name: the environment creates this one, so callers reach the
+    /// modules by the accessor names they use here as well as by Game's.
+    /// </summary>
+    public class PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO : Game
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI IPGJHEPPNIHHLCHMPLJMOOJMKHHCHGPMLOFA()
+        {
+            return GetPacketManager();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE()
+        {
+            return GetClientManager();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IJFDGJKBLBIJJIHLMHMCNGHFLKPNDPCKAAEN.IKHCCDJEEEJCAMHACCHFLOGNKADDGKJBBEDN GLEHOLBCOKMNCPBHFKDEEJEEBHGKHNEOFJIJ()
+        {
+            return GetModule04();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ.AHIEBEOCNMFNIMFBLFKMEEGHNHGJPAKLNGDC PABBFEIPIDPCJJGGOHGPKOJHFEIOGCLOMAPJ()
+        {
+            return GetModule05();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.AKLJFGNLGHKHDLIIOPIKLIAMJOEDPAMOGDCN NGCMMELPCLIIMEKKKBHBENDNOHHOKMEOIAAL()
+        {
+            return GetModule06();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public HJKJNAIICJJGOJJMPMONIAAMAOEHBFLAGEBB.JJFJGMGDOHDENDMAJGEDDHEOACJPIBONEDMD HPLLIPINELDEEEHODIJGCBFBOAFIJKEAPBPI()
+        {
+            return GetModule07();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.DJBNDMALFFLJCHMFDGNNMPNIFLHOFBIADCLK PPJNPPELHGONFOILDCNKEFJHOFMJILEANCEB()
+        {
+            return GetModule08();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ODNHNACLMCKODICJOFNNCLHMGDKJGHMLMANA.FFKJIICICBDPHFNOJOGKCKDHJNAKCBMDDEGL LDDPNDMLMMFPNELDMMHNMLGMLBALJHMEHJNP()
+        {
+            return GetModule09();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.HHPOCOHDJCJMOABJCIFPHKNHFJHLALLLCCEO BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN()
+        {
+            return GetModule12();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH()
+        {
+            return GetRoomManager();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LLAKMEIMDHHGCEGIOFOBAKLGOHJAJKALAIKM.IJPHEHGPGAEMCEPHBCGOOJEIDFFALCHAJJOP BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE()
+        {
+            return GetModule14();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED()
+        {
+            return GetModule15();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.AJFDNOBAFBLKBCANKENNCMIPGGHKPGKLPKAO MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG()
+        {
+            return GetModule16();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI()
+        {
+            return GetModule17();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE.ODEPJFEHCJGPGBLLHGJDGABOEMOBLJCNAAOO LKPFHPNGFANHOKAAKDHMHHKIGLCCFFOGPCOF()
+        {
+            return GetModule18();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.IDGAOKAHIGFIEAFCDOEHLBJBCFGCLPBJILBH APPMKBNDKFLHHCKMOGGPGNCCIOIDAMGNNCKP()
+        {
+            return GetModule19();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.DAMJIENIPJGPIMJOKOLHBBAFCAOKGJMLIJCL NAAOFFMLHMGBIILFEEKOJBJOMJDKOLALFALD()
+        {
+            return GetModule21();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BCCNDDENDKNBEAJNHOFODDMEEFEJFHADELCF.AKGMFFJCEIFENPHPKNJDAPOCLEFLFHOLIMJA CLPELDJJCNLKLAFBLGFBPPBCOBNBMMDBJKFL()
+        {
+            return GetModule22();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB.EFHMFBEKDDAPKEODOBJLEENJELCELANHMOAP GFPIKKCFJAIMBOGIGIDKHEEOPLBDJFCIFGPH()
+        {
+            return GetModule25();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CMENHINLJPLFIPAFKFHIKLFCMFLOBFEIMFCM.KOFMJEIAEMIGKDPCLHICDIBCGMKHLHKPMLIP HEKDBCMJKIFBPOIJFENHOKFFCPHBKGGPLLGK()
+        {
+            return GetModule30();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI()
+        {
+            return GetModule31();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA.DBPDNMPOJFNFHJLNIICACDNFBJAHPFGPNCBO AJJKMMGBNGPJNJJDIIOCOODHAMEMLDBFEKOG()
+        {
+            return GetModule32();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.PKAEFNHCFFNGABJBJFHJDFAFIMMIPDAHMBLD KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB()
+        {
+            return GetModule33();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MIEIHLJDIKKCEINBDNFAGFOJDCFNPDADEIPA ONDKMGLIDMKEGCFAAAHOOHFLLMGBIAMOOILL()
+        {
+            return GetModule34();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG.ONOLNOONLDDOIOPGBJPNANCBPBOPAKIPHEFE DAJKHEBLKCIOMOAEPANEKMBGGCPPHGICDLML()
+        {
+            return GetStateTracker();
+        }
+    }
+}
