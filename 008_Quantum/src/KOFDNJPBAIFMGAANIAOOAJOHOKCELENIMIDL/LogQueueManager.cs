@@ -2,7 +2,7 @@ namespace KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL
 {
     /// <summary>
     /// Buffers chat and staff log entries in memory and writes them in batched multi-row inserts
-    /// once OnCycle finds more than 20000 ms elapsed since the last flush.
+    /// once its cycle call (KHPEEG…) finds more than 20000 ms elapsed since the last flush.
     /// </summary>
     public sealed class LogQueueManager
     {
@@ -18,7 +18,7 @@ namespace KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL
             _flushTimer = global::System.Diagnostics.Stopwatch.StartNew();
         }
 
-        public void AddChatlog(JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE entry)
+        public void PCDGJGLCPOJHLBHGKENPFPAJDIAMIEFBABCM(JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE entry)
         {
             lock (_chatlogs)
             {
@@ -38,7 +38,7 @@ namespace KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL
         /// Returns at once while a flush is running, so only one Flush loop drains the lists at a
         /// time.
         /// </summary>
-        public void OnCycle()
+        public void KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG()
         {
             if (_isFlushing)
             {
@@ -52,7 +52,7 @@ namespace KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL
         }
 
         /// <summary>
-        /// Async void: exceptions outside the try escape to the caller's context, and OnCycle
+        /// Async void: exceptions outside the try escape to the caller's context, and the cycle call
         /// cannot await completion.
         /// </summary>
         private async void Flush()
