@@ -1,0 +1,61 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL;
+using LLAKMEIMDHHGCEGIOFOBAKLGOHJAJKALAIKM;
+using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
+using Quantum;
+using Quantum.Core;
+using Xunit;
+
+namespace Quantum.Tests
+{
+    public class GameTests
+    {
+        [Fact]
+        public void ChatLinesQueuedThroughTheChatManagerReachTheChatLogOnTheFirstTickAfterTwentySeconds()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
+                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
+            }.Select(l => "profile.test." + l));
+            var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
+            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, database);
+            int roomId = new Random().Next(1000000, int.MaxValue);
+
+            // The game loop ticks the queue of its chat manager on every pass.
+            LogQueueManager queue = new IJPHEHGPGAEMCEPHBCGOOJEIDFFALCHAJJOP().CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF();
+            queue.PCDGJGLCPOJHLBHGKENPFPAJDIAMIEFBABCM(new JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE(3, roomId, "hi", 1700000000));
+            queue.PCDGJGLCPOJHLBHGKENPFPAJDIAMIEFBABCM(new JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE(4, roomId, "it's '; --", 1700000001));
+            queue.KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG();
+            Assert.Empty(Rows(database, roomId));
+
+            Thread.Sleep(20100);
+            queue.KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG();
+            DataRow[] rows = Rows(database, roomId);
+            for (int i = 0; i < 50 && rows.Length < 2; i++)
+            {
+                Thread.Sleep(100);
+                rows = Rows(database, roomId);
+            }
+
+            Assert.Equal(new[] { "3|hi|1700000000", "4|it's '; --|1700000001" },
+                rows.Select(r => r["user_id"] + "|" + r["message"] + "|" + r["timestamp"]).ToArray());
+        }
+
+        private static DataRow[] Rows(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, int roomId)
+        {
+            using (var adapter = database.GetQueryReactor())
+            {
+                adapter.SetQuery("SELECT `user_id`, `message`, `timestamp` FROM chatlogs WHERE room_id = @id ORDER BY id");
+                adapter.AddParameter("id", roomId);
+                return adapter.GetTable().Rows.Cast<DataRow>().ToArray();
+            }
+        }
+    }
+}
