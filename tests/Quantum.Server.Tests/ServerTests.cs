@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -70,6 +71,42 @@ namespace Quantum.Server.Tests
 
             Assert.Equal(personId, paired.PersonId);
             Assert.Equal("Bob", (await core.SnapshotAsync()).People[personId].Name);
+
+            // In a session, an item the client creates reaches the team.
+            var itemId = Guid.NewGuid();
+            await agent.EndSessionAsync();
+            await agent.StartSessionAsync(false);
+            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Quarterly report") }));
+            await agent.WaitForChangesRoundtripAsync();
+            await agent.EndSessionAsync();
+
+            var apiKey = Guid.NewGuid();
+            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Check");
+            Assert.Equal("Quarterly report", (await plexus.ApiSnapshotAsync(apiKey)).Items[itemId].Name);
+        }
+            [Fact]
+        public async Task TheGraphApiCreatesAndReadsAnItemUnderAnAccessGrant()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "initech", Name = "Initech" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "peter", Name = "Peter", Password = "secret", IsEnabled = true, IsAdmin = true });
+            var paired = await plexus.PairClientInCloudAsync("initech", "peter", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
+            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            var apiKey = Guid.NewGuid();
+            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Reports");
+            var itemUrl = $"http://127.0.0.1:8734/graph/items/{Guid.NewGuid()}?api_key={apiKey}";
+
+            using (var client = new HttpClient())
+            {
+                var put = await client.PutAsync(itemUrl, new StringContent("{\"name\":\"TPS reports\"}", System.Text.Encoding.UTF8, "application/json"));
+                Assert.Equal(HttpStatusCode.Created, put.StatusCode);
+
+                Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
+                Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
+            }
         }
     }
 }
