@@ -6,7 +6,7 @@ namespace LLAKMEIMDHHGCEGIOFOBAKLGOHJAJKALAIKM
     /// The chat manager (the game's module 14): holds the queue that chat logs are written through;
     /// the game loop ticks that queue on every pass.
     /// </summary>
-    public sealed class IJPHEHGPGAEMCEPHBCGOOJEIDFFALCHAJJOP
+    public sealed partial class IJPHEHGPGAEMCEPHBCGOOJEIDFFALCHAJJOP
     {
         private readonly KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL.LogQueueManager _logQueue;
 
