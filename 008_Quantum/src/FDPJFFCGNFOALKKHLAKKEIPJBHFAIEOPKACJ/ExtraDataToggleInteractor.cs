@@ -1,5 +1,9 @@
 namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
-	internal partial class ExtraDataToggleInteractor : MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC {
+	/// <summary>
+	/// The default interactor (the item's interactor for every kind without one of its own): a use
+	/// by a player with rights flips the item's state.
+	/// </summary>
+	internal partial class JHLHLELJADECJIOKADHBPAPELHNBNIAJFMAO : MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void DMHCHKAGIPHNGPEKFPIFEEKMNGBPACGDCEOM(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item) {
 		}
@@ -51,9 +55,15 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 		public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item) {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public ExtraDataToggleInteractor() {
+		public JHLHLELJADECJIOKADHBPAPELHNBNIAJFMAO() {
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			edb((object)this);
+		}
+		/// <summary>
+		/// The per-instance hook the constructor calls; the interactor holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void edb(object instance) {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetHabbo(object session) {
