@@ -9,7 +9,6 @@ using log4net.Config;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using log4net.Util;
-using MySqlConnector;
 using System.Drawing;
 using Fleck;
 using System.Runtime.CompilerServices;

@@ -1,11 +1,9 @@
-using BPPNFOAPFNIEKMFMJMBIODNHDKHIEGNMCFAM;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC;
 using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
