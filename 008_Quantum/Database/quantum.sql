@@ -100,6 +100,13 @@ CREATE TABLE IF NOT EXISTS `user_subscription` (
 
 CREATE TABLE IF NOT EXISTS `rooms` (
   `id` INT NOT NULL AUTO_INCREMENT,
+  `caption` VARCHAR(100) NOT NULL DEFAULT '',
+  `owner_id` INT NOT NULL DEFAULT 0,
+  `model_name` VARCHAR(100) NOT NULL DEFAULT 'model_a',
+  `state` ENUM('open','locked','password','invisible') NOT NULL DEFAULT 'open',
+  `score` INT NOT NULL DEFAULT 0,
+  `tags` VARCHAR(255) NOT NULL DEFAULT '',
+  `group_id` INT NOT NULL DEFAULT 0,
   `category` INT NOT NULL DEFAULT 0,
   `users_now` INT NOT NULL DEFAULT 0,
   `users_max` INT NOT NULL DEFAULT 25,
@@ -107,6 +114,24 @@ CREATE TABLE IF NOT EXISTS `rooms` (
   `roller_speed` INT NOT NULL DEFAULT 4,
   `hide_wired` ENUM('0','1') NOT NULL DEFAULT '0',
   PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_models` (
+  `id` VARCHAR(100) NOT NULL,
+  `door_x` INT NOT NULL DEFAULT 0,
+  `door_y` INT NOT NULL DEFAULT 0,
+  `door_z` DOUBLE NOT NULL DEFAULT 0,
+  `door_dir` INT NOT NULL DEFAULT 2,
+  `heightmap` TEXT NOT NULL,
+  `club_only` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_promotions` (
+  `room_id` INT NOT NULL,
+  `timestamp_start` DOUBLE NOT NULL DEFAULT 0,
+  `timestamp_expire` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`room_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `furniture` (
