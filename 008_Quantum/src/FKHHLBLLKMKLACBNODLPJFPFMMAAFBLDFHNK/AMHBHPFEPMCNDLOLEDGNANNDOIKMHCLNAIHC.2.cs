@@ -176,7 +176,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN()[x, y] = 1;
                         // In the room model named "snowb_room", every open tile gets floor effect
                         // 7.
-                        if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GFEGDBKGBPFKDHAAPOMFPCLOBLDJFHEDNMEE, "snowb_room"))
+                        if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIKBJJDIFJMGHPEBENMGLOPEIECIMMPOOEEA, "snowb_room"))
                         {
                             NPHGHFNBNIKCPLIGFADNPPGLMFFOKOLHFAIN()[x, y] = 7;
                         }

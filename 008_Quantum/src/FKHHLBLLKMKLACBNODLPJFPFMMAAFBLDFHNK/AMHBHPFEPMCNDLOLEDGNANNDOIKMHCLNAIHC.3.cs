@@ -87,7 +87,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                         // In rooms whose model name contains "snowb_room", every walkable tile
                         // also gets effect 7. This overrides the code chosen by the switch above.
-                        if (AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GFEGDBKGBPFKDHAAPOMFPCLOBLDJFHEDNMEE.Contains("snowb_room"))
+                        if (AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIKBJJDIFJMGHPEBENMGLOPEIECIMMPOOEEA.Contains("snowb_room"))
                             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(NPHGHFNBNIKCPLIGFADNPPGLMFFOKOLHFAIN(), coord.X, coord.Y, 7);
                     }
                     else if (axa(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, "1") &&

@@ -1,0 +1,139 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.CompilerServices;
+using Quantum;
+using Quantum.Database.Interfaces;
+
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    /// <summary>
+    /// The room manager's state: the loaded rooms, the room data read so far (rooms table) and the
+    /// room models (room_models table), read on first use and kept.
+    /// </summary>
+    public sealed partial class IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM
+    {
+        /// <summary>
+        /// How often, in milliseconds, a room's cycle looks at its timers.
+        /// </summary>
+        public static readonly int ODNABAAEDLKHCGKADKNGGHEDHKBBICANLHKK = 50;
+
+        /// <summary>
+        /// How often, in milliseconds, a room ticks its games and rollers.
+        /// </summary>
+        public static readonly int GGHMEHJLFPCNJHANALPBIFIDFJGPNPBKJOKL = 500;
+
+        private readonly ConcurrentDictionary<int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP;
+        private readonly ConcurrentDictionary<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE;
+        private readonly ConcurrentDictionary<string, DIBLCMNEICKKCJMGKIMHAMOJKBKIKODHGINI> models;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM()
+        {
+            KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP = new ConcurrentDictionary<int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP>();
+            FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE = new ConcurrentDictionary<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
+            models = new ConcurrentDictionary<string, DIBLCMNEICKKCJMGKIMHAMOJKBKIKODHGINI>();
+        }
+
+        /// <summary>
+        /// The loaded room with the given id; false, with null, when it isn't loaded.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(int roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
+        {
+            return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.TryGetValue(roomId, out room);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ICollection<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> BKKJEDCEHPKIKJPJGGDJIEDMLAFNDEILFEPM()
+        {
+            return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values;
+        }
+
+        /// <summary>
+        /// The loaded room with the given id, or, with load set, the room loaded now from its data
+        /// (with its items and its cycle started); null for an id the rooms table doesn't hold.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(int roomId, bool load)
+        {
+            if (KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.TryGetValue(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room) || !load)
+            {
+                return room;
+            }
+
+            BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI data = JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(roomId);
+            if (data == null)
+            {
+                return null;
+            }
+
+            room = new LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP(data);
+            // Two threads loading the same room keep the first one stored.
+            if (!KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.TryAdd(roomId, room))
+            {
+                return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP[roomId];
+            }
+
+            room.CEEJCBLGPBDFANPLPNPPMBFNCEBNIEDJFCPF();
+            return room;
+        }
+
+        /// <summary>
+        /// The data of the given room, read from the rooms table on first use; null for an id the
+        /// table doesn't hold.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(int roomId)
+        {
+            if (FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryGetValue(roomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI data))
+            {
+                return data;
+            }
+
+            DataRow row;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT r.*, IFNULL(u.username, '') AS owner_name, p.timestamp_start AS promotion_start, p.timestamp_expire AS promotion_expire FROM `rooms` r LEFT JOIN `users` u ON u.id = r.owner_id LEFT JOIN `room_promotions` p ON p.room_id = r.id WHERE r.id = @id LIMIT 1");
+                dbClient.AddParameter("id", roomId);
+                row = dbClient.GetRow();
+            }
+
+            if (row == null)
+            {
+                return null;
+            }
+
+            return FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.GetOrAdd(roomId, new BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI(row));
+        }
+
+        /// <summary>
+        /// The room model of the given name, read from the room_models table on first use; null for a
+        /// name the table doesn't hold.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DIBLCMNEICKKCJMGKIMHAMOJKBKIKODHGINI MKGKNBBGMCAHPKPAPLAACJDFAOKAHNPAFPGL(string name)
+        {
+            if (models.TryGetValue(name, out DIBLCMNEICKKCJMGKIMHAMOJKBKIKODHGINI model))
+            {
+                return model;
+            }
+
+            DataRow row;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT * FROM `room_models` WHERE `id` = @id LIMIT 1");
+                dbClient.AddParameter("id", name);
+                row = dbClient.GetRow();
+            }
+
+            if (row == null)
+            {
+                return null;
+            }
+
+            return models.GetOrAdd(name, new DIBLCMNEICKKCJMGKIMHAMOJKBKIKODHGINI(Convert.ToInt32(row["door_x"]), Convert.ToInt32(row["door_y"]), Convert.ToDouble(row["door_z"]), Convert.ToInt32(row["door_dir"]), Convert.ToString(row["heightmap"]), Convert.ToString(row["club_only"]) == "1"));
+        }
+    }
+}
