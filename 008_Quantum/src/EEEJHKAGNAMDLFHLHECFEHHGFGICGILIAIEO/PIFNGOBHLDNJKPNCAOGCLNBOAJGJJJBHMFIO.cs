@@ -29,7 +29,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ.AHIEBEOCNMFNIMFBLFKMEEGHNHGJPAKLNGDC PABBFEIPIDPCJJGGOHGPKOJHFEIOGCLOMAPJ()
         {
-            return GetModule05();
+            return GetModerationManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -47,7 +47,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.DJBNDMALFFLJCHMFDGNNMPNIFLHOFBIADCLK PPJNPPELHGONFOILDCNKEFJHOFMJILEANCEB()
         {
-            return GetModule08();
+            return GetCatalog();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -59,7 +59,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.HHPOCOHDJCJMOABJCIFPHKNHFJHLALLLCCEO BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN()
         {
-            return GetModule12();
+            return GetNavigator();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,25 +71,25 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LLAKMEIMDHHGCEGIOFOBAKLGOHJAJKALAIKM.IJPHEHGPGAEMCEPHBCGOOJEIDFFALCHAJJOP BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE()
         {
-            return GetModule14();
+            return GetChatManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED()
         {
-            return GetModule15();
+            return GetGroupManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.AJFDNOBAFBLKBCANKENNCMIPGGHKPGKLPKAO MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG()
         {
-            return GetModule16();
+            return GetQuestManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI()
         {
-            return GetModule17();
+            return GetAchievementManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -149,7 +149,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MIEIHLJDIKKCEINBDNFAGFOJDCFNPDADEIPA ONDKMGLIDMKEGCFAAAHOOHFLLMGBIAMOOILL()
         {
-            return GetModule34();
+            return GetUnseenItemsManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
