@@ -35,7 +35,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.AKLJFGNLGHKHDLIIOPIKLIAMJOEDPAMOGDCN NGCMMELPCLIIMEKKKBHBENDNOHHOKMEOIAAL()
         {
-            return GetModule06();
+            return GetItemManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
