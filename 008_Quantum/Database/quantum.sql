@@ -15,6 +15,12 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   ('rewardtimer_minutes', '30'),
   ('tutorial_sethomeroomid', '');
 
+CREATE TABLE IF NOT EXISTS `server_texts` (
+  `key` VARCHAR(100) NOT NULL,
+  `value` TEXT NOT NULL,
+  PRIMARY KEY (`key`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using BCCNDDENDKNBEAJNHOFODDMEEFEJFHADELCF;
 using KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL;
 using LLAKMEIMDHHGCEGIOFOBAKLGOHJAJKALAIKM;
 using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
@@ -15,8 +16,7 @@ namespace Quantum.Tests
 {
     public class GameTests
     {
-        [Fact]
-        public void ChatLinesQueuedThroughTheChatManagerReachTheChatLogOnTheFirstTickAfterTwentySeconds()
+        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
         {
             string path = Path.GetTempFileName();
             File.WriteAllLines(path, new[]
@@ -26,6 +26,29 @@ namespace Quantum.Tests
             }.Select(l => "profile.test." + l));
             var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
             typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, database);
+            return database;
+        }
+
+        [Fact]
+        public void TextsComeFromTheTextsTableAndAnUnknownKeyComesBackAsItself()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            using (var adapter = database.GetQueryReactor())
+            {
+                adapter.SetQuery("REPLACE INTO server_texts (`key`, `value`) VALUES ('handitem7', 'Carrot')");
+                adapter.RunQuery();
+            }
+
+            var texts = new AKGMFFJCEIFENPHPKNJDAPOCLEFLFHOLIMJA();
+
+            Assert.Equal("Carrot", texts.NGDLLCNNGFNBDOAPOBEDJJHDLMLKAIPHNGMG("handitem7"));
+            Assert.Equal("handitem0", texts.NGDLLCNNGFNBDOAPOBEDJJHDLMLKAIPHNGMG("handitem0"));
+        }
+
+        [Fact]
+        public void ChatLinesQueuedThroughTheChatManagerReachTheChatLogOnTheFirstTickAfterTwentySeconds()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
             int roomId = new Random().Next(1000000, int.MaxValue);
 
             // The game loop ticks the queue of its chat manager on every pass.
