@@ -105,6 +105,10 @@ namespace Quantum.Server.Tests
                 Assert.Equal(HttpStatusCode.Created, put.StatusCode);
 
                 Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
+
+                // Unloaded, the team is loaded again from the database on the next request.
+                Assert.True(await plexus.UnloadTeamTransactorAsync(teamId, DisconnectReason.ApiUnload));
+                Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
                 Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
             }
         }
