@@ -78,6 +78,13 @@ namespace Quantum.Server.Tests
             await agent.StartSessionAsync(false);
             await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Quarterly report") }));
             await agent.WaitForChangesRoundtripAsync();
+
+            // A change made on the server is pushed to the client in session.
+            await plexus.PostUserAsync(teamId, personId, new User { Name = "Robert" });
+            for (var i = 0; i < 100 && (await core.SnapshotAsync()).People[personId].Name != "Robert"; i++)
+                await Task.Delay(100);
+            Assert.Equal("Robert", (await core.SnapshotAsync()).People[personId].Name);
+
             await agent.EndSessionAsync();
 
             var apiKey = Guid.NewGuid();
