@@ -24,7 +24,7 @@ namespace Quantum.Server {
                 // Reports the full names of four assemblies (core, this server, entry point,
                 // transport) so a caller can see exactly which builds are running.
                 var value = new {
-                    Quantum = typeof(Transactor).Assembly.FullName,
+                    Quantum = typeof(Quantum.Transport.Transactor).Assembly.FullName,
                     Server = Assembly.GetExecutingAssembly().FullName,
                     Entry = Assembly.GetEntryAssembly().FullName,
                     Transport = typeof(PortableChangeSet).Assembly.FullName };
