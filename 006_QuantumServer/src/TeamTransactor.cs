@@ -124,7 +124,7 @@ namespace Quantum.Server
 
         public async Task SetNameAsync(string value)
         {
-            await BackingStore.Current.CommitTeamLoginAsync(this.TeamId, value)
+            await BackingStore.Current.CommitTeamNameAsync(this.TeamId, value)
                 .ConfigureAwait(false);
             this._Name = value;
         }

@@ -119,5 +119,19 @@ namespace Quantum.Server.Tests
                 Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
             }
         }
+            [Fact]
+        public async Task RenamingALoadedTeamStoresTheNameAndKeepsTheLogin()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "umbrella", Name = "Umbrella" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "alice", Name = "Alice", Password = "secret", IsEnabled = true });
+            await plexus.PostTeamAsync(teamId, new Team { Name = "Umbrella Corporation" });
+
+            var team = await plexus.GetTeamAsync(teamId);
+            Assert.Equal("umbrella", team.Login);
+            Assert.Equal("Umbrella Corporation", team.Name);
+        }
     }
 }
