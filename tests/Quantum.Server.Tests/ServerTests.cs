@@ -78,6 +78,13 @@ namespace Quantum.Server.Tests
             await agent.StartSessionAsync(false);
             await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Quarterly report") }));
             await agent.WaitForChangesRoundtripAsync();
+
+            // A change made on the server is pushed to the client in session.
+            await plexus.PostUserAsync(teamId, personId, new User { Name = "Robert" });
+            for (var i = 0; i < 100 && (await core.SnapshotAsync()).People[personId].Name != "Robert"; i++)
+                await Task.Delay(100);
+            Assert.Equal("Robert", (await core.SnapshotAsync()).People[personId].Name);
+
             await agent.EndSessionAsync();
 
             var apiKey = Guid.NewGuid();
@@ -105,8 +112,26 @@ namespace Quantum.Server.Tests
                 Assert.Equal(HttpStatusCode.Created, put.StatusCode);
 
                 Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
+
+                // Unloaded, the team is loaded again from the database on the next request.
+                Assert.True(await plexus.UnloadTeamTransactorAsync(teamId, DisconnectReason.ApiUnload));
+                Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
                 Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
             }
+        }
+            [Fact]
+        public async Task RenamingALoadedTeamStoresTheNameAndKeepsTheLogin()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "umbrella", Name = "Umbrella" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "alice", Name = "Alice", Password = "secret", IsEnabled = true });
+            await plexus.PostTeamAsync(teamId, new Team { Name = "Umbrella Corporation" });
+
+            var team = await plexus.GetTeamAsync(teamId);
+            Assert.Equal("umbrella", team.Login);
+            Assert.Equal("Umbrella Corporation", team.Name);
         }
     }
 }
