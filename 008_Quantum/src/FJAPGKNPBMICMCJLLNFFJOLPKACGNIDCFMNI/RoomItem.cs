@@ -1,47 +1,43 @@
 using System;
 using System.Collections.Generic;
 using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
-using AKGHGFLEPCGINEPKJIKLGDDBEGHCAOCODKIH;
 using HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC;
-using FOGNGMKBCCKEJFEICLDFBMMALBGJHLNOLJKL;
 using EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI;
 using CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC;
 using FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ;
 using System.Drawing;
 using EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA;
 using System.Runtime.CompilerServices;
-using ACCJHFPDKMKHIHBDLPMOPDIDACHBIOLBBCJO;
-using PBHPEDHIFBPELPHHOLDMBOOCLFFPPPOHMFKH;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
-    public partial class RoomItem
+    public partial class LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
     {
-        public int Id;
+        public int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
         FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP baseItem;
         public int BaseItemId;
-        public int InteractingUser;
-        MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC interactor;
-        public string ExtraData;
+        public int GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL;
+        MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC GBMLHPBNMPMLDEHGABGBGOICCOILMHGMIHLO;
+        public string HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO;
         public int GroupId;
-        public int InteractingUser2;
-        public int RoomId;
-        public int UpdateCounter;
+        public int MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO;
+        public int LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK;
+        public int FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO;
         public int LimitedNumber;
         public int LimitedStack;
         public bool UpdateNeeded;
         public bool MagicRemove;
-        public int Rotation;
+        public int PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI;
         public int InteractionCount;
-        public int OwnerId;
+        public int AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ;
         public string OwnerName;
         public int Variant;
         public byte InteractionState;
         public int CounterValue;
-        int x;
-        int y;
-        double z;
-        public IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP Team;
+        int FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK;
+        int OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ;
+        double BJBDCNDAKJGKAEHGIIHAENIGOMGHNCHBGHJM;
+        public IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL;
         public bool Locked;
         public bool PendingUpdate;
         public bool IsPlaced;
@@ -49,19 +45,19 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public FOFPPAHGMIFKMKCPHKNEHHNEGHNLMGLBPCHN Wired;
         public int Score;
         public int Cycles;
-        public int LastUserId;
-        List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> affectedTiles;
-        public Point TargetPosition;
-        public List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> Contents;
+        public int LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ;
+        List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+        public Point IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP;
+        public List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
         private readonly bool hasSpecialState;
         public int Cooldown;
-        private readonly bool isWallItem;
+        private readonly bool PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK;
         public NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM Mode;
-        private readonly bool isFloorItem;
+        private readonly bool GDFIACCJOKDJDLEPNBBFMJPIPGIIAJJABLNN;
         public int TimerCount;
         public int Ticks;
         public int LinkedItemId;
-        public int Steps;
+        public int OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK;
         public string WallCoord;
         private bool isActive;
 
@@ -71,65 +67,65 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// and wall fields stay unset.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public RoomItem(int id, int roomId, int baseItemId, string extraData, int x, int y, double z, int rotation, int ownerId, int groupId, int limitedNumber, int limitedStack, string wallCoord, int variant, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = null)
+        public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(int id, int roomId, int baseItemId, string extraData, int x, int y, double z, int rotation, int ownerId, int groupId, int limitedNumber, int limitedStack, string wallCoord, int variant, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = null)
         {
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
-            DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
-            if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+            RunGlobalTask();
+            AlwaysTrue();
+            if (AlwaysFalse())
             {
                 return;
             }
             // LastUserId is set to -1 here and then reset to 0 further down, so a completed
             // constructor leaves it at 0.
-            LastUserId = -1;
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
-            this.Id = id;
-            this.RoomId = roomId;
+            LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ = -1;
+            SuppressFinalize(this);
+            this.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = id;
+            this.LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK = roomId;
             this.BaseItemId = baseItemId;
-            this.InteractingUser = 0;
-            this.ExtraData = extraData;
+            this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
+            this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = extraData;
             this.GroupId = groupId;
             this.Variant = variant;
             IsPlaced = false;
-            Contents = null;
-            LastUserId = 0;
+            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = null;
+            LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ = 0;
             Cycles = 0;
             PendingUpdate = false;
             hasSpecialState = false;
-            Team = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.None;
+            NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.None;
             Mode = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.Default;
             Ticks = 0;
             TimerCount = 0;
             LinkedItemId = -1;
-            this.x = x;
-            this.y = y;
+            this.FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK = x;
+            this.OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ = y;
             // z is assigned only when this check on the incoming height returns false; otherwise
             // the field keeps its default of 0.
-            if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(z))
+            if (!IsInfinite(z))
             {
-                this.z = z;
+                this.BJBDCNDAKJGKAEHGIIHAENIGOMGHNCHBGHJM = z;
             }
-            Rotation = rotation;
+            PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI = rotation;
             // Passing false returns straight after clearing the flag, so the room lookup in
             // SetActive never runs during construction.
             SetActive(false);
             InteractionCount = 0;
             MagicRemove = false;
-            InteractingUser2 = 0;
-            UpdateCounter = 0;
+            MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
+            FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO = 0;
             InteractionState = 0;
             CounterValue = 0;
-            Steps = 0;
+            OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK = 0;
             // Contents is replaced by an empty list here, so after construction it is never null
             // even though it was cleared to null a few lines earlier.
-            Contents = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>(0);
-            OwnerId = ownerId;
+            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>(0);
+            AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ = ownerId;
             // The owner name is resolved once, at construction; a later change to OwnerId does not
             // refresh OwnerName.
             OwnerName = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(ownerId);
             LimitedNumber = limitedNumber;
             LimitedStack = limitedStack;
-            ((AKLJFGNLGHKHDLIIOPIKLIAMJOEDPAMOGDCN)dgv(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(BaseItemId, out FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP item);
+            ((AKLJFGNLGHKHDLIIOPIKLIAMJOEDPAMOGDCN)GetFromGame(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(BaseItemId, out FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP item);
             // Returning here skips the team, mode and tile setup below, so callers must cope with
             // GetBaseItem() returning null.
             if (item == null)
@@ -156,43 +152,43 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiScoreRed:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeScoreRed:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FootballGoalRed:
-                    Team = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Red;
+                    NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Red;
                     break;
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiGateBlue:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeGateBlue:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiScoreBlue:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeScoreBlue:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FootballGoalBlue:
-                    Team = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Blue;
+                    NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Blue;
                     break;
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiGateGreen:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeGateGreen:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiScoreGreen:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeScoreGreen:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FootballGoalGreen:
-                    Team = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Green;
+                    NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Green;
                     break;
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiGateYellow:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeGateYellow:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BanzaiScoreYellow:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeScoreYellow:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FootballGoalYellow:
-                    Team = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Yellow;
+                    NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Yellow;
                     break;
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.FreezeTimer:
                     // The freeze timer always starts with empty ExtraData, whatever value was
                     // stored.
-                    ExtraData = "";
+                    HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "";
                     break;
             }
             // The type letter is compared in lower case, so "S" and "s" both count as a floor
             // item.
-            isFloorItem = AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(item.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO.ToString().ToLower(), "s");
+            GDFIACCJOKDJDLEPNBBFMJPIPGIIAJJABLNN = StringEquals(item.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO.ToString().ToLower(), "s");
             // Tiles are computed only for floor items already in a room (roomId above 0). Later
             // calls to SetX, SetY or a rotation change do not recompute them.
-            if (isFloorItem && roomId > 0)
+            if (GDFIACCJOKDJDLEPNBBFMJPIPGIIAJJABLNN && roomId > 0)
             {
-                affectedTiles = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, item.IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, GetX(), GetY(), rotation, false);
+                BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, item.IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), rotation, false);
                 // Floor items return here, so the wall check below is reached only for items that
                 // are not placed floor items.
                 return;
@@ -201,7 +197,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             // other items WallCoord stays null.
             if (item.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO.ToString().ToLower() == "i")
             {
-                isWallItem = true;
+                PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK = true;
                 WallCoord = wallCoord;
             }
         }
@@ -209,11 +205,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetRoomId(int e)
         {
-            RoomId = e;
+            LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP GetBaseItem()
+        public FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC()
         {
             return baseItem;
         }
@@ -231,43 +227,43 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> GetAffectedTiles()
         {
-            return affectedTiles;
+            return BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int GetX()
+        public int KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD()
         {
-            return x;
+            return FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetX(int e)
         {
-            x = e;
+            FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int GetY()
+        public int JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()
         {
-            return y;
+            return OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetY(int e)
         {
-            y = e;
+            OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public double GetZ()
+        public double GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF()
         {
-            return z;
+            return BJBDCNDAKJGKAEHGIIHAENIGOMGHNCHBGHJM;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetZ(double e)
         {
-            z = e;
+            BJBDCNDAKJGKAEHGIIHAENIGOMGHNCHBGHJM = e;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -302,7 +298,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 {
                     return;
                 }
-                if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+                if (AlwaysTrue())
                 {
                     LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
                     if (room != null)
@@ -311,7 +307,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                     }
                     return;
                 }
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (!AlwaysFalse())
                 {
                     return;
                 }
@@ -325,9 +321,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Point GetCoordinate()
+        public Point AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()
         {
-            return new Point(GetX(), GetY());
+            return new Point(KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
         }
 
         /// <summary>
@@ -337,7 +333,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetExtraDataAsInt()
         {
-            if (!int.TryParse(ExtraData, out int num))
+            if (!int.TryParse(HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, out int num))
             {
                 return 0;
             }

@@ -1,6 +1,4 @@
 using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
-using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.Core;
-using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.HabboHotel.GameClients;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
