@@ -137,7 +137,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             // Returns false straight away when this check fails, so the member read below is never
             // reached.
-            if (!DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+            if (!AlwaysTrue())
                 return false;
 
             int type = (int)HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
@@ -171,7 +171,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             // the same list.
             List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
             if (entries != null)
-                HDOPEENMHCIJFKGGGBGPDKCHGLNABMBBGAOF(entries);
+                ClearList(entries);
 
             List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
             if (items != null)
@@ -184,7 +184,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM = null;
             GBMLHPBNMPMLDEHGABGBGOICCOILMHGMIHLO = null;
             // The object itself is passed on last, after all its references have been dropped.
-            LLKNGLPIIIFMPLBLJLOMPPLKOAPBALHMPPMIL(this);
+            SuppressFinalize(this);
         }
     }
 }

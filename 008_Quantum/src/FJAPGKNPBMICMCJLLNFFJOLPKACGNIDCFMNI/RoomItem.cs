@@ -14,7 +14,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
     public partial class LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
     {
         public int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
-        FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP baseItem;
+        FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ;
         public int BaseItemId;
         public int GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL;
         MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC GBMLHPBNMPMLDEHGABGBGOICCOILMHGMIHLO;
@@ -107,8 +107,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             }
             PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI = rotation;
             // Passing false returns straight after clearing the flag, so the room lookup in
-            // SetActive never runs during construction.
-            SetActive(false);
+            // KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE never runs during construction.
+            KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(false);
             InteractionCount = 0;
             MagicRemove = false;
             MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
@@ -132,7 +132,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             {
                 return;
             }
-            baseItem = item;
+            IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ = item;
             // Each coloured gate, score board and goal maps to a fixed Team; every other kind
             // keeps Team.None from above.
             switch (item.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)
@@ -211,13 +211,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC()
         {
-            return baseItem;
+            return IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetBaseItem(FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP e)
         {
-            baseItem = e;
+            IBCBFDPKMEELNMAMDMAKGJPIPCNCPFJNPGHJ = e;
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// manager when one is found; if the room is null the flag is still set.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetActive(bool e)
+        public void KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(bool e)
         {
             while (true)
             {

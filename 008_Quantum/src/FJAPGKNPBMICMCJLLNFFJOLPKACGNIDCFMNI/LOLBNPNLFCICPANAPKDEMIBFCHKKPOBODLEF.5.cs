@@ -1,0 +1,188 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+
+namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
+{
+    public partial class LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
+    {
+        /// <summary>
+        /// The loaded room the item stands in, or null. A room id of zero or less means the item is
+        /// not placed in a room, and the room manager is not asked.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()
+        {
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
+            if (LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK > 0 && HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK, out room))
+                return room;
+            return null;
+        }
+
+        /// <summary>
+        /// Sets the countdown the cycle works down before the item acts, and when asked, hands the
+        /// item to its room's cycle.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(int cycles, bool setUpdate)
+        {
+            FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO = cycles;
+            if (setUpdate)
+                KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP()
+        {
+            GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(true, true);
+        }
+
+        /// <summary>
+        /// Saves the item's state through its room's item manager and shows it to the room. An item
+        /// with no loaded room does neither.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(bool inDb, bool inRoom)
+        {
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
+            if (room == null)
+                return;
+
+            if (inDb)
+                room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().UpdateItem(this);
+
+            if (!inRoom)
+                return;
+
+            if (GDMCJJFOJCBJHIEDONALLCPFDDJGGIPHPANP())
+                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.WallItemUpdateComposer(this, AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ), false);
+            else
+                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.PGIIPEJLIBDPCGPLEMFMDFNNCOOOGACLMJHF(this, AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ), false);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool GDMCJJFOJCBJHIEDONALLCPFDDJGGIPHPANP()
+        {
+            return PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool PPPBDNGDDHLAFFIJEBADFENANKEPNMKOLBLI()
+        {
+            return GDFIACCJOKDJDLEPNBBFMJPIPGIIAJJABLNN;
+        }
+
+        /// <summary>
+        /// The tiles the item stands on: its own tile first, then the tiles it covers, without their
+        /// height.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<Point> FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP()
+        {
+            List<Point> points = new List<Point>(1) { AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() };
+            if (BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM != null)
+            {
+                foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
+                    points.Add(new Point(tile.X, tile.Y));
+            }
+            return points;
+        }
+
+        /// <summary>
+        /// The four tiles around the item, in the order behind, front, left, right.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<Point> JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP()
+        {
+            return new List<Point> { SquareBehind(), EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME(), SquareLeft(), SquareRight() };
+        }
+
+        /// <summary>
+        /// The tile the item faces. Rotation 0 faces negative Y, 2 positive X, 4 positive Y and 6
+        /// negative X; any other rotation gives the item's own tile.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME()
+        {
+            Point point = AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN();
+            if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 0) point.Y--;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 2) point.X++;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 4) point.Y++;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 6) point.X--;
+            return point;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point SquareBehind()
+        {
+            Point point = AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN();
+            if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 0) point.Y++;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 2) point.X--;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 4) point.Y--;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 6) point.X++;
+            return point;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point SquareLeft()
+        {
+            Point point = AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN();
+            if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 0) point.X--;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 2) point.Y--;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 4) point.X++;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 6) point.Y++;
+            return point;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point SquareRight()
+        {
+            Point point = AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN();
+            if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 0) point.X++;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 2) point.Y++;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 4) point.X--;
+            else if (PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == 6) point.Y--;
+            return point;
+        }
+
+        /// <summary>
+        /// The height a user sits or lies at on the item, and the height the next item stacks from
+        /// above its Z.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO()
+        {
+            return HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().OIJECIGMGMCIKGCLFHDIBAAKJIOANFMMBCJA;
+        }
+
+        /// <summary>The top of the item: its Z plus its height.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD()
+        {
+            return GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() + GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(int e)
+        {
+            PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI = e;
+        }
+
+        /// <summary>
+        /// The item's behaviour handler, made on first use from its definition's kind and then kept.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB()
+        {
+            if (GBMLHPBNMPMLDEHGABGBGOICCOILMHGMIHLO == null)
+                GBMLHPBNMPMLDEHGABGBGOICCOILMHGMIHLO = MNOHLMPKMCAPLEBJHBANLIDJFJEHCODCGFHG(HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB);
+            return GBMLHPBNMPMLDEHGABGBGOICCOILMHGMIHLO;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(object list)
+        {
+            ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON>)list).Clear();
+        }
+    }
+}
