@@ -43,7 +43,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                 // resolved from the item's own X/Y. When the tile is empty, the
                                 // state falls back to "0" and is broadcast. Otherwise the item is
                                 // re-armed two ticks ahead to keep checking.
-                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null || this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) == null)
+                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null || GetMapItemAt((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) == null)
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
                                     this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -57,7 +57,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.PresentPickup:
                         {
-                            if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) != null)
+                            if (GetMapItemAt((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) != null)
                             {
                                 // The counter goes up only on ticks where a user occupies the
                                 // tile. A tick with the tile empty leaves the counter unchanged
@@ -73,7 +73,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // footprint must still satisfy the room-level check. The first failing
                             // tile turns the item off and returns at once, so the re-arm below is
                             // skipped.
-                            if (!this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"1"))
+                            if (!StringEquals((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"1"))
                             {
                                 break;
                             }
@@ -97,7 +97,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ++;
                             if (this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ > 10)
                             {
-                                this.dhw(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), this);
+                                NotifyItem(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), this);
                             }
                             else
                             {
@@ -116,7 +116,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI tileUser = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
                             if (tileUser != null)
                             {
-                                this.dgz(tileUser);
+                                InvokeUserAction(tileUser);
                             }
                             break;
                         }
@@ -127,7 +127,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             {
                                 break;
                             }
-                            this.dhw(room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), this);
+                            NotifyItem(room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), this);
                             break;
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.ITEM_SPAWNER:
@@ -138,7 +138,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // spawn-point list, and that list must not be empty there, or the
                             // index range turns negative. The spawner itself is handed to the item
                             // manager in every case, even when nothing spawned.
-                            if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(0, 3) == 2)
+                            if (NextValue(0, 3) == 2)
                             {
                                 Point spawnPoint = this.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP()[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, this.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP().Count - 1)];
                                 this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().PANIPHDOBMKAOPHKBNFFHNJPJIBANMMPGCKG(1100002224, spawnPoint.X, spawnPoint.Y, 0, true, true, "1");
@@ -172,7 +172,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                 Itm = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
                                 if (Itm != null)
                                 {
-                                    this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)Itm, this.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME());
+                                    MoveUserTo((object)Itm, this.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME());
                                 }
                                 this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
                             }
@@ -181,7 +181,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // two ticks ahead.
                             if (this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "2")
                             {
-                                if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.dha(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) == null)
+                                if (GetMapItemAt(GetGameMap(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) == null)
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
                                     this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -207,13 +207,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // their way to this item.
                             if (this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL > 0)
                             {
-                                Target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                                Target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                                 if (Target != null)
                                 {
                                     // The user has reached the point returned by
                                     // AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN (front). The actual
                                     // transfer happens only in this branch.
-                                    if (this.dhb(Target) == this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
+                                    if (GetUserPosition(Target) == this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
                                     {
                                         Target.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN = false;
                                         // When the check passes, the link is followed. If it
@@ -230,7 +230,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                             // branch below.
                                             if (roomId == this.LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK)
                                             {
-                                                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF linkedItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)this.dic(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), linkedId);
+                                                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF linkedItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetRoomEntry(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), linkedId);
                                                 // If the linked item can't be found, the user is
                                                 // only released, and no move is made.
                                                 if (linkedItem == null)
@@ -245,27 +245,27 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                                     // "2", and it receives this user's id as its own
                                                     // pending id. The local id is then cleared, so the
                                                     // user belongs to one item at a time.
-                                                    this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)linkedItem, 2, true);
-                                                    this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), this.dhc(linkedItem), (object)Target);
-                                                    Target.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(linkedItem.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.dhd(linkedItem), linkedItem.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF());
+                                                    SetItemValue((object)linkedItem, 2, true);
+                                                    UpdateUserMove((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), GetItemPosition(linkedItem), (object)Target);
+                                                    Target.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(linkedItem.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), GetItemNumber(linkedItem), linkedItem.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF());
                                                     Target.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(linkedItem.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI, false, true);
                                                     linkedItem.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "2";
-                                                    this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)linkedItem, false, true);
+                                                    UpdateItemState((object)linkedItem, false, true);
                                                     linkedItem.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL;
                                                     this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                                                 }
                                             }
-                                            else if (!this.dhe(Target) && Target != null && this.dhf(Target) != null && Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
+                                            else if (!CheckUser(Target) && Target != null && GetUserClient(Target) != null && Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
                                             {
-                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)this.dhg(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(true);
+                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetClientAccount(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(true);
                                                 // A user with a valid session leaves for another
                                                 // room. This path requires the user not to be
-                                                // excluded by dhe and to have a session and a
+                                                // excluded by CheckUser and to have a session and a
                                                 // client. The pending id is cleared so the handoff
                                                 // fires only once.
-                                                this.did(this.dhg(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()), roomId);
-                                                this.die(((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)this.dhf(Target)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), linkedId);
-                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)this.dhg(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
+                                                SetUserData(GetClientAccount(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()), roomId);
+                                                SetUserExtra(((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetUserClient(Target)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), linkedId);
+                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetClientAccount(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
                                                 this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                                                 reset = true;
                                             }
@@ -281,7 +281,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                             this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                                         }
                                     }
-                                    else if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.dhb(Target), this.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME()))
+                                    else if (PointsEqual(GetUserPosition(Target), this.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME()))
                                     {
                                         Target.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN = true;
                                         invoke = true;
@@ -289,12 +289,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                         {
                                             if (Target.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA != this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() || Target.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD != this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA())
                                             {
-                                                this.dhh(Target);
+                                                RefreshUser(Target);
                                             }
                                         }
                                         Target.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = false;
                                         Target.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN = true;
-                                        this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)Target, this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN().X, this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN().Y, true);
+                                        MoveUserTo((object)Target, this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN().X, this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN().Y, true);
                                     }
                                     else
                                     {
@@ -313,7 +313,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             else if (this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO > 0)
                             {
-                                Itm = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
+                                Itm = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
                                 if (Itm != null)
                                 {
                                     invoke = true;
@@ -332,9 +332,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             else if (invoke)
                             {
-                                // The state changes to "1" only when dhx reports the current state
+                                // The state changes to "1" only when StringNotEquals reports the current state
                                 // differs. This avoids a redundant broadcast.
-                                if (this.dhx(this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, "1"))
+                                if (StringNotEquals(this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, "1"))
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "1";
                                     this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -354,12 +354,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         {
                             // The holder acts only when the user found by its stored field has a
                             // client.
-                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI abotr = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.dha(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ);
+                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI abotr = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry(GetGameMap(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ);
                             if (abotr == null || abotr.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
                             {
                                 break;
                             }
-                            ((DAMJIENIPJGPIMJOKOLHBBAFCAOKGJMLIJCL)this.dhi(this.dgu())).EBJJPIAHILIAMEHEHJMGNHCDAMOJEMNPOCCE(abotr, this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), this, false, false, false, false);
+                            ((DAMJIENIPJGPIMJOKOLHBBAFCAOKGJMLIJCL)GetGameService(GetGame())).EBJJPIAHILIAMEHEHJMGNHCDAMOJEMNPOCCE(abotr, this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), this, false, false, false, false);
                             break;
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.AVATAR_WALL_SHOWUP:
@@ -367,7 +367,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI otry = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                             // A user who can't be resolved, or who has no client, clears the
                             // stored id, so later ticks stop retrying.
-                            if (otry != null && this.dhf(otry) != null)
+                            if (otry != null && GetUserClient(otry) != null)
                             {
                                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().NAAOFFMLHMGBIILFEEKOJBJOMJDKOLALFALD().EBJJPIAHILIAMEHEHJMGNHCDAMOJEMNPOCCE(otry, this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), this, true, false, false, false);
                             }
@@ -390,7 +390,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             if (Target != null)
                             {
-                                this.dgz(Target);
+                                InvokeUserAction(Target);
                             }
                             if (Target != null && Target.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() && Target.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA())
                             {
@@ -407,11 +407,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.USER_EFFECT_TILE:
                         {
-                            if (!this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"1") || this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null)
+                            if (!StringEquals((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"1") || this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null)
                             {
                                 break;
                             }
-                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI nubi = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this.dha(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
+                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI nubi = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapItemAt(GetGameMap(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
                             // Users flagged by FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK are skipped.
                             // An empty tile, or a flagged user, turns the tile off ("0").
                             if (nubi != null && !nubi.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK)
@@ -437,11 +437,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         {
                             string[] cards = new string[6] { "1", "2", "3", "4", "5", "6" };
                             // A roll happens only on state "-1". The state is set to the first
-                            // element dhj returns for the six faces "1".."6". Any other state is
+                            // element ProcessStrings returns for the six faces "1".."6". Any other state is
                             // only rebroadcast.
-                            if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"-1"))
+                            if (StringEquals((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"-1"))
                             {
-                                this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = (string)((object[])this.dhj(cards))[0];
+                                this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = (string)((object[])ProcessStrings(cards))[0];
                             }
                             this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
                             break;
@@ -449,9 +449,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.DICE_OFF_ACTIVATE:
                         {
                             string[] dice = new string[6] { "1", "2", "3", "4", "5", "6" };
-                            if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"-1"))
+                            if (StringEquals((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"-1"))
                             {
-                                this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = (string)((object[])this.dhj(dice))[0];
+                                this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = (string)((object[])ProcessStrings(dice))[0];
                             }
                             Target = null;
                             this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -460,7 +460,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // posted.
                             if (this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL > 0)
                             {
-                                Target = ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)this.dha(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())).AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                                Target = ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetGameMap(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())).AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                             }
                             if (Target == null)
                             {
@@ -479,7 +479,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             else if (now == 21)
                             {
-                                this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(-1, (string)this.dhy(this.dhk(Target), " tiró los dados y saca <b>21</b> ¡BOOM!"), 0, 28), false);
+                                this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(-1, (string)ConcatStrings(GetUserData(Target), " tiró los dados y saca <b>21</b> ¡BOOM!"), 0, 28), false);
                                 Target.PBHPBKKKKFHHAPDLPEKMOIFAGEDFBMGBLLBF = 0;
                             }
                             else
@@ -495,12 +495,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         {
                             // The session is looked up by the stored user id. A prize or loss
                             // message is posted only when that session and its client exist.
-                            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN slot_item = (KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)this.dif(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE(), this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
-                            if (slot_item != null && this.dhg(slot_item) != null)
+                            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN slot_item = (KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)LookupById(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE(), this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                            if (slot_item != null && GetClientAccount(slot_item) != null)
                             {
                                 // State "100" is the winning outcome. Any other state posts the
                                 // no-win message.
-                                if (this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"100"))
+                                if (StringEquals((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"100"))
                                 {
                                     this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(-1, "¡Has ganado 20 diamantes!", 0, 36), false);
                                     slot_item.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().ADJBJMLNPBCBEHCPCGMBOIKLOLDIEGEAIDDP(5, 40, true, "Slot Machine");
@@ -584,11 +584,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             Target.IGMIMEGCHLEGAPILHEJPNBCGGNHCBFCENAON();
                             // The respawn target is drawn at random from the definition's list and
-                            // skipped when the list is empty. The random call gets dhl(list) - 1
+                            // skipped when the list is empty. The random call gets GetListCount(list) - 1
                             // as its upper bound.
                             if (this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM.Count > 0)
                             {
-                                int rand = this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, this.dhl(this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM) - 1)];
+                                int rand = this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, GetListCount(this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM) - 1)];
                                 Target.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(rand);
                             }
                             this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -676,23 +676,23 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // The countdown reached 0, so the room-level call runs once with
                             // false.
                             this.FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO = 0;
-                            this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), false);
+                            SetRoomFlag((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), false);
                             break;
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.DICE_CLOSE:
                         {
                             // The counter doubles as the wait between toggles. The die flips
-                            // between "0" and "1" only when the room exists and dib returns false
+                            // between "0" and "1" only when the room exists and CheckCoordinates returns false
                             // for its tile. It then waits a random 12..22 ticks by the range
                             // passed, and the value must fit a byte.
                             if (this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ <= 0)
                             {
-                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() != null && !this.dib(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() != null && !CheckCoordinates(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1" ? "0" : "1";
-                                    this.dhm(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())?.AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(this);
+                                    GetRoomFirstComponent(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())?.AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(this);
                                     this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
-                                    this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ = System.Convert.ToByte(this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(12, 22));
+                                    this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ = System.Convert.ToByte(NextValue(12, 22));
                                 }
                             }
                             else
@@ -766,7 +766,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             {
                                 break;
                             }
-                            ((CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC.DBFHEPOPONBOPKMDNIOBHLCMKKENDINEJCFE)this.dhn(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())).KIBDLNBBHHBMPJOPMJKKNHMAOAIOKHFHGHPD(this);
+                            ((CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC.DBFHEPOPONBOPKMDNIOBHLCMKKENDINEJCFE)GetRoomSecondComponent(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())).KIBDLNBBHHBMPJOPMJKKNHMAOAIOKHFHGHPD(this);
                             this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                             break;
                         }
@@ -776,7 +776,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         {
                             // A lit ("1") tile or prize goes back to "0". Other states are left
                             // alone.
-                            if (!this.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"1"))
+                            if (!StringEquals((object)this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, (object)"1"))
                             {
                                 break;
                             }
@@ -842,21 +842,21 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                 bool cancel = false;
                                 foreach (Point point in targets)
                                 {
-                                    foreach (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user_hand in ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)this.dhm(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())).ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(point).ToList())
+                                    foreach (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user_hand in ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)GetRoomFirstComponent(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())).ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(point).ToList())
                                     {
                                         // Users flagged by FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK,
                                         // users without a session or client, and users for whom
-                                        // dhz holds are skipped, so only ordinary connected users
+                                        // CheckRoomSession holds are skipped, so only ordinary connected users
                                         // can be hit.
-                                        if (user_hand == null || user_hand.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || this.dhf(user_hand) == null)
+                                        if (user_hand == null || user_hand.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || GetUserClient(user_hand) == null)
                                         {
                                             continue;
                                         }
-                                        if (this.dhg(this.dhf(user_hand)) == null || this.dhz(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), user_hand.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()))
+                                        if (GetClientAccount(GetUserClient(user_hand)) == null || CheckRoomSession(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), user_hand.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()))
                                         {
                                             continue;
                                         }
-                                        user_hand.MKKOOBJJKDIKMKLLMAABMBDBHINKAPJBBDFM = this.dho(user_hand);
+                                        user_hand.MKKOOBJJKDIKMKLLMAABMBDBHINKAPJBBDFM = GetUserValue(user_hand);
                                         user_hand.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(4);
                                         user_hand.LBMBGNMKNMBJKEKOODDIHDFLGDPPJHPAAEHI = 5;
                                         user_hand.GKIDJFCAECEBFLNCHIIJIDLFKMMDABJCNMAO = true;
@@ -864,7 +864,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                         // both loops after the first kick, so the nearest tile is
                                         // checked first.
                                         cancel = true;
-                                        this.dia(this.dhf(user_hand), new LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO.ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM("Expulsado de la sala", "Ups, ¡el cañon te alcanzó!", "room_kick_cannonball", "", ""));
+                                        SendToSession(GetUserClient(user_hand), new LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO.ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM("Expulsado de la sala", "Ups, ¡el cañon te alcanzó!", "room_kick_cannonball", "", ""));
                                         break;
                                     }
                                     if (cancel)
@@ -889,10 +889,10 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             }
             catch (Exception ex)
             {
-                // Any exception is logged through dhp and swallowed, so one item's failure doesn't
+                // Any exception is logged through WriteMessage and swallowed, so one item's failure doesn't
                 // stop the tick for the rest of the room. Work already done before the exception
                 // is not rolled back.
-                this.dhp(ex.ToString());
+                WriteMessage(ex.ToString());
             }
         }
         #endregion

@@ -29,18 +29,18 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             {
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.ExerciseMachine:
                     {
-                        // A configured effect is only reset to 0 when dht reports false for this
+                        // A configured effect is only reset to 0 when CheckUserState reports false for this
                         // user.
-                        if (HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO > 0 && !dht(user))
+                        if (HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO > 0 && !CheckUserState(user))
                             user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                         if (HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ECCMCCMFAINOMMEGJDBKHPABHABPMICFFHEK > 0)
                         {
                             // Whole 120-unit blocks only: a counter of 250 gives floor(250 / 120)
                             // = 2, and a counter below 120 gives 0, so nothing is awarded.
-                            int amount = dhv(Math.Floor(BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ / 120d));
+                            int amount = ToInt32(Math.Floor(BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ / 120d));
                             if (amount > 0)
                             {
-                                ((ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD)dhu(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetUserClient(user), HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ECCMCCMFAINOMMEGJDBKHPABHABPMICFFHEK, amount, false);
+                                ((ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD)GetSecondComponent(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetUserClient(user), HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ECCMCCMFAINOMMEGJDBKHPABHABPMICFFHEK, amount, false);
                             }
                         }
                         // Only items with more than one state are reset to "0". Single-state items
@@ -67,8 +67,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                     return;
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.EffectTile:
                     // A positive effect id on the definition marks the tile as effect-bearing.
-                    // Stepping off, where dht is false, clears the user's effect.
-                    if (HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO > 0 && !dht(user))
+                    // Stepping off, where CheckUserState is false, clears the user's effect.
+                    if (HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO > 0 && !CheckUserState(user))
                         user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                     return;
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.EffectGiver:
@@ -102,9 +102,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         return;
                     }
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.MarkerTile:
-                    // The marker switches to state "4" only while dht holds for the user. It is
+                    // The marker switches to state "4" only while CheckUserState holds for the user. It is
                     // never switched back in this method.
-                    if (dht(user))
+                    if (CheckUserState(user))
                     {
                         HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "4";
                         GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -128,17 +128,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
                             GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
                         }
-                        // The effect is removed through dig rather than by setting effect 0
+                        // The effect is removed through SetUserValue rather than by setting effect 0
                         // directly, and only when the user's check returns false.
                         if (HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO > 0 && !user.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH())
-                            dig(user, 0);
+                            SetUserValue(user, 0);
                         return;
                     }
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.TeamTileA:
                 case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.TeamTileB:
                     // Team tiles pass the room, LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, the user and
-                    // this item to dih, which handles them fully.
-                    dih(LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, user, this);
+                    // this item to InvokeRoomAction, which handles them fully.
+                    InvokeRoomAction(LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, user, this);
                     return;
                 // Any other interaction type ignores steps.
                 default:
