@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
@@ -183,6 +184,20 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         internal static void NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(object list)
         {
             ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON>)list).Clear();
+        }
+
+        /// <summary>
+        /// The strings in a random order: each draws a key from a range about twice the list's
+        /// length and they are sorted by key. The sort is stable, so strings that draw the same key
+        /// keep their input order.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string[] IGCPGGPKHHKEEHCIOBIFDAEIMJLACLLLBEHP(string[] items)
+        {
+            List<KeyValuePair<int, string>> keyed = new List<KeyValuePair<int, string>>(items.Length);
+            foreach (string item in items)
+                keyed.Add(new KeyValuePair<int, string>(Quantum.QuantumEnvironment.GetRandomNumber(0, items.Length * 2), item));
+            return keyed.OrderBy(pair => pair.Key).Select(pair => pair.Value).ToArray();
         }
     }
 }

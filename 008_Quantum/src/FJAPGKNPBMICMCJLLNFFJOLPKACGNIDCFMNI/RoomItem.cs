@@ -28,7 +28,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public bool UpdateNeeded;
         public bool MagicRemove;
         public int PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI;
-        public int InteractionCount;
+        public int BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ;
         public int AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ;
         public string OwnerName;
         public int Variant;
@@ -109,7 +109,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             // Passing false returns straight after clearing the flag, so the room lookup in
             // KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE never runs during construction.
             KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(false);
-            InteractionCount = 0;
+            BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ = 0;
             MagicRemove = false;
             MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
             FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO = 0;
