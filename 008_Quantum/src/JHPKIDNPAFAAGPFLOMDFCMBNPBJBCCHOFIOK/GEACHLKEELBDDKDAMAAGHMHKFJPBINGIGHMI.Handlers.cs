@@ -6,9 +6,9 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
     {
         /// <summary>
         /// Registers the packet layer's handlers that are built, each under the id its registration
-        /// group in the other pieces gives it (AKPIJJ…'s 136 and 17; JCALCI…'s 130 always and 312 under the
-        /// same flag as there). Those groups stay out of the build while they name handler classes that ship
-        /// nowhere, so a handler's line comes here when the handler comes in.
+        /// group in the other pieces gives it (AKPIJJ…'s 136 and 17; JCALCI…'s 224 and 130 always,
+        /// 312 under the same flag as there). Those groups stay out of the build while they name
+        /// handler classes that ship nowhere, so a handler's line comes here when it comes in.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RegisterBuiltHandlers()
@@ -16,6 +16,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)136, new AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP.NJLFMINKJKDJDJPMFAHCLEFFNDNDIOGIALHA());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)17, new AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP.CDAGEABNCGOIKINOCHFBFCCFCHHAMFNLNCIE());
 
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)224, new JCALCIHPIDNCDHIDMHBCMEHCFNJDEMENHHPP.LGDOEDEJMFANGKCJKDODHGBLFOJDLAIAKPHF());
             if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
             {
                 ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)312, new JCALCIHPIDNCDHIDMHBCMEHCFNJDEMENHHPP.IAMFJLDGBBDHPDJEDIMFOPPDALJIGAFKKPOE());
