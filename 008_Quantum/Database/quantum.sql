@@ -264,3 +264,12 @@ CREATE TABLE IF NOT EXISTS `wired_leaderboard` (
   `timestamp` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`user_id`, `room_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `wired_items` (
+  `id` INT NOT NULL,
+  `string` TEXT NOT NULL,
+  `bool` ENUM('0','1') NOT NULL DEFAULT '0',
+  `delay` INT NOT NULL DEFAULT 0,
+  `items` TEXT NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
