@@ -15,6 +15,12 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   ('rewardtimer_minutes', '30'),
   ('tutorial_sethomeroomid', '');
 
+CREATE TABLE IF NOT EXISTS `server_texts` (
+  `key` VARCHAR(100) NOT NULL,
+  `value` TEXT NOT NULL,
+  PRIMARY KEY (`key`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,
@@ -263,4 +269,13 @@ CREATE TABLE IF NOT EXISTS `wired_leaderboard` (
   `points` INT NOT NULL DEFAULT 0,
   `timestamp` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`user_id`, `room_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `wired_items` (
+  `id` INT NOT NULL,
+  `string` TEXT NOT NULL,
+  `bool` ENUM('0','1') NOT NULL DEFAULT '0',
+  `delay` INT NOT NULL DEFAULT 0,
+  `items` TEXT NOT NULL,
+  PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
