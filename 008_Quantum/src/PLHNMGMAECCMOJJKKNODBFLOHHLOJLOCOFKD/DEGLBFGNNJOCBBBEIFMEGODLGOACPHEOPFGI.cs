@@ -15,105 +15,105 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// be assigned when the type is initialized.
         /// </summary>
         private static readonly log4net.ILog Log;
-        private int _number1;
-        private string _text1;
-        private string _text2;
-        private int _number2;
-        private string _text3;
-        private string _text4;
-        private string _text5;
-        private int _number3;
-        private int _number4;
-        private int _number5;
-        private int _number6;
+        private int NAAMHHHPLAPJBDHJNOFEDIGDGACGKPIMKLBE;
+        private string LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA;
+        private string CNLFBEDDBCIHJGDBHMKJFIHKPNKONNEKJGGP;
+        private int OIILOPFMEFFPFGKFDPCAFEADLGKNKJGDGLHL;
+        private string KMKBOOPJMCFNOMHHCMALCJFOLFBFKEMHLACA;
+        private string DKAEIBACNHBIMHDBGBJJLPGDEPBGCHLOEPMO;
+        private string OGPCEBNGNBBCMBDPCECAEJPCAIBPPAOOFKGA;
+        private int IIAPBDMJMDBHLMECMBHDPLIKMFIBDILBLGBH;
+        private int AKLOJDDBKJEBLNGGIBGMOEMDPIOALDKFALGP;
+        private int JHJLJEBJEIOLDIJMNIDLJPBPJNLJLCMOHIID;
+        private int DLCLMDAMPKHAOMBFAIOAKJAHOBENGLGAFPNH;
 
-        private int _number7;
-        private int _number8;
-        private int _number9;
+        private int IIGPMOEIBAKFKNGCGKKCAHBECNBICNLLIECL;
+        private int LOBLLBCKGOLCBKLDNDBEENNNJLHLDFBHDNNO;
+        private int EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD;
 
-        private double _amount1;
-        private double _amount2;
+        private double PNIJKLNOCFNGOIGEBBFPIJOIEFNJDIJNFGPC;
+        private double DKPAOKOCJLOEIFEEBIGJBGGADLGOKFEGCBAF;
 
         /// <summary>
         /// These private lists have no initializer either, so they are null until assigned.
         /// </summary>
-        private List<int> _idList1;
+        private List<int> PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL;
         private List<int> _idList2;
 
-        public int Value1;
-        public int Value2;
-        public int Value3;
-        public int Value4;
-        private double _amount3;
-        public double Amount1;
+        public int FPMBDJJLDDKLIHNPNNBDCINLEBPLCJFKDGDE;
+        public int HMGNPLCNNPEEPNJOBGJMGHBAAHBCHHECPILC;
+        public int IODJDMICMNFEPKAMMGNFNMGJHOGGKAEAKAPN;
+        public int NNHCDKBJEHMOMKBJAOFAHLBNKBGDBGBCNPLE;
+        private double IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ;
+        public double HFCOAEJFNLNDCEDHODMMNBGOLHPFPLBEKNGM;
 
-        private string _text6;
-        private string _text7;
-        private string _text8;
+        private string LLPLBINHPBDBKAAOIGDEINMLAIBEKBONPBDK;
+        private string NJINMNACHLKLBADPLFJKJKMGJBIPKINGDPCM;
+        private string ANLGFLBABMHNJILBJGEIFOLIHEDPCOKHPMAN;
 
-        private int _number10;
+        private int FLEFLMGIJANBHMHEDJGBJACEIAJKGCPHPEHB;
 
-        public int Value5;
+        public int PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI;
 
-        public bool Flag1;
-        private bool _flag1;
-        private bool _flag2;
-        private int _number11;
-        private int _number12;
-        private int _number13;
+        public bool FLDKELBGLDCOHCPDFKBJFLDIIFNKOKBGMDHK;
+        private bool MLJNIAFPCGENDMAHBAOLCHOEIHMLDMFDIEKN;
+        private bool LNLEONKDCMHEMDGNMDNHMIMBKFOAHLHOAFFB;
+        private int GDFOAOEKIMFAGEMAJJLJDHDMHPLHANOGHNMM;
+        private int HKKCBODIEHELONMLBNPJMBHHALMLMMONKOBF;
+        private int LHIBKKFOHOPBCBOKGIELBKALICFKAFNMLFED;
 
-        private bool _flag3;
-        private bool _flag4;
-        private bool _flag5;
-        private bool _flag6;
-        private bool _flag7;
-        private bool _flag8;
-        private bool _flag9;
-        private bool _flag10;
+        private bool JECABIILKNIOMMEKAEEPDCOPKKAEGGNHPJKO;
+        private bool BAFMDKIBKKIDFIMNMJLKBLBAGAPLPLIKIGKD;
+        private bool KAGIEFFPOPBDOMLCLMNADFCCLPLENNKMIEPO;
+        private bool BGBJGOHMCPDPOLOCDNDJDNPEADDMDLHHABJH;
+        private bool MKKOHMKJNGABOGBHENIAAICMJNPCKKNCHLAO;
+        private bool NIDMBEEBPLHMEMDECJPKOKPKBIEBIAGELBBI;
+        private bool OOIMLNDJMFDGADOAJEMHNHGAHIGCAIPEFCMG;
+        private bool DENGFFGGICFOFIDFBKPMIACGBFOHHIIFDGJB;
 
-        private bool _flag11;
-        private bool _flag12;
-        private bool _flag13;
-        private bool _flag14;
-        private bool _flag15;
-        private bool _flag16;
-        private bool _flag17;
-        private bool _flag18;
-        private bool _flag19;
-        private bool _flag20;
+        private bool EAJKNMNELHCDGPEGOCLKDKNDILLEGCOHPAON;
+        private bool FFINCKPNCHGIAFHOAIKIGPKPIBODFOFGGGEE;
+        private bool OAKKOGBJDNLOKBADFHDHJNJJFDOOEEPCFJFO;
+        private bool JIGKNFNOKNJJPNDFBNJLJJEFAFOLCPDPKLFK;
+        private bool ENABKJFGBDNNBLMCGPFMMFNBMGOMGKAPPLAJ;
+        private bool BLNCLOLEOBPLKFOLHOEBJEBFLIDIJIFGPAPD;
+        private bool FBFPPLKCAMAJBLEGJNDHHPABDELOCEMOLBOP;
+        private bool BIBFDBFHAKBKBELODLGFFCEHECIGHPDJLMFC;
+        private bool CPMAMIBBBCDCCPEHKLPKOHHEHAOIKOINBPIG;
+        private bool IMNJIIHKCEHAGOOADDCDOLEBJOAHOEDBPAJE;
 
-        private bool _flag21;
+        private bool AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC;
         /// <summary>
         /// A DateTime that is never set holds DateTime.MinValue. Treat that value as "not set yet"
         /// instead of as a real time.
         /// </summary>
-        public DateTime Time1;
+        public DateTime PGFAKGOJKBMPBOGOJONAKLFJCJCNHGHJCOIO;
 
         private string _text9;
-        private int _number14;
-        private bool _flag22;
-        private int _number15;
-        private int _number16;
-        private bool _flag23;
-        private int _number17;
+        private int KGEFJFFEJAELCPEGLPMIMMBJADLLCCOILEBH;
+        private bool IFGILEHNMLEHHELGCBBPBANEIMLNCFFAPPFE;
+        private int NNIOBCJMKOOHFIOABLNKKPINPJEEMBCJPNPB;
+        private int OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE;
+        private bool HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN;
+        private int MJBFHMLMMLPLKNGOGNNAGLFEBDFJJLDCMILK;
         /// <summary>
         /// Public lists can be replaced or changed by any caller, so the class cannot control their
         /// contents or check for duplicates.
         /// </summary>
         public List<int> IdList1;
-        private int _number18;
-        private int _number19;
-        private int _number20;
+        private int ALAEIFBBCJPHDINEMIGDCOGLIGEIFMIBNDDB;
+        private int DOIMJAMHDKHNBLHGGGCIPFHEODMNGAFLKBGB;
+        private int FBJDHOJIAJDEIAGDKBIGKCCBLBCBAJPNPLLE;
         public List<int> IdList2;
-        private int _number21;
+        private int GPOMJPMKFEMPAFKAOLFIINMMGOFGIJDBBINO;
         private double _amount4;
 
         public JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN Component1;
-        private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM _component1;
-        private bool _flag32;
-        private int _number30;
+        private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
+        private bool IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF;
+        private int PBKJDAAIDKAIKDOCODCNPGGEPNKOOMAHOCAC;
         private int _number31;
-        private JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI _component13;
+        private JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI FDEKMIBFMLMMJDKKOGCBFKFFJFMOLPKCMCEN;
         private FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.MPLPKEFOMBMKDPOKHFDCKLHNDCNFENIFAPJB _component14;
         private int _number32;
         private int _number33;
@@ -121,8 +121,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private double _amount5;
         private double _amount6;
-        private bool _flag24;
-        private bool _flag25;
+        private bool BJPELLMBDLCGPFDKHMMOCIEJOKOODEEOHJKO;
+        private bool BKCMIGMDJHADPEPAINCJMIHLDPHBOLKLLJEJ;
         private int _number22;
         private double _amount8;
         private int _number27;
@@ -130,7 +130,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private int _number28;
         private int _number29;
         private int _number23;
-        private bool _flag26;
+        private bool MBFABBKACEDEBNMAIHGDGBDCIHENFOADEINI;
         private bool _flag27;
         private bool _flag28;
         private bool _flag29;
@@ -147,12 +147,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// <summary>
         /// A lookup with a missing key throws. Use TryGetValue where a key may be absent.
         /// </summary>
-        public Dictionary<int, KNOHKCPGLOOIBGHIJGJDNBAJFHENLGMIDLOJ.MCMENDGCOMHKDJBGDJNHFBPGGHNHPCHKLCEO> ComponentMap;
+        public Dictionary<int, KNOHKCPGLOOIBGHIJGJDNBAJFHENLGMIDLOJ.MCMENDGCOMHKDJBGDJNHFBPGGHNHPCHKLCEO> GDLMBJKKMDIHHBOJDJIOHBAKDDENOEJKFAPE;
         /// <summary>
         /// This field, like the other DateTime fields below, starts at DateTime.MinValue until
         /// assigned, so time differences taken from it before then come out very large.
         /// </summary>
-        private DateTime _time1;
+        private DateTime IADCIDCNCKBKFFLILBMJHCHMMKNKGGNKMMMC;
         /// <summary>
         /// ArrayList stores its items as object, so each read has to be cast back to the expected
         /// type. A value type is boxed when it is added.
@@ -178,10 +178,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         public bool Flag2;
         private int _number26;
         private string _text10;
-        private DateTime _time2;
+        private DateTime IGJFOPDIDCIMELMCKBEGCEHPGOMINMDJKIHC;
 
-        private DateTime _time3;
-        private DateTime _time4;
+        private DateTime ENMPMNAEMPEAGIPBBEBGMAOPKLFMIAIEJLHJ;
+        private DateTime JLJHJPBPFJBFNMBNOGOOKGAEBMFLNPAPLGEK;
         private DateTime _time5;
         private DateTime _time6;
         private DateTime _time7;
@@ -195,7 +195,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// </summary>
         public ConcurrentDictionary<string, ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN> NamedComponents;
 
-        private List<string> _textList1;
+        private List<string> HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC;
         public List<int> IdList3;
 
         private DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF _component10;
