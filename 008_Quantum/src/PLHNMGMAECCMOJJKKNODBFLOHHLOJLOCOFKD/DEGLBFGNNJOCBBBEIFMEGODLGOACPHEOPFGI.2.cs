@@ -48,14 +48,14 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 // A second seconds threshold of 21600, which is 6 hours. Convert.ToInt32 throws
                 // instead of clamping if the value does not fit in an int.
-                if (Convert.ToInt32(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA.AIKNHHPOBPFOBHIDGGIDLACPCAEFBCOBHIAG) < 21600)
+                if (Convert.ToInt32(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().AIKNHHPOBPFOBHIDGGIDLACPCAEFBCOBHIAG) < 21600)
                 {
                     return false;
                 }
 
                 // This guards the dereference in the 518400 check below, so it has to stay ahead
                 // of that line.
-                if (LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG == null)
+                if (LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() == null)
                 {
                     return false;
                 }
@@ -68,7 +68,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // This needs 518400 seconds, which is 6 days, between the two values. For example,
                 // 600000 minus 100000 is 500000, which is still under the limit, so the offer is
                 // withheld.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG.LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
                 {
                     return false;
                 }

@@ -108,13 +108,13 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private int GPOMJPMKFEMPAFKAOLFIINMMGOFGIJDBBINO;
         private double _amount4;
 
-        public JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN Component1;
+        public JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK;
         private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
         private bool IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF;
         private int PBKJDAAIDKAIKDOCODCNPGGEPNKOOMAHOCAC;
         private int _number31;
         private JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI FDEKMIBFMLMMJDKKOGCBFKFFJFMOLPKCMCEN;
-        private FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.MPLPKEFOMBMKDPOKHFDCKLHNDCNFENIFAPJB _component14;
+        private FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.MPLPKEFOMBMKDPOKHFDCKLHNDCNFENIFAPJB MJGDKCJDILIGKJKMOODOMHOPOCMKAANCELPH;
         private int _number32;
         private int _number33;
         private int _number34;
@@ -131,8 +131,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private int _number29;
         private int _number23;
         private bool MBFABBKACEDEBNMAIHGDGBDCIHENFOADEINI;
-        private bool _flag27;
-        private bool _flag28;
+        private bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL;
+        private bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM;
         private bool _flag29;
         private bool _flag30;
 
@@ -143,7 +143,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// These fields are public and have no initializer, so they stay null until some other part
         /// of the class assigns them. Callers must not assume they exist.
         /// </summary>
-        public Dictionary<int, int> NumberMap;
+        public Dictionary<int, int> NMHGFKDJKKEOHACDHFBKIOJFIKAGGGNGDJIF;
         /// <summary>
         /// A lookup with a missing key throws. Use TryGetValue where a key may be absent.
         /// </summary>
@@ -193,7 +193,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// can be read and changed from several threads without an outside lock. The plain lists
         /// and dictionaries here give no such guarantee.
         /// </summary>
-        public ConcurrentDictionary<string, ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN> NamedComponents;
+        public ConcurrentDictionary<string, ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN> OAMFMAHALEDMDFPLJMDFCGODOECDFCJBGDDB;
 
         private List<string> HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC;
         public List<int> IdList3;
