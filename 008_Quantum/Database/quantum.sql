@@ -172,6 +172,7 @@ CREATE TABLE IF NOT EXISTS `items` (
   `y` INT NOT NULL DEFAULT 0,
   `z` DOUBLE NOT NULL DEFAULT 0,
   `rot` INT NOT NULL DEFAULT 0,
+  `wall_pos` VARCHAR(100) NOT NULL DEFAULT '',
   PRIMARY KEY (`id`),
   KEY `room_id` (`room_id`),
   KEY `user_id` (`user_id`)

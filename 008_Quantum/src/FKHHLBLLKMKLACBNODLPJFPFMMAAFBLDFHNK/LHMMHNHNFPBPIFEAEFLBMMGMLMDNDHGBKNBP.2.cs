@@ -77,7 +77,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SendUserInteraction(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI e, int targetId, int firstValue,
+        public void HHPONGCAOBKJHFONDDEOAMJLDNEBHKCHGBHH(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI e, int targetId, int firstValue,
             int secondValue)
         {
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI target =
@@ -102,7 +102,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SendMessage(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK e,
+        public void BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK e,
             bool m = false)
         {
             // Nothing is sent while the room flag is set, or when the packet or the slot
@@ -156,7 +156,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SendMessage(ICollection<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> s)
+        public void BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(ICollection<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> s)
         {
             if (MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD || s == null || s.Count == 0 ||
                 JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG == null) return;

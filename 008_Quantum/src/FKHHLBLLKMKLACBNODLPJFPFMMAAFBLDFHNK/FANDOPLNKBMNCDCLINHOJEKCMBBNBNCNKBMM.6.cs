@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Data;
+using System.Runtime.CompilerServices;
+using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
+using Quantum;
+using Quantum.Database.Interfaces;
+
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    /// <summary>
+    /// The room item manager's state: its room, the floor and wall items by id, the rollers, the
+    /// items queued for their next tick, and the packets and ids waiting to be sent or saved.
+    /// </summary>
+    public partial class FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM
+    {
+        private readonly LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE;
+        private readonly ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE;
+        private readonly ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH;
+        private readonly ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> KNOIEJFEMAMIIANCNBCKEJDJMPPIDBJOBMEE;
+        private readonly ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> IMJCCHANNMIGPDHEFIFFMEPGLDEMPPFJOKOM;
+        private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> ENMAGOOEGFODBHLJBNBLCFCAGJCBDKMLIKFJ;
+        private readonly ConcurrentQueue<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN;
+        private readonly List<int> MJCMNGCINKIFFOEDHEEPOGKEHKKFLKFDODPE;
+        private readonly List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> NANEKNBLFNKJLOAEAGNEKAKMICPLKJJFAOEH;
+
+        /// <summary>
+        /// While set, each tick sends the room the item updates gathered since the last one.
+        /// </summary>
+        private bool MGBPJJMPAPOABNAOBCMCDGHJNKGGJCKCPCIC = true;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
+        {
+            AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE = room;
+            LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+            NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+            KNOIEJFEMAMIIANCNBCKEJDJMPPIDBJOBMEE = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+            IMJCCHANNMIGPDHEFIFFMEPGLDEMPPFJOKOM = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+            PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN = new ConcurrentQueue<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+            MJCMNGCINKIFFOEDHEEPOGKEHKKFLKFDODPE = new List<int>();
+            NANEKNBLFNKJLOAEAGNEKAKMICPLKJJFAOEH = new List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>();
+        }
+
+        /// <summary>
+        /// Reads the room's items from the items table, floor items by their tile and wall items
+        /// by their wall position. A row whose furniture the furniture table doesn't hold is left
+        /// out.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LoadFurniture()
+        {
+            DataTable table;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT * FROM `items` WHERE `room_id` = @room");
+                dbClient.AddParameter("room", AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId);
+                table = dbClient.GetTable();
+            }
+
+            foreach (DataRow row in table.Rows)
+            {
+                int baseItem = Convert.ToInt32(row["base_item"]);
+                if (!HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().NGCMMELPCLIIMEKKKBHBENDNOHHOKMEOIAAL().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(baseItem, out FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP _))
+                {
+                    continue;
+                }
+
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(Convert.ToInt32(row["id"]), AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId, baseItem, Convert.ToString(row["extra_data"]), Convert.ToInt32(row["x"]), Convert.ToInt32(row["y"]), Convert.ToDouble(row["z"]), Convert.ToInt32(row["rot"]), Convert.ToInt32(row["user_id"]), 0, 0, 0, Convert.ToString(row["wall_pos"]), 0, AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+                if (item.GDMCJJFOJCBJHIEDONALLCPFDDJGGIPHPANP())
+                {
+                    NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH.TryAdd(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item);
+                }
+                else
+                {
+                    LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.TryAdd(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    /// <summary>
+    /// A loaded room's state: its map, items and users, built from its data when the room manager
+    /// loads it, the handlers it creates on first use, and the small forwarding helpers its other
+    /// pieces call.
+    /// </summary>
+    public partial class LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP : BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI
+    {
+        private readonly AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK;
+        private readonly FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG;
+        private readonly HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG;
+        private readonly JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.RoomTraxManager FNKELGCICNJFAFBOBFBOIGPCGGKFGIONLAAJ;
+        private readonly MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB.GHOFCOCKAAGNIIJCNPGGGNFLEBOFEJELDJNH GNHPHKNFAGFNBJPHMJMFPGELLNGIMPABMCKM;
+        private NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG.ONOLNOONLDDOIOPGBJPNANCBPBOPAKIPHEFE MGJNNFJLHEFBHODPGANCNACCOHIPPOBNOGDI;
+        private MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP AMOKKOOENGNCBKCMHKGOIBGMLCAHJJENDAMK;
+
+        private JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH.BPJPHCKAMMOCJIPNBJPMLCKOMIPCJJPFEJCJ BLICAPPOKCIPJGEMHEOPENPGJCIIBILEFPBM;
+        private CLIPMPIOGHGPPDHPACHINGHMGBGIONOFBILD.BLJMHJDBIMEONEPEBPKAGLCPHIGGCELOALAD LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA;
+        private CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC.DBFHEPOPONBOPKMDNIOBHLCMKKENDINEJCFE CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB;
+        private MIBBNLFDBEDNLNOLCAEJGDDAPFEAOBGKDPLF.LGMHBILCDCBGJJNLHNEFEJOHFFHBDGBKPMNC PFPFEPOBBKBBNBIKBMOFLOLCGGBBCIPGGLIH;
+        private PNDNDCDPENCLDDDMAGJLELOCJDGFOMGHNNBG.LFDKBLBBILFLPPKBMADMOGCPOHKILNPODEEK IAPCIABJKJMDPNKJPPLKFFPEOEGAHKKLKJCM;
+        private INHGCBEDHDOEHNIODNOLNKDLONBGFAADNMJF AAPBABLPPHIKKCOGHOFGIKBAMNHCCDNFCHOO;
+        private EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager KBPDAMEPMNFDBOIFIMMBBDFKJFPAOFBEEGEI;
+        private EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager EKFENOCIAGLAOJBBCLHHHPLOGOMBJJPLDGCJ;
+
+        /// <summary>
+        /// Group whispers, keyed by their owner's user id; the owner is the first member.
+        /// </summary>
+        private readonly Dictionary<int, List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>> HBJDABGLOPEHIFPPGEAJBHDGMHNBCMLHCPJJ;
+
+        /// <summary>
+        /// The user ids playing in each of the room's games, keyed by game id.
+        /// </summary>
+        private readonly Dictionary<int, List<int>> JHHJDDCAMHMONODILADIFLOGMBINFJFJLDGF;
+
+        private readonly List<AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI> MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN;
+        private List<string> IGIFCFBLLBLKJJCHFKFNLLEIPJOMPDBIBOHB;
+        private int KILKEKPLAHJNJNKFKFODNEOOHAHGEOKOJCBG;
+
+        private Task FGIFLJDNIKFJOCFIMKOMIPIHEFPIALNPMALO;
+        public Stopwatch JHNKLJPIKLNHFDFIMJGEBLPDIKEEHDDMIAJK;
+        public Stopwatch FKPDGKIEPBAAGFPEKBJCHPMLELAIODDLCKOK;
+
+        /// <summary>
+        /// Milliseconds between two passes of the room's cycle.
+        /// </summary>
+        public int NLCNFOJLNMMIBJOHPEHIEGCEKKFGOFCFHIIL = 500;
+
+        /// <summary>
+        /// Ticks in a row the room has stood empty; at 120 it is unloaded.
+        /// </summary>
+        private int MNFKLPMFONINPFIMHEJPBOJHAKMNKNFPNFHP;
+
+        public int BFNDMOBLHDMKDEJMEHKMEIAAIACGKCNMNHHF;
+
+        /// <summary>
+        /// Set once the room is unloaded: nothing is sent any more and its cycle ends.
+        /// </summary>
+        public bool MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD;
+
+        /// <summary>
+        /// Set to end the room's cycle without unloading the room.
+        /// </summary>
+        public bool KKOPABNANFKLPJIMGHIIJJIMEDJKMJMHIAED;
+
+        /// <summary>
+        /// While set, the cycle runs the room; the timers' start and stop set and clear it.
+        /// </summary>
+        public bool BMLEGGACPFJEDEIIDIJKCDFEPFOIFIKKLMAM;
+
+        /// <summary>
+        /// While set, an empty room is kept loaded.
+        /// </summary>
+        public bool EHCFPOCPJGIDECPHIEIJENAONMHLALBFNMAN;
+
+        /// <summary>
+        /// While set, the users in the room are whispered each pass's timing.
+        /// </summary>
+        public bool EDPLCMCKEBEDICIMEFJFNCJMNCGHCNCJDKCC;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP(BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI data) : base(data)
+        {
+            HBJDABGLOPEHIFPPGEAJBHDGMHNBCMLHCPJJ = new Dictionary<int, List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>>();
+            JHHJDDCAMHMONODILADIFLOGMBINFJFJLDGF = new Dictionary<int, List<int>>();
+            MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN = new List<AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI>();
+            IGIFCFBLLBLKJJCHFKFNLLEIPJOMPDBIBOHB = new List<string>();
+
+            // The map reads the model and the items, the item manager places items on the map, and
+            // the user manager puts users on both, so they are built in this order.
+            CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK = new AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC(this);
+            PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG = new FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM(this);
+            JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG = new HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN(this);
+            FNKELGCICNJFAFBOBFBOIGPCGGKFGIONLAAJ = new JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.RoomTraxManager(this);
+            GNHPHKNFAGFNBJPHMJMFPGELLNGIMPABMCKM = new MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB.GHOFCOCKAAGNIIJCNPGGGNFLEBOFEJELDJNH(this);
+
+            PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG.LoadFurniture();
+            CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.GenerateMaps();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object aze(object session)
+        {
+            return ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void baq(object user, int gameId)
+        {
+            ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(gameId);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int azc(object user)
+        {
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object azj(object game)
+        {
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)game).OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void aya(object session, BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK packet)
+        {
+            ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(packet);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ayb(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK packet, object clientData)
+        {
+            return ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)packet).IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ((JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB)clientData);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ayc(Exception exception, string where)
+        {
+            AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.FDFEKKJCJIPDHLNFCGFOKIDLEKGNACEIJKFH.GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(exception, where);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object azk(object roomUser)
+        {
+            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).NFKLCGHHPNHBAPNCDNPLDJBFHHJOJPJEJL();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void azl(object stopwatch)
+        {
+            ((Stopwatch)stopwatch).Start();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void azm(object message)
+        {
+            AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.FDFEKKJCJIPDHLNFCGFOKIDLEKGNACEIJKFH.HCIKCBMJOJCLGGLAGGPOODAPMLNHJFHCFGMO((string)message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void azn(object roomUsers)
+        {
+            ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)roomUsers).ENPDEGGAEJDKDLOGNMGMAKMEMMOEBAPKNMFG();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void azo(object roomItems)
+        {
+            ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)roomItems).ABPPPHDOEDNODODBCJIPIEONHNJPPOCPIINK();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void azp(object handler)
+        {
+            ((MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB.GHOFCOCKAAGNIIJCNPGGGNFLEBOFEJELDJNH)handler).FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object azq(object parts)
+        {
+            return string.Concat((object[])parts);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object axq()
+        {
+            return Task.Factory;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object axr()
+        {
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bap(object roomUsers, int virtualId)
+        {
+            ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)roomUsers).LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(virtualId, out BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser);
+            return roomUser;
+        }
+
+        /// <summary>
+        /// A fault in the room's cycle: logged with the room's id; the cycle carries on.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GEJDNIKEMMLCJOEBNJIPDAFFEDOMEDJEKABC(Exception exception)
+        {
+            ayc(exception, "Room cycle, room " + RoomId);
+        }
+    }
+}
