@@ -133,6 +133,12 @@ CREATE TABLE IF NOT EXISTS `room_models` (
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `room_rights` (
+  `room_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  PRIMARY KEY (`room_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `room_promotions` (
   `room_id` INT NOT NULL,
   `timestamp_start` DOUBLE NOT NULL DEFAULT 0,

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Quantum;
+using Quantum.Database.Interfaces;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -97,6 +99,20 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public bool FIEIBBMBLMPEMMOPKPKDAKHCICMAGMPGBGPO()
         {
             return promotion != null;
+        }
+
+        /// <summary>
+        /// Ends the room's promotion: it is dropped here and from room_promotions.
+        /// </summary>
+        public void LPBKBHGIONLKGJFCBPFLCFPMGDNNNKDKKFAO()
+        {
+            promotion = null;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("DELETE FROM `room_promotions` WHERE `room_id` = @room");
+                dbClient.AddParameter("room", LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                dbClient.RunQuery();
+            }
         }
     }
 }

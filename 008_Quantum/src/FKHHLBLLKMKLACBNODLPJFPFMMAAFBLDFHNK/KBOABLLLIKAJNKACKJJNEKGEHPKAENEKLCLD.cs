@@ -33,5 +33,50 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             return clubOnly;
         }
+
+        /// <summary>
+        /// Grows the map by one column.
+        /// </summary>
+        public void AddX()
+        {
+            SetMapSize(KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE + 1, OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH);
+        }
+
+        /// <summary>
+        /// Grows the map by one row.
+        /// </summary>
+        public void AddY()
+        {
+            SetMapSize(KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE, OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH + 1);
+        }
+
+        /// <summary>
+        /// Resizes the map, keeping the tiles both sizes share; new tiles have no floor.
+        /// </summary>
+        public void SetMapSize(int sizeX, int sizeY)
+        {
+            MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP[,] states = new MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP[sizeX, sizeY];
+            double[,] heights = new double[sizeX, sizeY];
+            for (int x = 0; x < sizeX; x++)
+            {
+                for (int y = 0; y < sizeY; y++)
+                {
+                    if (x < KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE && y < OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH)
+                    {
+                        states[x, y] = CAHDFGEBPJOJHCEHLKCAMJBNHOFJANBGIFMA[x, y];
+                        heights[x, y] = CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP[x, y];
+                    }
+                    else
+                    {
+                        states[x, y] = MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP.AMNOPDIGKPKHKCBPFGOAENHOBJJIFGOBCFNE;
+                    }
+                }
+            }
+
+            KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE = sizeX;
+            OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH = sizeY;
+            CAHDFGEBPJOJHCEHLKCAMJBNHOFJANBGIFMA = states;
+            CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP = heights;
+        }
     }
 }

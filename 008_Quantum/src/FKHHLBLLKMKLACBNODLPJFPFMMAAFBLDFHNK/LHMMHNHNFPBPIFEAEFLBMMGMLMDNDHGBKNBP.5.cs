@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using Quantum;
+using Quantum.Database.Interfaces;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -42,6 +45,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
         private readonly List<AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI> MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN;
         private List<string> IGIFCFBLLBLKJJCHFKFNLLEIPJOMPDBIBOHB;
+
+        /// <summary>
+        /// The ids of the users the owner gave rights in this room (room_rights).
+        /// </summary>
+        private readonly List<int> usersWithRights;
         private int KILKEKPLAHJNJNKFKFODNEOOHAHGEOKOJCBG;
 
         private Task FGIFLJDNIKFJOCFIMKOMIPIHEFPIALNPMALO;
@@ -92,6 +100,16 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JHHJDDCAMHMONODILADIFLOGMBINFJFJLDGF = new Dictionary<int, List<int>>();
             MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN = new List<AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI>();
             IGIFCFBLLBLKJJCHFKFNLLEIPJOMPDBIBOHB = new List<string>();
+            usersWithRights = new List<int>();
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT `user_id` FROM `room_rights` WHERE `room_id` = @room");
+                dbClient.AddParameter("room", RoomId);
+                foreach (DataRow row in dbClient.GetTable().Rows)
+                {
+                    usersWithRights.Add(Convert.ToInt32(row["user_id"]));
+                }
+            }
 
             // The map reads the model and the items, the item manager places items on the map, and
             // the user manager puts users on both, so they are built in this order.
@@ -215,6 +233,41 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public void GEJDNIKEMMLCJOEBNJIPDAFFEDOMEDJEKABC(Exception exception)
         {
             ayc(exception, "Room cycle, room " + RoomId);
+        }
+
+        /// <summary>
+        /// Whether the session's user may act in this room: the owner always; with ownership not
+        /// required, also a user the owner gave rights.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, bool requireOwnership = false, bool checkGroup = false)
+        {
+            if (session == null || session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+            {
+                return false;
+            }
+
+            int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            if (userId == FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG)
+            {
+                return true;
+            }
+
+            return !requireOwnership && usersWithRights.Contains(userId);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()
+        {
+            return AMOKKOOENGNCBKCMHKGOIBGMLCAHJJENDAMK;
+        }
+
+        /// <summary>
+        /// The object constructor's call, as the room's closure classes make it from theirs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
         }
     }
 }

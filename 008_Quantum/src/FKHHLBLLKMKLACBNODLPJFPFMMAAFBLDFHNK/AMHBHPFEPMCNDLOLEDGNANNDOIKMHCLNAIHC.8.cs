@@ -1,0 +1,225 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
+
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    /// <summary>
+    /// The game map's tile arithmetic (distance, touching tiles, the tile in front, the opposite
+    /// rotation) and the small forwarding helpers its other pieces call.
+    /// </summary>
+    public partial class AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC
+    {
+        /// <summary>
+        /// Steps between two tiles when diagonal steps are allowed: the larger of the two axis
+        /// differences.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(int x1, int y1, int x2, int y2)
+        {
+            return Math.Max(Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+        }
+
+        /// <summary>
+        /// True for the same tile and for the eight tiles around it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static bool OHAFOOINMPKHPMPDJBNBBAFNLAJCHHHOIPOI(int x1, int y1, int x2, int y2)
+        {
+            return Math.Abs(x1 - x2) <= 1 && Math.Abs(y1 - y2) <= 1;
+        }
+
+        /// <summary>
+        /// The tile one step from (x, y) in the given rotation: 0 is north (y - 1), counting
+        /// clockwise in eighths to 7, north-west.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static Point NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(int x, int y, int rotation)
+        {
+            switch (rotation)
+            {
+                case 0: return new Point(x, y - 1);
+                case 1: return new Point(x + 1, y - 1);
+                case 2: return new Point(x + 1, y);
+                case 3: return new Point(x + 1, y + 1);
+                case 4: return new Point(x, y + 1);
+                case 5: return new Point(x - 1, y + 1);
+                case 6: return new Point(x - 1, y);
+                case 7: return new Point(x - 1, y - 1);
+                default: return new Point(x, y);
+            }
+        }
+
+        /// <summary>
+        /// The opposite rotation (0 and 4, 2 and 6, ...).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static int OKGDCEIEIPLFNMAMFGPBPEOJIHADMHKMNOHC(int rotation)
+        {
+            return (rotation + 4) % 8;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        {
+            return false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+        {
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(byte[,] grid, int x, int y, int value)
+        {
+            grid[x, y] = (byte)value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double[,] grid, int x, int y, double value)
+        {
+            grid[x, y] = value;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(int x1, int y1, int x2, int y2)
+        {
+            return PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(x1, y1, x2, y2);
+        }
+
+        /// <summary>
+        /// A random number from min to max, both included.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(int min, int max)
+        {
+            return Quantum.QuantumEnvironment.GetRandomNumber(min, max);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(string left, string right)
+        {
+            return left == right;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool avm(object enumerator)
+        {
+            return ((IEnumerator)enumerator).MoveNext();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int avo(object item)
+        {
+            return ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)item).KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int avp(object item)
+        {
+            return ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)item).JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void avq(object tiles)
+        {
+            ((ConcurrentDictionary<Point, List<int>>)tiles).Clear();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object avr(object room)
+        {
+            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void avs(object enumerator)
+        {
+            ((IDisposable)enumerator).Dispose();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void avt(object model)
+        {
+            ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)model).AddX();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void avu(object model)
+        {
+            ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)model).AddY();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double avv(object item)
+        {
+            return ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)item).CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object avw(object item)
+        {
+            return ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)item).HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object avx(object parts)
+        {
+            return string.Concat((object[])parts);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void avy(object message)
+        {
+            AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.FDFEKKJCJIPDHLNFCGFOKIDLEKGNACEIJKFH.HCIKCBMJOJCLGGLAGGPOODAPMLNHJFHCFGMO((string)message);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object avz(object room)
+        {
+            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).LHMNAMGJHJJJMOGLIFPNMACBLBLMJBBOBCJA();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP awt(object grid, int x, int y)
+        {
+            return ((MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP[,])grid)[x, y];
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void awu(object model, int sizeX, int sizeY)
+        {
+            ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)model).SetMapSize(sizeX, sizeY);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static double awv(object grid, int x, int y)
+        {
+            return ((double[,])grid)[x, y];
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static byte aww(object grid, int x, int y)
+        {
+            return ((byte[,])grid)[x, y];
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool axa(object left, object right)
+        {
+            return (string)left == (string)right;
+        }
+    }
+}
