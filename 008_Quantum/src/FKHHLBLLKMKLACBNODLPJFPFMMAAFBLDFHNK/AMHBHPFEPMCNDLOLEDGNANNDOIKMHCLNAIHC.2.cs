@@ -92,7 +92,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void GenerateMaps(bool checkLines = true)
+        public void BIBLILBMCLLKMDEKBAFOGGKBIDDDDPGALAKK(bool checkLines = true)
         {
             int maxX = 0;
             int maxY = 0;
@@ -148,7 +148,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 awu(EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB(), maxX + 7, maxY + 7);
                 // After resizing, rebuild without re-scanning the items. The new size already
                 // covers every item found, so the scan would not trigger a second resize.
-                GenerateMaps(false);
+                BIBLILBMCLLKMDEKBAFOGGKBIDDDDPGALAKK(false);
                 return;
             }
             // Every per-tile array is reallocated at the current size before it is filled. This

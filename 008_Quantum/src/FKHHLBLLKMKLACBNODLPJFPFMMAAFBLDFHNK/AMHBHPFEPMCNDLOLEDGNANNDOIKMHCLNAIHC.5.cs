@@ -173,7 +173,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // Only candidates whose distance from the entity's current position is at most
                     // 12 are tried; farther ones are skipped without a pathfinding call.
                     if (Math.Abs(
-                            this.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
+                            PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                     .KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
@@ -252,7 +252,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     // If the stored destination and the target's current point are 2 or more
                     // apart, the target has moved and the path is recalculated.
-                    if (this.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
+                    if (PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
                             entity.IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP,
                             prefPath.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) >= 2)
                     {

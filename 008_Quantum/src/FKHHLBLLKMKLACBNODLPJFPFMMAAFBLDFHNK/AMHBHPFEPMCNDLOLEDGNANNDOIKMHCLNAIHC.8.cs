@@ -64,13 +64,42 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        public static int PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(Point first, Point second)
+        {
+            return PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(first.X, first.Y, second.X, second.Y);
+        }
+
+        /// <summary>
+        /// Whether (x, y) lies on the map; with the flag set, it must also be a floor tile.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(int x, int y, bool floorOnly)
+        {
+            if (x < 0 || y < 0 || x >= EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE || y >= EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH)
+            {
+                return false;
+            }
+
+            return !floorOnly || EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().CAHDFGEBPJOJHCEHLKCAMJBNHOFJANBGIFMA[x, y] != MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP.AMNOPDIGKPKHKCBPFGOAENHOBJJIFGOBCFNE;
+        }
+
+        /// <summary>
+        /// Whether a room user stands on (x, y).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(int x, int y)
+        {
+            return MOJFJIJJJDOFKINKHLCMEMMGJONLIGABKHGL.TryGetValue(new Point(x, y), out List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users) && users.Count > 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
         {
             return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        internal bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
         {
             return false;
         }
