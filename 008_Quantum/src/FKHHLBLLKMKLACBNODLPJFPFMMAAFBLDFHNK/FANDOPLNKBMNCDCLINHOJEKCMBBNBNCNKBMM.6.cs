@@ -78,5 +78,20 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 }
             }
         }
+
+        /// <summary>
+        /// The items standing on (x, y).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> KHANGLPCLHNEHIMDJGLONNMMGJFFCNCMILMA(int x, int y)
+        {
+            return AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(x, y);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bdj(object grid, int x, int y)
+        {
+            return ((MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP[,])grid)[x, y];
+        }
     }
 }
