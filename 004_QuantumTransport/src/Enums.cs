@@ -197,8 +197,9 @@ namespace Quantum.Transport
 		LocalApi = Server,
 
 		/// <summary>
-		/// The server's own name for <see cref="Cloud"/> mode, in which it hosts many teams.
+		/// The server's own name for <see cref="Server"/> mode when pairing: the server takes its
+		/// first team, and creates it on the first pairing of an empty deployment.
 		/// </summary>
-		MultipleTeams = Cloud,
+		MultipleTeams = Server,
 	}
 }
