@@ -3,14 +3,15 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
     /// <summary>
     /// The kind of a wired box. A furniture's wired interaction is read as this type and the room's
     /// wired component builds its box by the number (PBGPEELJ….KJCAOCGM…), so each member carries the
-    /// number of the box that returns it as its own kind; the kinds no box there returns follow on
-    /// after the last of them.
+    /// number of the box that returns it as its own kind, except where the room fires the kind by
+    /// number (a user walking onto furniture fires 9, with the player and the item, which the
+    /// walk-on box reads); the kinds no box there returns follow on after the last of them.
     /// </summary>
     public enum HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP
     {
         APEJIAIGOEMGKMFGNHKFFLKECHBOEANKMEDI = 1,
         Triggers = 2,
-        TriggerWalkOnFurni = 4,
+        TriggerWalkOnFurni = 9,
         IIMAGIAMLJEKODLMCPGFFOGMKMGHECDBCJEBE = 11,
         CHNHDGGJBBJLNDOILDEHNFMEBCBOUNDHMEILC = 12,
         HHDDJEFCBLEJELECKEJPFAKCFFPNAGIPJHNA = 14,
