@@ -23,7 +23,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     return;
                 }
-                if (e == null || bih(e) == null)
+                if (e == null || GetSessionData(e) == null)
                 {
                     return;
                 }
@@ -36,23 +36,23 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // is reset below.
                 if (m)
                 {
-                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(e, new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.EIFHCJEPDHCJLJHKKOCFBBLIPDIEHNEPDABO());
+                    SendComposer(e, new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.EIFHCJEPDHCJLJHKKOCFBBLIPDIEHNEPDABO());
                 }
-                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bih(e)).NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(0);
+                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetSessionData(e)).NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(0);
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = this.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
-                // roomId is read before the client's room value is reset, then passed to bkm.
-                int roomId = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bih(e)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                // roomId is read before the client's room value is reset, then passed to SetRoomUserValue.
+                int roomId = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetSessionData(e)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
                 if (roomUser != null)
                 {
-                    // Plugins are notified only when bim is false. Any exception a plugin throws
+                    // Plugins are notified only when GetTileState is false. Any exception a plugin throws
                     // is swallowed, so a faulty plugin cannot stop the exit.
-                    if (!bim(roomUser))
+                    if (!GetTileState(roomUser))
                     {
                         try
                         {
-                            bib(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)?.OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PHECIHHFNJHIMIKMLAJHIPPLPIAAHFKDEIIAB, new object[]
+                            GetUserInfo(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)?.OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PHECIHHFNJHIMIKMLAJHIPPLPIAAHFKDEIIAB, new object[]
                             {
-                                bih(e)
+                                GetSessionData(e)
                             });
                         }
                         catch
@@ -65,25 +65,25 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // block changes, including the state.
                     if (roomUser.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL != EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Room)
                     {
-                        EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH primaryList = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH)biv(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
-                        EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH secondaryList = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH)biw(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+                        EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH primaryList = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH)GetUserEntity(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+                        EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH secondaryList = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH)GetUserEntry(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
                         if (primaryList != null)
                         {
                             primaryList.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(roomUser);
                             secondaryList?.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(roomUser);
                             roomUser.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Room;
-                            bkk(biq(bih(e)), 0);
+                            SetEffectValue(GetUserObject(GetSessionData(e)), 0);
                         }
                     }
-                    // Wired users are never passed to bkl. The value returned by
+                    // Wired users are never passed to SetEffectSecondary. The value returned by
                     // NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF must also be non-null.
                     if (roomUser.JPCCBHPNBBBDDJHHKBHHADHLAOEBDNJDFHCP != FHEDAENOOAEKHFKEAMBMFMOFHINBFPBJMMKN.CFNIDBJOEDIJAMCCGMHHPKAFBHCCDBDPFIDN.Wired && e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() != null)
                     {
-                        bkl(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF(), 0);
+                        SetEffectSecondary(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF(), 0);
                     }
-                    bkm(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, roomId);
+                    SetRoomUserValue(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, roomId);
                     this.OCKCHIJMGBFDIOMBNAIIEJPGCNPFDPMMNBPF(roomUser);
-                    this.DLCNMAELHCKFEFNKNENEEEAKHPNNBGODEKPM(bii(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+                    this.DLCNMAELHCKFEFNKNENEEEAKHPNNBGODEKPM(GetUserValue(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
                 }
             }
             catch (Exception ex)
@@ -107,7 +107,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     return;
                 }
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = this.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(bii(bih(e)));
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = this.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetUserValue(GetSessionData(e)));
                 // A user whose GKIDJFCAECEBFLNCHIIJIDLFKMMDABJCNMAO flag is already set has been
                 // handled by an earlier call, so repeating the exit is skipped. This is what makes
                 // a second call harmless.
@@ -121,32 +121,32 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF.ILDIIMCDHCLFBIKKGKOLJIEFNKFEHJMODEKE(4008));
                 }
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(roomUser, this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI, ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)bij(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK())).FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL);
-                // When FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK is true, bix is not called. Only the
+                SetTileCoordinates(roomUser, this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI, ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)GetMapData(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK())).FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL);
+                // When FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK is true, ResetTile is not called. Only the
                 // DFIJDIMDDCAIJKMCJPBICAAPJOCAFMENHLLN flag is set, and the rest of the exit still
                 // runs.
                 if (!roomUser.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK)
                 {
-                    bix(roomUser);
+                    ResetTile(roomUser);
                 }
                 else
                 {
                     roomUser.DFIJDIMDDCAIJKMCJPBICAAPJOCAFMENHLLN = true;
                 }
-                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bih(e)).NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(0);
+                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetSessionData(e)).NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(0);
                 // roomUser cannot be null at this point, because the early return above already
                 // handled that case.
                 if (roomUser != null)
                 {
                     // The plugin call is wrapped the same way, so that a plugin failure does not
                     // abort the cleanup that follows.
-                    if (!bim(roomUser))
+                    if (!GetTileState(roomUser))
                     {
                         try
                         {
                             this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()?.OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PHECIHHFNJHIMIKMLAJHIPPLPIAAHFKDEIIAB, new object[]
                             {
-                                bih(e)
+                                GetSessionData(e)
                             });
                         }
                         catch
@@ -154,24 +154,24 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         }
                     }
                     // Same state transition as in the other exit method. The secondary list here
-                    // comes straight from the room instead of through biw.
+                    // comes straight from the room instead of through GetUserEntry.
                     if (roomUser.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL != EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Room)
                     {
-                        EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH primaryList = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH)biv(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+                        EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH primaryList = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH)GetUserEntity(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
                         EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH secondaryList = this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.EBIPFKAJEIJMLAHAFFOHADAOIMNENJACOJPN();
                         if (primaryList != null)
                         {
                             primaryList.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(roomUser);
                             secondaryList?.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(roomUser);
                             roomUser.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Room;
-                            ((JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG)biq(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
+                            ((JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG)GetUserObject(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                         }
                     }
-                    if (roomUser.JPCCBHPNBBBDDJHHKBHHADHLAOEBDNJDFHCP != FHEDAENOOAEKHFKEAMBMFMOFHINBFPBJMMKN.CFNIDBJOEDIJAMCCGMHHPKAFBHCCDBDPFIDN.Wired && biq(bih(e)) != null)
+                    if (roomUser.JPCCBHPNBBBDDJHHKBHHADHLAOEBDNJDFHCP != FHEDAENOOAEKHFKEAMBMFMOFHINBFPBJMMKN.CFNIDBJOEDIJAMCCGMHHPKAFBHCCDBDPFIDN.Wired && GetUserObject(GetSessionData(e)) != null)
                     {
-                        ((JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG)biq(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).MEOMKFKMPOHKLOJINILEEAKECAONHBOGHHFB(0);
+                        ((JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG)GetUserObject(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).MEOMKFKMPOHKLOJINILEEAKECAONHBOGHHFB(0);
                     }
-                    bkm(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, bii(bih(e)));
+                    SetRoomUserValue(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, GetUserValue(GetSessionData(e)));
                     // Users with a non-empty DLEOCLBFFBCHKJNEEDHIDMBFJNDCKBJDOFOK collection are
                     // not removed here. They get their BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK flag
                     // cleared and GKIDJFCAECEBFLNCHIIJIDLFKMMDABJCNMAO set, and the method returns
@@ -185,7 +185,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     }
                     e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.EIFHCJEPDHCJLJHKKOCFBBLIPDIEHNEPDABO());
                     this.OCKCHIJMGBFDIOMBNAIIEJPGCNPFDPMMNBPF(roomUser);
-                    this.DLCNMAELHCKFEFNKNENEEEAKHPNNBGODEKPM(bii(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+                    this.DLCNMAELHCKFEFNKNENEEEAKHPNNBGODEKPM(GetUserValue(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
                 }
             }
             catch (Exception ex)
@@ -197,7 +197,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser)
         {
-            // Every failure inside this method is logged through bjb and not passed on to the
+            // Every failure inside this method is logged through WriteMessage and not passed on to the
             // caller.
             try
             {
@@ -205,12 +205,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     return;
                 }
-                FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF playerData = (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)bkn(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), roomUser.IAPBPIGMOHEMDKEJDOPMGOCCAHMPIECBJPNJ);
+                FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF playerData = (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetEntryById(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), roomUser.IAPBPIGMOHEMDKEJDOPMGOCCAHMPIECBJPNJ);
                 if (playerData != null)
                 {
-                    bkt(playerData, roomUser);
+                    RemoveTileFromModel(playerData, roomUser);
                 }
-                KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = (KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)biy(roomUser);
+                KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = (KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetTileOwner(roomUser);
                 // A linked user is unlinked on both sides, so neither keeps the id of the other.
                 // The link is set to 0 on the other user first and on this user last.
                 if (roomUser.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH())
@@ -219,13 +219,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     if (linkedUser != null)
                     {
                         linkedUser.CMMJBPGONLKEJNMLDGDCIDEAPJHEIICJDFPA = 0;
-                        // When the test passes, the linked user gets -1 through bko and is given a
+                        // When the test passes, the linked user gets -1 through SetTileValue and is given a
                         // value built from the leaving user's two coordinates. Otherwise it is
                         // only flagged.
                         if (linkedUser.LODHOCLCFNBJOKGNOEFFAGLCDMNNHIMAKECM())
                         {
-                            bko(linkedUser, -1);
-                            bkj(linkedUser, bld(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), roomUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, roomUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
+                            SetTileValue(linkedUser, -1);
+                            SetTilePoint(linkedUser, GetMapPoint(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), roomUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, roomUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
                         }
                         else
                         {
@@ -234,7 +234,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     }
                     roomUser.CMMJBPGONLKEJNMLDGDCIDEAPJHEIICJDFPA = 0;
                 }
-                // Users with no client skip all of the client-side steps, but bja still runs for
+                // Users with no client skip all of the client-side steps, but DestroyTile still runs for
                 // them.
                 if (client != null)
                 {
@@ -242,11 +242,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // exitHandled is computed once, before the loop, and then controls whether the
                     // per-user steps inside the loop run.
                     bool exitHandled = this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(client, false, true);
-                    if (bih(client) != null && client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB() != null)
+                    if (GetSessionData(client) != null && client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB() != null)
                     {
                         using (IEnumerator<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> enumerator = this.CPJOLGDOIMMKGJFIANNANPCGKCGNNHFHMFAL().GetEnumerator())
                         {
-                            while (bif(enumerator))
+                            while (MoveNextItem(enumerator))
                             {
                                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI otherUser = enumerator.Current;
                                 IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF otherView = otherUser.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF;
@@ -270,7 +270,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
                                 if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB().KEOIDMEIDCAKFLEEGDGLGBGFOJFHNMHKOCBO(otherUser.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI))
                                 {
-                                    AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(client, new NEPPKONGJJFHPOCKGKCAOPMFMNFFIEDCLDBB.JMOJGIMILLENEMBLCOOCIOMCHJMBICCMDDMN(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bih(client)).EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB().IMENKAEHFDMHCFHIBEMAHDLFLKMMMFCBNFDP()));
+                                    SendComposer(client, new NEPPKONGJJFHPOCKGKCAOPMFMNFFIEDCLDBB.JMOJGIMILLENEMBLCOOCIOMCHJMBICCMDDMN(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetSessionData(client)).EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB().IMENKAEHFDMHCFHIBEMAHDLFLKMMMFCBNFDP()));
                                 }
                                 // This call runs for every matching user. It does not depend on
                                 // whether the KEOIDMEIDCAKFLEEGDGLGBGFOJFHNMHKOCBO test above
@@ -279,7 +279,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                             }
                         }
                     }
-                    if (bih(client) != null)
+                    if (GetSessionData(client) != null)
                     {
                         // Both values must be -1 or greater. A value of -1 or less on either side
                         // means there is nothing to restore.
@@ -289,52 +289,52 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         }
                         if (!client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN())
                         {
-                            biz(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
+                            UpdateUser(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
                         }
                         FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA exitListener;
                         // The exit message joins the RE_ROOM_EXIT tag and
                         // LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO with the character whose code is 5.
                         // Any listener that splits the message depends on that separator.
-                        if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bih(client)).NCKINFOKLLLLIEAEENCEPCACMBJGPHFJGPOP(out exitListener))
+                        if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetSessionData(client)).NCKINFOKLLLLIEAEENCEPCACMBJGPHFJGPOP(out exitListener))
                         {
                             exitListener.LOKOAAILBFPJJJBJPLLDHDGFPJJABOOAHOHH(client, "RE_ROOM_EXIT" + Convert.ToChar(5).ToString() + this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
                         }
-                        ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bih(client)).CFICFNKPODEMCJOKPEOOFMIDNLFFPAIGLPED(0);
+                        ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetSessionData(client)).CFICFNKPODEMCJOKPEOOFMIDNLFFPAIGLPED(0);
                         client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK()?.JBEIPNIADAFEJNDBHBGJHHCHDNFPNFBABFMF(true);
                     }
                 }
-                bja(roomUser);
+                DestroyTile(roomUser);
             }
             catch (Exception ex)
             {
-                bjb(ex.ToString());
+                WriteMessage(ex.ToString());
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OCKCHIJMGBFDIOMBNAIIEJPGCNPFDPMMNBPF(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser)
         {
-            // The order matters. bjc runs first, then the others in the room are notified and the
+            // The order matters. RefreshTile runs first, then the others in the room are notified and the
             // removal is broadcast. The user is then taken out of
-            // NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG before the per-client cleanup, and bku runs
+            // NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG before the per-client cleanup, and HasTile runs
             // last.
             if (roomUser == null)
             {
                 return;
             }
-            bjc(roomUser);
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bia(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), roomUser, roomUser.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+            RefreshTile(roomUser);
+            UpdateMapTile(GetRoom(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), roomUser, roomUser.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
             this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.HLNDMBKCLNJCEIFNBIHKEDKEHJOABMFJIBAK(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ), false);
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI removedUser;
             // TryRemove does not throw when the key is missing, so removing a user that is already
             // gone is harmless.
             this.NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryRemove(roomUser.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH, out removedUser);
             this.LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(roomUser);
-            // Any failure in bku is ignored, because the user has already been removed by this
+            // Any failure in HasTile is ignored, because the user has already been removed by this
             // point.
             try
             {
-                bku(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, roomUser);
+                HasTile(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, roomUser);
             }
             catch
             {
@@ -360,9 +360,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(string e)
         {
-            // The search value and each stored name are both passed through bjd before the two are
+            // The search value and each stored name are both passed through ToLowerText before the two are
             // compared.
-            e = (string)bjd(e);
+            e = (string)ToLowerText(e);
             IEnumerator<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> enumerator = this.KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values.GetEnumerator();
             try
             {
@@ -377,7 +377,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     }
                     // The first match in enumeration order wins. If no entry matches, the result
                     // is null.
-                    if ((string)bjd(current.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH) == e)
+                    if ((string)ToLowerText(current.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH) == e)
                     {
                         return current;
                     }
@@ -385,11 +385,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             }
             finally
             {
-                // The enumerator is always released through big, including when a match returns
+                // The enumerator is always released through DisposeObject, including when a match returns
                 // early.
                 if (enumerator != null)
                 {
-                    big(enumerator);
+                    DisposeObject(enumerator);
                 }
             }
             return null;

@@ -16,9 +16,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 BEICCGFMFEAHOHAMJOCFIFMCPKNLFIGEJPPF = false;
 
-                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+                AlwaysTrue();
 
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (!AlwaysFalse())
                 {
                     ENPDEGGAEJDKDLOGNMGMAKMEMMOEBAPKNMFG();
                 }
@@ -36,9 +36,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     continue;
                 }
 
-                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+                AlwaysTrue();
 
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (!AlwaysFalse())
                 {
                     user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = false;
                 }
@@ -66,9 +66,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
-                DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM();
+                AlwaysTrue();
 
-                if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
+                if (!AlwaysFalse())
                 {
                     if (user == null)
                     {
@@ -86,7 +86,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// </summary>
         private bool HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI e)
         {
-            if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
+            if (AlwaysTrue())
             {
                 // This flag rules the member out before any other test, so it wins even over the
                 // two that return true.
@@ -95,7 +95,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     return false;
                 }
 
-                if (bim(e))
+                if (GetTileState(e))
                 {
                     return true;
                 }
@@ -109,9 +109,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     // The lookup is repeated on each use; both null checks must pass before the
                     // room id is compared.
-                    if (bih(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()) != null)
+                    if (GetSessionData(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()) != null)
                     {
-                        if (bjj(bih(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)
+                        if (bjj(GetSessionData(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)
                         {
                             return true;
                         }
@@ -121,7 +121,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 return false;
             }
 
-            return bjj(bih(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId;
+            return bjj(GetSessionData(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId;
         }
     }
 }
