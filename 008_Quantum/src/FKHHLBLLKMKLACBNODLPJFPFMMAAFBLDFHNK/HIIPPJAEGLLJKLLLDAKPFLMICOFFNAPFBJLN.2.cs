@@ -83,7 +83,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     }
                     SetRoomUserValue(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, roomId);
                     this.OCKCHIJMGBFDIOMBNAIIEJPGCNPFDPMMNBPF(roomUser);
-                    this.DLCNMAELHCKFEFNKNENEEEAKHPNNBGODEKPM(GetUserValue(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+                    this.UpdateRoomVisitExit(GetUserValue(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
                 }
             }
             catch (Exception ex)
@@ -185,7 +185,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     }
                     e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.EIFHCJEPDHCJLJHKKOCFBBLIPDIEHNEPDABO());
                     this.OCKCHIJMGBFDIOMBNAIIEJPGCNPFDPMMNBPF(roomUser);
-                    this.DLCNMAELHCKFEFNKNENEEEAKHPNNBGODEKPM(GetUserValue(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+                    this.UpdateRoomVisitExit(GetUserValue(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
                 }
             }
             catch (Exception ex)

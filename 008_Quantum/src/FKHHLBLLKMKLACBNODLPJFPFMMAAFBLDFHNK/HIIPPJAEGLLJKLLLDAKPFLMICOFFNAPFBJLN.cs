@@ -229,26 +229,10 @@ public partial class HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN
         }
         else
         {
-            NEOJNFGKPBJNCONAIEGHOJBAJAAEIHFEEEDH(session);
+            OnUserEnteredRoomDelayed(session);
         }
 
         return true;
-    }
-
-    /// <summary>
-    /// This starts the state machine right away, and exceptions from it do not reach the caller, so
-    /// the entry still returns true whatever happens afterward.
-    /// </summary>
-    [AsyncStateMachine(typeof(f))]
-    [MethodImpl(MethodImplOptions.NoInlining)]
-    private void NEOJNFGKPBJNCONAIEGHOJBAJAAEIHFEEEDH(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
-    {
-        f stateMachine = new f();
-        stateMachine.cq = this;
-        stateMachine.Session = session;
-        stateMachine.cp = AsyncVoidMethodBuilder.Create();
-        stateMachine.co = -1;
-        stateMachine.cp.Start(ref stateMachine);
     }
 }
 }

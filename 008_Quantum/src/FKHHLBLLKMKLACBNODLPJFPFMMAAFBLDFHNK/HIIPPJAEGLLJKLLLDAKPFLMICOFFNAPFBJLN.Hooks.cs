@@ -1,0 +1,59 @@
+using System;
+using System.Collections.Concurrent;
+using System.Runtime.CompilerServices;
+
+namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+{
+    public partial class HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN
+    {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the instance needs nothing beyond the
+        /// fields its constructor sets.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN instance)
+        {
+        }
+
+        // Forwards the walk and effect code calls that its other pieces hold no form of.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int bjg(object user) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal object bkd(object map) => ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)map).NPHGHFNBNIKCPLIGFADNPPGLMFFOKOLHFAIN();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal byte blg(object effects, int x, int y) => ((byte[,])effects)[x, y];
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal object bkf(object environment) => ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)environment).MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool bky(object first, object second) => (string)first == (string)second;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int bli(int x1, int y1, int x2, int y2) => AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(x1, y1, x2, y2);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal int bjz(object path) => ((System.Collections.ICollection)path).Count;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void bkg(object users) => ((ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>)users).Clear();
+
+        /// <summary>The filters the constructor's pieces hand to Where, built once.</summary>
+        [Serializable]
+        private sealed class JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK
+        {
+            public static readonly JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL = new JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK();
+            public static Func<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI, bool> KHFFINJNLMFLIBLMDJDEGCMMBNIAHOFKLNHC;
+            public static Func<NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, bool> PPCOOBLFBLICKJOFJPNICGKGIFJOHGHGLOLH;
+
+            /// <summary>Users count toward the room's active share; bots and pets do not.</summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool DBDBADDIIHHPOLAMFFLBFHIHCKCGHCAACPLE(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user)
+            {
+                return user != null && !user.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK();
+            }
+
+            /// <summary>A bot spawn box counts when it has items to stand on.</summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool JDNPLHNOHOOCOMENGKICNKKNOEHJCNIMGCEE(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA box)
+            {
+                return box != null && box.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH() != null;
+            }
+        }
+    }
+}
