@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
@@ -32,6 +34,48 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal int bjz(object path) => ((System.Collections.ICollection)path).Count;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void bkg(object users) => ((ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>)users).Clear();
+
+        /// <summary>The avatar of the user with this id, or null; bots and pets are not users.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(int habboId)
+        {
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            {
+                if (user != null && !user.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() && user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP == habboId)
+                {
+                    return user;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>The avatar the room shows under this virtual id, or null.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(int virtualId)
+        {
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            {
+                if (user != null && user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ == virtualId)
+                {
+                    return user;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Every avatar in the room, as a list of its own.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL()
+        {
+            return BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE().ToList();
+        }
+
+        /// <summary>The room's bots and pets, by their own ids.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ICollection<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> CPJOLGDOIMMKGJFIANNANPCGKCGNNHFHMFAL()
+        {
+            return KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values;
+        }
 
         /// <summary>The filters the constructor's pieces hand to Where, built once.</summary>
         [Serializable]
