@@ -135,5 +135,37 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             return models.GetOrAdd(name, new DIBLCMNEICKKCJMGKIMHAMOJKBKIKODHGINI(Convert.ToInt32(row["door_x"]), Convert.ToInt32(row["door_y"]), Convert.ToDouble(row["door_z"]), Convert.ToInt32(row["door_dir"]), Convert.ToString(row["heightmap"]), Convert.ToString(row["club_only"]) == "1"));
         }
+
+        /// <summary>
+        /// Unloads a loaded room (on the caller's connection when one is given); with removeData
+        /// set its data is read again from the table the next time it is asked for. sendClose
+        /// asks for the users still inside to be sent out; the room's users are let go with it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, bool sendClose, bool removeData, BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ.CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK dbClient)
+        {
+            if (room == null || !KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.TryRemove(room.RoomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _))
+            {
+                return;
+            }
+
+            room.Unload(dbClient);
+            if (removeData)
+            {
+                FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryRemove(room.RoomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI _);
+            }
+        }
+
+        /// <summary>
+        /// Unloads every loaded room, as the server shuts down.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IHKGIFPHDNFKELFHBKIJDMGDGNJOKABEGLPA()
+        {
+            foreach (LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room in KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values)
+            {
+                LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, true, false, null);
+            }
+        }
     }
 }

@@ -269,5 +269,67 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
         {
         }
+
+        /// <summary>
+        /// Unloads the room: its cycle ends, its items are put away, its users, games and trax are
+        /// let go, and its row shows nobody in it. A caller's connection is used and left open;
+        /// otherwise one is opened for the write.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Unload(BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ.CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK dbClient)
+        {
+            if (MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD)
+            {
+                return;
+            }
+
+            MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD = true;
+            if (JHNKLJPIKLNHFDFIMJGEBLPDIKEEHDDMIAJK != null)
+            {
+                StopTimers();
+            }
+
+            try
+            {
+                IQueryAdapter adapter = dbClient ?? QuantumEnvironment.GetDatabaseManager().GetQueryReactor();
+                try
+                {
+                    adapter.SetQuery("UPDATE `rooms` SET `users_now` = 0 WHERE `id` = @room LIMIT 1");
+                    adapter.AddParameter("room", RoomId);
+                    adapter.RunQuery();
+                }
+                finally
+                {
+                    if (dbClient == null)
+                    {
+                        adapter.Dispose();
+                    }
+                }
+
+                bad(JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG);
+            }
+            catch (Exception exception)
+            {
+                ayc(exception, "Room unload, room " + RoomId);
+            }
+
+            CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC = 0;
+            if (AAPBABLPPHIKKCOGHOFGIKBAMNHCCDNFCHOO != null)
+            {
+                bah(AAPBABLPPHIKKCOGHOFGIKBAMNHCCDNFCHOO);
+            }
+            if (CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB != null)
+            {
+                bai(CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB);
+            }
+            if (LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA != null)
+            {
+                baj(LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA);
+            }
+            FNKELGCICNJFAFBOBFBOIGPCGGKFGIONLAAJ.Clear();
+            PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG.GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
+            baf(usersWithRights);
+            bal(MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN);
+        }
     }
 }
