@@ -323,7 +323,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int CalculateRotation(System.Drawing.Point e, System.Drawing.Point m)
         {
-            return EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(e, m);
+            return Quantum.Pathfinding.Rotation.Calculate(e, m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGame()

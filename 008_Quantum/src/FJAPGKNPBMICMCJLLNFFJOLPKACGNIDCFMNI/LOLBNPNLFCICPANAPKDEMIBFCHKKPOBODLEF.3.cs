@@ -199,7 +199,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ClearList(object list)
         {
-            ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Clear();
+            ((List<Quantum.Pathfinding.GridPoint>)list).Clear();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SuppressFinalize(object target)

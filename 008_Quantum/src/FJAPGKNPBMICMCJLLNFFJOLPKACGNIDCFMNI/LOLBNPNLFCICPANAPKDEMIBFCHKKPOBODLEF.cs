@@ -169,7 +169,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             // The field is read once into a local, so the null check and the call below both see
             // the same list.
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+            List<Quantum.Pathfinding.GridPoint> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
             if (entries != null)
                 ClearList(entries);
 

@@ -48,7 +48,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public int LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ;
         List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         public Point IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP;
-        public List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+        public List<Quantum.Pathfinding.GridPoint> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
         private readonly bool hasSpecialState;
         public int Cooldown;
         private readonly bool PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK;
@@ -118,7 +118,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK = 0;
             // Contents is replaced by an empty list here, so after construction it is never null
             // even though it was cleared to null a few lines earlier.
-            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>(0);
+            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<Quantum.Pathfinding.GridPoint>(0);
             AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ = ownerId;
             // The owner name is resolved once, at construction; a later change to OwnerId does not
             // refresh OwnerName.

@@ -121,7 +121,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 if (!this.HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
-                    height = candidate.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF();
+                    height = candidate.GetY();
                 }
 
                 if (height > bestHeight)
@@ -152,7 +152,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             if (entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO == null)
             {
-                entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>();
+                entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<Quantum.Pathfinding.GridPoint>();
             }
 
             // The previous path is cleared before the search, so a failed search leaves an empty
@@ -194,12 +194,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                             pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD
                                 .PDMNLLEDLIDMBKBEIDCCOLNMAFPKNHFLBPPN(
                                 this,
-                                new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(
+                                new Quantum.Pathfinding.GridPoint(
                                     pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                         .KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                                     pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                         .JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()),
-                                new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(
+                                new Quantum.Pathfinding.GridPoint(
                                     pointScope.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK,
                                     pointScope.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ),
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF);
@@ -276,14 +276,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // the step for the next call.
                     var nextPathNode =
                         entity.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO[entity.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Count - entity.OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK++ - 1];
-                    entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(
+                    entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(Quantum.Pathfinding.Rotation.Calculate(
                         entity.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                         entity.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(),
                         nextPathNode.X,
-                        nextPathNode.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(),
+                        nextPathNode.GetY(),
                         false));
 
-                    return new Point(nextPathNode.X, nextPathNode.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF());
+                    return new Point(nextPathNode.X, nextPathNode.GetY());
                 }
             }
 

@@ -111,19 +111,19 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int awh(object list) {
-		    return ((System.Collections.Generic.List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Count;
+		    return ((System.Collections.Generic.List<Quantum.Pathfinding.GridPoint>)list).Count;
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void awi(object list) {
-		    ((System.Collections.Generic.List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Clear();
+		    ((System.Collections.Generic.List<Quantum.Pathfinding.GridPoint>)list).Clear();
 		}
 	    /// <summary>
 	    /// The order of first and second is passed through unchanged, so a comparison that is not
 	    /// symmetric keeps its sign.
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL first, HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL second) {
-		    return PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(first, second);
+		internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(Quantum.Pathfinding.GridPoint first, Quantum.Pathfinding.GridPoint second) {
+		    return Quantum.Pathfinding.Rotation.Calculate(first, second);
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int awy(int first, int second) {

@@ -78,15 +78,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int minDistance = int.MaxValue;
-                                HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL bestSquare = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL temp = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(), false))
+                                    Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.GIGPJGPHADOPDIFHBKCNGDALODCHIHCEHFOD(new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new Quantum.Pathfinding.GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     // Only a strictly smaller distance replaces the current pick,
                                     // so on a tie the first qualifying direction in the list wins.
                                     // If no neighbour passes the tile check, bestSquare stays on
@@ -98,7 +98,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     }
                                 }
 
-                                Point target = bestSquare.NNLOHNMLHEAHFBGFHDLBKLOLHBEBBHBGJNID();
+                                Point target = bestSquare.ToPoint();
                                 int oldX = item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD();
                                 int oldY = item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA();
                                 double oldZ = item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF();
@@ -134,15 +134,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int minDistance = int.MaxValue;
-                                HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL bestSquare = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL temp = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(), false))
+                                    Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.GIGPJGPHADOPDIFHBKCNGDALODCHIHCEHFOD(new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new Quantum.Pathfinding.GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     if (distance < minDistance)
                                     {
                                         minDistance = distance;
@@ -150,7 +150,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     }
                                 }
 
-                                Point target = bestSquare.NNLOHNMLHEAHFBGFHDLBKLOLHBEBBHBGJNID();
+                                Point target = bestSquare.ToPoint();
                                 if (target != user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() && target != nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
                                 {
                                     // The flag is saved before the move is built and handed on
@@ -190,15 +190,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int maxDistance = int.MinValue;
-                                HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL bestSquare = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL temp = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(), false))
+                                    Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.GIGPJGPHADOPDIFHBKCNGDALODCHIHCEHFOD(new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new Quantum.Pathfinding.GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     // Only a strictly larger distance replaces the current pick,
                                     // so on a tie the first qualifying direction in the list wins.
                                     if (distance <= maxDistance)
@@ -209,7 +209,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     bestSquare = temp;
                                 }
 
-                                Point target = bestSquare.NNLOHNMLHEAHFBGFHDLBKLOLHBEBBHBGJNID();
+                                Point target = bestSquare.ToPoint();
                                 if (target != user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() && target != nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
                                 {
                                     bool previous = user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK;

@@ -548,7 +548,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetPathLength(Object path) {
-            return ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)path).Count;
+            return ((List<Quantum.Pathfinding.GridPoint>)path).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -598,7 +598,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int CalculateRotation(int x1, int y1, int x2, int y2) {
-            return EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(x1, y1, x2, y2);
+            return Quantum.Pathfinding.Rotation.Calculate(x1, y1, x2, y2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
