@@ -113,6 +113,7 @@ CREATE TABLE IF NOT EXISTS `rooms` (
   `score` INT NOT NULL DEFAULT 0,
   `tags` VARCHAR(255) NOT NULL DEFAULT '',
   `group_id` INT NOT NULL DEFAULT 0,
+  `allow_walkthrough` TINYINT NOT NULL DEFAULT 0,
   `category` INT NOT NULL DEFAULT 0,
   `users_now` INT NOT NULL DEFAULT 0,
   `users_max` INT NOT NULL DEFAULT 25,

@@ -25,6 +25,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public List<string> IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK;
         public int HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM;
 
+        /// <summary>
+        /// Non-zero when users may walk through each other in the room.
+        /// </summary>
+        public int LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO;
+
         private PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF state;
         private DateTime loaded;
         private MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group;
@@ -43,6 +48,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC = Convert.ToInt32(row["score"]);
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = Convert.ToString(row["tags"]).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = Convert.ToInt32(row["group_id"]);
+            LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = Convert.ToInt32(row["allow_walkthrough"]);
             Enum.TryParse(Convert.ToString(row["state"]), true, out state);
             if (row.Table.Columns.Contains("promotion_start") && row["promotion_start"] != DBNull.Value)
             {
@@ -67,6 +73,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC = data.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC;
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = data.IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK;
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = data.HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM;
+            LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = data.LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO;
             state = data.state;
             group = data.group;
             promotion = data.promotion;

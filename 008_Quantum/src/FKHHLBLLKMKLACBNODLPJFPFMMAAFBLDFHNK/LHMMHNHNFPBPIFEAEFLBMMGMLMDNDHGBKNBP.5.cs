@@ -34,6 +34,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         private EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager EKFENOCIAGLAOJBBCLHHHPLOGOMBJJPLDGCJ;
 
         /// <summary>
+        /// The handler of the room's walk-to furniture, made by the first such item placed.
+        /// </summary>
+        public ECCFLJKKDGMEADKKAMOAJEPENFEDLNCFGEPN.FJBFLGFFMMMLNFKKNFPHHDKJPOKNKPKLOGLG FJBFLGFFMMMLNFKKNFPHHDKJPOKNKPKLOGLG;
+
+        /// <summary>
         /// Group whispers, keyed by their owner's user id; the owner is the first member.
         /// </summary>
         private readonly Dictionary<int, List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>> HBJDABGLOPEHIFPPGEAJBHDGMHNBCMLHCPJJ;
