@@ -83,7 +83,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             List<Point> points = new List<Point>(1) { AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() };
             if (BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM != null)
             {
-                foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
+                foreach (Quantum.Pathfinding.ThreeDCoord tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
                     points.Add(new Point(tile.X, tile.Y));
             }
             return points;
@@ -183,7 +183,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(object list)
         {
-            ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON>)list).Clear();
+            ((List<Quantum.Pathfinding.ThreeDCoord>)list).Clear();
         }
 
         /// <summary>

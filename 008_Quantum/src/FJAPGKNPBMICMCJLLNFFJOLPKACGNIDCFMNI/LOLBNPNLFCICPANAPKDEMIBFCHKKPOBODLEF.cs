@@ -149,7 +149,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             int x,
             int y,
             double z,
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items)
+            List<Quantum.Pathfinding.ThreeDCoord> items)
         {
             FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK = x;
             OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ = y;
@@ -173,7 +173,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             if (entries != null)
                 ClearList(entries);
 
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+            List<Quantum.Pathfinding.ThreeDCoord> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
             if (items != null)
                 NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(items);
 

@@ -46,7 +46,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public int Score;
         public int Cycles;
         public int LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ;
-        List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+        List<Quantum.Pathfinding.ThreeDCoord> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         public Point IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP;
         public List<Quantum.Pathfinding.GridPoint> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
         private readonly bool hasSpecialState;
@@ -225,7 +225,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// or with no base definition.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> GetAffectedTiles()
+        public List<Quantum.Pathfinding.ThreeDCoord> GetAffectedTiles()
         {
             return BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         }

@@ -21,7 +21,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             Point target,
             int range)
         {
-            List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> list;
+            List<Quantum.Pathfinding.ThreeDCoord> list;
             // The first check is repeated for every tile inside All, so a change in its result
             // while the path is being checked stops the check at that tile.
             return this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() &&
@@ -33,7 +33,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 range,
                                 true)) !=
                    null
-                   && list.All(y => this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && this.BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(y.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, y.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
+                   && list.All(y => this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && this.BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(y.X, y.Y));
         }
 
         /// <summary>

@@ -250,5 +250,30 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             return (string)left == (string)right;
         }
+
+        /// <summary>
+        /// The tiles an item of the given width and length covers at (x, y): its own tile first,
+        /// then the others; at rotation 2 or 6 width and length swap axes. Z is each tile's place
+        /// in the list. The last argument changes nothing here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static List<Quantum.Pathfinding.ThreeDCoord> ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(int width, int length, int x, int y, int rotation, bool m)
+        {
+            int sizeX = rotation == 2 || rotation == 6 ? length : width;
+            int sizeY = rotation == 2 || rotation == 6 ? width : length;
+            List<Quantum.Pathfinding.ThreeDCoord> tiles = new List<Quantum.Pathfinding.ThreeDCoord> { new Quantum.Pathfinding.ThreeDCoord(x, y, 0) };
+            for (int dx = 0; dx < sizeX; dx++)
+            {
+                for (int dy = 0; dy < sizeY; dy++)
+                {
+                    if (dx > 0 || dy > 0)
+                    {
+                        tiles.Add(new Quantum.Pathfinding.ThreeDCoord(x + dx, y + dy, tiles.Count));
+                    }
+                }
+            }
+
+            return tiles;
+        }
     }
 }
