@@ -120,7 +120,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 if (!this.HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
-                    height = candidate.GetY();
+                    height = candidate.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF();
                 }
 
                 if (height > bestHeight)
