@@ -93,5 +93,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             return ((MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP[,])grid)[x, y];
         }
+
+        /// <summary>
+        /// Queues an item for the next tick of the room's items (the tick runs it and keeps it
+        /// queued while it has work left).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void JKIPBDPNLIPPGDBCJGBMPEHCCCEKGNHOFHPH(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
+        {
+            PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN.Enqueue(item);
+        }
     }
 }
