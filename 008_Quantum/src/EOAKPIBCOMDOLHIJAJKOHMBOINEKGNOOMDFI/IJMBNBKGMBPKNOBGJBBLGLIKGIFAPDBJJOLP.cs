@@ -1,4 +1,4 @@
-namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
+namespace EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI
 {
     /// <summary>
     /// The team colour of a game item (gates, scoreboards, goals) and of the team it counts for;
