@@ -167,5 +167,77 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, true, false, null);
             }
         }
+
+        /// <summary>
+        /// Keeps the room data of one category.
+        /// </summary>
+        private sealed class CIDDICBHPFNJGAFMBFHOIPECDPAGGMPIFILO
+        {
+            public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public CIDDICBHPFNJGAFMBFHOIPECDPAGGMPIFILO()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool GKFHDHPJEGELCINJENGCPLMLMLGBEMGKKMEH(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the loaded rooms of one category.
+        /// </summary>
+        private sealed class EOHEKHIFLPKFEGCIBJGBHFBKGDFPDKFOPIPL
+        {
+            public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public EOHEKHIFLPKFEGCIBJGBHFBKGDFPDKFOPIPL()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool PPHCKJAJPCHBCKFFJJKBBCHECELCGJOEFLAB(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return e.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the room data of one category, as a plain list.
+        /// </summary>
+        private sealed class BBAEMGJMIFOPBGFBBNNDEMMIJNCMMNGKPLDO
+        {
+            public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public BBAEMGJMIFOPBGFBBNNDEMMIJNCMMNGKPLDO()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool CMKLGHIIJBNMJGDBHODCGLFDMICJPJLBCGCG(BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI e)
+            {
+                return e.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+            }
+        }
+
+        private sealed partial class JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK
+        {
+            /// <summary>
+            /// The setup call the other closure classes make in their constructors.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+        }
     }
 }
