@@ -275,5 +275,62 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             return tiles;
         }
+
+        /// <summary>
+        /// The height a user stands at on (x, y): the top of the highest item there (the given
+        /// items, or the tile's own), or the floor where there is none; 0 off the map.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(int x, int y, List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> items = null)
+        {
+            if (!JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(x, y, false))
+            {
+                return 0.0;
+            }
+
+            double height = EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP[x, y];
+            foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in items ?? IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(x, y))
+            {
+                if (item != null && item.CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD() > height)
+                {
+                    height = item.CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD();
+                }
+            }
+
+            return height;
+        }
+
+        /// <summary>
+        /// Whether a user may step from one tile to the next: the next tile must be on the map and
+        /// have floor (a seat or the door only as the last step), hold no other user unless the
+        /// room lets users walk through each other, and be at most 1.5 higher. With overrideChecks
+        /// set, any tile on the map will do.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool MNKJPKAICMGJBKJHBGMEFHHCJEONFHMIHNFG(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, Quantum.Pathfinding.GridPoint from, Quantum.Pathfinding.GridPoint to, bool endOfPath, bool overrideChecks, bool m)
+        {
+            if (!JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(to.X, to.GetY(), false))
+            {
+                return false;
+            }
+
+            if (overrideChecks)
+            {
+                return true;
+            }
+
+            byte state = IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN()[to.X, to.GetY()];
+            if (state == 0 || (state > 1 && !endOfPath))
+            {
+                return false;
+            }
+
+            if (AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(to.X, to.GetY()) && AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO == 0)
+            {
+                return false;
+            }
+
+            return MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(to.X, to.GetY()) - MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(from.X, from.GetY()) <= 1.5;
+        }
     }
 }
