@@ -45,7 +45,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // false.
                 if (notify)
                 {
-                    ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).HMGNFBJDMPFLNIHLNGJAMPLAMGPCDCMNEIKH(item);
+                    ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).UpdateMapForItem(item);
                 }
 
                 return false;
