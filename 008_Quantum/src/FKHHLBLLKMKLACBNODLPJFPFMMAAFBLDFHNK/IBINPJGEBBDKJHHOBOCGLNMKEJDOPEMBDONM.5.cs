@@ -150,9 +150,22 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             }
 
             room.Unload(dbClient);
+            JFBMCOECBDGLDBHAGIJKKGHBAOLFICNFLLLM(room.RoomId, 0);
             if (removeData)
             {
                 FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryRemove(room.RoomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI _);
+            }
+        }
+
+        /// <summary>
+        /// Sets how many users the room data of a room read so far shows in it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void JFBMCOECBDGLDBHAGIJKKGHBAOLFICNFLLLM(int roomId, int usersNow)
+        {
+            if (FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryGetValue(roomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI data))
+            {
+                data.CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC = usersNow;
             }
         }
 
