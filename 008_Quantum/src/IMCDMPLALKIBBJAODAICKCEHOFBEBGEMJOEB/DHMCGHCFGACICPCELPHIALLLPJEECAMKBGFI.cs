@@ -35,6 +35,12 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
         string _lastMessage;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public DHMCGHCFGACICPCELPHIALLLPJEECAMKBGFI(int virtualId)
+        {
+            _virtualId = virtualId;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public override void CCGCMHCPMJHEDEGJIPLILIOKGLPFPKLNGHKI()
         {
         }

@@ -14,6 +14,11 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
         private string _lastMessage;
         private int _teleportState;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public HELLLAFGFKFLPDCCMCBJMJJNMNLJEBHKNDOH(int virtualId)
+        {
+            this._virtualId = virtualId;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CCGCMHCPMJHEDEGJIPLILIOKGLPFPKLNGHKI()
         {
         }
