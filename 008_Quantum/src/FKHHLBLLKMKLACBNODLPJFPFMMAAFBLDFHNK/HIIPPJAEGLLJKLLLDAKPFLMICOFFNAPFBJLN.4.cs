@@ -187,7 +187,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     continue;
                                 }
 
-                                FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH firstGameTeams = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.EBIPFKAJEIJMLAHAFFOHADAOIMNENJACOJPN();
+                                TeamManager firstGameTeams = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.EBIPFKAJEIJMLAHAFFOHADAOIMNENJACOJPN();
                                 // Joining is only allowed while the user has no team and the gate
                                 // counter is below 5. Each join adds one to the counter, so at
                                 // most 5 joins are taken.
@@ -195,7 +195,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 {
                                     item.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ++;
                                     e.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = item.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL;
-                                    firstGameTeams.GFAGKMDPLFHCCOJKLCELAAIKCJBBBBMNKICC(e);
+                                    firstGameTeams.AddUser(e);
                                     e.HPONEIIGIDOOCKMJEDPFIOJJCDHAIKBJPEOG = item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
                                     // The value sent is the team enum's hash code plus 32. For an
                                     // int-backed enum this equals the enum's numeric value plus
@@ -212,7 +212,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                         continue;
                                     }
 
-                                    firstGameTeams.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(e);
+                                    firstGameTeams.RemoveUser(e);
                                     e.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.HECAIPILMCAOPPKFHKEEIDCCPHIPFNEHMDDJ;
                                     e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                                 }
@@ -235,7 +235,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     continue;
                                 }
 
-                                FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH secondGameTeams = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
+                                TeamManager secondGameTeams = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
                                 // Same join and leave rules as the first gate family, applied to
                                 // the second team manager. Joining here also gives the user a
                                 // fresh instance of the object created on line 189.
@@ -243,8 +243,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 {
                                     item.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ++;
                                     e.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = item.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL;
-                                    secondGameTeams.GFAGKMDPLFHCCOJKLCELAAIKCJBBBBMNKICC(e);
-                                    e.OGHBILKHHANCHGJODLBJAIDINLOJKKAHCAJB = new OAEFCJNKHPHAMMCDPAFMABLAKAMAEHPIPCGL();
+                                    secondGameTeams.AddUser(e);
+                                    e.OGHBILKHHANCHGJODLBJAIDINLOJKKAHCAJB = new CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC.FreezePlayerState();
                                     e.HPONEIIGIDOOCKMJEDPFIOJJCDHAIKBJPEOG = item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
                                     // Here the offset is 39 instead of 32, so the same team gets a
                                     // different number in this gate family.
@@ -257,7 +257,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                         continue;
                                     }
 
-                                    secondGameTeams.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(e);
+                                    secondGameTeams.RemoveUser(e);
                                     e.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.HECAIPILMCAOPPKFHKEEIDCCPHIPFNEHMDDJ;
                                     e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                                 }
