@@ -113,6 +113,7 @@ CREATE TABLE IF NOT EXISTS `rooms` (
   `score` INT NOT NULL DEFAULT 0,
   `tags` VARCHAR(255) NOT NULL DEFAULT '',
   `group_id` INT NOT NULL DEFAULT 0,
+  `allow_walkthrough` TINYINT NOT NULL DEFAULT 0,
   `category` INT NOT NULL DEFAULT 0,
   `users_now` INT NOT NULL DEFAULT 0,
   `users_max` INT NOT NULL DEFAULT 25,
@@ -131,6 +132,12 @@ CREATE TABLE IF NOT EXISTS `room_models` (
   `heightmap` TEXT NOT NULL,
   `club_only` ENUM('0','1') NOT NULL DEFAULT '0',
   PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_rights` (
+  `room_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  PRIMARY KEY (`room_id`, `user_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `room_promotions` (
@@ -172,6 +179,7 @@ CREATE TABLE IF NOT EXISTS `items` (
   `y` INT NOT NULL DEFAULT 0,
   `z` DOUBLE NOT NULL DEFAULT 0,
   `rot` INT NOT NULL DEFAULT 0,
+  `wall_pos` VARCHAR(100) NOT NULL DEFAULT '',
   PRIMARY KEY (`id`),
   KEY `room_id` (`room_id`),
   KEY `user_id` (`user_id`)
