@@ -560,11 +560,11 @@ namespace CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC
             // At zero lives the user leaves the team. If the team manager then reports the game as
             // over, the round ends here. The end method clears the started flag before doing
             // anything else, so it cannot run twice.
-            EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH teamManager = _room.NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
+            EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager teamManager = _room.NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
             teamManager.RemoveUser(user);
             user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = (EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP)0;
 
-            if (teamManager.LIPKEBPGGPANANPFALCBDMOFIMLFKNFEPJFF())
+            if (teamManager.HasAtMostOneTeam())
                 JIJHHAFFMFLPCFPECPAMONFLFCFKLHJCDOGA(false);
         }
 

@@ -254,6 +254,26 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
         }
 
+        /// <summary>Drops a pending walk without telling the room (the avatar is leaving).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CDJKEHDOGIFLKOBJIPHKFBEIJIDCOKMGMJCO()
+        {
+            GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA = NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK;
+            IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD = JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ;
+            DLEOCLBFFBCHKJNEEDHIDMBFJNDCKBJDOFOK.Clear();
+            CHCCOIOCKPGDNGNDBCIKJAFPBGOPOCNEODCN = 0;
+            BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL = false;
+            FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK = false;
+        }
+
+        /// <summary>Releases an avatar an item (a teleport, a linked tile) held on its way.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IGMIMEGCHLEGAPILHEJPNBCGGNHCBFCENAON()
+        {
+            BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN = false;
+            KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CNIIBLABNCGAODECBKCIGKEDGCPMPNNHGJPI(string key, string value)
         {
