@@ -5,7 +5,6 @@ using System.Collections.Concurrent;
 using Quantum.HabboHotel.Items;
 using Quantum.HabboHotel.Rooms;
 using Quantum.HabboHotel.Catalog;
-using static Quantum.ACHOICAAMOLCEPKPHGLIJJPPJBLHMGPHMPHN;
 using Quantum.HabboHotel.Pets;
 using Quantum.Communication.Packets;
 
