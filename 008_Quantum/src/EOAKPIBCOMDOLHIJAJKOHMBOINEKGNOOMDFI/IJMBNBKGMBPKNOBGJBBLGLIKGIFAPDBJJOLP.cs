@@ -1,8 +1,10 @@
 namespace EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI
 {
     /// <summary>
-    /// The team colour of a game item (gates, scoreboards, goals) and of the team it counts for;
-    /// None for every other item. The map hands the numbers 1 to 4 to the game manager.
+    /// The team of a game player or game item: none, or one of the four colours. Its number is
+    /// the index into per-team tables and the base of team effect ids (colour + 32, + 39). The
+    /// game code names the same values several ways: the gates and counters by slot or item
+    /// number, the score board by its own names.
     /// </summary>
     public enum IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP
     {
@@ -10,6 +12,21 @@ namespace EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI
         Red = 1,
         Green = 2,
         Blue = 3,
-        Yellow = 4
+        Yellow = 4,
+
+        Room = None,
+        HECAIPILMCAOPPKFHKEEIDCCPHIPFNEHMDDJ = None,
+        Slot1 = Red,
+        Slot2 = Green,
+        Slot3 = Blue,
+        Slot4 = Yellow,
+        Item1 = Red,
+        Item2 = Green,
+        Item3 = Blue,
+        Item4 = Yellow,
+        INMPJHAMDCEHAJFCEPKOHOKEJJIIAFAEPPGB = Red,
+        GCPNCBIBAFPPEFFNBLIMEAONDKENMLHMFELD = Green,
+        HMKACFGLOBNEMOEOPOGMKAHMGPGOHBEJJIJ = Blue,
+        HHOLIJLBGLCADDDLHMNCLPFMCIICBIFDFKDC = Yellow
     }
 }
