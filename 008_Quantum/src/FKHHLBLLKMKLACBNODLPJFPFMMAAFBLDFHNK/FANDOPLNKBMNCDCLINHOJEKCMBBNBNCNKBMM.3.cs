@@ -292,7 +292,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(int first, int second)
         {
-            return NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(first, second);
+            return Quantum.QuantumEnvironment.GetRandomNumber(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
