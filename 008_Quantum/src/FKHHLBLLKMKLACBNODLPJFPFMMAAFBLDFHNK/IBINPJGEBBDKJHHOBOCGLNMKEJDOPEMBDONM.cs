@@ -80,8 +80,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 // Both category ids start at 0 and keep that value if the setting lookup fails,
                 // and a value of 0 disables the matching category test below.
-                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("staffpickrooms_category", out staffPickCategory);
-                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("gamespromo_category", out gamesPromoCategory);
+                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("staffpickrooms_category", out staffPickCategory);
+                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("gamespromo_category", out gamesPromoCategory);
 
                 // At or above threshold the room is featured whatever its category.
                 if (((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)target).CPPHLGMMALLFDKCJLPFHKCIHHAHGGCLLEEBL() >= threshold)
@@ -128,7 +128,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             // If the staff-pick setting is absent, category keeps whatever the lookup left in it,
             // and that value is passed on as is.
-            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("staffpickrooms_category", out var category);
+            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("staffpickrooms_category", out var category);
             return GMCDBDHMJJMKGKHCNHIBGKALCFNCMPBJMCFI(category, limit);
         }
         
