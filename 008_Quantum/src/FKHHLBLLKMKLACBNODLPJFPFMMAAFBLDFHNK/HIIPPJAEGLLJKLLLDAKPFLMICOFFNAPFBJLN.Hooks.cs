@@ -17,7 +17,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
         }
 
-        // Forwards the walk and effect code calls that its other pieces hold no form of.
+        // Forwards the walk, effect and membership code calls that its other pieces hold no form of.
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int bjg(object user) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC();
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -32,6 +32,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal int bli(int x1, int y1, int x2, int y2) => AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(x1, y1, x2, y2);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal int bjz(object path) => ((System.Collections.ICollection)path).Count;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int bjj(object user) => ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal object bke(object user) => ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ();
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void bkg(object users) => ((ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>)users).Clear();
 
