@@ -406,7 +406,7 @@ namespace CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC
         {
             // Only rolls 2 to 7 hide a power-up. Any other roll leaves the block showing state
             // "1000" with power-up 0, so most blocks come up empty.
-            int roll = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(1, 12);
+            int roll = Quantum.Core.Util.RandomUtil.NextInclusive(1, 12);
 
             // Each state string is the roll times 1000, while the power-up value differs from the
             // roll (5→5, 7→3, 4→2, 6→4, 2→1, 3→6). The state and the power-up must therefore be

@@ -175,7 +175,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             {
                 // First place always wins. Other entries win only while the shown flag returns
                 // true.
-                if (item.GKJJMMGFCEPMBPNEPEBLNALKCHEGFKEIBMED == 1 || NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.PLOFGJPCIJCFCHMLIANIHEKOAKJJIAONLBGD())
+                if (item.GKJJMMGFCEPMBPNEPEBLNALKCHEGFKEIBMED == 1 || Quantum.Core.Util.RandomUtil.NextBoolean())
                 {
                     item.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.HCBHJEOGPPFOIEFIHENEDAONNOGMCENPAFEP = true;
                     list.Add(item);

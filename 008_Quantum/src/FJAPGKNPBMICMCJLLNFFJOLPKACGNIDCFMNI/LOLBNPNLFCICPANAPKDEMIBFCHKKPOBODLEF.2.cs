@@ -140,7 +140,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // manager in every case, even when nothing spawned.
                             if (NextValue(0, 3) == 2)
                             {
-                                Point spawnPoint = this.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP()[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, this.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP().Count - 1)];
+                                Point spawnPoint = this.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP()[Quantum.Core.Util.RandomUtil.NextInclusive(0, this.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP().Count - 1)];
                                 this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().PANIPHDOBMKAOPHKBNFFHNJPJIBANMMPGCKG(1100002224, spawnPoint.X, spawnPoint.Y, 0, true, true, "1");
                             }
                             this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().MBOBLGLAMNLPEEDFDIFNMMBIJNPCPIOMNOAC(this);
@@ -428,7 +428,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         {
                             // The state becomes a random number from a call taking (0, 7) and is
                             // broadcast with the default update.
-                            int randomNumber = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.DHEBEDCAPNFNBKDFMBFAMCKNBGEIIHLDDDAB(0, 7);
+                            int randomNumber = Quantum.Core.Util.RandomUtil.NextLocked(0, 7);
                             this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = randomNumber.ToString();
                             this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
                             break;
@@ -522,7 +522,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         {
                             // The state becomes a random number from a call taking (1, 10),
                             // broadcast with the default update.
-                            int roleta = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(1, 10);
+                            int roleta = Quantum.Core.Util.RandomUtil.NextInclusive(1, 10);
                             this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = roleta.ToString();
                             this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
                             break;
@@ -535,7 +535,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // is. Each path is broadcast.
                             if (this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "0")
                             {
-                                int roll = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.DHEBEDCAPNFNBKDFMBFAMCKNBGEIIHLDDDAB(1, 4);
+                                int roll = Quantum.Core.Util.RandomUtil.NextLocked(1, 4);
                                 this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = roll.ToString();
                                 this.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(20, false);
                             }
@@ -588,7 +588,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // as its upper bound.
                             if (this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM.Count > 0)
                             {
-                                int rand = this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, GetListCount(this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM) - 1)];
+                                int rand = this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM[Quantum.Core.Util.RandomUtil.NextInclusive(0, GetListCount(this.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM) - 1)];
                                 Target.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(rand);
                             }
                             this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);

@@ -225,7 +225,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int NextValue(int first, int second)
         {
-            return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(first, second);
+            return Quantum.Core.Util.RandomUtil.NextInclusive(first, second);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MoveUserTo(object user, Point target)

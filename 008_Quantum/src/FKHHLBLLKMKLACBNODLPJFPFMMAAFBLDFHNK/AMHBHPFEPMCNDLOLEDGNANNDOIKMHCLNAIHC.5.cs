@@ -292,7 +292,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 // The value is reduced to an even direction (0, 2, 4 or 6), e.g. 5 becomes 4; odd
                 // values are never used here.
-                int num = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, 7);
+                int num = Quantum.Core.Util.RandomUtil.NextInclusive(0, 7);
                 entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(num - (num % 2));
 
                 result = this.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(

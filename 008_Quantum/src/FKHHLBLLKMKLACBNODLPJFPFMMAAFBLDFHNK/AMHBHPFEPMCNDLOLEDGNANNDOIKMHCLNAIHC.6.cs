@@ -127,7 +127,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int awy(int first, int second) {
-		    return NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.DHEBEDCAPNFNBKDFMBFAMCKNBGEIIHLDDDAB(first, second);
+		    return Quantum.Core.Util.RandomUtil.NextLocked(first, second);
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object awj(object target) {

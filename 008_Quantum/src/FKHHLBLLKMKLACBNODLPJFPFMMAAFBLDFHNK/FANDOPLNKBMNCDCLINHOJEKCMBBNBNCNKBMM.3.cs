@@ -292,7 +292,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(int first, int second)
         {
-            return NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(first, second);
+            return Quantum.Core.Util.RandomUtil.NextInclusive(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -23,7 +23,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 				// rather than sharing a tile.
 				if (list.Count > 0)
 				{
-					Point point = list[NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(1, list.Count - 1)];
+					Point point = list[Quantum.Core.Util.RandomUtil.NextInclusive(1, list.Count - 1)];
 					this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(null, unit, point.X, point.Y, 0, true, false, true, false, false, 0U);
 					// Point is a value type, so this removes the first equal coordinate and that
 					// tile cannot be handed to a later unit in this call.
@@ -39,7 +39,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 			list.AddRange(this.LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values);
 			// Copies the values first because they cannot be indexed directly; an empty collection
 			// leaves no element to return.
-			return list[NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, list.Count - 1)];
+			return list[Quantum.Core.Util.RandomUtil.NextInclusive(0, list.Count - 1)];
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -163,7 +163,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     List<Point> posToCheckForChange = selectedItem.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP();
                     // Random start among the item's candidate tiles. An empty list would make this
                     // index invalid.
-                    Point newPos = posArray[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, posArray.Count - 1)];
+                    Point newPos = posArray[Quantum.Core.Util.RandomUtil.NextInclusive(0, posArray.Count - 1)];
                     // Nearest user by the same distance function used below. With no users in the
                     // room this is null, and the random pick from the line above is used as is.
                     BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI nearestUser = users.OrderBy(candidate => FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(selectedItem.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), candidate.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())).FirstOrDefault();
@@ -185,7 +185,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             posArray.Remove(newPos);
                             if (posArray.Count == 0)
                                 break;
-                            newPos = posArray[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, posArray.Count - 1)];
+                            newPos = posArray[Quantum.Core.Util.RandomUtil.NextInclusive(0, posArray.Count - 1)];
                         }
                     }
                     if (this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(newPos.X, newPos.Y, true))

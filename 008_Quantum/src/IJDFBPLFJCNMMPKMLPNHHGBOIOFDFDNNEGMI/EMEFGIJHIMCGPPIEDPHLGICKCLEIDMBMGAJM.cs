@@ -440,7 +440,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int RandomNumber(int min, int max)
         {
-            return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(min, max);
+            return Quantum.Core.Util.RandomUtil.NextInclusive(min, max);
         }
     }
 }

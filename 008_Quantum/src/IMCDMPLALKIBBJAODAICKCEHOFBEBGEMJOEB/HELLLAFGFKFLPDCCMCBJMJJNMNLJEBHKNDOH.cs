@@ -79,7 +79,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             // is never chosen.
             if (effects.Count > 0)
             {
-                e.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(effects[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, effects.Count - 1)]);
+                e.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(effects[Quantum.Core.Util.RandomUtil.NextInclusive(0, effects.Count - 1)]);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

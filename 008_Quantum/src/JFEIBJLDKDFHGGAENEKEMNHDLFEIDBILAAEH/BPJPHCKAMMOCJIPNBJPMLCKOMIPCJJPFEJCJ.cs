@@ -320,7 +320,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                         } else {
                             // Rotation is stepped two eighths either way at random, and & 7 wraps
                             // it into the range 0 to 7, so with rotation 7 and +2 the result is 1.
-                            int direction = (ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF + (NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.PLOFGJPCIJCFCHMLIANIHEKOAKJJIAONLBGD() ? 2 : -2)) & 7;
+                            int direction = (ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF + (Quantum.Core.Util.RandomUtil.NextBoolean() ? 2 : -2)) & 7;
                             ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF = direction;
                             next = GetPointInFront(ball.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), GetItemY(ball), direction);
                             if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)GetGameMap(this._room)).JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(next.X, next.Y, true)) {

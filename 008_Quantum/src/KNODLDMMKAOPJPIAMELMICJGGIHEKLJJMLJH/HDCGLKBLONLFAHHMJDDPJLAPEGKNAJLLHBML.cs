@@ -169,8 +169,8 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 : secondPlant.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG;
             // Each side rolls its own seed level independently between the lower and higher parent
             // levels.
-            int ownSeedLevel = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(lowestLevel, highestLevel);
-            int partnerSeedLevel = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(lowestLevel, highestLevel);
+            int ownSeedLevel = Quantum.Core.Util.RandomUtil.NextInclusive(lowestLevel, highestLevel);
+            int partnerSeedLevel = Quantum.Core.Util.RandomUtil.NextInclusive(lowestLevel, highestLevel);
 
             // The breed is shared as soon as either plant belongs to someone other than the
             // caller.
@@ -198,11 +198,11 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             // parents at 3 and 7, a roll of 7 and then a roll of 4 gives 8. A level already at 11
             // never goes up.
             bool ownLevelUp = ownSeedLevel == highestLevel && ownSeedLevel < 11
-                && NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, 100) < failChance;
+                && Quantum.Core.Util.RandomUtil.NextInclusive(0, 100) < failChance;
             // The partner's level-up is rolled even when the breed is solo. It is still applied to
             // partnerSeedLevel and sent in the result packet.
             bool partnerLevelUp = partnerSeedLevel == highestLevel && partnerSeedLevel < 11
-                && NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, 100) < failChance;
+                && Quantum.Core.Util.RandomUtil.NextInclusive(0, 100) < failChance;
 
             // For a solo breed (caller owns both plants) the caller can never fail, and
             // partnerSession is cleared so no partner seed, partner achievement or partner result
@@ -404,7 +404,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int RandomNumber(int min, int max)
         {
-            return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(min, max);
+            return Quantum.Core.Util.RandomUtil.NextInclusive(min, max);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -43,7 +43,7 @@ namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP {
             TargetUser.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = true;
             // A roll of 75 or more ends here, so with bounds 0 and 100 only a lower roll goes on
             // to try placing the marker item.
-            if (NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.DHEBEDCAPNFNBKDFMBFAMCKNBGEIIHLDDDAB(0, 100) >= 75)
+            if (Quantum.Core.Util.RandomUtil.NextLocked(0, 100) >= 75)
                 return;
 
             // The marker is skipped when this room count is 2 or less.
