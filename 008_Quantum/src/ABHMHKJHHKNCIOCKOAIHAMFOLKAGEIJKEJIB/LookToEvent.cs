@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using Quantum.Pathfinding;
 
 namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB
 {
@@ -68,7 +69,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB
 
             // The rotation is computed from current to target; for example from (3,3) toward (5,3)
             // it depends only on that offset.
-            user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(currentX, currentY, x, y), false, false);
+            user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(Rotation.Calculate(currentX, currentY, x, y), false, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,5 @@
 using System;
+using Quantum.Pathfinding;
 
 namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
 {
@@ -323,7 +324,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int CalculateRotation(System.Drawing.Point e, System.Drawing.Point m)
         {
-            return EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(e, m);
+            return Rotation.Calculate(e, m);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetGame()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Quantum.Pathfinding;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
@@ -199,7 +200,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ClearList(object list)
         {
-            ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Clear();
+            ((List<GridPoint>)list).Clear();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SuppressFinalize(object target)

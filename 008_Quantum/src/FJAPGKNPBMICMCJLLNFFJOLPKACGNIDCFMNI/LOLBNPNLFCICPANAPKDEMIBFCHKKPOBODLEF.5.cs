@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Quantum.Pathfinding;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
@@ -83,7 +84,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             List<Point> points = new List<Point>(1) { AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() };
             if (BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM != null)
             {
-                foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
+                foreach (ThreeDCoord tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
                     points.Add(new Point(tile.X, tile.Y));
             }
             return points;
@@ -183,7 +184,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(object list)
         {
-            ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON>)list).Clear();
+            ((List<ThreeDCoord>)list).Clear();
         }
 
         /// <summary>

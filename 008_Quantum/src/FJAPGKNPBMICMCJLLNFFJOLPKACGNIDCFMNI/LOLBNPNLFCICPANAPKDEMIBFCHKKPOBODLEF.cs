@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using Quantum.Pathfinding;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
@@ -149,7 +150,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             int x,
             int y,
             double z,
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items)
+            List<ThreeDCoord> items)
         {
             FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK = x;
             OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ = y;
@@ -169,11 +170,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             // The field is read once into a local, so the null check and the call below both see
             // the same list.
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+            List<GridPoint> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
             if (entries != null)
                 ClearList(entries);
 
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+            List<ThreeDCoord> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
             if (items != null)
                 NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(items);
 

@@ -6,7 +6,7 @@ using EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI;
 using CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC;
 using FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ;
 using System.Drawing;
-using EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA;
+using Quantum.Pathfinding;
 using System.Runtime.CompilerServices;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
@@ -46,9 +46,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public int Score;
         public int Cycles;
         public int LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ;
-        List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+        List<ThreeDCoord> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         public Point IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP;
-        public List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+        public List<GridPoint> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
         private readonly bool hasSpecialState;
         public int Cooldown;
         private readonly bool PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK;
@@ -118,7 +118,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK = 0;
             // Contents is replaced by an empty list here, so after construction it is never null
             // even though it was cleared to null a few lines earlier.
-            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>(0);
+            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<GridPoint>(0);
             AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ = ownerId;
             // The owner name is resolved once, at construction; a later change to OwnerId does not
             // refresh OwnerName.
@@ -225,7 +225,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// or with no base definition.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> GetAffectedTiles()
+        public List<ThreeDCoord> GetAffectedTiles()
         {
             return BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         }

@@ -6,7 +6,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
     using System.Linq;
     using System.Runtime.CompilerServices;
     using AStar;
-    using EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA;
+    using Quantum.Pathfinding;
     using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 
     public partial class AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC
@@ -22,7 +22,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             Point target,
             int range)
         {
-            List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> list;
+            List<ThreeDCoord> list;
             // The first check is repeated for every tile inside All, so a change in its result
             // while the path is being checked stops the check at that tile.
             return this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() &&
@@ -34,7 +34,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 range,
                                 true)) !=
                    null
-                   && list.All(y => this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && this.BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(y.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, y.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
+                   && list.All(y => this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && this.BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(y.X, y.Y));
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 if (!this.HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
-                    height = candidate.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF();
+                    height = candidate.GetY();
                 }
 
                 if (height > bestHeight)
@@ -152,7 +152,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             if (entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO == null)
             {
-                entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>();
+                entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<GridPoint>();
             }
 
             // The previous path is cleared before the search, so a failed search leaves an empty
@@ -194,12 +194,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                             pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD
                                 .PDMNLLEDLIDMBKBEIDCCOLNMAFPKNHFLBPPN(
                                 this,
-                                new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(
+                                new GridPoint(
                                     pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                         .KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                                     pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                         .JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()),
-                                new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(
+                                new GridPoint(
                                     pointScope.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK,
                                     pointScope.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ),
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF);
@@ -276,14 +276,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // the step for the next call.
                     var nextPathNode =
                         entity.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO[entity.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Count - entity.OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK++ - 1];
-                    entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(
+                    entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(Rotation.Calculate(
                         entity.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                         entity.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(),
                         nextPathNode.X,
-                        nextPathNode.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(),
+                        nextPathNode.GetY(),
                         false));
 
-                    return new Point(nextPathNode.X, nextPathNode.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF());
+                    return new Point(nextPathNode.X, nextPathNode.GetY());
                 }
             }
 

@@ -10,6 +10,7 @@ using JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH;
 using CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC;
 using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
 using JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO;
+using Quantum.Pathfinding;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -111,19 +112,19 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int awh(object list) {
-		    return ((System.Collections.Generic.List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Count;
+		    return ((System.Collections.Generic.List<GridPoint>)list).Count;
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void awi(object list) {
-		    ((System.Collections.Generic.List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Clear();
+		    ((System.Collections.Generic.List<GridPoint>)list).Clear();
 		}
 	    /// <summary>
 	    /// The order of first and second is passed through unchanged, so a comparison that is not
 	    /// symmetric keeps its sign.
 	    /// </summary>
 	    [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL first, HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL second) {
-		    return PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(first, second);
+		internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GridPoint first, GridPoint second) {
+		    return Rotation.Calculate(first, second);
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int awy(int first, int second) {

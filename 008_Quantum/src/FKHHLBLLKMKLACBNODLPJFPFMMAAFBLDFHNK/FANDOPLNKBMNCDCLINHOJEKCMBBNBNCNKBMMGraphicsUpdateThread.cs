@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 using DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG;
+using Quantum.Pathfinding;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -78,15 +79,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int minDistance = int.MaxValue;
-                                HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL bestSquare = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                GridPoint bestSquare = new GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL temp = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(), false))
+                                    GridPoint temp = new GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.GIGPJGPHADOPDIFHBKCNGDALODCHIHCEHFOD(new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     // Only a strictly smaller distance replaces the current pick,
                                     // so on a tie the first qualifying direction in the list wins.
                                     // If no neighbour passes the tile check, bestSquare stays on
@@ -98,7 +99,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     }
                                 }
 
-                                Point target = bestSquare.NNLOHNMLHEAHFBGFHDLBKLOLHBEBBHBGJNID();
+                                Point target = bestSquare.ToPoint();
                                 int oldX = item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD();
                                 int oldY = item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA();
                                 double oldZ = item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF();
@@ -134,15 +135,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int minDistance = int.MaxValue;
-                                HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL bestSquare = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                GridPoint bestSquare = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL temp = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(), false))
+                                    GridPoint temp = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.GIGPJGPHADOPDIFHBKCNGDALODCHIHCEHFOD(new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     if (distance < minDistance)
                                     {
                                         minDistance = distance;
@@ -150,7 +151,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     }
                                 }
 
-                                Point target = bestSquare.NNLOHNMLHEAHFBGFHDLBKLOLHBEBBHBGJNID();
+                                Point target = bestSquare.ToPoint();
                                 if (target != user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() && target != nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
                                 {
                                     // The flag is saved before the move is built and handed on
@@ -190,15 +191,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int maxDistance = int.MinValue;
-                                HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL bestSquare = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                GridPoint bestSquare = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL temp = new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(), false))
+                                    GridPoint temp = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.GIGPJGPHADOPDIFHBKCNGDALODCHIHCEHFOD(new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     // Only a strictly larger distance replaces the current pick,
                                     // so on a tie the first qualifying direction in the list wins.
                                     if (distance <= maxDistance)
@@ -209,7 +210,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     bestSquare = temp;
                                 }
 
-                                Point target = bestSquare.NNLOHNMLHEAHFBGFHDLBKLOLHBEBBHBGJNID();
+                                Point target = bestSquare.ToPoint();
                                 if (target != user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() && target != nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
                                 {
                                     bool previous = user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK;

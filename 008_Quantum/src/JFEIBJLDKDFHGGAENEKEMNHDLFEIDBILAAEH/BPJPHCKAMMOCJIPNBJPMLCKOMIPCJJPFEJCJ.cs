@@ -4,6 +4,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
     using System.Collections.Generic;
     using System.Drawing;
     using System.Runtime.CompilerServices;
+    using Quantum.Pathfinding;
 
     public partial class BPJPHCKAMMOCJIPNBJPMLCKOMIPCJJPFEJCJ {
         private FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _room;
@@ -548,7 +549,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetPathLength(Object path) {
-            return ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)path).Count;
+            return ((List<GridPoint>)path).Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -598,7 +599,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int CalculateRotation(int x1, int y1, int x2, int y2) {
-            return EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(x1, y1, x2, y2);
+            return Rotation.Calculate(x1, y1, x2, y2);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
