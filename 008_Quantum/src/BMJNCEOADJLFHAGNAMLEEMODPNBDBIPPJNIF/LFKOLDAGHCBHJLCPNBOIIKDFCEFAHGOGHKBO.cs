@@ -35,13 +35,13 @@ namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
 		}
 
 		/// <summary>
-		/// Unlike its neighbours, this expects DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF and reads its
+		/// Unlike its neighbours, this expects UserStatistics and reads its
 		/// Respect value.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int htm(object e)
 		{
-			DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF source = (DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF)e;
+			UserStatistics source = (UserStatistics)e;
 			return source.Respect;
 		}
 

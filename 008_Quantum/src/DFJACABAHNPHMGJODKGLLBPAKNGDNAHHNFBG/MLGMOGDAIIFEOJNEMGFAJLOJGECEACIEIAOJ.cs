@@ -36,15 +36,15 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
                 DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo =
                     ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN) GetClient(user)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
                 HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = null;
-                DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF stats = habbo.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+                UserStatistics stats = habbo.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
                 // A group is looked up only when stats exist and the value read from them is
                 // positive; otherwise group stays null and the no-group fields are written further
                 // down.
-                if (stats != null && stats.CJOKJADFNMHLKPEJJOGCOOOJHBDHEFEMFHOE() > 0)
+                if (stats != null && stats.GetFavouriteGroupId() > 0)
                     ((BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL) GetGroupManager(
                             ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC()))
                         .PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(
-                            ((DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF) GetStats(habbo)).CJOKJADFNMHLKPEJJOGCOOOJHBDHEFEMFHOE(),
+                            ((UserStatistics) GetStats(habbo)).GetFavouriteGroupId(),
                             out group);
 
                 // A user with a non-negative PetId is sent with the pet layout (type 2) instead of
@@ -257,7 +257,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetAchievementScore(object stats) =>
-            ((DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF) stats).OPELDBHPDOOIEIEPGJFKEBICBNHHJDGDGAFE();
+            ((UserStatistics) stats).GetAchievementPoints();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasPetLevel(object pet) =>

@@ -73,7 +73,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             // The first branch applies when the player's entity has an id above zero and the room
             // check is false. The second branch runs only when the room check is true, so at most
             // one of the two runs.
-            if (habbo.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().JHEFBDJMHCPJMLNKOEKECNAAFLLPNCKPAGJB() > 0 && !room.PKHHEHELOBAFEHEIBOGFIAAMAGFIPIPOBHIA())
+            if (habbo.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetQuestId() > 0 && !room.PKHHEHELOBAFEHEIBOGFIAAMAGFIPIPOBHIA())
             {
                 ApplyToSession(((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG(), session, GetEntityId(habbo.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA()));
             }
@@ -254,7 +254,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetEntityId(object entity)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF)entity).JHEFBDJMHCPJMLNKOEKECNAAFLLPNCKPAGJB();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)entity).GetQuestId();
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
 
                 // Nothing is spent when the giver has no daily points left; the check comes before
                 // any achievement or quest call so an empty balance grants nothing.
-                if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().IOLEBHPKJNJJIJGAOKPPCLAGEJGJCGIIMNBF() <= 0)
+                if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetDailyPetRespectPoints() <= 0)
                 {
                     return;
                 }
@@ -62,14 +62,14 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(session, "ACH_RespectGiven", 1, false);
                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RespectEarned", 1, false);
 
-                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF giverStats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics giverStats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
                 // The giver loses one daily point and gains one on the given counter; the receiver
                 // gains one respect. Because the check above requires at least 1, the giver's
                 // balance never drops below 0 here.
-                giverStats.BEDHKADNEDIEEEGJMNNMMOPKGJCEFMOBFEGL(giverStats.IOLEBHPKJNJJIJGAOKPPCLAGEJGJCGIIMNBF() - 1);
-                giverStats.HHOJOCFFCDLAKEMIPOMIMPICAJMPIIFHHNCL(giverStats.NHFJPGMEMJJNIOAECJHHCMPCIKBPANPGIBJK() + 1);
+                giverStats.SetDailyPetRespectPoints(giverStats.GetDailyPetRespectPoints() - 1);
+                giverStats.SetRespectGiven(giverStats.GetRespectGiven() + 1);
 
-                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF targetStats = target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics targetStats = target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
                 targetStats.Respect = targetStats.Respect + 1;
 
                 // The same pair of values is set on every respect path before the room broadcast,
@@ -127,14 +127,14 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 return;
             }
 
-            PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF stats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+            PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics stats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
             // Ordinary pets cost one daily point, but the pet-giver achievement above is already
             // granted before this check, so it is awarded even when the balance is 0.
-            if (stats.IOLEBHPKJNJJIJGAOKPPCLAGEJGJCGIIMNBF() <= 0)
+            if (stats.GetDailyPetRespectPoints() <= 0)
             {
                 return;
             }
-            stats.BEDHKADNEDIEEEGJMNNMMOPKGJCEFMOBFEGL(stats.IOLEBHPKJNJJIJGAOKPPCLAGEJGJCGIIMNBF() - 1);
+            stats.SetDailyPetRespectPoints(stats.GetDailyPetRespectPoints() - 1);
 
             user.NCFMCADGECNAOLMKLFOGGCNNDCPPNCELAMKH(pet);
             user.NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI = 999999999;

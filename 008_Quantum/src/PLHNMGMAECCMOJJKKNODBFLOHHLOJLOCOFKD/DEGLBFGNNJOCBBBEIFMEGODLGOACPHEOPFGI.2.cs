@@ -48,7 +48,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 // A second seconds threshold of 21600, which is 6 hours. Convert.ToInt32 throws
                 // instead of clamping if the value does not fit in an int.
-                if (Convert.ToInt32(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().AIKNHHPOBPFOBHIDGGIDLACPCAEFBCOBHIAG) < 21600)
+                if (Convert.ToInt32(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetOnlineTime()) < 21600)
                 {
                     return false;
                 }

@@ -6,7 +6,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
     {
         /// <summary>The user's statistics (respect, favourite group, online time and the daily counters).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA() => _component10;
+        public UserStatistics KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA() => _component10;
 
         /// <summary>The user's membership record, or null when the user has none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

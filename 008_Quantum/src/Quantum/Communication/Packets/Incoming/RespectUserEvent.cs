@@ -13,7 +13,7 @@ namespace Quantum.Communication.Packets.Incoming
 
             // No daily respect points left means nothing is spent, sent or counted. Because this
             // check runs first, neither decrement below can take the count under zero.
-            if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().IOHDEPMOANPKBEFPAIDAKMPKDHMEKMAMLIEN() <= 0)
+            if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetDailyRespectPoints() <= 0)
             {
                 return;
             }
@@ -52,7 +52,7 @@ namespace Quantum.Communication.Packets.Incoming
             // before the self check below.
             if (target.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM)
             {
-                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF giverStats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics giverStats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
                 // Spends one point, for example from 3 to 2.
                 SetDailyRespectPoints(giverStats, GetDailyRespectPoints(giverStats) - 1);
 
@@ -82,8 +82,8 @@ namespace Quantum.Communication.Packets.Incoming
 
             // Spends one daily point; the check above guarantees the count was at least 1, so 1
             // becomes 0 at worst.
-            PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF stats = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
-            stats.PAIBHJPBADEAMMMCMEBIHKPAJLIJOIOGGNHM(GetDailyRespectPoints(stats) - 1);
+            PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics stats = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+            stats.SetDailyRespectPoints(GetDailyRespectPoints(stats) - 1);
 
             // The giver's given counter and the target's received counter both rise by one for
             // each respect that gets past the checks above.
@@ -151,13 +151,13 @@ namespace Quantum.Communication.Packets.Incoming
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetDailyRespectPoints(object stats)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF)stats).IOHDEPMOANPKBEFPAIDAKMPKDHMEKMAMLIEN();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)stats).GetDailyRespectPoints();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetDailyRespectPoints(object stats, int value)
         {
-            ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF)stats).PAIBHJPBADEAMMMCMEBIHKPAJLIJOIOGGNHM(value);
+            ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)stats).SetDailyRespectPoints(value);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -199,13 +199,13 @@ namespace Quantum.Communication.Packets.Incoming
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetRespectGiven(object stats)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF)stats).NHFJPGMEMJJNIOAECJHHCMPCIKBPANPGIBJK();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)stats).GetRespectGiven();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetRespectGiven(object stats, int value)
         {
-            ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF)stats).HHOJOCFFCDLAKEMIPOMIMPICAJMPIIFHHNCL(value);
+            ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)stats).SetRespectGiven(value);
         }
     }
 }
