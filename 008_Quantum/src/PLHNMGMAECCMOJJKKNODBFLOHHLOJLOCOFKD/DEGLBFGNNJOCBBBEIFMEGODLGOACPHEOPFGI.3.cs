@@ -64,7 +64,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
             // The target is fetched again here rather than cached from the null check above, so it
             // is read twice per call.
-            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK(), type, aio(e));
+            Dispatch(GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK(), type, GetEntry(e));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             // Returns the stored value only when the object exists and passes the aii check; both
             // a missing object and a failed check give 0, so a caller can't tell those cases from
             // a real stored 0.
-            if (LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() != null && aii(LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG()))
+            if (LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() != null && CheckPrimaryState(LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG()))
             {
                 return LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().FIGJDOIJGJIEHAOKFLGCCKHPPMFLGNLEPDAO;
             }

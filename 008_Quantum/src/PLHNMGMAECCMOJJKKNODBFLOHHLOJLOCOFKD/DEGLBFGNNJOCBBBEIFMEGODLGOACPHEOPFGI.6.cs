@@ -1,9 +1,23 @@
 namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 {
+    using System.Linq;
     using System.Runtime.CompilerServices;
 
     public partial class DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI
     {
+        /// <summary>The user's id, the users row it was loaded from.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => _id;
+
+        /// <summary>The connected client this user is logged in on, or null when it is offline.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() =>
+            Quantum.QuantumEnvironment.GetClientManager().GetConnectedClients().FirstOrDefault(client => client.GetHabbo() == this);
+
+        /// <summary>The user's messenger (friends) component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK() => _component11;
+
         /// <summary>The user's statistics (respect, favourite group, online time and the daily counters).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UserStatistics KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA() => _component10;

@@ -123,7 +123,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private double _amount6;
         private bool BJPELLMBDLCGPFDKHMMOCIEJOKOODEEOHJKO;
         private bool BKCMIGMDJHADPEPAINCJMIHLDPHBOLKLLJEJ;
-        private int _number22;
+        private int _id;
         private double _amount8;
         private int _number27;
         private double _amount9;
@@ -133,7 +133,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private bool MBFABBKACEDEBNMAIHGDGBDCIHENFOADEINI;
         private bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL;
         private bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM;
-        private bool _flag29;
+        private bool OMELJNLMEILHHLJLIOELLGGMKNEIGEDJHKHM;
         private bool _flag30;
 
         private double _amount7;
