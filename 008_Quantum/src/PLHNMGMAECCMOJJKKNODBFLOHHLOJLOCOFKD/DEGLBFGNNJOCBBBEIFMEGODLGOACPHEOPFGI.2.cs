@@ -35,7 +35,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // and any one failing returns false. The first check requires at least 172800
                 // seconds (48 hours) between the two values subtracted here, so both must be in
                 // the same seconds-based unit.
-                if (Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK - GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH) < 172800)
+                if (Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH()) < 172800)
                 {
                     return false;
                 }
@@ -68,7 +68,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // This needs 518400 seconds, which is 6 days, between the two values. For example,
                 // 600000 minus 100000 is 500000, which is still under the limit, so the offer is
                 // withheld.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
                 {
                     return false;
                 }
@@ -206,7 +206,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
             foreach (string message in HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC)
             {
-                result.Add(Tuple.Create(PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG, message));
+                result.Add(Tuple.Create(PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
             }
             return result;
         }

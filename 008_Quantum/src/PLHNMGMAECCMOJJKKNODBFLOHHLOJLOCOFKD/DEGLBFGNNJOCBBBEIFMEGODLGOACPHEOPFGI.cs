@@ -129,12 +129,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private double _amount9;
         private int _number28;
         private int _number29;
-        private int _number23;
+        private int _queuedRoomId;
         private bool MBFABBKACEDEBNMAIHGDGBDCIHENFOADEINI;
         private bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL;
         private bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM;
         private bool OMELJNLMEILHHLJLIOELLGGMKNEIGEDJHKHM;
-        private bool _flag30;
+        private bool _registrationCompleted;
 
         private double _amount7;
         private int _number24;

@@ -30,15 +30,15 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             var currentParts = Look.Split('.').ToList();
             foreach (string part in newParts)
             {
-                var finder = new FEAHLKNGFAGNBFKDNKMPDBPGIAOPPBEEDNNI();
+                var finder = new PrefixMatcher();
                 string[] values = part.Split('-');
-                finder.IPIAAJFHBAILBOJBHAKEAPKNABPLLLNKAKPA = values[0];
+                finder.Prefix = values[0];
                 // This is a substring test on the whole string, so it can match a type that ends
                 // with the wanted prefix. If the FindIndex that follows finds no exact entry,
                 // index is -1 and the assignment throws.
-                if (Look.Contains($"{finder.IPIAAJFHBAILBOJBHAKEAPKNABPLLLNKAKPA}-"))
+                if (Look.Contains($"{finder.Prefix}-"))
                 {
-                    int index = currentParts.FindIndex(finder.GPPBLCOGGJCOLPNCMMMKLBCEADOHACBOPCJA);
+                    int index = currentParts.FindIndex(finder.StartsWithPrefix);
                     currentParts[index] = part;
                 }
                 else
