@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
-using Quantum.Pathfinding;
 using JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO;
 
 namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
@@ -15,7 +14,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
     internal class BBKINHGFGGDOPMNEHCDDDMCBDBNDDDCIMCBP : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public BBKINHGFGGDOPMNEHCDDDMCBDBNDDDCIMCBP(List<Point> e, List<ThreeDCoord> m = null, double o = 0.0, double s = 0.0) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.JOHDIMDEOGDFKKDBBIGEEFMNGPFFBJIBIKEB)
+        public BBKINHGFGGDOPMNEHCDDDMCBDBNDDDCIMCBP(List<Point> e, List<Quantum.Pathfinding.ThreeDCoord> m = null, double o = 0.0, double s = 0.0) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.JOHDIMDEOGDFKKDBBIGEEFMNGPFFBJIBIKEB)
         {
 			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			// A null m adds no entries, so the header count is then just e.Count.
@@ -28,7 +27,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 			JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(e.Count + num);
 			if (m != null)
 			{
-				foreach (ThreeDCoord room in m)
+				foreach (Quantum.Pathfinding.ThreeDCoord room in m)
 				{
 					JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(room.X);
 					JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(room.Y);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Quantum.Pathfinding;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
@@ -200,7 +199,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ClearList(object list)
         {
-            ((List<GridPoint>)list).Clear();
+            ((List<Quantum.Pathfinding.GridPoint>)list).Clear();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SuppressFinalize(object target)

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using Quantum.Pathfinding;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
@@ -84,7 +83,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             List<Point> points = new List<Point>(1) { AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN() };
             if (BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM != null)
             {
-                foreach (ThreeDCoord tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
+                foreach (Quantum.Pathfinding.ThreeDCoord tile in BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM)
                     points.Add(new Point(tile.X, tile.Y));
             }
             return points;
@@ -184,7 +183,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(object list)
         {
-            ((List<ThreeDCoord>)list).Clear();
+            ((List<Quantum.Pathfinding.ThreeDCoord>)list).Clear();
         }
 
         /// <summary>

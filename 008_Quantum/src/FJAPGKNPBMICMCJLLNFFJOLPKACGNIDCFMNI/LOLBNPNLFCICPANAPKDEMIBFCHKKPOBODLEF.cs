@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Quantum.Pathfinding;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 {
@@ -150,7 +149,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             int x,
             int y,
             double z,
-            List<ThreeDCoord> items)
+            List<Quantum.Pathfinding.ThreeDCoord> items)
         {
             FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK = x;
             OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ = y;
@@ -170,11 +169,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             // The field is read once into a local, so the null check and the call below both see
             // the same list.
-            List<GridPoint> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+            List<Quantum.Pathfinding.GridPoint> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
             if (entries != null)
                 ClearList(entries);
 
-            List<ThreeDCoord> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+            List<Quantum.Pathfinding.ThreeDCoord> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
             if (items != null)
                 NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(items);
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Quantum;
+using Quantum.Database.Interfaces;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -23,6 +25,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public List<string> IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK;
         public int HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM;
 
+        /// <summary>
+        /// Non-zero when users may walk through each other in the room.
+        /// </summary>
+        public int LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO;
+
         private PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF state;
         private DateTime loaded;
         private MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group;
@@ -41,6 +48,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC = Convert.ToInt32(row["score"]);
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = Convert.ToString(row["tags"]).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = Convert.ToInt32(row["group_id"]);
+            LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = Convert.ToInt32(row["allow_walkthrough"]);
             Enum.TryParse(Convert.ToString(row["state"]), true, out state);
             if (row.Table.Columns.Contains("promotion_start") && row["promotion_start"] != DBNull.Value)
             {
@@ -65,6 +73,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC = data.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC;
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = data.IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK;
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = data.HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM;
+            LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = data.LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO;
             state = data.state;
             group = data.group;
             promotion = data.promotion;
@@ -97,6 +106,20 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public bool FIEIBBMBLMPEMMOPKPKDAKHCICMAGMPGBGPO()
         {
             return promotion != null;
+        }
+
+        /// <summary>
+        /// Ends the room's promotion: it is dropped here and from room_promotions.
+        /// </summary>
+        public void LPBKBHGIONLKGJFCBPFLCFPMGDNNNKDKKFAO()
+        {
+            promotion = null;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("DELETE FROM `room_promotions` WHERE `room_id` = @room");
+                dbClient.AddParameter("room", LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                dbClient.RunQuery();
+            }
         }
     }
 }

@@ -4,7 +4,6 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
     using System.Drawing;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using Quantum.Pathfinding;
 
     public partial class FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM
     {
@@ -70,7 +69,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             // The footprint is built after rotation is normalised, so the tiles match the rotation
             // that will be stored.
-            List<ThreeDCoord> tiles = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)bbt(item)).IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, newX, newY, newRot, false);
+            List<Quantum.Pathfinding.ThreeDCoord> tiles = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)bbt(item)).IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, newX, newY, newRot, false);
             if (!newItem)
             {
                 // For moves, the same helper runs on the item's current position and rotation with
@@ -81,7 +80,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // Starting height is the heightmap value at the anchor tile. The stacking scan below
             // can raise or replace it.
             double placedHeight = ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)bck(bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE))).CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP[newX, newY];
-            foreach (ThreeDCoord t in tiles)
+            foreach (Quantum.Pathfinding.ThreeDCoord t in tiles)
             {
                 // A footprint tile is skipped only when the first check passes and either the
                 // second check fails or the item is exempt. Every other tile rejects the
@@ -115,7 +114,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     return false;
                 }
 
-                foreach (ThreeDCoord t in tiles)
+                foreach (Quantum.Pathfinding.ThreeDCoord t in tiles)
                 {
                     // Tiles whose state reads 0 are accepted. Non-zero tiles reject unless the
                     // item is exempt or ignoreChecks is set.
@@ -141,7 +140,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // the item-side check.
                 if (!item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ADNPIOOCNKBONIJAELJKKLDJMKMEMANPNJNL && !item.DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK() && !ignoreChecks)
                 {
-                    foreach (ThreeDCoord t in tiles)
+                    foreach (Quantum.Pathfinding.ThreeDCoord t in tiles)
                     {
                         if (!((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(t.X, t.Y))
                         {
@@ -162,7 +161,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // than once; both scans below tolerate repeats.
             List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> itemsNew = new List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
             itemsNew.AddRange(roomItems);
-            foreach (ThreeDCoord tileNew in tiles)
+            foreach (Quantum.Pathfinding.ThreeDCoord tileNew in tiles)
             {
                 List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> itemsExtra = KHANGLPCLHNEHIMDJGLONNMMGJFFCNCMILMA(tileNew.X, tileNew.Y);
                 // Tiles returning null are skipped.

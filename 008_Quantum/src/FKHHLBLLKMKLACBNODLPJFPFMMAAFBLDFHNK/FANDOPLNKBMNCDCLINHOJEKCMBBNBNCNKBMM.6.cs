@@ -78,5 +78,30 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 }
             }
         }
+
+        /// <summary>
+        /// The items standing on (x, y).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> KHANGLPCLHNEHIMDJGLONNMMGJFFCNCMILMA(int x, int y)
+        {
+            return AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(x, y);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bdj(object grid, int x, int y)
+        {
+            return ((MBJBJPNKKKHNFDNIMLGNBOHKEIHBBMOLBPFP[,])grid)[x, y];
+        }
+
+        /// <summary>
+        /// Queues an item for the next tick of the room's items (the tick runs it and keeps it
+        /// queued while it has work left).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void JKIPBDPNLIPPGDBCJGBMPEHCCCEKGNHOFHPH(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
+        {
+            PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN.Enqueue(item);
+        }
     }
 }

@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 using DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG;
-using Quantum.Pathfinding;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -79,15 +78,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int minDistance = int.MaxValue;
-                                GridPoint bestSquare = new GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    GridPoint temp = new GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
                                     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.DistanceSquared(new GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new Quantum.Pathfinding.GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     // Only a strictly smaller distance replaces the current pick,
                                     // so on a tie the first qualifying direction in the list wins.
                                     // If no neighbour passes the tile check, bestSquare stays on
@@ -135,15 +134,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int minDistance = int.MaxValue;
-                                GridPoint bestSquare = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    GridPoint temp = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
                                     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.DistanceSquared(new GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new Quantum.Pathfinding.GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     if (distance < minDistance)
                                     {
                                         minDistance = distance;
@@ -191,15 +190,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 }
 
                                 int maxDistance = int.MinValue;
-                                GridPoint bestSquare = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
                                 {
-                                    GridPoint temp = new GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
+                                    Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
                                     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
-                                    int distance = temp.DistanceSquared(new GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
+                                    int distance = temp.DistanceSquared(new Quantum.Pathfinding.GridPoint(nn.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()));
                                     // Only a strictly larger distance replaces the current pick,
                                     // so on a tie the first qualifying direction in the list wins.
                                     if (distance <= maxDistance)

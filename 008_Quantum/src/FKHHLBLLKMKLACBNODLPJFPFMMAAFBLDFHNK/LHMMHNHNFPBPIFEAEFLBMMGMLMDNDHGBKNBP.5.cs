@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
+using Quantum;
+using Quantum.Database.Interfaces;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
@@ -31,6 +34,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         private EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager EKFENOCIAGLAOJBBCLHHHPLOGOMBJJPLDGCJ;
 
         /// <summary>
+        /// The handler of the room's walk-to furniture, made by the first such item placed.
+        /// </summary>
+        public ECCFLJKKDGMEADKKAMOAJEPENFEDLNCFGEPN.FJBFLGFFMMMLNFKKNFPHHDKJPOKNKPKLOGLG FJBFLGFFMMMLNFKKNFPHHDKJPOKNKPKLOGLG;
+
+        /// <summary>
         /// Group whispers, keyed by their owner's user id; the owner is the first member.
         /// </summary>
         private readonly Dictionary<int, List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>> HBJDABGLOPEHIFPPGEAJBHDGMHNBCMLHCPJJ;
@@ -42,6 +50,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
         private readonly List<AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI> MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN;
         private List<string> IGIFCFBLLBLKJJCHFKFNLLEIPJOMPDBIBOHB;
+
+        /// <summary>
+        /// The ids of the users the owner gave rights in this room (room_rights).
+        /// </summary>
+        private readonly List<int> usersWithRights;
         private int KILKEKPLAHJNJNKFKFODNEOOHAHGEOKOJCBG;
 
         private Task FGIFLJDNIKFJOCFIMKOMIPIHEFPIALNPMALO;
@@ -92,6 +105,16 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JHHJDDCAMHMONODILADIFLOGMBINFJFJLDGF = new Dictionary<int, List<int>>();
             MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN = new List<AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI>();
             IGIFCFBLLBLKJJCHFKFNLLEIPJOMPDBIBOHB = new List<string>();
+            usersWithRights = new List<int>();
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT `user_id` FROM `room_rights` WHERE `room_id` = @room");
+                dbClient.AddParameter("room", RoomId);
+                foreach (DataRow row in dbClient.GetTable().Rows)
+                {
+                    usersWithRights.Add(Convert.ToInt32(row["user_id"]));
+                }
+            }
 
             // The map reads the model and the items, the item manager places items on the map, and
             // the user manager puts users on both, so they are built in this order.
@@ -102,7 +125,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             GNHPHKNFAGFNBJPHMJMFPGELLNGIMPABMCKM = new MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB.GHOFCOCKAAGNIIJCNPGGGNFLEBOFEJELDJNH(this);
 
             PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG.LoadFurniture();
-            CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.GenerateMaps();
+            CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.BIBLILBMCLLKMDEKBAFOGGKBIDDDDPGALAKK(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -215,6 +238,103 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public void GEJDNIKEMMLCJOEBNJIPDAFFEDOMEDJEKABC(Exception exception)
         {
             ayc(exception, "Room cycle, room " + RoomId);
+        }
+
+        /// <summary>
+        /// Whether the session's user may act in this room: the owner always; with ownership not
+        /// required, also a user the owner gave rights.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, bool requireOwnership = false, bool checkGroup = false)
+        {
+            if (session == null || session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+            {
+                return false;
+            }
+
+            int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            if (userId == FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG)
+            {
+                return true;
+            }
+
+            return !requireOwnership && usersWithRights.Contains(userId);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()
+        {
+            return AMOKKOOENGNCBKCMHKGOIBGMLCAHJJENDAMK;
+        }
+
+        /// <summary>
+        /// The object constructor's call, as the room's closure classes make it from theirs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
+        /// <summary>
+        /// Unloads the room: its cycle ends, its items are put away, its users, games and trax are
+        /// let go, and its row shows nobody in it. A caller's connection is used and left open;
+        /// otherwise one is opened for the write.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Unload(BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ.CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK dbClient)
+        {
+            if (MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD)
+            {
+                return;
+            }
+
+            MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD = true;
+            if (JHNKLJPIKLNHFDFIMJGEBLPDIKEEHDDMIAJK != null)
+            {
+                StopTimers();
+            }
+
+            try
+            {
+                IQueryAdapter adapter = dbClient ?? QuantumEnvironment.GetDatabaseManager().GetQueryReactor();
+                try
+                {
+                    adapter.SetQuery("UPDATE `rooms` SET `users_now` = 0 WHERE `id` = @room LIMIT 1");
+                    adapter.AddParameter("room", RoomId);
+                    adapter.RunQuery();
+                }
+                finally
+                {
+                    if (dbClient == null)
+                    {
+                        adapter.Dispose();
+                    }
+                }
+
+                bad(JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG);
+            }
+            catch (Exception exception)
+            {
+                ayc(exception, "Room unload, room " + RoomId);
+            }
+
+            CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC = 0;
+            if (AAPBABLPPHIKKCOGHOFGIKBAMNHCCDNFCHOO != null)
+            {
+                bah(AAPBABLPPHIKKCOGHOFGIKBAMNHCCDNFCHOO);
+            }
+            if (CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB != null)
+            {
+                bai(CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB);
+            }
+            if (LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA != null)
+            {
+                baj(LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA);
+            }
+            FNKELGCICNJFAFBOBFBOIGPCGGKFGIONLAAJ.Clear();
+            PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG.GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
+            baf(usersWithRights);
+            bal(MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN);
         }
     }
 }
