@@ -207,6 +207,13 @@ CREATE TABLE IF NOT EXISTS `items_photos` (
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- Linked teleports: one row per direction of each pair.
+CREATE TABLE IF NOT EXISTS `tele_links` (
+  `tele_one_id` INT NOT NULL,
+  `tele_two_id` INT NOT NULL,
+  PRIMARY KEY (`tele_one_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `bots` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `look` VARCHAR(255) NOT NULL DEFAULT '',
