@@ -254,7 +254,7 @@ namespace CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC
                     continue;
 
                 block.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
-                block.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH = true;
+                block.UpdateNeeded = true;
                 block.KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(true);
                 _room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MGIEIJAPLNOJPLEALEHNHINFAOHNDICCICHF(block, false);
             }

@@ -395,7 +395,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             if (Target != null && Target.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() && Target.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA())
                             {
                                 this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "1";
-                                Target.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(this.NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE());
+                                Target.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(this.SquareBehind());
                                 this.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(2, true);
                                 this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
                                 break;
@@ -706,7 +706,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.RAISINGPLATES_TODOWN:
                         {
                             this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = string.Empty;
-                            this.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH = true;
+                            this.UpdateNeeded = true;
                             break;
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.ROTATE_WHEEL:
@@ -743,7 +743,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                 this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "";
                                 this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ++;
                             }
-                            this.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH = true;
+                            this.UpdateNeeded = true;
                             // Each spin tick increments a counter. While it is below 8 the wheel
                             // re-arms two ticks ahead, and at 8 the spin stops. The counter is
                             // never reset here, so it must be reset before the next spin.

@@ -199,5 +199,25 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 keyed.Add(new KeyValuePair<int, string>(Quantum.QuantumEnvironment.GetRandomNumber(0, items.Length * 2), item));
             return keyed.OrderBy(pair => pair.Key).Select(pair => pair.Value).ToArray();
         }
+
+        /// <summary>A request to stop the item's countdown, set by its handler and cleared when the countdown stops.</summary>
+        public bool BMJIHPDCDFAOLIINBOKGGEHLHGKLEGALHPBH;
+
+        /// <summary>The wheel spins only while this is 3.</summary>
+        public int IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
+
+        /// <summary>The wheel's spin ticks so far; it stops at 8.</summary>
+        public int GPDOMCINFIHBKIDNIDAPAFAPEECOFJHOBODG;
+
+        /// <summary>
+        /// The item's state read as a number; a state that is not a number reads as 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int NDAPGGIICEPOADKMLJKDOFJLMIFDBJADHONN()
+        {
+            int value;
+            int.TryParse(HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, out value);
+            return value;
+        }
     }
 }

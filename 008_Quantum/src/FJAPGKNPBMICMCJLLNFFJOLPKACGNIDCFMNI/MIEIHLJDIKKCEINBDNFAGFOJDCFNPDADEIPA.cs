@@ -12,6 +12,22 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         private ConcurrentDictionary<int, UserValues> userValues;
 
         /// <summary>
+        /// The category an unseen entry is shown under; the client reads it as its int value. Both
+        /// names its callers use mark a furni item.
+        /// </summary>
+        public enum KPPABOCGDFDIKOOJLLHBMPDIBMPEMPFBJCFN
+        {
+            FURNI = 1,
+            EHLOLDPCDIMEEPJJFDIDJBNHLPGPHBHMHOJB = 1
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MIEIHLJDIKKCEINBDNFAGFOJDCFNPDADEIPA()
+        {
+            this.userValues = new ConcurrentDictionary<int, UserValues>();
+        }
+
+        /// <summary>
         /// Per-user store holding at most one CategoryValues per category, since Add reuses an
         /// existing entry.
         /// </summary>

@@ -282,11 +282,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     return true;
                 }
 
-                if (item.DDOOKCHAGGGDAMPPAFEACKDJHNBKOLJKLHDG)
+                if (item.PendingUpdate)
                 {
                     HPLNAINDLMKBMKKABJFELHAHNBFGHMJMLPMM(item);
                     // The flag is cleared after one call, so the later path does not repeat it.
-                    item.DDOOKCHAGGGDAMPPAFEACKDJHNBKOLJKLHDG = false;
+                    item.PendingUpdate = false;
                 }
 
                 if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.WALKING_TO)
