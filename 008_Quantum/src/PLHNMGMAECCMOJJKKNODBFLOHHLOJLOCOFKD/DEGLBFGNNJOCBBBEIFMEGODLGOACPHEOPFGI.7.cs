@@ -1,0 +1,59 @@
+namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
+{
+    using System;
+    using System.Collections.Concurrent;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Runtime.CompilerServices;
+    using Quantum;
+    using Quantum.Database.Interfaces;
+
+    public partial class DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI
+    {
+        /// <summary>
+        /// The user a login ticket belongs to, loaded from its users row, or null when no user
+        /// holds the ticket.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI LoadByTicket(string ticket)
+        {
+            DataRow row;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT `users`.* FROM `users` JOIN `user_auth_ticket` ON `user_auth_ticket`.`user_id` = `users`.`id` WHERE `user_auth_ticket`.`auth_ticket` = @sso LIMIT 1");
+                dbClient.AddParameter("sso", ticket);
+                row = dbClient.GetRow();
+            }
+            return row == null ? null : FromRow(row);
+        }
+
+        /// <summary>
+        /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
+        /// balances, the last name change and whether a name change is allowed; the statistics
+        /// and the per-user lists start empty.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FromRow(DataRow row)
+        {
+            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = new DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI();
+            user._id = Convert.ToInt32(row["id"]);
+            user.LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA = Convert.ToString(row["username"]);
+            user.ANLGFLBABMHNJILBJGEIFOLIHEDPCOKHPMAN = Convert.ToString(row["look"]);
+            user.NJINMNACHLKLBADPLFJKJKMGJBIPKINGDPCM = Convert.ToString(row["gender"]);
+            user.LLPLBINHPBDBKAAOIGDEINMLAIBEKBONPBDK = Convert.ToString(row["motto"]);
+            user.PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI = Convert.ToInt32(row["rank"]);
+            user.HKKCBODIEHELONMLBNPJMBHHALMLMMONKOBF = Convert.ToInt32(row["duckets"]);
+            user.KGEFJFFEJAELCPEGLPMIMMBJADLLCCOILEBH = Convert.ToInt32(row["diamonds"]);
+            user.OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE = Convert.ToInt32(row["gotw_points"]);
+            user.IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ = Convert.ToDouble(row["last_change"]);
+            user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
+            user._component10 = new UserStatistics();
+            user.HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC = new List<string>();
+            user.PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL = new List<int>();
+            user.NMHGFKDJKKEOHACDHFBKIOJFIKAGGGNGDJIF = new Dictionary<int, int>();
+            user.GDLMBJKKMDIHHBOJDJIOHBAKDDENOEJKFAPE = new Dictionary<int, KNOHKCPGLOOIBGHIJGJDNBAJFHENLGMIDLOJ.MCMENDGCOMHKDJBGDJNHFBPGGHNHPCHKLCEO>();
+            user.OAMFMAHALEDMDFPLJMDFCGODOECDFCJBGDDB = new ConcurrentDictionary<string, ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN>();
+            return user;
+        }
+    }
+}
