@@ -26,6 +26,52 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
 
+        /// <summary>Sets the room the user is in (0 when it is in none).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD = e;
+
+        /// <summary>The loaded room the user is in, or null.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()
+        {
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
+            if (EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD > 0 && HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD, out room))
+                return room;
+            return null;
+        }
+
+        /// <summary>Whether the user is in a loaded room.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN() => INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != null;
+
+        /// <summary>The user's effects component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() => _component2;
+
+        /// <summary>The user's permissions component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK() => _component4;
+
+        /// <summary>The user's inventory component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB() => _component6;
+
+        /// <summary>The user's component the room-refresh handlers update.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI FGHHDJGBIFMOPHGCHLAPNCJAAFGLPPDKNLGM() => _component8;
+
+        /// <summary>Marks the user as on its way through a teleport into another room.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(bool e) => _teleporting = e;
+
+        /// <summary>The room the teleport leads to.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void JJALPJGMJELGPNIIOFLCEBCEABNINPOBPDEI(int e) => _teleportingRoomId = e;
+
+        /// <summary>The teleport the user arrives at in that room.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BEFNECMFEEBDMODHEIBLEFADCBIKGEBKBELP(int e) => _teleporterId = e;
+
         /// <summary>Sets the user's name (a rename writes it to the users row after this).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void BLLBONHIJBNPIEBJEGFJHCNBFBAHEEAINHJH(string e) => NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL = e;

@@ -100,7 +100,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// Public lists can be replaced or changed by any caller, so the class cannot control their
         /// contents or check for duplicates.
         /// </summary>
-        public List<int> IdList1;
+        public List<int> HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM;
         private int ALAEIFBBCJPHDINEMIGDCOGLIGEIFMIBNDDB;
         private int DOIMJAMHDKHNBLHGGGCIPFHEODMNGAFLKBGB;
         private int FBJDHOJIAJDEIAGDKBIGKCCBLBCBAJPNPLLE;
@@ -137,7 +137,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private bool _registrationCompleted;
 
         private double _amount7;
-        private int _number24;
+        private int _teleportingRoomId;
 
         /// <summary>
         /// These fields are public and have no initializer, so they stay null until some other part
@@ -161,8 +161,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG _component2;
 
-        private int _number25;
-        private bool _flag31;
+        private int _teleporterId;
+        private bool _teleporting;
         private JGIECDHLNNFIBAHJDIDFFBIFGDDGBPBIEDAK.JAODGCLIDMPBHCLBNOJLCEEDMKOJAPHNEMOB _component3;
 
         private GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG _component4;
