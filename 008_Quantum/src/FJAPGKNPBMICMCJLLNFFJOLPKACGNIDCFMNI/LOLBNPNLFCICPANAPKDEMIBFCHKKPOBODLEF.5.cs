@@ -39,8 +39,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         }
 
         /// <summary>
-        /// Saves the item's state through its room's item manager and shows it to the room. An item
-        /// with no loaded room does neither.
+        /// Saves the item's state to its items row and shows it to the room. An item with no loaded
+        /// room does neither.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(bool inDb, bool inRoom)
@@ -50,7 +50,15 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 return;
 
             if (inDb)
-                room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().UpdateItem(this);
+            {
+                using (Quantum.Database.Interfaces.IQueryAdapter dbClient = Quantum.QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    dbClient.SetQuery("UPDATE `items` SET `extra_data` = @data WHERE `id` = @id LIMIT 1");
+                    dbClient.AddParameter("data", HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO ?? string.Empty);
+                    dbClient.AddParameter("id", LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                    dbClient.RunQuery();
+                }
+            }
 
             if (!inRoom)
                 return;
