@@ -91,7 +91,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
 
             // Players with "room_trade_override" skip both room trade-setting checks; the other
             // checks still apply.
-            if (!habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("room_trade_override"))
+            if (!habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("room_trade_override"))
             {
                 // Setting 1 allows trading only for users passing the room's rights check; setting
                 // 0 allows it only for the user whose id matches the value compared below. Other
@@ -150,7 +150,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
             // When the session is flagged by this check and the player lacks the "fuse_dev"
             // permission, every session returned for it is disconnected and logged, and no trade
             // is started even for the requester.
-            if (clientManager.DOCOPPPENGGAJALLPDPNGJKNKDGCDJOONDPA(session) && !habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("fuse_dev"))
+            if (clientManager.DOCOPPPENGGAJALLPDPNGJKNKDGCDJOONDPA(session) && !habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("fuse_dev"))
             {
                 IEnumerator<KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> enumerator = clientManager.KGNCACPGHKHPFEBBFKBNFPBIKCCEFKJEJNHA(session).GetEnumerator();
                 try

@@ -25,8 +25,8 @@ namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object e, object m)
 		{
-			JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG source = (JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)e;
-			return source.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI((string)m);
+			Quantum.HabboHotel.Users.Permissions.PermissionComponent source = (Quantum.HabboHotel.Users.Permissions.PermissionComponent)e;
+			return source.HasRight((string)m);
 		}
 
 		/// <summary>

@@ -48,14 +48,14 @@ namespace CBOJBMBPABILCGEGBGAFJNNOLLHKAPOJIGAM
 				|| box.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveRewardPoints
 				|| box.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveUserBadge)
 			{
-				if (!((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)GetPermissions(GetHabbo(session))).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("room_item_wired_rewards"))
+				if (!((Quantum.HabboHotel.Users.Permissions.PermissionComponent)GetPermissions(GetHabbo(session))).HasRight("room_item_wired_rewards"))
 				{
 					((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).GLEHOLBCOKMNCPBHFKDEEJEEBHGKHNEOFJIJ().HNIFMFNLMCNOPGFDIMPKPHLDLJNNIKALGEKK(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), string.Concat((object)" intento de guardar Wired Staff (Permisos insuficientes) ROOM_ID: ", (object)room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
 					session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No tienes permisos para hacer eso", 1);
 					return;
 				}
 			}
-			else if (!((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)GetPermissions(GetHabbo(session))).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("room_item_wired_rewards"))
+			else if (!((Quantum.HabboHotel.Users.Permissions.PermissionComponent)GetPermissions(GetHabbo(session))).HasRight("room_item_wired_rewards"))
 			{
 				// The stack is looked up from the edited item's two position values, so only items
 				// at that same spot are checked; other items in the room are ignored.
@@ -125,7 +125,7 @@ namespace CBOJBMBPABILCGEGBGAFJNNOLLHKAPOJIGAM
 		internal static object GetPermissions(object habbo) { return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK(); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool HasRight(object permissions, object right) { return ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)permissions).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI((string)right); }
+		internal static bool HasRight(object permissions, object right) { return ((Quantum.HabboHotel.Users.Permissions.PermissionComponent)permissions).HasRight((string)right); }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetGame() { return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC(); }

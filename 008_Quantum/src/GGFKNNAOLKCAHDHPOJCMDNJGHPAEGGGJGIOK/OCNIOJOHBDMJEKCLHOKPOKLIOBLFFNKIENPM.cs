@@ -118,7 +118,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
 			// Inverted test: the condition passes only when the player does not hold the badge
 			// stored in the text setting.
-			if (!player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI(this.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN()))
+			if (!player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight(this.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN()))
 			{
 				return true;
 			}

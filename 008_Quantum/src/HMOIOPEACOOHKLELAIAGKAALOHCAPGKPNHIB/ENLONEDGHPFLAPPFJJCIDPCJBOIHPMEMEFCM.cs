@@ -75,7 +75,7 @@ namespace HMOIOPEACOOHKLELAIAGKAALOHCAPGKPNHIB
                                 if (Params.Length >= 4)
                                     Razon = NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA.BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(Params, 4);
 
-                                Player.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().NJHDNIMBKBJIKMBPLKHOGPBANJFMCNFAPBPN(Params[3], Expiracion);
+                                Player.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().SetCommandBan(Params[3], Expiracion);
 
 
                                 // Only a real block notifies the target; lifting a block tells

@@ -64,7 +64,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             // Reward-trigger stacks are protected: a player without the "room_item_wired_rewards"
             // permission may not move any item that sits on a tile holding a reward-type wired, so
             // the reward cannot be rebuilt or moved by hand.
-            if (item.BMIIHCHIHFCFBHPHMPPNDDDCJLIBONIOAGJL() && !e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("room_item_wired_rewards"))
+            if (item.BMIIHCHIHFCFBHPHMPPNDDDCJLIBONIOAGJL() && !e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("room_item_wired_rewards"))
             {
                 foreach (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF stackItem in room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().KHANGLPCLHNEHIMDJGLONNMMGJFFCNCMILMA(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                 {

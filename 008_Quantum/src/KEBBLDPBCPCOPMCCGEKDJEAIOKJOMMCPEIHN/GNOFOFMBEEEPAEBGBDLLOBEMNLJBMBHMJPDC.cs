@@ -32,7 +32,7 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 			packet.HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
 
 			// Users without "guidetool" get no reply at all.
-			if(!((JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)GetPermissions(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("guidetool"))
+			if(!((Quantum.HabboHotel.Users.Permissions.PermissionComponent)GetPermissions(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).HasRight("guidetool"))
 			{
 				return;
 			}

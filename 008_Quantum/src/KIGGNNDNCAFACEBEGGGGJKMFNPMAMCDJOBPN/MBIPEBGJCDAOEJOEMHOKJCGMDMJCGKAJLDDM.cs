@@ -40,7 +40,7 @@ namespace KIGGNNDNCAFACEBEGGGGJKMFNPMAMCDJOBPN {
                 if (value <= 0) {
                     session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Valor demasiado bajo, establecido a 1.", 1);
                     value = 1;
-                } else if (value > 75 && !((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("override_command_setmax_limit")) {
+                } else if (value > 75 && !((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("override_command_setmax_limit")) {
                     value = 75;
                     session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Valor demasiado alto para tu rango, establecido a 75.", 1);
                 } else {

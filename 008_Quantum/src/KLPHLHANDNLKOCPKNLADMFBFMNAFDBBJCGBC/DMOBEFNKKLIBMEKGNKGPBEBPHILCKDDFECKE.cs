@@ -32,7 +32,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC {
             if(Math.Abs(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK - target.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK) >= 3 || Math.Abs(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ - target.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) >= 3) {
                 // A sender without the "mod_tool" permission who is too far is handed to the user
                 // call with the target instead, and nothing is given.
-                if(!e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_tool")) {
+                if(!e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool")) {
                     user.NCFMCADGECNAOLMKLFOGGCNNDCPPNCELAMKH(target);
                     return;
                 }

@@ -19,7 +19,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
 
 			// Ambassadors skip both room checks below and may kick in any room, subject only to
 			// the protected-target rule further down.
-			if (!((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)GetPermissions(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("ambassador"))
+			if (!((Quantum.HabboHotel.Users.Permissions.PermissionComponent)GetPermissions(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).HasRight("ambassador"))
 			{
 				// Without room rights, the kick is allowed only when the room's kick setting is 2;
 				// any other value rejects it here.
@@ -57,7 +57,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
 			// flags, hold "ambassador", or hold "mod_tool". Only a kicker with "fuse_dev" may then
 			// continue.
 			if (room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetClient(target), true, false)
-				|| ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(GetClient(target))).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("ambassador")
+				|| ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(GetClient(target))).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("ambassador")
 				|| HasRight(((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetClient(target)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK(), "mod_tool"))
 			{
 				if (!HasRight(GetPermissions(GetHabbo(e)), "fuse_dev"))
@@ -142,7 +142,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool HasRight(object e, object m)
 		{
-			return ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)e).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI((string)m);
+			return ((Quantum.HabboHotel.Users.Permissions.PermissionComponent)e).HasRight((string)m);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

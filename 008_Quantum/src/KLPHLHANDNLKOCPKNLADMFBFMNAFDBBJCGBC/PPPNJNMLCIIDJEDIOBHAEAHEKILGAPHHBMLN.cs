@@ -86,7 +86,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
             }
 
             // Ambassadors skip every room permission check below.
-            bool isAmbassador = habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("ambassador");
+            bool isAmbassador = habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("ambassador");
             if (!isAmbassador)
             {
                 // These three checks depend on the room field being 0 or 1, on the rights call
@@ -110,7 +110,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
 
             // A target with the mod_tool permission is never muted, and neither is one for which
             // the first call returns true. No achievement is given in that case either.
-            if (target.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_tool"))
+            if (target.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
             {
                 return;
             }

@@ -156,7 +156,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasKey(object source, object key) => 
-            ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG) source).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI((string) key);
+            ((Quantum.HabboHotel.Users.Permissions.PermissionComponent) source).HasRight((string) key);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetItem(object source) => 

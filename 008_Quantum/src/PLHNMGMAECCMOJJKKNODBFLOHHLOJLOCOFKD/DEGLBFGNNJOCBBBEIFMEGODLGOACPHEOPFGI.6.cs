@@ -50,7 +50,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>The user's permissions component.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK() => _component4;
+        public Quantum.HabboHotel.Users.Permissions.PermissionComponent PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK() => _component4;
 
         /// <summary>The user's inventory component.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

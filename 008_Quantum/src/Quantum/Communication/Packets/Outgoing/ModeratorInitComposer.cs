@@ -18,7 +18,7 @@ namespace Quantum.Communication.Packets.Outgoing
 	internal class ModeratorInitComposer : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public ModeratorInitComposer(ICollection<string> userPresets, ICollection<string> roomPresets, Dictionary<string, List<AOJCIHECAAFKPFLBGFKMLOILCNADABKJPKOL>> categories, ICollection<CCAKBAPCKLHOMPPHIEIKLICNGJICNGOFEGFM> tickets, GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG permissions) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ODBGNIMLIBCEGHDMLBPIMGGEGDNNIOJHAHMOO)
+		public ModeratorInitComposer(ICollection<string> userPresets, ICollection<string> roomPresets, Dictionary<string, List<AOJCIHECAAFKPFLBGFKMLOILCNADABKJPKOL>> categories, ICollection<CCAKBAPCKLHOMPPHIEIKLICNGJICNGOFEGFM> tickets, Quantum.HabboHotel.Users.Permissions.PermissionComponent permissions) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ODBGNIMLIBCEGHDMLBPIMGGEGDNNIOJHAHMOO)
 		{
 			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			// The ticket count comes before the records. Each record below writes a fixed sequence
@@ -78,12 +78,12 @@ namespace Quantum.Communication.Packets.Outgoing
 			}
 			// These are six flag lookups followed by a constant true. The receiver reads them by
 			// position.
-			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_tickets"));
-			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_see_whispers"));
-			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_alert"));
-			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_ip_ban"));
-			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_ip_ban"));
-			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_room_alert"));
+			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.HasRight("mod_tickets"));
+			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.HasRight("mod_see_whispers"));
+			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.HasRight("mod_alert"));
+			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.HasRight("mod_ip_ban"));
+			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.HasRight("mod_ip_ban"));
+			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(permissions.HasRight("mod_room_alert"));
 			this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(true);
 			// Room presets are sent last, again as a count followed by each string.
 			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(roomPresets.Count);

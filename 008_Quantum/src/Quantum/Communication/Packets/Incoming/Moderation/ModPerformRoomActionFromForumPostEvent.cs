@@ -31,7 +31,7 @@ namespace Quantum.communication.packets.incoming.moderation
             // Requests from a missing session, a session with no user, or a user without the
             // "mod_tool" right are dropped without a reply. The user is fetched again for the
             // right check, so it must be non-null first.
-            if (Session == null || GetHabbo(Session) == null || !Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI("mod_tool"))
+            if (Session == null || GetHabbo(Session) == null || !Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
                 return;
 
             // The first integer is the number of target ids that follow. A count of zero or less

@@ -63,7 +63,7 @@ namespace Quantum.communication.packets.incoming.moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasRight(object permissions, object right)
         {
-            return ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG)permissions).MNCDJMIFDJGOKEBFKBJHBEGPOBFDMNGMPLNI((string)right);
+            return ((Quantum.HabboHotel.Users.Permissions.PermissionComponent)permissions).HasRight((string)right);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
