@@ -130,7 +130,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                     JLJHJPBPFJBFNMBNOGOOKGAEBMFLNPAPLGEK = DateTime.Now;
                     CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = true;
                     PPHLHDGELCBKGNCMDMOFFPNPNNDNAIGCDEBI = 0;
-                    AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL("helpBubble/add/BOTTOM_BAR_MEMENU/Para cambiar tu ropa, ver tus logros y demás, haz clic en el menú 'Yo'"));
+                    AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new BELNJHICDOMNCGOKBFHCGBFCMEMOPMFIPALF.EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL("helpBubble/add/BOTTOM_BAR_MEMENU/Para cambiar tu ropa, ver tus logros y demás, haz clic en el menú 'Yo'"));
                     // The value is checked again after the bubble is sent. If it is already true,
                     // the tutorial finishes right away in the same call.
                     if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
