@@ -74,12 +74,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN.Enqueue(game);
                     }
 
-                    if(game.UpdateNeeded)
+                    if(game.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH)
                     {
                         pogogGames.Add(game);
                         // The flag is cleared as the room is gathered, so the room is sent again
                         // only after something sets the flag anew.
-                        game.UpdateNeeded = false;
+                        game.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH = false;
                     }
                 }
 
@@ -292,7 +292,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(int first, int second)
         {
-            return Quantum.Core.Util.RandomUtil.NextInclusive(first, second);
+            return Quantum.QuantumEnvironment.GetRandomNumber(first, second);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

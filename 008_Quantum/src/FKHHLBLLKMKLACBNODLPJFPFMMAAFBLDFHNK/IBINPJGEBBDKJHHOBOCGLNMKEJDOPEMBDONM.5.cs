@@ -150,9 +150,22 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             }
 
             room.Unload(dbClient);
+            JFBMCOECBDGLDBHAGIJKKGHBAOLFICNFLLLM(room.RoomId, 0);
             if (removeData)
             {
                 FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryRemove(room.RoomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI _);
+            }
+        }
+
+        /// <summary>
+        /// Sets how many users the room data of a room read so far shows in it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void JFBMCOECBDGLDBHAGIJKKGHBAOLFICNFLLLM(int roomId, int usersNow)
+        {
+            if (FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryGetValue(roomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI data))
+            {
+                data.CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC = usersNow;
             }
         }
 
@@ -165,6 +178,78 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             foreach (LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room in KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values)
             {
                 LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, true, false, null);
+            }
+        }
+
+        /// <summary>
+        /// Keeps the room data of one category.
+        /// </summary>
+        private sealed class CIDDICBHPFNJGAFMBFHOIPECDPAGGMPIFILO
+        {
+            public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public CIDDICBHPFNJGAFMBFHOIPECDPAGGMPIFILO()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool GKFHDHPJEGELCINJENGCPLMLMLGBEMGKKMEH(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the loaded rooms of one category.
+        /// </summary>
+        private sealed class EOHEKHIFLPKFEGCIBJGBHFBKGDFPDKFOPIPL
+        {
+            public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public EOHEKHIFLPKFEGCIBJGBHFBKGDFPDKFOPIPL()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool PPHCKJAJPCHBCKFFJJKBBCHECELCGJOEFLAB(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return e.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+            }
+        }
+
+        /// <summary>
+        /// Keeps the room data of one category, as a plain list.
+        /// </summary>
+        private sealed class BBAEMGJMIFOPBGFBBNNDEMMIJNCMMNGKPLDO
+        {
+            public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public BBAEMGJMIFOPBGFBBNNDEMMIJNCMMNGKPLDO()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool CMKLGHIIJBNMJGDBHODCGLFDMICJPJLBCGCG(BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI e)
+            {
+                return e.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
+            }
+        }
+
+        private sealed partial class JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK
+        {
+            /// <summary>
+            /// The setup call the other closure classes make in their constructors.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             }
         }
     }
