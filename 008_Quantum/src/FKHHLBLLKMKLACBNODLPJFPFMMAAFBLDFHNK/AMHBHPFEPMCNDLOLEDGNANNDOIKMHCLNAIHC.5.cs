@@ -5,7 +5,6 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
     using System.Drawing;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA;
     using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 
     public partial class AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC

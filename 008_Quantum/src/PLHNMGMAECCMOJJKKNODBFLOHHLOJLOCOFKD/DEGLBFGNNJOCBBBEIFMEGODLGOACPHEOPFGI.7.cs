@@ -29,8 +29,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
-        /// balances, the last name change and whether a name change is allowed; the statistics
-        /// and the per-user lists start empty.
+        /// balances, the last name change and whether a name change is allowed; its permissions are
+        /// read for it, and the statistics and the per-user lists start empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FromRow(DataRow row)
@@ -48,6 +48,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ = Convert.ToDouble(row["last_change"]);
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
             user._component10 = new UserStatistics();
+            user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();
+            user._component4.Init(user);
             user.HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC = new List<string>();
             user.PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL = new List<int>();
             user.HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM = new List<int>();

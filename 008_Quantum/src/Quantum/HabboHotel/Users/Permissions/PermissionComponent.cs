@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using Quantum.Database.Interfaces;
-using Quantum.HabboHotel.Users;
 
 namespace Quantum.HabboHotel.Users.Permissions
 {
@@ -23,9 +22,9 @@ namespace Quantum.HabboHotel.Users.Permissions
 			_commandBans = new Dictionary<string, int>();
 		}
 
-		public bool Init(Habbo habbo)
+		public bool Init(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo)
 		{
-			_userId = habbo.GetId();
+			_userId = habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
 			_permissions.Clear();
 			_commands.Clear();
 			_commandBans.Clear();
@@ -35,7 +34,7 @@ namespace Quantum.HabboHotel.Users.Permissions
 
 			using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabase().GetQueryReactor())
 			{
-				dbClient.SetQuery("SELECT * FROM `user_cmdbans` WHERE user_id = '" + habbo.GetId() + "'");
+				dbClient.SetQuery("SELECT * FROM `user_cmdbans` WHERE user_id = '" + habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + "'");
 				using (DataTable table = dbClient.GetTable())
 				{
 					foreach (DataRow row in table.Rows)
@@ -47,7 +46,7 @@ namespace Quantum.HabboHotel.Users.Permissions
 						// stale bans.
 						if ((int)QuantumEnvironment.GetUnixTimestamp() >= expiration)
 						{
-							dbClient.RunQuery("DELETE FROM `user_cmdbans` WHERE user_id = '" + habbo.GetId() + "' AND command = '" + EscapeString(command) + "' LIMIT 1");
+							dbClient.RunQuery("DELETE FROM `user_cmdbans` WHERE user_id = '" + habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + "' AND command = '" + EscapeString(command) + "' LIMIT 1");
 							continue;
 						}
 
