@@ -26,11 +26,14 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
 
-        /// <summary>Sets the room the user is in (0 when it is in none).</summary>
+        /// <summary>
+        /// Sets the room the user is on its way into; entering a room or leaving one sets it back
+        /// to 0.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD = e;
+        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => _loadingRoomId = e;
 
-        /// <summary>The loaded room the user is in, or null.</summary>
+        /// <summary>The loaded room of the user's current room id (CFICFN…), or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()
         {
@@ -63,6 +66,14 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// <summary>Marks the user as on its way through a teleport into another room.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(bool e) => _teleporting = e;
+
+        /// <summary>Whether the user is on its way through a teleport.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool KLLCOINIPCMIMIKCDLEDJAFCCCHCABIAKPPH() => _teleporting;
+
+        /// <summary>The teleport the user arrives at.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int OFKPJJGFMPAJJEFJMEFGOJLJNKIIAJBDOIAO() => _teleporterId;
 
         /// <summary>The room the teleport leads to.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
