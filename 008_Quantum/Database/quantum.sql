@@ -26,6 +26,11 @@ CREATE TABLE IF NOT EXISTS `users` (
   `username` VARCHAR(50) NOT NULL,
   `look` VARCHAR(255) NOT NULL DEFAULT '',
   `gender` ENUM('M','F') NOT NULL DEFAULT 'M',
+  `motto` VARCHAR(100) NOT NULL DEFAULT '',
+  `rank` INT NOT NULL DEFAULT 1,
+  `duckets` INT NOT NULL DEFAULT 0,
+  `diamonds` INT NOT NULL DEFAULT 0,
+  `gotw_points` INT NOT NULL DEFAULT 0,
   `online` ENUM('0','1') NOT NULL DEFAULT '0',
   `home_room` INT NOT NULL DEFAULT 0,
   `room_id` INT NOT NULL DEFAULT 0,
@@ -205,6 +210,13 @@ CREATE TABLE IF NOT EXISTS `items_photos` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `file_state` ENUM('preview','purchased') NOT NULL DEFAULT 'preview',
   PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Linked teleports: one row per direction of each pair.
+CREATE TABLE IF NOT EXISTS `tele_links` (
+  `tele_one_id` INT NOT NULL,
+  `tele_two_id` INT NOT NULL,
+  PRIMARY KEY (`tele_one_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `bots` (

@@ -39,8 +39,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         }
 
         /// <summary>
-        /// Saves the item's state through its room's item manager and shows it to the room. An item
-        /// with no loaded room does neither.
+        /// Saves the item's state to its items row and shows it to the room. An item with no loaded
+        /// room does neither.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(bool inDb, bool inRoom)
@@ -50,7 +50,15 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 return;
 
             if (inDb)
-                room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().UpdateItem(this);
+            {
+                using (Quantum.Database.Interfaces.IQueryAdapter dbClient = Quantum.QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    dbClient.SetQuery("UPDATE `items` SET `extra_data` = @data WHERE `id` = @id LIMIT 1");
+                    dbClient.AddParameter("data", HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO ?? string.Empty);
+                    dbClient.AddParameter("id", LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                    dbClient.RunQuery();
+                }
+            }
 
             if (!inRoom)
                 return;
@@ -198,6 +206,26 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             foreach (string item in items)
                 keyed.Add(new KeyValuePair<int, string>(Quantum.QuantumEnvironment.GetRandomNumber(0, items.Length * 2), item));
             return keyed.OrderBy(pair => pair.Key).Select(pair => pair.Value).ToArray();
+        }
+
+        /// <summary>A request to stop the item's countdown, set by its handler and cleared when the countdown stops.</summary>
+        public bool BMJIHPDCDFAOLIINBOKGGEHLHGKLEGALHPBH;
+
+        /// <summary>The wheel spins only while this is 3.</summary>
+        public int IKJDOAIJLHBBPJJOGKLFIKCPIBEAKKPAHFOA;
+
+        /// <summary>The wheel's spin ticks so far; it stops at 8.</summary>
+        public int GPDOMCINFIHBKIDNIDAPAFAPEECOFJHOBODG;
+
+        /// <summary>
+        /// The item's state read as a number; a state that is not a number reads as 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int NDAPGGIICEPOADKMLJKDOFJLMIFDBJADHONN()
+        {
+            int value;
+            int.TryParse(HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, out value);
+            return value;
         }
     }
 }

@@ -43,7 +43,7 @@ namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP {
             TargetUser.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = true;
             // A roll of 75 or more ends here, so with bounds 0 and 100 only a lower roll goes on
             // to try placing the marker item.
-            if (NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.DHEBEDCAPNFNBKDFMBFAMCKNBGEIIHLDDDAB(0, 100) >= 75)
+            if (Quantum.Core.Util.RandomUtil.NextLocked(0, 100) >= 75)
                 return;
 
             // The marker is skipped when this room count is 2 or less.
@@ -150,7 +150,7 @@ namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP {
             // 1000 stores 2200 under ":kill". It is set before any chat line or lay-down, so every
             // check that can refuse the command runs first.
             int Cooldown = Convert.ToInt32(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) + 1200;
-            Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().NJHDNIMBKBJIKMBPLKHOGPBANJFMCNFAPBPN(":kill", Cooldown);
+            Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().SetCommandBan(":kill", Cooldown);
 
             // Turns the attacker toward the target's coordinates before the chat lines are sent.
             ThisUser.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(Quantum.Pathfinding.Rotation.Calculate(ThisUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, ThisUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, TargetUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, TargetUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ), false, true);

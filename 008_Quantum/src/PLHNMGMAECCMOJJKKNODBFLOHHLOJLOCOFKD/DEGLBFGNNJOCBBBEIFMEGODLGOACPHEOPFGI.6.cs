@@ -1,15 +1,109 @@
 namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 {
+    using System.Linq;
     using System.Runtime.CompilerServices;
 
     public partial class DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI
     {
+        /// <summary>The user's id, the users row it was loaded from.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => _id;
+
+        /// <summary>The connected client this user is logged in on, or null when it is offline.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() =>
+            Quantum.QuantumEnvironment.GetClientManager().GetConnectedClients().FirstOrDefault(client => client.GetHabbo() == this);
+
+        /// <summary>The user's messenger (friends) component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK() => _component11;
+
         /// <summary>The user's statistics (respect, favourite group, online time and the daily counters).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA() => _component10;
+        public UserStatistics KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA() => _component10;
 
         /// <summary>The user's membership record, or null when the user has none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
+
+        /// <summary>
+        /// Sets the room the user is on its way into; entering a room or leaving one sets it back
+        /// to 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => _loadingRoomId = e;
+
+        /// <summary>The loaded room of the user's current room id (CFICFN…), or null.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()
+        {
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
+            if (EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD > 0 && HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(EPMGEJGKDMODHELIFKHFABIGMLDOEDECEAOD, out room))
+                return room;
+            return null;
+        }
+
+        /// <summary>Whether the user is in a loaded room.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN() => INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != null;
+
+        /// <summary>The user's effects component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() => _component2;
+
+        /// <summary>The user's permissions component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Quantum.HabboHotel.Users.Permissions.PermissionComponent PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK() => _component4;
+
+        /// <summary>The user's inventory component.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB() => _component6;
+
+        /// <summary>The user's component the room-refresh handlers update.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI FGHHDJGBIFMOPHGCHLAPNCJAAFGLPPDKNLGM() => _component8;
+
+        /// <summary>Marks the user as on its way through a teleport into another room.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(bool e) => _teleporting = e;
+
+        /// <summary>Whether the user is on its way through a teleport.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool KLLCOINIPCMIMIKCDLEDJAFCCCHCABIAKPPH() => _teleporting;
+
+        /// <summary>The teleport the user arrives at.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int OFKPJJGFMPAJJEFJMEFGOJLJNKIIAJBDOIAO() => _teleporterId;
+
+        /// <summary>The room the teleport leads to.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void JJALPJGMJELGPNIIOFLCEBCEABNINPOBPDEI(int e) => _teleportingRoomId = e;
+
+        /// <summary>The teleport the user arrives at in that room.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BEFNECMFEEBDMODHEIBLEFADCBIKGEBKBELP(int e) => _teleporterId = e;
+
+        /// <summary>Sets the user's name (a rename writes it to the users row after this).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BLLBONHIJBNPIEBJEGFJHCNBFBAHEEAINHJH(string e) => NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL = e;
+
+        /// <summary>The room whose queue the user is waiting in; 0 when none.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int KHAIMEABDCDMALLPDAEFBFCAJEEKKHBMOHJG() => _queuedRoomId;
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CLFPPFPGIKCGCHJJAPMNLHDKKCPJHHKHLIAK(int e) => _queuedRoomId = e;
+
+        /// <summary>Marks the first-visit flow as completed.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(bool e) => _registrationCompleted = e;
+
+        /// <summary>
+        /// The per-instance hook the name matcher's constructor calls; the matcher needs nothing
+        /// beyond its prefix.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
     }
 }

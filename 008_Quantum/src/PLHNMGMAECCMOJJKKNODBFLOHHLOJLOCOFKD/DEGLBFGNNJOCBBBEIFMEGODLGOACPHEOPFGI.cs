@@ -100,7 +100,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// Public lists can be replaced or changed by any caller, so the class cannot control their
         /// contents or check for duplicates.
         /// </summary>
-        public List<int> IdList1;
+        public List<int> HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM;
         private int ALAEIFBBCJPHDINEMIGDCOGLIGEIFMIBNDDB;
         private int DOIMJAMHDKHNBLHGGGCIPFHEODMNGAFLKBGB;
         private int FBJDHOJIAJDEIAGDKBIGKCCBLBCBAJPNPLLE;
@@ -123,21 +123,21 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private double _amount6;
         private bool BJPELLMBDLCGPFDKHMMOCIEJOKOODEEOHJKO;
         private bool BKCMIGMDJHADPEPAINCJMIHLDPHBOLKLLJEJ;
-        private int _number22;
+        private int _id;
         private double _amount8;
         private int _number27;
         private double _amount9;
         private int _number28;
         private int _number29;
-        private int _number23;
+        private int _queuedRoomId;
         private bool MBFABBKACEDEBNMAIHGDGBDCIHENFOADEINI;
         private bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL;
         private bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM;
-        private bool _flag29;
-        private bool _flag30;
+        private bool OMELJNLMEILHHLJLIOELLGGMKNEIGEDJHKHM;
+        private bool _registrationCompleted;
 
         private double _amount7;
-        private int _number24;
+        private int _teleportingRoomId;
 
         /// <summary>
         /// These fields are public and have no initializer, so they stay null until some other part
@@ -161,11 +161,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG _component2;
 
-        private int _number25;
-        private bool _flag31;
+        private int _teleporterId;
+        private bool _teleporting;
         private JGIECDHLNNFIBAHJDIDFFBIFGDDGBPBIEDAK.JAODGCLIDMPBHCLBNOJLCEEDMKOJAPHNEMOB _component3;
 
-        private GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.JINDBJHFDEFOJOOFHKKDGBIBBOIFEECEEEIG _component4;
+        private Quantum.HabboHotel.Users.Permissions.PermissionComponent _component4;
         private PLNFNGKBIDKLKOIAMDJKOLJEEHEDFLJJOOOK.GKAKPPOCBELEFBHNPJLEIAJAJOCPIADJAIOP _component5;
         private POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK _component6;
         private GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA _component7;
@@ -176,7 +176,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private int _number35;
 
         public bool Flag2;
-        private int _number26;
+        private int _loadingRoomId;
         private string _text10;
         private DateTime IGJFOPDIDCIMELMCKBEGCEHPGOMINMDJKIHC;
 
@@ -198,7 +198,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private List<string> HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC;
         public List<int> IdList3;
 
-        private DHIEIHDEMFLGENJCAFIOAMEEODMMABNIONEF _component10;
+        private UserStatistics _component10;
         private CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE _component11;
         private KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB _component12;
 
