@@ -159,8 +159,7 @@ namespace Quantum.Server
                     await this.StabilityLockFlowStackAsync(
                         async () =>
                         {
-                            var teamTransactor = await this.GetRegistrarAsync<TeamTransactor>().ConfigureAwait(false);
-                            var registrants = await teamTransactor.GetRegistrantsAsync<PersonTransactor>().ConfigureAwait(false);
+                            var registrants = await this.GetRegistrantsAsync<PersonTransactor>().ConfigureAwait(false);
                             return registrants.Select(pt => pt.PersonId);
                         }).ConfigureAwait(false)));
 

@@ -93,7 +93,7 @@ namespace Quantum.Server.Tests
             Assert.Equal("Quarterly report", (await plexus.ApiSnapshotAsync(apiKey)).Items[itemId].Name);
         }
             [Fact]
-        public async Task TheGraphApiCreatesAndReadsAnItemUnderAnAccessGrant()
+        public async Task TheGraphApiCreatesAndReadsAnItemAndAPersonUnderAnAccessGrant()
         {
             var plexus = Host.Current.FlowStacksManager;
             var teamId = Guid.NewGuid();
@@ -113,9 +113,15 @@ namespace Quantum.Server.Tests
 
                 Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
 
+                // A new person takes the team's alteration lock.
+                var personUrl = $"http://127.0.0.1:8734/graph/people/{Guid.NewGuid()}?api_key={apiKey}";
+                var putPerson = await client.PutAsync(personUrl, new StringContent("{\"name\":\"Milton\"}", System.Text.Encoding.UTF8, "application/json"));
+                Assert.Equal(HttpStatusCode.Created, putPerson.StatusCode);
+
                 // Unloaded, the team is loaded again from the database on the next request.
                 Assert.True(await plexus.UnloadTeamTransactorAsync(teamId, DisconnectReason.ApiUnload));
                 Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
+                Assert.Contains("Milton", await client.GetStringAsync(personUrl));
                 Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
             }
         }
