@@ -494,7 +494,7 @@ namespace Quantum.Server
                 {
                     // Login matching ignores case, consistent with logins being stored lowercase.
                     var pt = await this.GetRegistrantAsync<PersonTransactor>(
-                        t => t.Login.Equals(login, StringComparison.OrdinalIgnoreCase))
+                        t => t.Login.Equals(login, StringComparison.OrdinalIgnoreCase), true)
                         .ConfigureAwait(false);
                     var clientPaired = await pt.PairClientAsync(
                         password,

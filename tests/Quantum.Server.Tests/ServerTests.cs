@@ -126,6 +126,16 @@ namespace Quantum.Server.Tests
             }
         }
             [Fact]
+        public async Task PairingWithTheServerReportsAnUnknownLoginAsAWrongPassword()
+        {
+            await Host.Current.FlowStacksManager.PostTeamAsync(Guid.NewGuid(), new Team { Login = "hooli", Name = "Hooli" });
+            var core = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
+            var agent = await core.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
+
+            var failure = await Assert.ThrowsAsync<Exception>(() => agent.PairWithServerAsync("nobody", "secret", "Desk", ClientType.GrindstoneWindowsDesktop));
+            Assert.Equal(ClientError.PasswordIncorrect, ((ClientErrorException)failure.InnerException).ClientError);
+        }
+            [Fact]
         public async Task RenamingALoadedTeamStoresTheNameAndKeepsTheLogin()
         {
             var plexus = Host.Current.FlowStacksManager;
