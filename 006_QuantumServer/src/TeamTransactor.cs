@@ -159,8 +159,7 @@ namespace Quantum.Server
                     await this.StabilityLockFlowStackAsync(
                         async () =>
                         {
-                            var teamTransactor = await this.GetRegistrarAsync<TeamTransactor>().ConfigureAwait(false);
-                            var registrants = await teamTransactor.GetRegistrantsAsync<PersonTransactor>().ConfigureAwait(false);
+                            var registrants = await this.GetRegistrantsAsync<PersonTransactor>().ConfigureAwait(false);
                             return registrants.Select(pt => pt.PersonId);
                         }).ConfigureAwait(false)));
 
@@ -495,7 +494,7 @@ namespace Quantum.Server
                 {
                     // Login matching ignores case, consistent with logins being stored lowercase.
                     var pt = await this.GetRegistrantAsync<PersonTransactor>(
-                        t => t.Login.Equals(login, StringComparison.OrdinalIgnoreCase))
+                        t => t.Login.Equals(login, StringComparison.OrdinalIgnoreCase), true)
                         .ConfigureAwait(false);
                     var clientPaired = await pt.PairClientAsync(
                         password,
