@@ -12,7 +12,7 @@ namespace Quantum.Communication.Composers
         internal static void EnsureRuntime()
         {
             // Runs the same runtime check the packet constructors call first.
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

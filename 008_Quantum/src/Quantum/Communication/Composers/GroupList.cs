@@ -17,7 +17,7 @@ namespace Quantum.Communication.Composers
             GameClient session)
             : base(OutgoingHeader.GroupList)
         {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
             WriteInteger(ServerSettings.GroupListType);
             // These fixed integers are sent with every list and do not depend on the groups.
             WriteInteger(300);

@@ -15,7 +15,7 @@ namespace Quantum.Communication.Composers
         public MessengerRequests(ICollection<FriendRequest> requests)
             : base(OutgoingHeader.MessengerRequests)
         {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
             // The count is written twice because the layout has two count fields that hold the
             // same value here.
             WriteInteger(requests.Count);

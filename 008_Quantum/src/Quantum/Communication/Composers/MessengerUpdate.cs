@@ -20,7 +20,7 @@ namespace Quantum.Communication.Composers
             ICollection<Group> groups)
             : base(OutgoingHeader.MessengerUpdate)
         {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
             // The first two integers are fixed header values written ahead of the entry count.
             WriteInteger(1);
             WriteInteger(0);

@@ -16,7 +16,7 @@ namespace Quantum.Communication.Composers
             List<SearchResult> others)
             : base(OutgoingHeader.MessengerSearchResult)
         {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
             // The client reads exactly this many entries before the next count, so the count and
             // the loop must cover the same list.
             WriteInteger(friends.Count);

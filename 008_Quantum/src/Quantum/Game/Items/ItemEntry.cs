@@ -15,7 +15,7 @@ namespace Quantum.Game.Items {
         public readonly ItemData Data;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ItemEntry(int id, ItemData data) {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
             Id = id;
             Data = data;
         }

@@ -12,7 +12,7 @@ namespace Quantum.Game.Stats {
         public int FourthValue = 0;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Counters() {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
         }
     }
 }

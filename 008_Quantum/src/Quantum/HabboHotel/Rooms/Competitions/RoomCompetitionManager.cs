@@ -82,7 +82,7 @@ namespace Quantum.HabboHotel.Rooms.Competitions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EnsureRuntime()
 		{
-			RuntimeGuard.Verify();
+			RuntimeGuard.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

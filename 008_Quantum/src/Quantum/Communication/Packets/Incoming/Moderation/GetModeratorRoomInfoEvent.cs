@@ -45,7 +45,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GetModeratorRoomInfoEvent()
         {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
             InitializeHandler(this);
         }
 
