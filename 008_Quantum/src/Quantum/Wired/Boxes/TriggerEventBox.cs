@@ -52,7 +52,7 @@ namespace Quantum.Wired.Boxes
 
         public TriggerEventBox(Room instance, Item item)
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             ConstructBase(this);
             this.Item = item;
             this.Instance = instance;

@@ -88,7 +88,7 @@ namespace Quantum.HabboHotel.Items.Interactor
         [MethodImpl(MethodImplOptions.NoInlining)]
         public InteractorOneWayGate()
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

@@ -119,7 +119,7 @@ namespace Quantum.Wired.Boxes.Conditions
 
         internal static void EnsureRuntime()
         {
-            StaticInitializer.EnsureInitialized();
+            StaticQuantum.Runtime.RuntimeGuard.Initialize();
         }
 
         internal static int ReadInt(object packet)

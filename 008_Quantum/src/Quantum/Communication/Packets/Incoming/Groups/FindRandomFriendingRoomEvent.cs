@@ -16,7 +16,7 @@ namespace Quantum.Communication.Packets.Incoming.Groups
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FindRandomFriendingRoomEvent()
         {
-            Initializer.EnsureInitialized();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

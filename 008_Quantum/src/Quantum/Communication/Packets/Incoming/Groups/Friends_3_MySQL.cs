@@ -21,7 +21,7 @@ namespace Quantum.Communication.Packets.Incoming.Groups
 
         public GetForumAccessEvent()
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             Register(this);
         }
     }
@@ -50,7 +50,7 @@ namespace Quantum.Communication.Packets.Incoming.Groups
 
         public GetForumStatsEvent()
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 
@@ -83,7 +83,7 @@ namespace Quantum.Communication.Packets.Incoming.Groups
 
         public GetForumThreadsEvent()
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

@@ -13,7 +13,7 @@ namespace Quantum.Communication.Packets.Incoming.Groups
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GetHabboGroupInfoEvent()
         {
-            Initializer.EnsureInitialized();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

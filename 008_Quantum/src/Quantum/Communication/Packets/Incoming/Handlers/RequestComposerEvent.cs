@@ -21,7 +21,7 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RequestComposerEvent()
         {
-            ModuleInitializer.EnsureInitialized();
+            ModuleQuantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UseItemEvent()
         {
-            ModuleInitializer.EnsureInitialized();
+            ModuleQuantum.Runtime.RuntimeGuard.Initialize();
             InitializeInstance(this);
         }
     }

@@ -34,7 +34,7 @@ namespace Quantum.Communication.Packets.Incoming.Handshake
 
         public SsoTicketEvent()
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             Register(this);
         }
     }
@@ -67,7 +67,7 @@ namespace Quantum.Communication.Packets.Incoming.Handshake
 
         public UniqueIdEvent()
         {
-            Bootstrap.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             Register(this);
         }
     }

@@ -13,7 +13,7 @@ namespace Quantum.Communication.Packets.Incoming.Misc
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LatencyTestEvent()
         {
-            Initializer.EnsureInitialized();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -15,7 +15,7 @@ namespace Quantum.Communication.Packets.Outgoing.Catalog
     {
         public BundleListComposer(ICollection<CatalogBundle> e) : base(ServerPacketHeader.BundleListMessageComposer)
         {
-            RuntimeSupport.Loader.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             WriteInteger(1);
             {
                 // This count and the one above it wrap the bundles in one outer group holding one

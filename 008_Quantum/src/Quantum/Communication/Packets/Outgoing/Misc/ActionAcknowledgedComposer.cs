@@ -16,7 +16,7 @@ namespace Quantum.Communication.Packets.Outgoing.Misc
 
         internal static void EnsureRuntimeLoaded()
         {
-            RuntimeSupport.Loader.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         internal static bool AlwaysTrue()

@@ -13,7 +13,7 @@ namespace Quantum.Communication.Packets.Outgoing.Misc
         /// </summary>
         internal static void EnsureRuntimeLoaded()
         {
-            RuntimeSupport.Loader.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         internal static bool AlwaysTrue()

@@ -15,7 +15,7 @@ namespace Quantum.Communication.Packets.Outgoing.Navigator
     {
         public NavigatorSearchesComposer(ICollection<NavigatorSearch> e) : base(ServerPacketHeader.NavigatorSearchesMessageComposer)
         {
-            RuntimeSupport.Loader.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             // The count comes first, so the client knows how many records follow, and an empty
             // collection sends just 0.
             WriteInteger(e.Count);

@@ -3,7 +3,7 @@ namespace Quantum.Networking.Protocol.Outgoing.Helpers
     /// <summary>
     /// Declares the message type with no fields or constructor.
     /// </summary>
-    class HelperTicketsComposer : PacketLibrary.ServerPacket
+    class HelperTicketsComposer : ServerPacket
     {
     }
 }

@@ -72,7 +72,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MoveAvatarEvent()
         {
-            Quantum.Core.RuntimeInitializer.EnsureInitialized();
+            Quantum.Core.RuntimeQuantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,7 +12,7 @@ namespace Quantum.Communication.Packets.Outgoing.Inventory.Furni
         public FurniListUpdateComposer() : base(ServerPacketHeader.FurniListUpdateMessageComposer)
         {
             // Runtime support is loaded before the packet is used.
-            RuntimeSupport.Loader.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         internal static bool AlwaysTrue()

@@ -53,7 +53,7 @@ namespace Quantum.Communication.Packets.Outgoing.Inventory.Furni
     {
         public FurniListComposer(IEnumerable<Item> e, int m, int o, int s) : base(ServerPacketHeader.FurniListMessageComposer)
         {
-            RuntimeSupport.Loader.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             // The header is written in the order s, o, m, which is the reverse of the parameter
             // order.
             WriteInteger(s);

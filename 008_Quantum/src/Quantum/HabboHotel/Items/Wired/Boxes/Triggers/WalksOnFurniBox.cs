@@ -46,7 +46,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Triggers
 
 		public WalksOnFurniBox(Room Instance, Item Item)
 		{
-			RuntimeGuard.Instance.Check();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 			InitializeBox(this);
 			this.Instance = Instance;
 			this.Item = Item;

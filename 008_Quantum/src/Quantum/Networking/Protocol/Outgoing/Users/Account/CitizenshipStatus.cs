@@ -3,13 +3,13 @@ using System.Linq;
 using Quantum.Game.Users.Citizenship;
 namespace Quantum.Networking.Protocol.Outgoing.Users.Account
 {
-    class CitizenshipStatusComposer : PacketLibrary.ServerPacket
+    class CitizenshipStatusComposer : ServerPacket
     {
         /// <summary>
         /// Writes each level's number, tasks, rewards and unlocked perks, in that order, after the
         /// "citizenship" label; the type argument is not written.
         /// </summary>
-        public CitizenshipStatusComposer(ICollection<CitizenshipLevel> levels, string type) : base(PacketLibrary.OutgoingHeaders.HabboClubCitizenshipStatusMessageComposer)
+        public CitizenshipStatusComposer(ICollection<CitizenshipLevel> levels, string type) : base(ServerPacketHeader.HabboClubCitizenshipStatusMessageComposer)
         {
             base.WriteString("citizenship");
             // The count is written before the loop, so it must match the number of entries written
@@ -49,7 +49,7 @@ namespace Quantum.Networking.Protocol.Outgoing.Users.Account
     /// <summary>
     /// Declares the message type with no fields or constructor.
     /// </summary>
-    class CitizenshipNotificationComposer : PacketLibrary.ServerPacket
+    class CitizenshipNotificationComposer : ServerPacket
     {
     }
 }

@@ -1,11 +1,11 @@
 namespace Quantum.Networking.Protocol.Outgoing.Users.Account
 {
-    class DataCenterConnectionInfoComposer : PacketLibrary.ServerPacket
+    class DataCenterConnectionInfoComposer : ServerPacket
     {
         /// <summary>
         /// Sends only the header; the message carries no fields.
         /// </summary>
-        public DataCenterConnectionInfoComposer() : base(PacketLibrary.OutgoingHeaders.DataCenterConnectionInfoMessageComposer)
+        public DataCenterConnectionInfoComposer() : base(ServerPacketHeader.DataCenterConnectionInfoMessageComposer)
         {
         }
     }

@@ -3,10 +3,10 @@ namespace Quantum.Networking.Protocol.Outgoing.Users.Badges
     /// <summary>
     /// Declares the message type with no fields or constructor.
     /// </summary>
-    class BadgesComposer : PacketLibrary.ServerPacket
+    class BadgesComposer : ServerPacket
     {
     }
-    class BadgePointLimitsComposer : PacketLibrary.ServerPacket
+    class BadgePointLimitsComposer : ServerPacket
     {
     }
 }

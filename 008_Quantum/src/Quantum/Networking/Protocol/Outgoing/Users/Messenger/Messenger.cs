@@ -3,10 +3,10 @@ namespace Quantum.Networking.Protocol.Outgoing.Users.Messenger
     /// <summary>
     /// Declares the message type with no fields or constructor.
     /// </summary>
-    class FriendListUpdateComposer : PacketLibrary.ServerPacket
+    class FriendListUpdateComposer : ServerPacket
     {
     }
-    class MessengerSearchResultComposer : PacketLibrary.ServerPacket
+    class MessengerSearchResultComposer : ServerPacket
     {
     }
 }

@@ -4,9 +4,9 @@ using Quantum.Game.Users.Perks;
 
 namespace Quantum.Networking.Protocol.Outgoing.Users.Profile
 {
-    class UserPerksComposer : PacketLibrary.ServerPacket
+    class UserPerksComposer : ServerPacket
     {
-        public UserPerksComposer(ICollection<UserPerk> perks) : base(PacketLibrary.OutgoingHeaders.UserPerkAllowancesMessageComposer)
+        public UserPerksComposer(ICollection<UserPerk> perks) : base(ServerPacketHeader.UserPerkAllowancesMessageComposer)
         {
             // Each perk writes two integers, so the body is 1 + 2 × count integers.
             base.WriteInteger(perks.Count); //Count
@@ -17,15 +17,15 @@ namespace Quantum.Networking.Protocol.Outgoing.Users.Profile
             }
         }
     }
-    class UserFigureComposer : PacketLibrary.ServerPacket
+    class UserFigureComposer : ServerPacket
     {
     }
-    class UserLooksComposer : PacketLibrary.ServerPacket
+    class UserLooksComposer : ServerPacket
     {
         /// <summary>
         /// Each look writes id, username, figure, gender, creation time and motto, in that order.
         /// </summary>
-        public UserLooksComposer(ICollection<UserLook> looks) : base(PacketLibrary.OutgoingHeaders.UsersWithAchievementFigureMessageComposer)
+        public UserLooksComposer(ICollection<UserLook> looks) : base(ServerPacketHeader.UsersWithAchievementFigureMessageComposer)
         {
             base.WriteInteger(looks.Count);
             foreach (UserLook look in looks)
@@ -40,9 +40,9 @@ namespace Quantum.Networking.Protocol.Outgoing.Users.Profile
             }
         }
     }
-    class UserEffectActivatedComposer : PacketLibrary.ServerPacket
+    class UserEffectActivatedComposer : ServerPacket
     {
-        public UserEffectActivatedComposer(ICollection<int> effectIds, bool enabled, bool permanent, bool activated, int duration, int remaining) : base(PacketLibrary.OutgoingHeaders.UserEffectActivatedMessageComposer)
+        public UserEffectActivatedComposer(ICollection<int> effectIds, bool enabled, bool permanent, bool activated, int duration, int remaining) : base(ServerPacketHeader.UserEffectActivatedMessageComposer)
         {
             // No count is written before the ids, so the reader must already know how many follow.
             foreach (int effectId in effectIds)
@@ -58,10 +58,10 @@ namespace Quantum.Networking.Protocol.Outgoing.Users.Profile
             base.WriteInteger(0);
         }
     }
-    class UserPerkCountComposer : PacketLibrary.ServerPacket
+    class UserPerkCountComposer : ServerPacket
     {
     }
-    class UserStatusComposer : PacketLibrary.ServerPacket
+    class UserStatusComposer : ServerPacket
     {
     }
 }
