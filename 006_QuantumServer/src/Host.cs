@@ -22,6 +22,7 @@ using Quantum;
 using Quantum.Server.Configuration;
 using Quantum.Server.Docs;
 using Quantum.Server.Plugins;
+using Quantum.Transport;
 using Microsoft.AspNet.SignalR;
 using Microsoft.Owin.Cors;
 using Microsoft.Owin.Hosting;
@@ -331,7 +332,7 @@ namespace Quantum.Server
 				});
 		}
 
-		public void LogApiMethodInvocationStarted(HttpRequestMessage request, string controllerName, string controllerMethodName, object controllerMethodParameters) {
+		public void LogApiMethodInvocationStarted(HttpRequestMessage request, string controllerName, string controllerMethodName, object controllerMethodParameters = null) {
 			// The level is tested before the message is built, so reflection and JSON
 			// serialization of parameters happen only when the entry will actually be emitted.
 			if (_LoggingLevel >= LoggingLevel.Diagnostic)

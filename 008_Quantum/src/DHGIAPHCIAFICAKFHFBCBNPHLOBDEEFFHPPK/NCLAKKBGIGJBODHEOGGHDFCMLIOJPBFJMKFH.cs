@@ -65,6 +65,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         UserEffectActivatedMessageComposer = 2024,
         UserPerkAllowancesMessageComposer = 2025,
         UsersWithAchievementFigureMessageComposer = 2026,
+        // The room word quiz's headers (P2); each carries its number in its name.
+        C1 = 1,
+        C3 = 3,
+        C57 = 57,
     }
 
     /// <summary>

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Quantum.Server.Api.Client;
+using Quantum.Transport;
+using Xunit;
+
+namespace Quantum.Server.Tests
+{
+    /// <summary>
+    /// Starts Host.Current (web services on 127.0.0.1:8734, the engine on a fresh SQLite file)
+    /// once for the tests, and stops it after them.
+    /// </summary>
+    public sealed class RunningHost : IAsyncLifetime
+    {
+        public async Task InitializeAsync()
+        {
+            File.Delete("Quantum.Server.Tests.sqlite");
+            await Host.Current.StartAsync();
+        }
+
+        public Task DisposeAsync() => Host.Current.StopAsync();
+    }
+
+    public class ServerTests : IClassFixture<RunningHost>
+    {
+        [Fact]
+        public async Task InstanceModeAnswersTheConfiguredServiceMode()
+        {
+            using (var client = new HttpClient())
+            {
+                var body = await client.GetStringAsync("http://127.0.0.1:8734/instance/mode");
+
+                Assert.Equal(((int)ServiceMode.Server).ToString(), body);
+            }
+        }
+
+        [Fact]
+        public async Task WithoutLicenceASecondSessionOfAPersonIsRefusedASeat()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "acme", Name = "Acme" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "ann", Name = "Ann", Password = "secret", IsEnabled = true, IsAdmin = true });
+            var paired = await plexus.PairClientInCloudAsync("acme", "ann", "secret", "Laptop", ClientType.GrindstoneWindowsDesktop);
+
+            var first = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            Assert.NotEqual(Guid.Empty, first.ClientSessionId);
+
+            await Assert.ThrowsAsync<MaximumPeopleOnlineException>(
+                () => plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null));
+        }
+            [Fact]
+        public async Task AClientPairsOverTheHubAndReceivesItsTeam()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+            var personId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "globex", Name = "Globex" });
+            await plexus.PostUserAsync(teamId, personId, new User { Login = "bob", Name = "Bob", Password = "secret", IsEnabled = true, IsAdmin = true });
+
+            var core = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
+            var agent = await core.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
+
+            var paired = await agent.PairWithCloudAsync("globex", "bob", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
+
+            Assert.Equal(personId, paired.PersonId);
+            Assert.Equal("Bob", (await core.SnapshotAsync()).People[personId].Name);
+
+            // In a session, an item the client creates reaches the team.
+            var itemId = Guid.NewGuid();
+            await agent.EndSessionAsync();
+            await agent.StartSessionAsync(false);
+            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Quarterly report") }));
+            await agent.WaitForChangesRoundtripAsync();
+            await agent.EndSessionAsync();
+
+            var apiKey = Guid.NewGuid();
+            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Check");
+            Assert.Equal("Quarterly report", (await plexus.ApiSnapshotAsync(apiKey)).Items[itemId].Name);
+        }
+            [Fact]
+        public async Task TheGraphApiCreatesAndReadsAnItemUnderAnAccessGrant()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+
+            await plexus.PostTeamAsync(teamId, new Team { Login = "initech", Name = "Initech" });
+            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "peter", Name = "Peter", Password = "secret", IsEnabled = true, IsAdmin = true });
+            var paired = await plexus.PairClientInCloudAsync("initech", "peter", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
+            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
+            var apiKey = Guid.NewGuid();
+            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Reports");
+            var itemUrl = $"http://127.0.0.1:8734/graph/items/{Guid.NewGuid()}?api_key={apiKey}";
+
+            using (var client = new HttpClient())
+            {
+                var put = await client.PutAsync(itemUrl, new StringContent("{\"name\":\"TPS reports\"}", System.Text.Encoding.UTF8, "application/json"));
+                Assert.Equal(HttpStatusCode.Created, put.StatusCode);
+
+                Assert.Contains("TPS reports", await client.GetStringAsync(itemUrl));
+                Assert.Equal(HttpStatusCode.Forbidden, (await client.GetAsync(itemUrl.Replace(apiKey.ToString(), Guid.NewGuid().ToString()))).StatusCode);
+            }
+        }
+    }
+}
