@@ -228,6 +228,7 @@ CREATE TABLE IF NOT EXISTS `room_competitions` (
   `campaignname` VARCHAR(100) NOT NULL,
   `requireditems` TEXT NOT NULL,
   `votesperday` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
   PRIMARY KEY (`campaignname`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

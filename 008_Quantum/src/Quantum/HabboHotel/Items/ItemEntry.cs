@@ -17,7 +17,7 @@ namespace Quantum.HabboHotel.Items
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ItemEntry(int id, int amount, double value, bool flag = false)
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 			Id = id;
 			Amount = amount;
 			Value = value;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using Quantum.Database;
 using Quantum.Database.Adapter;
+using Quantum.Database.Interfaces;
 using Quantum.HabboHotel.Items;
 
 namespace Quantum.HabboHotel.Rooms.Competitions

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using Quantum.Core;
 using Quantum.Database.Adapter;
+using Quantum.Database.Interfaces;
 
 namespace Quantum.HabboHotel.Rooms.Competitions
 {
@@ -43,7 +44,7 @@ namespace Quantum.HabboHotel.Rooms.Competitions
 						// Keyed by campaign name; two enabled rows with the same name make Add
 						// throw and abort Init. A non-int votesperday or non-string column also
 						// throws on the cast.
-						Competitions.Add(Convert.ToString(GetColumn(row, "campaignname")), new RoomCompetition((string)row["campaignname"], (int)row["votesperday"], (string)row["requireditems"]));
+						Competitions.Add(Convert.ToString(GetColumn(row, "campaignname")), new CMENHINLJPLFIPAFKFHIKLFCMFLOBFEIMFCM.OCDAOAOCEHHOJGLGMFLAPFNFHFNMIGNFCJGO((string)row["campaignname"], (int)row["votesperday"], (string)row["requireditems"]));
 					}
 				}
 			}
@@ -82,7 +83,7 @@ namespace Quantum.HabboHotel.Rooms.Competitions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void EnsureRuntime()
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -69,7 +69,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void EnsureRuntime()
         {
-            RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

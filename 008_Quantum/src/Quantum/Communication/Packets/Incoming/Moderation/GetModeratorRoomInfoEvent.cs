@@ -45,7 +45,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GetModeratorRoomInfoEvent()
         {
-            RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             InitializeHandler(this);
         }
 

@@ -54,7 +54,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GetModeratorTicketChatlogsEvent()
         {
-            RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             InitializeHandler(this);
         }
 

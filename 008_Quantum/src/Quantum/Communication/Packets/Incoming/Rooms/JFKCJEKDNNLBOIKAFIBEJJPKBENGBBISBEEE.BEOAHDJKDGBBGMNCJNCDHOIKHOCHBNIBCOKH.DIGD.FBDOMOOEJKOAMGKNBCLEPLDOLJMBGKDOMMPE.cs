@@ -57,7 +57,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UnmuteUserEvent()
         {
-            RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 
@@ -126,7 +126,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GiveHandItemToPetEvent()
         {
-            RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             RegisterInstance(this);
         }
     }

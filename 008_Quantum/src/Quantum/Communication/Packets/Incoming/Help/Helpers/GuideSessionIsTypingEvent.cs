@@ -35,7 +35,7 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 
 		internal static void EnsureRuntime()
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 		}
 	}
 }

@@ -30,7 +30,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 		}
 		public CancelDiceCommand()
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 			InitializeInstance(this);
 		}
 	}

@@ -23,7 +23,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 		}
 		public CatalogToolCommand()
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 			InitializeInstance(this);
 		}
 	}

@@ -43,7 +43,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 		}
 		public ReloadCommand()
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 		}
 	}
 }

@@ -24,7 +24,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 		}
 		public RoomSpecialActionCommand()
 		{
-			RuntimeGuard.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 		}
 	}
 }
