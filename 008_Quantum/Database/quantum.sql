@@ -26,6 +26,11 @@ CREATE TABLE IF NOT EXISTS `users` (
   `username` VARCHAR(50) NOT NULL,
   `look` VARCHAR(255) NOT NULL DEFAULT '',
   `gender` ENUM('M','F') NOT NULL DEFAULT 'M',
+  `motto` VARCHAR(100) NOT NULL DEFAULT '',
+  `rank` INT NOT NULL DEFAULT 1,
+  `duckets` INT NOT NULL DEFAULT 0,
+  `diamonds` INT NOT NULL DEFAULT 0,
+  `gotw_points` INT NOT NULL DEFAULT 0,
   `online` ENUM('0','1') NOT NULL DEFAULT '0',
   `home_room` INT NOT NULL DEFAULT 0,
   `room_id` INT NOT NULL DEFAULT 0,
@@ -106,6 +111,14 @@ CREATE TABLE IF NOT EXISTS `user_subscription` (
 
 CREATE TABLE IF NOT EXISTS `rooms` (
   `id` INT NOT NULL AUTO_INCREMENT,
+  `caption` VARCHAR(100) NOT NULL DEFAULT '',
+  `owner_id` INT NOT NULL DEFAULT 0,
+  `model_name` VARCHAR(100) NOT NULL DEFAULT 'model_a',
+  `state` ENUM('open','locked','password','invisible') NOT NULL DEFAULT 'open',
+  `score` INT NOT NULL DEFAULT 0,
+  `tags` VARCHAR(255) NOT NULL DEFAULT '',
+  `group_id` INT NOT NULL DEFAULT 0,
+  `allow_walkthrough` TINYINT NOT NULL DEFAULT 0,
   `category` INT NOT NULL DEFAULT 0,
   `users_now` INT NOT NULL DEFAULT 0,
   `users_max` INT NOT NULL DEFAULT 25,
@@ -113,6 +126,30 @@ CREATE TABLE IF NOT EXISTS `rooms` (
   `roller_speed` INT NOT NULL DEFAULT 4,
   `hide_wired` ENUM('0','1') NOT NULL DEFAULT '0',
   PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_models` (
+  `id` VARCHAR(100) NOT NULL,
+  `door_x` INT NOT NULL DEFAULT 0,
+  `door_y` INT NOT NULL DEFAULT 0,
+  `door_z` DOUBLE NOT NULL DEFAULT 0,
+  `door_dir` INT NOT NULL DEFAULT 2,
+  `heightmap` TEXT NOT NULL,
+  `club_only` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_rights` (
+  `room_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  PRIMARY KEY (`room_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `room_promotions` (
+  `room_id` INT NOT NULL,
+  `timestamp_start` DOUBLE NOT NULL DEFAULT 0,
+  `timestamp_expire` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`room_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `furniture` (
@@ -147,6 +184,7 @@ CREATE TABLE IF NOT EXISTS `items` (
   `y` INT NOT NULL DEFAULT 0,
   `z` DOUBLE NOT NULL DEFAULT 0,
   `rot` INT NOT NULL DEFAULT 0,
+  `wall_pos` VARCHAR(100) NOT NULL DEFAULT '',
   PRIMARY KEY (`id`),
   KEY `room_id` (`room_id`),
   KEY `user_id` (`user_id`)
@@ -172,6 +210,13 @@ CREATE TABLE IF NOT EXISTS `items_photos` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `file_state` ENUM('preview','purchased') NOT NULL DEFAULT 'preview',
   PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Linked teleports: one row per direction of each pair.
+CREATE TABLE IF NOT EXISTS `tele_links` (
+  `tele_one_id` INT NOT NULL,
+  `tele_two_id` INT NOT NULL,
+  PRIMARY KEY (`tele_one_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `bots` (

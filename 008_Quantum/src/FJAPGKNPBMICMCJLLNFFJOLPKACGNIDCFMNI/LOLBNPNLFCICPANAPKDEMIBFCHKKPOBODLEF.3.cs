@@ -199,7 +199,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ClearList(object list)
         {
-            ((List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>)list).Clear();
+            ((List<Quantum.Pathfinding.GridPoint>)list).Clear();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SuppressFinalize(object target)
@@ -225,7 +225,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int NextValue(int first, int second)
         {
-            return NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(first, second);
+            return Quantum.Core.Util.RandomUtil.NextInclusive(first, second);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MoveUserTo(object user, Point target)

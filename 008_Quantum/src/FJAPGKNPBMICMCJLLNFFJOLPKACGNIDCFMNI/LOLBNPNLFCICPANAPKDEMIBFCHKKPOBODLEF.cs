@@ -149,7 +149,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             int x,
             int y,
             double z,
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items)
+            List<Quantum.Pathfinding.ThreeDCoord> items)
         {
             FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK = x;
             OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ = y;
@@ -169,11 +169,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             // The field is read once into a local, so the null check and the call below both see
             // the same list.
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+            List<Quantum.Pathfinding.GridPoint> entries = ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
             if (entries != null)
                 ClearList(entries);
 
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+            List<Quantum.Pathfinding.ThreeDCoord> items = BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
             if (items != null)
                 NANFBCEIBPLJPECFDMCHMGBENANGNIFEEHCI(items);
 

@@ -6,7 +6,6 @@ using EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI;
 using CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC;
 using FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ;
 using System.Drawing;
-using EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA;
 using System.Runtime.CompilerServices;
 
 namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
@@ -46,9 +45,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public int Score;
         public int Cycles;
         public int LNMBHGCCMPKBLHBGPOBBINAHGGPLBDEDLIMJ;
-        List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
+        List<Quantum.Pathfinding.ThreeDCoord> BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         public Point IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP;
-        public List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
+        public List<Quantum.Pathfinding.GridPoint> ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO;
         private readonly bool hasSpecialState;
         public int Cooldown;
         private readonly bool PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK;
@@ -118,7 +117,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK = 0;
             // Contents is replaced by an empty list here, so after construction it is never null
             // even though it was cleared to null a few lines earlier.
-            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>(0);
+            ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<Quantum.Pathfinding.GridPoint>(0);
             AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ = ownerId;
             // The owner name is resolved once, at construction; a later change to OwnerId does not
             // refresh OwnerName.
@@ -225,7 +224,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// or with no base definition.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> GetAffectedTiles()
+        public List<Quantum.Pathfinding.ThreeDCoord> GetAffectedTiles()
         {
             return BCKDAGFBABIPLBNKNHCLBJAENDHIFADMHHJM;
         }

@@ -5,8 +5,6 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
     using System.Drawing;
     using System.Linq;
     using System.Runtime.CompilerServices;
-    using AStar;
-    using EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA;
     using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 
     public partial class AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC
@@ -22,7 +20,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             Point target,
             int range)
         {
-            List<EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> list;
+            List<Quantum.Pathfinding.ThreeDCoord> list;
             // The first check is repeated for every tile inside All, so a change in its result
             // while the path is being checked stops the check at that tile.
             return this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() &&
@@ -34,7 +32,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 range,
                                 true)) !=
                    null
-                   && list.All(y => this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && this.BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(y.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, y.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
+                   && list.All(y => this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() && this.BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(y.X, y.Y));
         }
 
         /// <summary>
@@ -152,7 +150,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             if (entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO == null)
             {
-                entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL>();
+                entityScope.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<Quantum.Pathfinding.GridPoint>();
             }
 
             // The previous path is cleared before the search, so a failed search leaves an empty
@@ -173,7 +171,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // Only candidates whose distance from the entity's current position is at most
                     // 12 are tried; farther ones are skipped without a pathfinding call.
                     if (Math.Abs(
-                            this.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
+                            PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                     .KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
@@ -194,12 +192,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                             pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD
                                 .PDMNLLEDLIDMBKBEIDCCOLNMAFPKNHFLBPPN(
                                 this,
-                                new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(
+                                new Quantum.Pathfinding.GridPoint(
                                     pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                         .KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                                     pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
                                         .JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()),
-                                new HILHLHBHFNDBIHFCGKHPDEPCNEDIKBOHMDGL(
+                                new Quantum.Pathfinding.GridPoint(
                                     pointScope.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK,
                                     pointScope.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ),
                                 pointScope.HLLGLJPDLPLAEICBKCEDPCNOGGMACINICMKN.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF);
@@ -252,7 +250,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 {
                     // If the stored destination and the target's current point are 2 or more
                     // apart, the target has moved and the path is recalculated.
-                    if (this.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
+                    if (PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(
                             entity.IDFKCMJHMDDGMBPBJDKHMJIIDJNGGHBJAGMP,
                             prefPath.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) >= 2)
                     {
@@ -276,14 +274,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // the step for the next call.
                     var nextPathNode =
                         entity.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO[entity.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Count - entity.OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK++ - 1];
-                    entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI.OJLLHFMNEMMBILJNNMDIHLKLBBIHGNHMICCN(
+                    entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(Quantum.Pathfinding.Rotation.Calculate(
                         entity.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                         entity.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(),
                         nextPathNode.X,
-                        nextPathNode.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF(),
+                        nextPathNode.GetY(),
                         false));
 
-                    return new Point(nextPathNode.X, nextPathNode.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF());
+                    return new Point(nextPathNode.X, nextPathNode.GetY());
                 }
             }
 
@@ -292,7 +290,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 // The value is reduced to an even direction (0, 2, 4 or 6), e.g. 5 becomes 4; odd
                 // values are never used here.
-                int num = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, 7);
+                int num = Quantum.QuantumEnvironment.GetRandomNumber(0, 7);
                 entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(num - (num % 2));
 
                 result = this.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(

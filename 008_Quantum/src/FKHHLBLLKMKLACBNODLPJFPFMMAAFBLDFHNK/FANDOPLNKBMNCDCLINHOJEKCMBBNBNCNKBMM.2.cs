@@ -45,7 +45,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // false.
                 if (notify)
                 {
-                    ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).HMGNFBJDMPFLNIHLNGJAMPLAMGPCDCMNEIKH(item);
+                    ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).UpdateMapForItem(item);
                 }
 
                 return false;
@@ -69,7 +69,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             // The footprint is built after rotation is normalised, so the tiles match the rotation
             // that will be stored.
-            List<EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON> tiles = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)bbt(item)).IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, newX, newY, newRot, false);
+            List<Quantum.Pathfinding.ThreeDCoord> tiles = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)bbt(item)).IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, newX, newY, newRot, false);
             if (!newItem)
             {
                 // For moves, the same helper runs on the item's current position and rotation with
@@ -80,14 +80,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // Starting height is the heightmap value at the anchor tile. The stacking scan below
             // can raise or replace it.
             double placedHeight = ((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)bck(bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE))).CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP[newX, newY];
-            foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON t in tiles)
+            foreach (Quantum.Pathfinding.ThreeDCoord t in tiles)
             {
                 // A footprint tile is skipped only when the first check passes and either the
                 // second check fails or the item is exempt. Every other tile rejects the
                 // placement.
-                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(t.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, t.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, false))
+                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(t.X, t.Y, false))
                 {
-                    if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), t.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, t.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ADNPIOOCNKBONIJAELJKKLDJMKMEMANPNJNL || ignoreChecks)
+                    if (!AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE), t.X, t.Y) || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ADNPIOOCNKBONIJAELJKKLDJMKMEMANPNJNL || ignoreChecks)
                     {
                         continue;
                     }
@@ -114,11 +114,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     return false;
                 }
 
-                foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON t in tiles)
+                foreach (Quantum.Pathfinding.ThreeDCoord t in tiles)
                 {
                     // Tiles whose state reads 0 are accepted. Non-zero tiles reject unless the
                     // item is exempt or ignoreChecks is set.
-                    if ((int)bdj(((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)bck(bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE))).CAHDFGEBPJOJHCEHLKCAMJBNHOFJANBGIFMA, t.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, t.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) == 0)
+                    if ((int)bdj(((KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)bck(bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE))).CAHDFGEBPJOJHCEHLKCAMJBNHOFJANBGIFMA, t.X, t.Y) == 0)
                     {
                         continue;
                     }
@@ -140,9 +140,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // the item-side check.
                 if (!item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ADNPIOOCNKBONIJAELJKKLDJMKMEMANPNJNL && !item.DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK() && !ignoreChecks)
                 {
-                    foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON t in tiles)
+                    foreach (Quantum.Pathfinding.ThreeDCoord t in tiles)
                     {
-                        if (!((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(t.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, t.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ))
+                        if (!((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(t.X, t.Y))
                         {
                             continue;
                         }
@@ -161,9 +161,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // than once; both scans below tolerate repeats.
             List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> itemsNew = new List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
             itemsNew.AddRange(roomItems);
-            foreach (EPBCDAPCDOJCNONIIFIDPJPCKIDBNODCOGPA.EMDPCAABPBAIJPLPCNPDFFBMFFGJLOPNMKON tileNew in tiles)
+            foreach (Quantum.Pathfinding.ThreeDCoord tileNew in tiles)
             {
-                List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> itemsExtra = KHANGLPCLHNEHIMDJGLONNMMGJFFCNCMILMA(tileNew.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, tileNew.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> itemsExtra = KHANGLPCLHNEHIMDJGLONNMMGJFFCNCMILMA(tileNew.X, tileNew.Y);
                 // Tiles returning null are skipped.
                 if (itemsExtra == null)
                 {
@@ -282,11 +282,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     return true;
                 }
 
-                if (item.DDOOKCHAGGGDAMPPAFEACKDJHNBKOLJKLHDG)
+                if (item.PendingUpdate)
                 {
                     HPLNAINDLMKBMKKABJFELHAHNBFGHMJMLPMM(item);
                     // The flag is cleared after one call, so the later path does not repeat it.
-                    item.DDOOKCHAGGGDAMPPAFEACKDJHNBKOLJKLHDG = false;
+                    item.PendingUpdate = false;
                 }
 
                 if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.WALKING_TO)

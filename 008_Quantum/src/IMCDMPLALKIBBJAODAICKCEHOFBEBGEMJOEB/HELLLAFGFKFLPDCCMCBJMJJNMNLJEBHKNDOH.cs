@@ -14,6 +14,11 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
         private string _lastMessage;
         private int _teleportState;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public HELLLAFGFKFLPDCCMCBJMJJNMNLJEBHKNDOH(int virtualId)
+        {
+            this._virtualId = virtualId;
+        }
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public override void CCGCMHCPMJHEDEGJIPLILIOKGLPFPKLNGHKI()
         {
         }
@@ -79,7 +84,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             // is never chosen.
             if (effects.Count > 0)
             {
-                e.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(effects[NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.NBEMHBLLPKKKLPJHOOAGNKBIMDIOKKGIFEKL.MIFKJOHIIKLKHMFGGADPEJOEAMODNAECLLNJ(0, effects.Count - 1)]);
+                e.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(effects[Quantum.Core.Util.RandomUtil.NextInclusive(0, effects.Count - 1)]);
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

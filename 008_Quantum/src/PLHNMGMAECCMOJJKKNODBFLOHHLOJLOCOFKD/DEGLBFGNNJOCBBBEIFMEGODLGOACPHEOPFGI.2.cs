@@ -35,7 +35,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // and any one failing returns false. The first check requires at least 172800
                 // seconds (48 hours) between the two values subtracted here, so both must be in
                 // the same seconds-based unit.
-                if (Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK - GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH) < 172800)
+                if (Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH()) < 172800)
                 {
                     return false;
                 }
@@ -48,7 +48,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 // A second seconds threshold of 21600, which is 6 hours. Convert.ToInt32 throws
                 // instead of clamping if the value does not fit in an int.
-                if (Convert.ToInt32(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().AIKNHHPOBPFOBHIDGGIDLACPCAEFBCOBHIAG) < 21600)
+                if (Convert.ToInt32(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetOnlineTime()) < 21600)
                 {
                     return false;
                 }
@@ -68,7 +68,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // This needs 518400 seconds, which is 6 days, between the two values. For example,
                 // 600000 minus 100000 is 500000, which is still under the limit, so the offer is
                 // withheld.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
                 {
                     return false;
                 }
@@ -102,7 +102,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         {
             if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
             {
-                ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI.FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC, "ACH_RegistrationCompleted", 1, false);
+                ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RegistrationCompleted", 1, false);
                 ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(0);
                 GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(true);
                 CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = false;
@@ -117,7 +117,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 if (instant)
                 {
-                    ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI.FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC, "ACH_RegistrationCompleted", 1, false);
+                    ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RegistrationCompleted", 1, false);
                     ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(0);
                     GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(true);
                     CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = false;
@@ -130,12 +130,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                     JLJHJPBPFJBFNMBNOGOOKGAEBMFLNPAPLGEK = DateTime.Now;
                     CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = true;
                     PPHLHDGELCBKGNCMDMOFFPNPNNDNAIGCDEBI = 0;
-                    AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC.SendMessage(new EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL("helpBubble/add/BOTTOM_BAR_MEMENU/Para cambiar tu ropa, ver tus logros y demás, haz clic en el menú 'Yo'"));
+                    AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new BELNJHICDOMNCGOKBFHCGBFCMEMOPMFIPALF.EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL("helpBubble/add/BOTTOM_BAR_MEMENU/Para cambiar tu ropa, ver tus logros y demás, haz clic en el menú 'Yo'"));
                     // The value is checked again after the bubble is sent. If it is already true,
                     // the tutorial finishes right away in the same call.
                     if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
                     {
-                        ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI.FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC, "ACH_RegistrationCompleted", 1, false);
+                        ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RegistrationCompleted", 1, false);
                         ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(0);
                         GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(true);
                         CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = false;
@@ -161,9 +161,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 if (notify)
                 {
-                    if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC != null)
+                    if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
                     {
-                        AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Estás en una sesión temporal, para poder hacer esto debes crear una cuenta.");
+                        AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Estás en una sesión temporal, para poder hacer esto debes crear una cuenta.");
                     }
                 }
             }
@@ -206,7 +206,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
             foreach (string message in HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC)
             {
-                result.Add(Tuple.Create(PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG, message));
+                result.Add(Tuple.Create(PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
             }
             return result;
         }
@@ -237,9 +237,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             {
                 if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
                 {
-                    if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC != null)
+                    if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
                     {
-                        AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("33|s," + ajm());
+                        AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("33|s," + GetTimestamp());
                     }
                 }
             }
@@ -264,7 +264,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // Returns false without a connection, or when the connection's
                 // OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() is null. The stored flag only counts when
                 // both are present, and the setter still stores the value either way.
-                if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC == null || AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC.OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() == null)
+                if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() == null)
                 {
                     return false;
                 }
