@@ -260,7 +260,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             // matches what is written.
             string requestData = "username=helper-bot";
             requestData += "&question=" + Uri.EscapeDataString(msg);
-            cleverRequest = (HttpWebRequest)WebRequest.Create("https://rebot.me/es/ask");
+            cleverRequest = (HttpWebRequest)WebRequest.Create(Quantum.QuantumEnvironment.GetConfig().GetValue("bots.visitor.ask.url"));
             cleverRequest.ContentType = "application/x-www-form-urlencoded";
             cleverRequest.Method = "POST";
             byte[] postBytes = Encoding.ASCII.GetBytes(requestData);
