@@ -2,10 +2,6 @@ using System.Runtime.CompilerServices;
 using System.Collections.Generic;
 using System;
 using System.Collections.Concurrent;
-using Quantum.HabboHotel.Items;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Catalog;
-using Quantum.HabboHotel.Pets;
 using Quantum.Communication.Packets;
 
 namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK

@@ -145,7 +145,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 			// The move status is built from the new coordinates before they are stored on the
 			// avatar. Height gets 1 added when both rider conditions hold, so a mounted avatar is
 			// drawn above the tile.
-			e.CNIIBLABNCGAODECBKCIGKEDGCPMPNNHGJPI("mv", string.Concat(new object[] { nextX, ",", nextY, ",", NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH() && e.LODHOCLCFNBJOKGNOEFFAGLCDMNNHIMAKECM() ? 1d + nextZ : nextZ) }));
+			e.CNIIBLABNCGAODECBKCIGKEDGCPMPNNHGJPI("mv", string.Concat(new object[] { nextX, ",", nextY, ",", Quantum.Core.Util.StringUtils.FormatDouble(e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH() && e.LODHOCLCFNBJOKGNOEFFAGLCDMNNHIMAKECM() ? 1d + nextZ : nextZ) }));
 
 			e.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC = rotation;
 			e.EHEEKGAMJLBHDIJCBPAFGDCOEAMGGFHMMMHM = rotation;

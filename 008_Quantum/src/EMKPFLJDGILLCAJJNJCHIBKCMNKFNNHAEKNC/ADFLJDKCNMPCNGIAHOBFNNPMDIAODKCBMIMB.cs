@@ -1,0 +1,30 @@
+namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
+{
+    /// <summary>
+    /// What a quest asks of a player (the goal of <see cref="Quest"/>); the code that sees a player
+    /// do one of these hands it to the quest manager.
+    /// </summary>
+    public enum ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB
+    {
+        SocialVisit,
+        SocialChat,
+        SocialRespect,
+        RoomChat,
+        RoomOwnerVisited,
+        ExploreRoomCategory,
+        UserSays,
+        FurniSit,
+        FurniSitTogether,
+        TileEffect,
+        HandItemGiven,
+        HandItemGivenById,
+        HandItemReceived,
+        HorseJump,
+        PetRespect,
+        MonsterPlantTreat,
+        PHOTO,
+        cg,
+        CPBMPKDGDIAEMECIMFBHADFMDFNOMOPABFNA,
+        DGIBHNPKLBJICJGMBMEIOAOOOGFCLCKCDCCO,
+    }
+}
