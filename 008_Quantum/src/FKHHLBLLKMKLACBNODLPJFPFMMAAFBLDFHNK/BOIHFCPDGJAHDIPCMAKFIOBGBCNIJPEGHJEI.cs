@@ -159,6 +159,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return new Point(NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
         }
 
+        /// <summary>The key of the avatar's tile (x in the high half, y in the low half) mixed with a salt.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public uint GAKBPDKMHEMMIONKAIKGGNPBDIILIFDMLBJE(uint salt)
+        {
+            return ((uint)NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK << 16 | (uint)JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ & 0xFFFF) ^ salt;
+        }
+
         /// <summary>The tile the avatar faces, one step along its body rotation.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Point NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE()

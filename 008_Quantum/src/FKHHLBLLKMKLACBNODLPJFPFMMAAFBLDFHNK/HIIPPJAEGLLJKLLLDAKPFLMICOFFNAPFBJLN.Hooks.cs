@@ -38,6 +38,19 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal object bke(object user) => ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ();
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void bkg(object users) => ((ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>)users).Clear();
+        // The walk's status, rider and football calls.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool blb(object user, object status) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).OBIFLPBFJBJCALDLIPMPKAGGGKPPMDFBEFDB((string)status);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void bka(object user) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).FPCCFOMAALJNBDHKOJFPNJNANMPFINFIOOPN();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void bkq(object pet, int experience) => ((IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP)pet).AddExperience(experience);
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool bkb(object room) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).KJKDLHDBEHEJGIELPEPAIHGKMBHGNNDFFFNN();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal object bkc(object room) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).MMKCELOHFDNINLJINLDEKFMIBLLEIDJBLJIM();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object football, object user, bool atGoal) => ((JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH.BPJPHCKAMMOCJIPNBJPMLCKOMIPCJJPFEJCJ)football).EDBMFPNKDICONJNBFAMPKNGCLFAIPEKHPAJA((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user, atGoal);
 
         /// <summary>The avatar of the user with this id, or null; bots and pets are not users.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -14,6 +14,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             RunInitializer();
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
             this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE = room;
+            // The salt of this manager's tile keys: the room it serves.
+            this.DMCNAEDCJNLKHPCALOEFGKPBEKOLOBCFOFKP = (uint)room.RoomId;
             // NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG is keyed by the internal id assigned when a unit is deployed, and KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM
             // is keyed by the bot's or pet's own id.
             this.NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG = new ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>();
@@ -228,6 +230,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         private int _extraCount;
 
         private uint _sequenceId;
+
+        private uint DMCNAEDCJNLKHPCALOEFGKPBEKOLOBCFOFKP;
 
         private bool _normalExecutionMode;
 

@@ -109,6 +109,14 @@ namespace IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK
             GONOGBKAEPCDBIHFFBIIIBIPEJAENMGKBLCK = AIBDFAFLIINGEOEHLNLJNFIKIEEHFELMEDOI.NeedsUpdate;
         }
 
+        /// <summary>Adds experience (a jump over an obstacle), up to the same 150000 a respect stops at.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddExperience(int amount)
+        {
+            Experience = Math.Min(150000, Experience + amount);
+            GONOGBKAEPCDBIHFFBIIIBIPEJAENMGKBLCK = AIBDFAFLIINGEOEHLNLJNFIKIEEHFELMEDOI.NeedsUpdate;
+        }
+
         /// <summary>Adds or (two times in three) spends a random amount of energy up to the given bound.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void COGOACGMMECPBNHJIDAFCDJLJIIGPDJAMFDD(bool add, int maxRandom)
