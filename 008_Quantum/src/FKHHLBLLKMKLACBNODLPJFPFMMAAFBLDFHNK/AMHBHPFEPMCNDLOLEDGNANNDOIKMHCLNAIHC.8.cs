@@ -332,5 +332,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             return MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(to.X, to.GetY()) - MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(from.X, from.GetY()) <= 1.5;
         }
+
+        /// <summary>
+        /// Whether an item moving on its own (the path search's step check for items) may step
+        /// onto the next tile: a tile on the map that is not blocked.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool IsValidStepForItem(Quantum.Pathfinding.GridPoint from, Quantum.Pathfinding.GridPoint to, bool endOfPath, object caller)
+        {
+            return BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(to.X, to.GetY());
+        }
     }
 }

@@ -79,7 +79,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                                 int minDistance = int.MaxValue;
                                 Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                foreach (Quantum.Pathfinding.GridPoint direction in Pathfinding.PathFinder.DiagonalMovePoints)
                                 {
                                     Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
                                     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
@@ -135,7 +135,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                                 int minDistance = int.MaxValue;
                                 Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                foreach (Quantum.Pathfinding.GridPoint direction in Pathfinding.PathFinder.DiagonalMovePoints)
                                 {
                                     Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
                                     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
@@ -191,7 +191,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                                 int maxDistance = int.MinValue;
                                 Quantum.Pathfinding.GridPoint bestSquare = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
-                                foreach (Quantum.Pathfinding.GridPoint direction in ENOMBLCEPFOEIOJGFDEKFJNFNGJEDPFINDJD.LNHKNHKAGAOMLPDFCFPBFAKAICKCONEBJLIC)
+                                foreach (Quantum.Pathfinding.GridPoint direction in Pathfinding.PathFinder.DiagonalMovePoints)
                                 {
                                     Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
                                     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))

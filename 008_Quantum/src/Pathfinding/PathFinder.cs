@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using Quantum.Pathfinding;
+using Vector2D = Quantum.Pathfinding.GridPoint;
 
 namespace Pathfinding
 {
@@ -14,7 +16,7 @@ namespace Pathfinding
         static PathFinder()
         {
             // Runs before the tables are built, so it is done once, before any path is searched.
-            RuntimeInitializer.Instance.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
             DiagonalMovePoints = new Vector2D[] { new Vector2D(0, -1), new Vector2D(1, -1), new Vector2D(1, 0), new Vector2D(1, 1), new Vector2D(0, 1), new Vector2D(-1, 1), new Vector2D(-1, 0), new Vector2D(-1, -1) };
             NoDiagonalMovePoints = new Vector2D[] { new Vector2D(0, -1), new Vector2D(1, 0), new Vector2D(0, 1), new Vector2D(-1, 0) };
             DirectionalMovePoints = new Vector2D[][]
@@ -31,26 +33,26 @@ namespace Pathfinding
         }
         public delegate bool ValidStepHandler(Vector2D From, Vector2D To, bool EndOfPath, object Caller);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<Vector2D> FindPath(Rooms.RoomUser user, bool diagonal, Rooms.Gamemap map, Vector2D start, Vector2D end)
+        public static List<Vector2D> FindPath(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, bool diagonal, FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map, Vector2D start, Vector2D end)
         {
             List<Vector2D> path = new List<Vector2D>(0);
             // Tile state 3 is the only state that triggers the bed redirect; tiles outside the map
             // are skipped first so the state lookup cannot go out of range.
-            if (map.ValidTile(end.X, end.GetY(), false) && map.GetTileStates()[end.X, end.GetY()] == 3)
+            if (map.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(end.X, end.GetY(), false) && map.IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN()[end.X, end.GetY()] == 3)
             {
-                Items.Item item = map.GetTopItem(end.X, end.GetY(), null);
-                if (item != null && item.GetBaseItem().InteractionType == Items.InteractionType.BED)
+                map.NDIKIKMAHJMNBLAOAPFHCODOMBHJDFFBKIAK(user, end.ToPoint(), out FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item);
+                if (item != null && item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.Bed)
                 {
-                    Vector2D itemTile = new Vector2D(item.GetX(), item.GetY());
-                    Vector2D frontTile = new Vector2D(item.GetSquareInFront());
+                    Vector2D itemTile = new Vector2D(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
+                    Vector2D frontTile = new Vector2D(item.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME());
                     if (!end.Equals(itemTile) && !end.Equals(frontTile))
                     {
                         // A goal on a bed tile in line with the bed's own X or Y snaps to the bed
                         // tile, otherwise to the tile in front, and the user's goal is rewritten
                         // to match.
-                        end = end.X == item.GetX() || end.GetY() == item.GetY() ? itemTile : frontTile;
-                        user.GoalX = end.X;
-                        user.GoalY = end.GetY();
+                        end = end.X == itemTile.X || end.GetY() == itemTile.GetY() ? itemTile : frontTile;
+                        user.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA = end.X;
+                        user.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD = end.GetY();
                     }
                 }
             }
@@ -62,7 +64,7 @@ namespace Pathfinding
             }
             // The search runs from start to end, and the Next links lead back toward start, so
             // walking them from the returned goal node gives the path in reverse order.
-            PathFinderNode node = FindPathReversed(start, end, new PathFinderNode[map.GetModel().MapSizeX, map.GetModel().MapSizeY], diagonal, new PathFinder.ValidStepHandler(map.IsValidStep), user);
+            PathFinderNode node = FindPathReversed(start, end, new PathFinderNode[map.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE, map.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH], diagonal, (from, to, endOfPath, caller) => map.MNKJPKAICMGJBKJHBGMEFHHCJEONFHMIHNFG(user, from, to, endOfPath, user.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN, false), user);
             if (node != null)
             {
                 int count = 0;
@@ -85,7 +87,7 @@ namespace Pathfinding
             return path;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static List<Vector2D> FindPathForItem(Rooms.Gamemap map, Vector2D start, Vector2D end, Items.Item item)
+        public static List<Vector2D> FindPathForItem(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map, Vector2D start, Vector2D end, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
         {
             List<Vector2D> path = new List<Vector2D>(0);
             if (start.Equals(end))
@@ -94,7 +96,7 @@ namespace Pathfinding
             }
             // Items never move diagonally, and each step is checked by the item-specific validator
             // with the item as caller.
-            PathFinderNode node = FindPathReversed(start, end, new PathFinderNode[map.GetModel().MapSizeX, map.GetModel().MapSizeY], false, new PathFinder.ValidStepHandler(map.IsValidStepForItem), item);
+            PathFinderNode node = FindPathReversed(start, end, new PathFinderNode[map.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().KHKFFFFOFELENPNHGKABLGLKJLHLHHKOBNLE, map.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().OAKGGBFEDBOEBHJHOKONGOLAKHGBKLJLCMIH], false, new PathFinder.ValidStepHandler(map.IsValidStepForItem), item);
             if (node != null)
             {
                 int count = 0;
@@ -117,7 +119,7 @@ namespace Pathfinding
         {
             // The initial heap capacity is 1.5 times the straight-line distance, floored, e.g.
             // distance 4 gives 6; this is only a sizing hint.
-            MinHeap<PathFinderNode> openList = new MinHeap<PathFinderNode>(null, Comparer<PathFinderNode>.Default, (int)Math.Floor(Rooms.Gamemap.GetDistance(start.X, start.GetY(), end.X, end.GetY()) * 1.5));
+            MinHeap<PathFinderNode> openList = new MinHeap<PathFinderNode>(null, Comparer<PathFinderNode>.Default, (int)Math.Floor(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(start.X, start.GetY(), end.X, end.GetY()) * 1.5));
             PathFinderNode current = new PathFinderNode(start) { Cost = 0, Rotation = CalculateRotation(start.X, start.GetY(), end.X, end.GetY()) };
             PathFinderNode finish = new PathFinderNode(end);
             SetNode(nodeMap, current.Position.X, current.Position.GetY(), current);
