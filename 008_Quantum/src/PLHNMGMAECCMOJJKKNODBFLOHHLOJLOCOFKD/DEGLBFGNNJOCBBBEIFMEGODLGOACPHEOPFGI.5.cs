@@ -20,11 +20,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckPrimaryState(object target) => 
-            ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA) target).CCGDPGMINMBEOADCFHHDMFPIHIBFCNFPEAIF();
+            ((Quantum.Habbo.VIP.VipHC) target).IsVipActive;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckSecondaryState(object target) => 
-            ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA) target).OFIKDLMKAHNDPPMDNBKFEAOIKGMDPBGKLCLN();
+            ((Quantum.Habbo.VIP.VipHC) target).HasVip;
 
         /// <summary>
         /// The result is negative when left is earlier than right; Kind is ignored, so a local time

@@ -24,7 +24,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>The user's membership record, or null when the user has none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
+        public Quantum.Habbo.VIP.VipHC LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
 
         /// <summary>
         /// Sets the room the user is on its way into; entering a room or leaving one sets it back

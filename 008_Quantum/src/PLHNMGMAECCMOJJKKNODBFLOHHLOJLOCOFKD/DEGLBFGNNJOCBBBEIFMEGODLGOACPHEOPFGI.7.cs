@@ -29,8 +29,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
-        /// balances, the last name change and whether a name change is allowed; its permissions are
-        /// read for it, and the statistics and the per-user lists start empty.
+        /// balances, the last name change and whether a name change is allowed; its permissions and
+        /// membership are read for it, and the statistics and the per-user lists start empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FromRow(DataRow row)
@@ -50,6 +50,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user._component10 = new UserStatistics();
             user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();
             user._component4.Init(user);
+            user._component7 = LoadMembership(user._id);
             user.HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC = new List<string>();
             user.PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL = new List<int>();
             user.HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM = new List<int>();
@@ -57,6 +58,31 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.GDLMBJKKMDIHHBOJDJIOHBAKDDENOEJKFAPE = new Dictionary<int, KNOHKCPGLOOIBGHIJGJDNBAJFHENLGMIDLOJ.MCMENDGCOMHKDJBGDJNHFBPGGHNHPCHKLCEO>();
             user.OAMFMAHALEDMDFPLJMDFCGODOECDFCJBGDDB = new ConcurrentDictionary<string, ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN>();
             return user;
+        }
+
+        /// <summary>
+        /// The user's membership from its user_subscription row (pack, first and current period
+        /// start, expiry), or null when it has none.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static Quantum.Habbo.VIP.VipHC LoadMembership(int userId)
+        {
+            DataRow row;
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT * FROM `user_subscription` WHERE `user_id` = @id LIMIT 1");
+                dbClient.AddParameter("id", userId);
+                row = dbClient.GetRow();
+            }
+            if (row == null)
+                return null;
+            Quantum.Habbo.VIP.VipHC membership = new Quantum.Habbo.VIP.VipHC();
+            membership.UserId = userId;
+            membership.PackId = Convert.ToInt32(row["subscription_id"]);
+            membership.START = Convert.ToInt32(row["timestamp_first"]);
+            membership.MONTHSY = Convert.ToInt32(row["timestamp_last"]);
+            membership.TIME = Convert.ToInt32(row["timestamp_expire"]);
+            return membership;
         }
     }
 }
