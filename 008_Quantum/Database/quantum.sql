@@ -61,6 +61,18 @@ CREATE TABLE IF NOT EXISTS `user_cmdbans` (
   PRIMARY KEY (`user_id`, `command`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `permissions` (
+  `permission` VARCHAR(100) NOT NULL,
+  `minimum_rank` INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (`permission`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `permissions_commands` (
+  `command` VARCHAR(100) NOT NULL,
+  `minimum_rank` INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (`command`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `user_movements` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `user_id` INT NOT NULL,

@@ -48,6 +48,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         private readonly FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MIEIHLJDIKKCEINBDNFAGFOJDCFNPDADEIPA _module34;
         private HGIDKNDPLALGCLMOGLBEBLFNNDLOBAMCIBMP.HLPGDDLNLHIEKOLAMLIAFAGJJIFHGAOAKLJM _module35;
         private FFCOADIHOGDNLLFPDMBDOLGJEOGEIMHLGBEK.AMBJGOFLOGHHOBOMICBOGJFFECFJNEPDEJGK _module36;
+        private readonly Quantum.HabboHotel.Users.Permissions.PermissionManager _permissionManager;
         /// <summary>
         /// Stays null until the first UpdateState call made while the loop is active.
         /// </summary>
@@ -114,6 +115,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
             _module34 = new FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.MIEIHLJDIKKCEINBDNFAGFOJDCFNPDADEIPA();
             _module35 = new HGIDKNDPLALGCLMOGLBEBLFNNDLOBAMCIBMP.HLPGDDLNLHIEKOLAMLIAFAGJJIFHGAOAKLJM();
             _module36 = new FFCOADIHOGDNLLFPDMBDOLGJEOGEIMHLGBEK.AMBJGOFLOGHHOBOMICBOGJFFECFJNEPDEJGK();
+            _permissionManager = new Quantum.HabboHotel.Users.Permissions.PermissionManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -275,6 +277,12 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
         {
             // Returns null until UpdateState has run once while the loop was active.
             return _stateTracker;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Quantum.HabboHotel.Users.Permissions.PermissionManager GetPermissionManager()
+        {
+            return _permissionManager;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
