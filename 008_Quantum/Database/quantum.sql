@@ -73,6 +73,18 @@ CREATE TABLE IF NOT EXISTS `permissions_commands` (
   PRIMARY KEY (`command`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `user_effects` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL,
+  `effect_id` INT NOT NULL,
+  `total_duration` INT NOT NULL DEFAULT 0,
+  `is_activated` ENUM('0','1') NOT NULL DEFAULT '0',
+  `activated_stamp` DOUBLE NOT NULL DEFAULT 0,
+  `quantity` INT NOT NULL DEFAULT 1,
+  PRIMARY KEY (`id`),
+  KEY `user_id` (`user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `user_movements` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `user_id` INT NOT NULL,
