@@ -10,7 +10,6 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 	using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 	using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 	using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
-	using PLNFNGKBIDKLKOIAMDJKOLJEEHEDFLJJOOOK;
 	
 	internal partial class BGPMNBNDFMIBIPCDJFJLILGMMIKICKGFPPAB : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA
 	{
@@ -40,7 +39,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 			// badge twice.
 			if (!HasBadge(GetBadges(GetHabbo(session)), badge))
 			{
-				((GKAKPPOCBELEFBHNPJLEIAJAJOCPIADJAIOP)GetBadges(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).LOKDANCBHJJENMDIOOPICHCLPJDBBDCKLPDI(badge, true, session, true);
+				((Quantum.Users.Badges.BadgeComponent)GetBadges(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).GiveBadge(badge, true, session, true);
 				// After a grant no acknowledgement is sent here; the grant call receives the
 				// session and handles any notice to the client.
 				return;
@@ -93,7 +92,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static bool HasBadge(object badges, object code)
 		{
-			return ((GKAKPPOCBELEFBHNPJLEIAJAJOCPIADJAIOP)badges).GMHINPBGLKDEBHKMJMFHOLDLOAAOBPAMPLHI((string)code);
+			return ((Quantum.Users.Badges.BadgeComponent)badges).HasBadge((string)code);
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

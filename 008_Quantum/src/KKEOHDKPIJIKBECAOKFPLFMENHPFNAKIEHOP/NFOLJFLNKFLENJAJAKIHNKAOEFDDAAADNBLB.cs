@@ -11,7 +11,6 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 	using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 	using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 	using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
-	using PLNFNGKBIDKLKOIAMDJKOLJEEHEDFLJJOOOK;
 	
 	/// <summary>
 	/// Handles the request for the player's standing with the first reward entry whose kind equals
@@ -88,7 +87,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static bool HasBadge(object badges, object code)
 		{
-			return ((GKAKPPOCBELEFBHNPJLEIAJAJOCPIADJAIOP)badges).GMHINPBGLKDEBHKMJMFHOLDLOAAOBPAMPLHI((string)code);
+			return ((Quantum.Users.Badges.BadgeComponent)badges).HasBadge((string)code);
 		}
 	}
 }

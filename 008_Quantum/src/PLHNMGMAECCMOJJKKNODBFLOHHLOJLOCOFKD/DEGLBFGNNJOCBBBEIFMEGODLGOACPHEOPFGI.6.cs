@@ -55,6 +55,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Quantum.HabboHotel.Users.Permissions.PermissionComponent PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK() => _component4;
 
+        /// <summary>The user's badges.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Quantum.Users.Badges.BadgeComponent FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE() => _component5;
+
         /// <summary>The user's inventory component.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB() => _component6;

@@ -30,7 +30,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
         /// balances, the last name change and whether a name change is allowed; its permissions,
-        /// membership and effects are read for it, and the statistics and the per-user lists start empty.
+        /// membership, effects and badges are read for it, and the statistics and the per-user lists start empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FromRow(DataRow row)
@@ -53,6 +53,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user._component7 = LoadMembership(user._id);
             user._component2 = new JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG();
             user._component2.Init(user);
+            user._component5 = new Quantum.Users.Badges.BadgeComponent();
+            user._component5.Init(user);
             user.HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC = new List<string>();
             user.PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL = new List<int>();
             user.HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM = new List<int>();

@@ -29,7 +29,7 @@ internal class TalentLevelComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKK
 
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    public TalentLevelComposer(System.Collections.Generic.IEnumerable<PLNFNGKBIDKLKOIAMDJKOLJEEHEDFLJJOOOK.NIFEBCAANJACGDPKDKMLHGOJCGHFCJPPFLCC> entries, int first, int second, int third) : base(DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HBJPGFBFJCIILCDJGHNMJLCOMIONGBNOFCMP) {
+    public TalentLevelComposer(System.Collections.Generic.IEnumerable<Quantum.Users.Badges.Badge> entries, int first, int second, int third) : base(DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HBJPGFBFJCIILCDJGHNMJLCOMIONGBNOFCMP) {
         // This runs before any field is written, as in every other constructor in this file set.
         JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         // The parameters are written in reverse order (third, second, first), so the client reads
@@ -39,10 +39,10 @@ internal class TalentLevelComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKK
         EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(first);
         // The entry count is not written first, so the reader has to know the length some other
         // way.
-        foreach (PLNFNGKBIDKLKOIAMDJKOLJEEHEDFLJJOOOK.NIFEBCAANJACGDPKDKMLHGOJCGHFCJPPFLCC entry in entries) {
+        foreach (Quantum.Users.Badges.Badge entry in entries) {
             // A constant 0 comes before each entry's string.
             EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.OINBJBHJGBMPHJHHPEEAJAPMDKCIBPDAHMPC);
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.Code);
         }
     }
 
@@ -55,7 +55,7 @@ internal class TalentLevelComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKK
 
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static int GetIdProxy(object e) => ((PLNFNGKBIDKLKOIAMDJKOLJEEHEDFLJJOOOK.GKAKPPOCBELEFBHNPJLEIAJAJOCPIADJAIOP)e).HMDCGCDBDFGMGMDANEDOBPKBHFODFNIGACID();
+    internal static int GetIdProxy(object e) => ((Quantum.Users.Badges.BadgeComponent)e).Count;
 
 
     /// <summary>
