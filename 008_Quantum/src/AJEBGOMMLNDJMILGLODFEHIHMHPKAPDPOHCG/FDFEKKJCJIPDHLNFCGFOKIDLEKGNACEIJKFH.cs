@@ -13,5 +13,11 @@ namespace AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void HCIKCBMJOJCLGGLAGGPOODAPMLNHJFHCFGMO(string message) => Quantum.Logging.HandleException(message);
+
+        /// <summary>
+        /// A handled exception with the place it was caught (the rooms' broadcasts name theirs).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void GAANBHLGICFIAGHEJHPIGDBAJENCPLNMLODK(System.Exception exception, string where) => Quantum.Logging.HandleException(where + ": " + exception);
     }
 }

@@ -65,6 +65,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         UserEffectActivatedMessageComposer = 2024,
         UserPerkAllowancesMessageComposer = 2025,
         UsersWithAchievementFigureMessageComposer = 2026,
+        // The client manager's ping (P1), after them.
+        PingComposer = 2027,
         // The room word quiz's headers (P2); each carries its number in its name.
         C1 = 1,
         C3 = 3,
@@ -129,6 +131,22 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
             frame.AddRange(_body);
             return frame.ToArray();
         }
+
+        /// <summary>
+        /// The length of the framed packet in bytes (what GetBytes returns), so a room can size one
+        /// buffer for a batch of packets.
+        /// </summary>
+        public int KNFAEHCCKCAHDNKCDNJGKNNGFIHEOALPEOFF => _body.Count + 6;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int GOACHKEHAHNJCKKGFPECMGHAGAGFMBHDDBEL() => KNFAEHCCKCAHDNKCDNJGKNNGFIHEOALPEOFF;
+
+        /// <summary>
+        /// The framed packet for a session of the given release. Every release this server speaks
+        /// takes the same frame and header numbers, so it is GetBytes for each.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public byte[] IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ(JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB release) => GetBytes();
 
         public void EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(int value) => WriteInteger(value);
 

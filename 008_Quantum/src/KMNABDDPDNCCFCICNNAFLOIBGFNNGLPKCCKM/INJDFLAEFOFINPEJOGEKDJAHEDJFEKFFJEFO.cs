@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using log4net;
@@ -13,16 +15,25 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
     /// The client manager: the game clients by connection id, created as connections arrive and
     /// disposed as they close.
     /// </summary>
-    public sealed class INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO
+    public sealed partial class INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO
     {
         private static readonly ILog Log = LogManager.GetLogger("KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO");
 
         private readonly ConcurrentDictionary<uint, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> _clients;
+        private readonly ConcurrentDictionary<int, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> _userIdRegister;
+        private readonly ConcurrentDictionary<string, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> _usernameRegister;
+        private readonly Queue _timedOutConnections;
+        private readonly Stopwatch _clientPingStopwatch;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO()
         {
             _clients = new ConcurrentDictionary<uint, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN>(1, 100);
+            _userIdRegister = new ConcurrentDictionary<int, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN>();
+            _usernameRegister = new ConcurrentDictionary<string, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN>();
+            _timedOutConnections = new Queue();
+            _clientPingStopwatch = new Stopwatch();
+            _clientPingStopwatch.Start();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -41,7 +52,98 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         public void DisposeConnection(uint connectionId)
         {
             if (_clients.TryRemove(connectionId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client))
+            {
+                UnregisterClient(client);
                 client.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Registers a logged-in client under its user's id and name. When the user is already
+        /// online, the incoming client is the one disconnected; both registers still point at it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void RegisterClient(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, int userId, string username)
+        {
+            if (_userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN oldClient) && oldClient != client)
+            {
+                Log.Warn(string.Format("Disconnecting client {0} {1} for overlapping", userId, username));
+                client.Disconnect(-1);
+            }
+            _usernameRegister.AddOrUpdate(username.ToLower(), client, (k, v) => client);
+            _userIdRegister.AddOrUpdate(userId, client, (k, v) => client);
+        }
+
+        /// <summary>
+        /// Drops a client from the user registers (when its connection closes).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void UnregisterClient(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client)
+        {
+            foreach (var entry in _userIdRegister.Where(entry => entry.Value == client).ToList())
+                ((ICollection<KeyValuePair<int, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN>>)_userIdRegister).Remove(entry);
+            foreach (var entry in _usernameRegister.Where(entry => entry.Value == client).ToList())
+                ((ICollection<KeyValuePair<string, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN>>)_usernameRegister).Remove(entry);
+        }
+
+        /// <summary>
+        /// The client the user with this id is logged in on, or null when the user is offline.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(int userId)
+        {
+            return _userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client) ? client : null;
+        }
+
+        /// <summary>
+        /// The game loop's pass: pings the clients (at most every 10 seconds) and drops the ones
+        /// that missed too many pings in the same pass.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
+        {
+            TestClientConnections();
+            HandleTimeouts();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void TestClientConnections()
+        {
+            if (_clientPingStopwatch.ElapsedMilliseconds < 10000)
+                return;
+            _clientPingStopwatch.Restart();
+
+            lock (_timedOutConnections.SyncRoot)
+            {
+                foreach (var client in _clients.Values)
+                {
+                    // Only logged-in clients are pinged; a logged-in client may miss up to 20
+                    // pings, one not logged in up to 5.
+                    if (client.GetHabbo() != null)
+                        client.SendPacket(new Quantum.Communication.Packets.Outgoing.Handshake.PingComposer());
+                    int maxMissedPings = client.GetHabbo() != null ? 20 : 5;
+                    if (++client.PingCount <= maxMissedPings)
+                        continue;
+                    _timedOutConnections.Enqueue(client);
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HandleTimeouts()
+        {
+            if (_timedOutConnections.Count <= 0)
+                return;
+
+            lock (_timedOutConnections.SyncRoot)
+            {
+                while (_timedOutConnections.Count > 0)
+                {
+                    var client = (JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)_timedOutConnections.Dequeue();
+                    Log.Info((client.GetConnection() != null ? client.GetConnection().IpAddress : "noip") + " timed out");
+                    DisposeConnection(client.GetConnectionId());
+                }
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using log4net;
 using AMIJDBNJJFMEPJFHGDFNFHINLNCOJPJHFABM;
@@ -16,7 +17,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
     /// One connected game client (GameClient): its connection, the parser that cuts its packets
     /// and the session the packet handlers work in.
     /// </summary>
-    public class JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN
+    public partial class JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN
     {
         private static readonly ILog Log = LogManager.GetLogger("KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN");
 
@@ -25,9 +26,21 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         private GamePacketParser _packetParser;
         private object _habbo;
         private bool _disconnected;
+        private readonly List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> _queuedPackets = new List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>();
 
         public ARC4 RC4Client;
+
+        /// <summary>
+        /// The client release the session speaks, set once by the release handler.
+        /// </summary>
+        public JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB;
         public int PingCount;
+
+        /// <summary>
+        /// The pings missed since the last answer, under the name the handlers use (a pong sets it
+        /// to 0; a kick sets it past the limit so the next ping cycle drops the client).
+        /// </summary>
+        public int GIOKAOJOFJGKCPDFAEPHFENAOGAMACJIKGHM { get => PingCount; set => PingCount = value; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN(uint clientId, ConnectionInformation connection)
@@ -133,5 +146,62 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         public void BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK packet) => SendPacket((NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)packet);
 
         public void PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(int reason) => Disconnect(reason);
+
+        /// <summary>
+        /// Set once the client is disconnecting: rooms send it nothing more and its actions end.
+        /// </summary>
+        public bool BJMLHBEPBPFAHLLKFBNDLOMLEHAHNIHLNKBF => _disconnected;
+
+        public ConnectionInformation JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM() => GetConnection();
+
+        /// <summary>
+        /// Holds a packet back until FNFJJI… sends the queue, so a burst (the room entry's data)
+        /// goes out in one write.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK packet)
+        {
+            if (packet == null)
+                return;
+            lock (_queuedPackets)
+                _queuedPackets.Add((NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)packet);
+        }
+
+        /// <summary>
+        /// Sends the queued packets in the order they were queued, back to back in one write.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FNFJJIBLFEEJNDFMHAODAGCONMIAAFELAMNK()
+        {
+            List<byte> data = new List<byte>();
+            lock (_queuedPackets)
+            {
+                foreach (NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH packet in _queuedPackets)
+                    data.AddRange(packet.GetBytes());
+                _queuedPackets.Clear();
+            }
+            if (data.Count > 0)
+                _connection?.SendData(data.ToArray());
+        }
+
+        /// <summary>
+        /// The client's WebSocket, or null when it is connected over TCP (the HTML interface's
+        /// messages need one).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Fleck.IWebSocketConnection OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() => _connection?.GetWebSocket();
+
+        /// <summary>
+        /// Sends a text message ("13|", "48|", …) to the HTML interface over the client's
+        /// WebSocket; a TCP client has none and gets nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD(string data)
+        {
+            Fleck.IWebSocketConnection webSocket = OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI();
+            if (webSocket == null || data == null)
+                return;
+            webSocket.Send(QuantumEnvironment.GetDefaultEncoding().GetBytes(data));
+        }
     }
 }

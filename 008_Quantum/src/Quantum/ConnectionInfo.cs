@@ -82,6 +82,19 @@ namespace Quantum.Communication
 
         #endregion
 
+        /// <summary>
+        /// The WebSocket a WebSocket connection runs over; null for a TCP connection.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IWebSocketConnection GetWebSocket()
+        {
+            return this.WebSocket;
+        }
+
+        public string GMGFILLMLIGHIMCGGAGHJCGKEDHPLAALHCBB => IpAddress;
+
+        public void DHGGHALBNLBKPDMMGCAEPAALNNKLFPGABPAL(byte[] packet) => SendData(packet);
+
         #region AALEY
 
         [MethodImpl(MethodImplOptions.NoInlining)]
