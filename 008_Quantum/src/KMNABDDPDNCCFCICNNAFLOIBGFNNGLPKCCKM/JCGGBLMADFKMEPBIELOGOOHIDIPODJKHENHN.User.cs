@@ -1,0 +1,39 @@
+using System.Runtime.CompilerServices;
+using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
+using Quantum;
+
+namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
+{
+    public partial class JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN
+    {
+        /// <summary>
+        /// The logged-in user, or null before login (GetHabbo under its type).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()
+        {
+            return (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)_habbo;
+        }
+
+        /// <summary>
+        /// Logs the client in with its login ticket: the user the ticket belongs to becomes the
+        /// client's user and the client is registered under the user's id and name. An unknown
+        /// ticket, or a client already logged in, disconnects it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool TryAuthenticate(string ticket)
+        {
+            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = _habbo == null ? DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.LoadByTicket(ticket) : null;
+            if (user == null)
+            {
+                Disconnect(-1);
+                return false;
+            }
+
+            _habbo = user;
+            QuantumEnvironment.GetClientManager().RegisterClient(this, user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL);
+            Log.Info(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL + " logged in");
+            return true;
+        }
+    }
+}
