@@ -35,5 +35,33 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
             Log.Info(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL + " logged in");
             return true;
         }
+
+        /// <summary>
+        /// Shows the user a text in an alert window.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO(string text)
+        {
+            BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM(text));
+        }
+
+        /// <summary>
+        /// Whispers a text to the user from its own avatar, in the given bubble; nothing is sent
+        /// while the user is in no room.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(string text, int colour = 0)
+        {
+            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = user?.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
+            if (room == null)
+                return;
+
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            if (roomUser == null)
+                return;
+
+            BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, text, 0, colour));
+        }
     }
 }
