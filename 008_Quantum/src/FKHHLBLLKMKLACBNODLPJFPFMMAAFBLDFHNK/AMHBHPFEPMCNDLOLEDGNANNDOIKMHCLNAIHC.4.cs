@@ -68,7 +68,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         // The item is put on the tile first, so the tile update and the refresh of
                         // the items on it below already include it.
                         this.PIDMNFFJDBMMPHMMAGKBAGJCDBLIMKIALHHH(item, point);
-                        this.MPEBFPHNDGGMOLMGCPNJLFLAIJCAOAHGNHNL(point.X, point.Y);
+                        this.SetDefaultValue(point.X, point.Y);
                         foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF current in this.IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(point))
                         {
                             if (!listHandledObjects.Contains(current.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))

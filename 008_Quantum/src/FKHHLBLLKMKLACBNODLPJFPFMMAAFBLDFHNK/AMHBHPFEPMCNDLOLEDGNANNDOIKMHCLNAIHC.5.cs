@@ -79,7 +79,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool NFNELPMMBABHEJLMHFDKGLAEHKNEPJEEEKAA(int x, int y, bool option)
             => this.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(x, y, false) &&
-               this.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK(this.IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN()[x, y], option);
+               this.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK(x, y, option);
 
         /// <summary>
         ///     Looks up the highest entry standing on a point.

@@ -165,8 +165,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		    return ((HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM)target).LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH();
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
-		internal static bool axg(object target, object text) {
-		    return ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)target).ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)text);
+		internal static void axg(object target, object text) {
+		    ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)target).ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)text);
 		}
 	    /// <summary>
 	    /// The string != operator compares contents, not references; two null strings count as

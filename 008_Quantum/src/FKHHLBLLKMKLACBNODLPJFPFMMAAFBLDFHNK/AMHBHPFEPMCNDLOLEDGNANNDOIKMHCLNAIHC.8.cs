@@ -342,5 +342,47 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             return BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(to.X, to.GetY());
         }
+
+        /// <summary>
+        /// The room's items under the given ids, in their order; an id the room no longer holds
+        /// is left out.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> CEEMHJIBPDPDLOAICHLPJAPIFIFPBJCMOAMC(List<int> ids)
+        {
+            List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> items = new List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>(ids.Count);
+            foreach (int id in ids)
+            {
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(id);
+                if (item != null)
+                {
+                    items.Add(item);
+                }
+            }
+            return items;
+        }
+
+        /// <summary>
+        /// Whether the avatar rides a horse, which stands it one unit higher.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool avk(object user)
+        {
+            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object avl(object room)
+        {
+            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF();
+        }
+
+        /// <summary>
+        /// The object constructor's call, as the map's closure classes make it from theirs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
     }
 }

@@ -104,7 +104,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // Creating or growing a group needs a value of at least 1 here, or the
                     // "groupwhisper_freeall" permission. Users without either can only reply in
                     // groups others put them in.
-                    if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().CEFBLANKAGCBFFEAGFHIHGCBAEKDKCAMOCNE() < 1 && !BNJJIHHBKJOPCPPAFMPDPMPDEKKMONEOEAHO("groupwhisper_freeall"))
+                    if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().CEFBLANKAGCBFFEAGFHIHGCBAEKDKCAMOCNE() < 1 && !session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("groupwhisper_freeall"))
                     {
                         session.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("¡Vaya! Requieres subscripción VIP para crear susurros grupales, Sólo puedes responder susurros grupales en los que te añadan.");
                         return;
@@ -251,7 +251,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 foreach (int userId in userIds)
                 {
-                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()[userId];
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
                     // Ids whose user, or whose chained objects, resolve to null are skipped rather
                     // than stopping the reset for everyone else.
                     if (user == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
