@@ -384,5 +384,22 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
         {
         }
+
+        /// <summary>
+        /// An item of the given interaction type on the tile other than the one with the given id
+        /// (the first found), or null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF GNMAJFDBEJMFAKIDIJNCONCMEGFBKIEBDJEA(int x, int y, int excludeId, FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interactionType)
+        {
+            foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(x, y))
+            {
+                if (item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO != excludeId && item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == interactionType)
+                {
+                    return item;
+                }
+            }
+            return null;
+        }
     }
 }

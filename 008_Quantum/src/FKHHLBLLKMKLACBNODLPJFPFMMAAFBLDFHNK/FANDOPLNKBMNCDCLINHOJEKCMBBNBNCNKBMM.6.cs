@@ -103,5 +103,24 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN.Enqueue(item);
         }
+
+        /// <summary>
+        /// Whether the room still holds the item, on the floor or on a wall.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(int itemId)
+        {
+            return LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.ContainsKey(itemId) || NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH.ContainsKey(itemId);
+        }
+
+        /// <summary>
+        /// Sets whether the tick sends the room its gathered item updates; a roller placed in the
+        /// room sets it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void CCCCPKFCOEEHMNEKIGIGKENJADIJDPDPNPKM(bool value)
+        {
+            MGBPJJMPAPOABNAOBCMCDGHJNKGGJCKCPCIC = value;
+        }
     }
 }

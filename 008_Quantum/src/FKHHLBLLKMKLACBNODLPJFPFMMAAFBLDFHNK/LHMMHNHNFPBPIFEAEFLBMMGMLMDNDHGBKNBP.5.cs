@@ -57,6 +57,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         private readonly List<int> usersWithRights;
         private int KILKEKPLAHJNJNKFKFODNEOOHAHGEOKOJCBG;
 
+        /// <summary>
+        /// When a user last entered the room.
+        /// </summary>
+        private DateTime lastEntered;
+
         private Task FGIFLJDNIKFJOCFIMKOMIPIHEFPIALNPMALO;
         public Stopwatch JHNKLJPIKLNHFDFIMJGEBLPDIKEEHDDMIAJK;
         public Stopwatch FKPDGKIEPBAAGFPEKBJCHPMLELAIODDLCKOK;
@@ -262,6 +267,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             }
 
             return !requireOwnership && usersWithRights.Contains(userId);
+        }
+
+        /// <summary>
+        /// Records when a user entered the room; the room user manager sets it on each entry.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DMPGNPOPKDIEFHGHKAPOEAPLEALBNLBONNMF(DateTime entered)
+        {
+            lastEntered = entered;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
