@@ -24,9 +24,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // The first check is repeated for every tile inside All, so a change in its result
             // while the path is being checked stops the check at that tile.
             return this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() &&
-                   (list = this.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(
-                                entity.EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI,
-                                entity.IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM,
+                   (list = ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(
+                                entity.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI,
+                                entity.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM,
                                 target.X,
                                 target.Y,
                                 range,

@@ -122,5 +122,23 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             MGBPJJMPAPOABNAOBCMCDGHJNKGGJCKCPCIC = value;
         }
+
+        /// <summary>
+        /// Moves an item of the room to (newX, newY) at the given height without the placement
+        /// checks, as a moving item (a ball, a wired move, an item walking on its own) needs: it
+        /// leaves its old tiles, takes the new ones with its rotation, is saved to its row and
+        /// stands on the map again. The caller sends the room whatever shows the move.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item, int newX, int newY, double newZ)
+        {
+            AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            map.GFEIKLNIHGCLPHEOCOLOOBEHJENANPPJNJOE(item, false);
+            List<Quantum.Pathfinding.ThreeDCoord> tiles = AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI, item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM, newX, newY, item.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI, false);
+            item.MHMEOALHOOIMICCBIIECLLBHLMPFMKIDHEBK(newX, newY, newZ, tiles);
+            HPLNAINDLMKBMKKABJFELHAHNBFGHMJMLPMM(item);
+            map.AddToMap(item);
+            return true;
+        }
     }
 }

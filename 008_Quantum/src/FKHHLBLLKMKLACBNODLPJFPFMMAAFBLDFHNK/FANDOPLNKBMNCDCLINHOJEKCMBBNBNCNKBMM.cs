@@ -24,7 +24,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 				if (list.Count > 0)
 				{
 					Point point = list[Quantum.QuantumEnvironment.GetRandomNumber(1, list.Count - 1)];
-					this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(null, unit, point.X, point.Y, 0, true, false, true, false, false, 0U);
+					this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(null, unit, point.X, point.Y, 0, true, false, true, false, false, 0);
 					// Point is a value type, so this removes the first equal coordinate and that
 					// tile cannot be handed to a later unit in this call.
 					list.Remove(point);
@@ -147,7 +147,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		{
 			// Counts only the first map; the next method counts the second one.
 			return (from unit in this.LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values
-			where unit.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
+			where unit.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
 			select unit).Count<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
 		}
 
@@ -155,7 +155,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		public int PBDMEBDMFPGIBLIEOIIEIEEMAEAJMGIKGBON(FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB type)
 		{
 			return (from unit in this.NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH.Values
-			where unit.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
+			where unit.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
 			select unit).Count<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
 		}
 
@@ -165,7 +165,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 			// Deferred query: the filter runs on each enumeration and sees the dictionary's
 			// contents at that time.
 			return from unit in this.LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values
-			where unit.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
+			where unit.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
 			select unit;
 		}
 
@@ -175,7 +175,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 			// Entries added or removed during the callbacks may or may not be seen, since the
 			// concurrent dictionary is enumerated live.
 			foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF obj in from unit in this.LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values
-			where unit.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
+			where unit.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == type
 			select unit)
 			{
 				action(obj);
