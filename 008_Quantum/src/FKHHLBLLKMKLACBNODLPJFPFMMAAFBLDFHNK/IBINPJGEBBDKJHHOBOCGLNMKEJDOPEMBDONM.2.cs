@@ -176,8 +176,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK {
         public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KCMIICEEJHFEJDKMCPGBBOJKJACOFHIKKLMD(bool e = true) {
             var filter = new BEPPJDOPIMBGENLCMGKJLEMLBFAODFDEOBHP();
             filter.IMKDAGDAOOKDJBCPEGKEDGOLJMNEFAECNAAD = e;
-            // The filter closes over e. Candidates are ordered ascending by the cached key and the
-            // first one is taken, so the result depends on that key's order, not on chance.
+            // The filter closes over e. Candidates are ordered by a fresh random key and the first
+            // one is taken, so each call picks one of them at random.
             IEnumerable<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> candidates =
                 KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP
                    .Values

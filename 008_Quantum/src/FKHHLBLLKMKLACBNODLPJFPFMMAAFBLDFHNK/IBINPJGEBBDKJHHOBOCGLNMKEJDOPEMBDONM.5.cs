@@ -224,6 +224,36 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// <summary>
         /// Keeps the room data of one category, as a plain list.
         /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL()
+        {
+            return false;
+        }
+
+        private sealed partial class CHGAGNAHHEPEHDBHOOLFFDHAMBMEKPJKKBPE
+        {
+            public int GADGGPCCAFKGCJJBCMCKLEJJFPFONFLOPNHM;
+
+            /// <summary>
+            /// A promoted room of the category asked for: the same test as the other promotion
+            /// lists (a promotion that has not ended, the room not hidden), and its category.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool IBOFHCFELPFEEGOAAJIAPCOGNCENNFDMNCCA(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.FIEIBBMBLMPEMMOPKPKDAKHCICMAGMPGBGPO() &&
+                       !e.Value.KFEBNPPHJEFMJIHLMLHDJJOCFKAMCDDKLCAB().CJOAHHEMKLLAEGIMJFHDLFOGEOGDHKBICOEL() &&
+                       e.Value.NIIHJCPDFGMDDNILFBNDBIDOIBCIFPDBOHPN() != (PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF)3 &&
+                       e.Value.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == GADGGPCCAFKGCJJBCMCKLEJJFPFONFLOPNHM;
+            }
+        }
+
         private sealed class BBAEMGJMIFOPBGFBBNNDEMMIJNCMMNGKPLDO
         {
             public int MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO;
@@ -250,6 +280,60 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
             {
                 JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            /// <summary>
+            /// The rooms whose tags count as popular: those not hidden (state 3).
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool FCFFGDAOHEOPNDKFOKLLJIKMBGDFKDIAHDKA(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.NIIHJCPDFGMDDNILFBNDBIDOIBCIFPDBOHPN() != (PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF)3;
+            }
+
+            /// <summary>
+            /// A room's users now.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal int APPDJKPHPHNHKNDHDHCJIGJGGLOMECEHECJD(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC;
+            }
+
+            /// <summary>
+            /// A room's score.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal int MAOGJHIHHMCJCDGEADMMJJNHHCBAIPKGBBMG(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC;
+            }
+
+            /// <summary>
+            /// A room's tags.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal List<string> GFLDDMGPDCHMCOJIDLLANJJDMACPBIKECAPF(KeyValuePair<int, BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> e)
+            {
+                return e.Value.IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK;
+            }
+
+            /// <summary>
+            /// Orders tag counts by how many rooms carry the tag.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal int DPGCLACLJJEEAEJMNNJCALCGNNDLENDOLHGM(KeyValuePair<string, int> first, KeyValuePair<string, int> second)
+            {
+                return first.Value.CompareTo(second.Value);
+            }
+
+            /// <summary>
+            /// A new random key on every call, so sorting by it shuffles the rooms.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal Guid GNDLACLCDABDHGDHDLKLBAACOCCEHJNDCGJN(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return Guid.NewGuid();
             }
         }
     }
