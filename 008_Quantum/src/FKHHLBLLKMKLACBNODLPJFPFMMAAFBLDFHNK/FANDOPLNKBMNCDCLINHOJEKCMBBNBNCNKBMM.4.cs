@@ -22,7 +22,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal static void bbo(object e, int m) => ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)e).EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(m);
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double e) => NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.ONDAPHBDOFICCFOEHKNNMKCPKGEKHHOLMHFB.BAHEENPGJGCEFEKCDBEPMABBJNJOJHDJFHPN(e);
+        internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double e) => Quantum.Core.Util.StringUtils.FormatDouble(e);
         
         /// <summary>
         /// The string cast lets null through unchanged, so the callee decides how a null message is
@@ -336,6 +336,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static bool HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL() => false;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object e) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
         }
     }
 }

@@ -30,6 +30,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// </summary>
         private bool MGBPJJMPAPOABNAOBCMCDGHJNKGGJCKCPCIC = true;
 
+        /// <summary>
+        /// Ticks the rollers wait between two moves, and the ticks waited so far.
+        /// </summary>
+        private int rollerSpeed;
+        private int rollerTicks;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
         {
@@ -139,6 +145,99 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             HPLNAINDLMKBMKKABJFELHAHNBFGHMJMLPMM(item);
             map.AddToMap(item);
             return true;
+        }
+
+        /// <summary>
+        /// Sets how many ticks the rollers wait between two moves.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CJCEDCPIPDABBJEBGMMHHAMJMCMMAHHJJKEN(int speed)
+        {
+            rollerSpeed = speed;
+        }
+
+        /// <summary>
+        /// Slides an item to the tile at the given height (moved and saved as any moving item is)
+        /// and gives the packet that shows the slide from where it stood, on the given roller.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH JJMANHPCKMFACPNKLEBIBDPFOCBHCDKCBKNM(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item, System.Drawing.Point target, int rollerId, double newZ)
+        {
+            int oldX = item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD();
+            int oldY = item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA();
+            double oldZ = item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF();
+            CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(item, target.X, target.Y, newZ);
+            return new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(oldX, oldY, oldZ, target.X, target.Y, item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF(), rollerId, 0, item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+        }
+
+        /// <summary>
+        /// Slides a user to the tile at the given height: it leaves its tile on the map for the
+        /// new one, stands there and is marked for the next status update; gives the packet that
+        /// shows the slide, on the given roller.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, System.Drawing.Point target, int rollerId, double newZ)
+        {
+            System.Drawing.Point old = user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN();
+            double oldZ = user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM;
+            AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN(old, target, user);
+            user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(target.X, target.Y, newZ);
+            user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+            return new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(old.X, old.Y, oldZ, target.X, target.Y, newZ, rollerId, user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, 0);
+        }
+
+        /// <summary>
+        /// The rollers' move, once every roller-speed ticks: each roller carries the items lying on
+        /// it and the user standing on it (not walking) to the tile in front of it, when that tile
+        /// is on the map and nobody stands there; an item keeps its height above the roller, a user
+        /// stands on the new tile. Each thing moves once per pass. Gives the slide packets.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> JBBEOIMHMEOIBPBNOJFKNEBEELKOEIKLJFCL()
+        {
+            List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> messages = new List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>();
+            if (rollerTicks < rollerSpeed)
+            {
+                rollerTicks++;
+                return messages;
+            }
+            rollerTicks = 0;
+
+            AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            HashSet<int> movedItems = new HashSet<int>();
+            HashSet<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> movedUsers = new HashSet<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>();
+            foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF roller in new List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>(LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values))
+            {
+                if (roller == null || !roller.DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK())
+                {
+                    continue;
+                }
+
+                System.Drawing.Point next = roller.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME();
+                if (!map.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(next.X, next.Y, false) || map.AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(next.X, next.Y))
+                {
+                    continue;
+                }
+
+                double rollerTop = roller.CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD();
+                double nextHeight = map.MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(next.X, next.Y);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = map.NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(roller.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+                foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in map.IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(roller.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), roller.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                {
+                    if (item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO == roller.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO || item.DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK() || item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() < rollerTop || !movedItems.Add(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+                    {
+                        continue;
+                    }
+
+                    messages.Add(JJMANHPCKMFACPNKLEBIBDPFOCBHCDKCBKNM(item, next, roller.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() - rollerTop + nextHeight));
+                }
+
+                if (user != null && !user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK && movedUsers.Add(user))
+                {
+                    messages.Add(GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK(user, next, roller.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, nextHeight));
+                }
+            }
+            return messages;
         }
     }
 }

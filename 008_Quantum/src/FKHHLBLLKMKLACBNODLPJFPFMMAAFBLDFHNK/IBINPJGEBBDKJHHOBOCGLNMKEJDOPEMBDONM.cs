@@ -84,7 +84,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("gamespromo_category", out gamesPromoCategory);
 
                 // At or above threshold the room is featured whatever its category.
-                if (((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)target).CPPHLGMMALLFDKCJLPFHKCIHHAHGGCLLEEBL() >= threshold)
+                if (target.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE >= threshold)
                 {
                     return true;
                 }
