@@ -111,7 +111,7 @@ namespace CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC
                 exit.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
             }
 
-            _room.KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB().OEIOCJLALNNOLPBDLGCGADICAPAGGGKPPFMF();
+            _room.KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB().UpdateGates();
         }
 
         public void JIJHHAFFMFLPCFPECPAMONFLFCFKLHJCDOGA(bool userTriggered = false)
@@ -122,7 +122,7 @@ namespace CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC
             // The flag is cleared first so that ending again from inside the freeze logic returns
             // straight away.
             _gameStarted = false;
-            _room.KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB().DJCOGLIPNDHKPBBOHAICADKEDKIFOBBHGICD();
+            _room.KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB().ResetTeamItems();
             _room.KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB().JIJHHAFFMFLPCFPECPAMONFLFCFKLHJCDOGA();
 
             foreach (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF exit in _exitTeleports.Values)

@@ -79,7 +79,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target, object arg, IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP value) {
-		    ((LFDKBLBBILFLPPKBMADMOGCPOHKILNPODEEK)target).NLLHMNINHGACCBCDGNMOHFFEHFGEGMMOJFHN((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)arg, value);
+		    ((LFDKBLBBILFLPPKBMADMOGCPOHKILNPODEEK)target).RemoveItem((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)arg, value);
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void axf(object target, object arg) {

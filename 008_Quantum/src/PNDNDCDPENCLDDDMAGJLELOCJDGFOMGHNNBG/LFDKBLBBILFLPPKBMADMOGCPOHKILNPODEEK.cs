@@ -245,10 +245,19 @@ namespace PNDNDCDPENCLDDDMAGJLELOCJDGFOMGHNNBG
 			// item is left out of the refresh.
 			if(interactionValue == 91 || interactionValue == 92 || interactionValue == 93 || interactionValue == 96 || interactionValue == 45 || interactionValue == 47 || interactionValue == 46 || interactionValue == 48)
 			{
-				AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN(), item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), 0);
+				AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(_room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN(), item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), 0);
 			}
 		}
 		
+		/// <summary>
+		/// The game is over: the gates its start closed (UpdateGates) take their tiles from the map
+		/// again, as it reads them from the items.
+		/// </summary>
+		public void JIJHHAFFMFLPCFPECPAMONFLFCFKLHJCDOGA()
+		{
+			_room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BIBLILBMCLLKMDEKBAFOGGKBIDDDDPGALAKK();
+		}
+
 		public void Cycle()
 		{
 		}
