@@ -252,6 +252,10 @@ CREATE TABLE IF NOT EXISTS `bots` (
 
 CREATE TABLE IF NOT EXISTS `bots_petdata` (
   `id` INT NOT NULL,
+  `energy` INT NOT NULL DEFAULT 100,
+  `experience` INT NOT NULL DEFAULT 0,
+  `plant_state` VARCHAR(10) NOT NULL DEFAULT '',
+  `breeding_done` TINYINT(1) NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

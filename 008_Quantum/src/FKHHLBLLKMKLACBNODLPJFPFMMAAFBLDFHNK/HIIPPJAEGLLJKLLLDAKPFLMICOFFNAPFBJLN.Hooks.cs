@@ -52,6 +52,34 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object football, object user, bool atGoal) => ((JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH.BPJPHCKAMMOCJIPNBJPMLCKOMIPCJJPFEJCJ)football).EDBMFPNKDICONJNBFAMPKNGCLFAIPEKHPAJA((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user, atGoal);
 
+        /// <summary>
+        /// Saves the room's pets whose records changed (energy, experience, plant state, breeding)
+        /// to their bots_petdata rows; each saved record then stands as updated.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BEEKMAHMBFDLBCMEMGABMNJOJPBECEACEJLK()
+        {
+            using (Quantum.Database.Interfaces.IQueryAdapter dbClient = Quantum.QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values)
+                {
+                    IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP pet = user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI;
+                    if (pet == null || pet.GONOGBKAEPCDBIHFFBIIIBIPEJAENMGKBLCK == IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.AIBDFAFLIINGEOEHLNLJNFIKIEEHFELMEDOI.Updated)
+                    {
+                        continue;
+                    }
+                    dbClient.SetQuery("UPDATE `bots_petdata` SET `energy` = @energy, `experience` = @experience, `plant_state` = @plantState, `breeding_done` = @breedingDone WHERE `id` = @id LIMIT 1");
+                    dbClient.AddParameter("energy", pet.KEJKCPJKBNLMAMEMDJPLCBFCCBKDHJBLBPJE);
+                    dbClient.AddParameter("experience", pet.Experience);
+                    dbClient.AddParameter("plantState", pet.PlantState ?? "");
+                    dbClient.AddParameter("breedingDone", pet.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB ? 1 : 0);
+                    dbClient.AddParameter("id", pet.NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL);
+                    dbClient.RunQuery();
+                    pet.GONOGBKAEPCDBIHFFBIIIBIPEJAENMGKBLCK = IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.AIBDFAFLIINGEOEHLNLJNFIKIEEHFELMEDOI.Updated;
+                }
+            }
+        }
+
         /// <summary>The avatar of the user with this id, or null; bots and pets are not users.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(int habboId)
