@@ -19,6 +19,17 @@ namespace PNDNDCDPENCLDDDMAGJLELOCJDGFOMGHNNBG
 		private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> _greenTeamItems;
 		private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> _redTeamItems;
 		private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> _yellowTeamItems;
+
+		/// <summary>A room's games start with every team at 0 points (slots 1 to 4) and no team items.</summary>
+		public LFDKBLBBILFLPPKBMADMOGCPOHKILNPODEEK(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
+		{
+			_room = room;
+			_teamPoints = new int[5];
+			_blueTeamItems = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+			_greenTeamItems = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+			_redTeamItems = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+			_yellowTeamItems = new ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>();
+		}
 		
 		public int[] TeamPoints
 		{
