@@ -96,6 +96,38 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         }
 
         /// <summary>
+        /// The client the user with this name is logged in on (any case), or null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(string username)
+        {
+            return _usernameRegister.TryGetValue(username.ToLower(), out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client) ? client : null;
+        }
+
+        /// <summary>
+        /// The clients of those of the users that are online.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IEnumerable<JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> NEPGLIIPOLPNMKEBFGOFEFMLMKPEKANNJHIF(IEnumerable<int> userIds)
+        {
+            foreach (int userId in userIds)
+            {
+                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
+                if (client != null)
+                    yield return client;
+            }
+        }
+
+        /// <summary>
+        /// The logged-in clients.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ICollection<JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN()
+        {
+            return _userIdRegister.Values;
+        }
+
+        /// <summary>
         /// The game loop's pass: pings the clients (at most every 10 seconds) and drops the ones
         /// that missed too many pings in the same pass.
         /// </summary>
