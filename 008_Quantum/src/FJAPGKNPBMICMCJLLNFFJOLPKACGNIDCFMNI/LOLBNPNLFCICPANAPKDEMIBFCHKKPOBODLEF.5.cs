@@ -217,6 +217,21 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// <summary>The wheel's spin ticks so far; it stops at 8.</summary>
         public int GPDOMCINFIHBKIDNIDAPAFAPEECOFJHOBODG;
 
+        /// <summary>The power-up a freeze tile's thrown ball carries, set as it is thrown.</summary>
+        public CGIJIBLEAIHOGEHEHAIDGJPCAPGECCJNGINC.FOFPPAHGMIFKMKCPHKNEHHNEGHNLMGLBPCHN GPAKAPHJEGFGPPNFHDBEMIOBEEJHNANPEGLD;
+
+        /// <summary>The range of a freeze tile's thrown ball.</summary>
+        public int OOOGINKABPJCLIJLJGFDGLHJMEEHIIHAMJNK;
+
+        /// <summary>A football's moves left: each tick moves it one tile and takes one off.</summary>
+        public int NDIADAGOIIEEIAHEOJKIDBGOHJPJDJGPKNLL;
+
+        /// <summary>The rotation a football is moving in.</summary>
+        public int IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF;
+
+        /// <summary>The avatar that last touched a football.</summary>
+        public int EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA;
+
         /// <summary>
         /// The item's state read as a number; a state that is not a number reads as 0.
         /// </summary>
