@@ -48,6 +48,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             string vending = Convert.ToString(row["vending_ids"]);
             return new FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP
             {
+                LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = Convert.ToInt32(row["id"]),
                 CLKKDBIGPEEINODHMHLFJJOEIOCGHLKFDOEK = Convert.ToString(row["item_name"]),
                 NBMFBHMGHAIIBFHMEFNKLACHMCOMIGMPFDEB = Convert.ToString(row["public_name"]),
                 GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO = Convert.ToString(row["type"])[0],

@@ -9,6 +9,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
     /// </summary>
     public class FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP
     {
+        /// <summary>The definition's id (id), the base item a room item names.</summary>
+        public int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
+
         /// <summary>The item name (item_name), as in "fball" for footballs.</summary>
         public string CLKKDBIGPEEINODHMHLFJJOEIOCGHLKFDOEK;
 
