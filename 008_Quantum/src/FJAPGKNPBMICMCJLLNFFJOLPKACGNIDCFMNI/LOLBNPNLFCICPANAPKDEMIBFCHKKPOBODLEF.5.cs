@@ -232,6 +232,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// <summary>The avatar that last touched a football.</summary>
         public int EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA;
 
+        /// <summary>The heading a wired mover moves the item in; none until the mover sets one.</summary>
+        public FOGNGMKBCCKEJFEICLDFBMMALBGJHLNOLJKL.NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI;
+
         /// <summary>
         /// The item's state read as a number; a state that is not a number reads as 0.
         /// </summary>

@@ -51,7 +51,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         private readonly bool hasSpecialState;
         public int Cooldown;
         private readonly bool PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK;
-        public NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM Mode;
+        public FOGNGMKBCCKEJFEICLDFBMMALBGJHLNOLJKL.NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM Mode;
         private readonly bool GDFIACCJOKDJDLEPNBBFMJPIPGIIAJJABLNN;
         public int TimerCount;
         public int Ticks;
@@ -92,7 +92,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             PendingUpdate = false;
             hasSpecialState = false;
             NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.None;
-            Mode = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.Default;
+            Mode = FOGNGMKBCCKEJFEICLDFBMMALBGJHLNOLJKL.NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.Default;
             Ticks = 0;
             TimerCount = 0;
             LinkedItemId = -1;
