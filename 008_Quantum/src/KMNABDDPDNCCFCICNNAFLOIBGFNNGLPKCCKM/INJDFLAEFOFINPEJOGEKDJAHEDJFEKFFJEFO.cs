@@ -65,7 +65,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RegisterClient(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, int userId, string username)
         {
-            if (_userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN oldClient) && oldClient != client)
+            if (_userIdRegister.ContainsKey(userId))
             {
                 Log.Warn(string.Format("Disconnecting client {0} {1} for overlapping", userId, username));
                 client.Disconnect(-1);

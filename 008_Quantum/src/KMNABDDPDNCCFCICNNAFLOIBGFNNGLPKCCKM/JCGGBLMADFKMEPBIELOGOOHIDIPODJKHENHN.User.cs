@@ -18,12 +18,12 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         /// <summary>
         /// Logs the client in with its login ticket: the user the ticket belongs to becomes the
         /// client's user and the client is registered under the user's id and name. An unknown
-        /// ticket, or a client already logged in, disconnects it.
+        /// ticket disconnects it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool TryAuthenticate(string ticket)
         {
-            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = _habbo == null ? DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.LoadByTicket(ticket) : null;
+            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.LoadByTicket(ticket);
             if (user == null)
             {
                 Disconnect(-1);
