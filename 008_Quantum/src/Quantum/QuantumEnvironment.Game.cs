@@ -9,7 +9,7 @@ namespace Quantum
     /// </summary>
     public partial class QuantumEnvironment
     {
-        private static Game _game;
+        private static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game _game;
 
         static partial void InitializeGame()
         {
@@ -18,7 +18,7 @@ namespace Quantum
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static Game GetGame()
+        public static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game GetGame()
         {
             return _game;
         }
