@@ -141,7 +141,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         bytes = (byte[])ayb(e, habboInfo.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB);
                     }
 
-                    EINJAEEBABCAMFFGCIKHBAGBOKMFCDKJOGJL.CHPNFGGICCNNGMCBFDLJLOHAJCHEGNBNKMGO connection =
+                    Quantum.Communication.ConnectionInformation connection =
                         habboInfo.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM();
                     if (connection == null) continue;
                     connection.DHGGHALBNLBKPDMMGCAEPAALNNKLFPGABPAL(bytes);
