@@ -33,5 +33,24 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
                 client.GetConnection()?.SendData(packetBytes);
             }
         }
+
+        /// <summary>
+        /// Sends a packet to the logged-in users of at least the given rank, skipping the user with
+        /// the excluded id (the staff alerts).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IKODJFFAHHNFNHMPNJHAKLMIPICCHIIAFDOD(NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH packet, int excludeId = 0, int minimumRank = 5)
+        {
+            foreach (JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client in _userIdRegister.Values)
+            {
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+                    continue;
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GKKCMMPAAMDLGJBJNLJHJPCAOHGHEFNGGGLD() < minimumRank)
+                    continue;
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == excludeId)
+                    continue;
+                client.SendPacket(packet);
+            }
+        }
     }
 }
