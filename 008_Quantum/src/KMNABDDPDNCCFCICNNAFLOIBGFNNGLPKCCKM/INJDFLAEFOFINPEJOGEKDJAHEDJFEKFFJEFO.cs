@@ -119,6 +119,24 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         }
 
         /// <summary>
+        /// Whether another logged-in client shares this client's address (the client itself
+        /// counts, so true means at least one other).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool DOCOPPPENGGAJALLPDPNGJKNKDGCDJOONDPA(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client)
+        {
+            string ipAddress = client.GetConnection().IpAddress;
+            int connectionCount = 0;
+            foreach (var onlineClient in _userIdRegister.Values)
+            {
+                if (onlineClient.GetConnection() == null || onlineClient.GetConnection().IpAddress != ipAddress)
+                    continue;
+                connectionCount++;
+            }
+            return connectionCount > 1;
+        }
+
+        /// <summary>
         /// The logged-in clients.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
