@@ -65,7 +65,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RegisterClient(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, int userId, string username)
         {
-            if (_userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN oldClient) && oldClient != client)
+            if (_userIdRegister.ContainsKey(userId))
             {
                 Log.Warn(string.Format("Disconnecting client {0} {1} for overlapping", userId, username));
                 client.Disconnect(-1);
@@ -93,6 +93,56 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         public JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(int userId)
         {
             return _userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client) ? client : null;
+        }
+
+        /// <summary>
+        /// The client the user with this name is logged in on (any case), or null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(string username)
+        {
+            return _usernameRegister.TryGetValue(username.ToLower(), out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client) ? client : null;
+        }
+
+        /// <summary>
+        /// The clients of those of the users that are online.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public IEnumerable<JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> NEPGLIIPOLPNMKEBFGOFEFMLMKPEKANNJHIF(IEnumerable<int> userIds)
+        {
+            foreach (int userId in userIds)
+            {
+                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
+                if (client != null)
+                    yield return client;
+            }
+        }
+
+        /// <summary>
+        /// Whether another logged-in client shares this client's address (the client itself
+        /// counts, so true means at least one other).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool DOCOPPPENGGAJALLPDPNGJKNKDGCDJOONDPA(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client)
+        {
+            string ipAddress = client.GetConnection().IpAddress;
+            int connectionCount = 0;
+            foreach (var onlineClient in _userIdRegister.Values)
+            {
+                if (onlineClient.GetConnection() == null || onlineClient.GetConnection().IpAddress != ipAddress)
+                    continue;
+                connectionCount++;
+            }
+            return connectionCount > 1;
+        }
+
+        /// <summary>
+        /// The logged-in clients.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ICollection<JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN()
+        {
+            return _userIdRegister.Values;
         }
 
         /// <summary>
