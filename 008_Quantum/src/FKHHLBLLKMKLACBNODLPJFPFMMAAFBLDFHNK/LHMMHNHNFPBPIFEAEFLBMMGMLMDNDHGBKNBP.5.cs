@@ -181,7 +181,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object azk(object roomUser)
         {
-            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).NFKLCGHHPNHBAPNCDNPLDJBFHHJOJPJEJL();
+            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).NFKLCGHHPNHBAPNCDNPLDJGHBFHHJOJPJEJL();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
