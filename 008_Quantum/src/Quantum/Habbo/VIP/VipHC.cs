@@ -1,4 +1,5 @@
 using System;
+using Quantum.Database.Interfaces;
 
 namespace Quantum.Habbo.VIP
 {
@@ -32,7 +33,7 @@ namespace Quantum.Habbo.VIP
                 }
                 // expired is a length in seconds added to the expiry timestamp.
                 TIME += expired;
-                using (DatabaseClient dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     if (_didIExist)
                     {
@@ -59,9 +60,9 @@ namespace Quantum.Habbo.VIP
             { 
                 QuantumEnvironment.GetGame().GetAchievementManager().ProgressAchievement(client, "ACH_VipClub", 1, false); 
             }
-            if (client.GetHabbo() == null) return;
-            client.SendMessage("57|" + QuantumEnvironment.BoolToString(client.GetHabbo().GetVip().IsVipActive) + "," + client.GetHabbo().GetVipLevel());
-            client.SendMessage("60|");
+            if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null) return;
+            client.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("57|" + HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.MKJJNEPALHGHIPKFIKKEEMFBMHEDPGFECACE(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().IsVipActive) + "," + client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().CEFBLANKAGCBFFEAGFHIHGCBAEKDKCAMOCNE());
+            client.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("60|");
             client.SendPacket(new VipStatusComposer(client.GetHabbo()));
             client.SendPacket(new ClubRightsComposer(client));
             client.GetHabbo().GetClubComponent().Update(client.GetHabbo());
@@ -70,7 +71,7 @@ namespace Quantum.Habbo.VIP
         {
             // Does nothing until goToVipJDBC has run on this instance.
             if (!_hc) { return; }
-            using (DatabaseClient dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 dbClient.RunQuery("UPDATE `user_subscription` SET subscription_id = '" + PackId + "', timestamp_last='" + TIME + "' WHERE user_id ='" + UserId + "' LIMIT 1");
             GameClient target = QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(UserId);
             if (target == null || target.GetHabbo() == null) { return; }
