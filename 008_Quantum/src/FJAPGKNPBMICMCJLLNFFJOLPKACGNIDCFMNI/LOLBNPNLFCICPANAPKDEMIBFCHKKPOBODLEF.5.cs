@@ -246,4 +246,22 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             return value;
         }
     }
+
+    /// <summary>
+    /// The tile checks a pressure pad makes when a user steps off it, over the room it stands in:
+    /// whether a room user stands on a tile (a plain pad stays pressed while any of its tiles has
+    /// one), and whether a tile is free (a bed pad is released as soon as one of its tiles is).
+    /// </summary>
+    internal sealed class CFBMFBONGDGMKICOCMOMOLMGNGPABFJPJPGG
+    {
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool LAEIOEHNNGNAODBJNEIMJCMDLNFGJJLNGPBJ(Point tile) =>
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(tile.X, tile.Y);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool MHNOLCNJALFMMMKCJAFFOBEPFEKNLJMIFOCK(Point tile) =>
+            !LAEIOEHNNGNAODBJNEIMJCMDLNFGJJLNGPBJ(tile);
+    }
 }
