@@ -54,7 +54,7 @@ namespace Quantum.Habbo.VIP
         {
             // Set before the client lookup, so RefillJDBC can run even when the player is offline.
             _hc = true;
-            GameClient client = QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(UserId);
+            GameClient client = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(UserId);
             if (client == null) return;
             if (_check)
             { 
@@ -73,7 +73,7 @@ namespace Quantum.Habbo.VIP
             if (!_hc) { return; }
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 dbClient.RunQuery("UPDATE `user_subscription` SET subscription_id = '" + PackId + "', timestamp_last='" + TIME + "' WHERE user_id ='" + UserId + "' LIMIT 1");
-            GameClient target = QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(UserId);
+            GameClient target = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(UserId);
             if (target == null || target.GetHabbo() == null) { return; }
             target.SendPacket(new VipStatusComposer(target.GetHabbo()));
             target.SendPacket(new ClubRightsComposer(target));
