@@ -190,12 +190,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// The rollers' move, once every roller-speed ticks: each roller carries the items lying on
         /// it and the user standing on it (not walking) to the tile in front of it, when that tile
         /// is on the map and nobody stands there; an item keeps its height above the roller, a user
-        /// stands on the new tile. Each thing moves once per pass. Gives the slide packets.
+        /// stands on the new tile. Each thing moves once per pass. Gives the slide packets, gathered
+        /// in the manager's pending packets, and keeps the ids of the items it moved.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> JBBEOIMHMEOIBPBNOJFKNEBEELKOEIKLJFCL()
         {
-            List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> messages = new List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>();
+            List<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> messages = NANEKNBLFNKJLOAEAGNEKAKMICPLKJJFAOEH;
+            messages.Clear();
             if (rollerTicks < rollerSpeed)
             {
                 rollerTicks++;
@@ -204,7 +206,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             rollerTicks = 0;
 
             AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
-            HashSet<int> movedItems = new HashSet<int>();
+            List<int> movedItems = MJCMNGCINKIFFOEDHEEPOGKEHKKFLKFDODPE;
+            movedItems.Clear();
             HashSet<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> movedUsers = new HashSet<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>();
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF roller in new List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>(LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values))
             {
@@ -224,10 +227,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = map.NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(roller.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
                 foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in map.IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(roller.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), roller.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                 {
-                    if (item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO == roller.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO || item.DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK() || item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() < rollerTop || !movedItems.Add(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+                    if (item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO == roller.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO || item.DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK() || item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() < rollerTop || movedItems.Contains(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                     {
                         continue;
                     }
+
+                    movedItems.Add(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
 
                     messages.Add(JJMANHPCKMFACPNKLEBIBDPFOCBHCDKCBKNM(item, next, roller.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() - rollerTop + nextHeight));
                 }
@@ -238,6 +243,16 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 }
             }
             return messages;
+        }
+
+        /// <summary>
+        /// A newly placed item's row is written with the room, tile and rotation it now has, so it
+        /// is in the room when the room loads again.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HDGHLOIJAIICBNBCNPPNEKOLNIFHEGFMDCKG(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
+        {
+            HPLNAINDLMKBMKKABJFELHAHNBFGHMJMLPMM(item);
         }
     }
 }
