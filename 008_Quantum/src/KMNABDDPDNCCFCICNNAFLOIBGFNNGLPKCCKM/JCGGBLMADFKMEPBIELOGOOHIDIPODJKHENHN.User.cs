@@ -31,8 +31,8 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
             }
 
             _habbo = user;
-            QuantumEnvironment.GetClientManager().RegisterClient(this, user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL);
-            Log.Info(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL + " logged in");
+            QuantumEnvironment.GetClientManager().RegisterClient(this, user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+            Log.Info(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + " logged in");
             return true;
         }
 

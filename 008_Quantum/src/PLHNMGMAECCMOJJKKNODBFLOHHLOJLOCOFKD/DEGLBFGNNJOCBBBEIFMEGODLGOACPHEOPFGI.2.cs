@@ -14,7 +14,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         public DateTime CBBINPIAKEIPKIMGHLDHLALEPFGJODJHKION { [MethodImpl(MethodImplOptions.NoInlining)]get { return IADCIDCNCKBKFFLILBMJHCHMMKNKGGNKMMMC; }[MethodImpl(MethodImplOptions.NoInlining)]set { IADCIDCNCKBKFFLILBMJHCHMMKNKGGNKMMMC = value; } }
         public DateTime GGEFMFFHKKLGDHJBFKKCAFPPDAIKLFKPBPBG { [MethodImpl(MethodImplOptions.NoInlining)]get { return IGJFOPDIDCIMELMCKBEGCEHPGOMINMDJKIHC; }[MethodImpl(MethodImplOptions.NoInlining)]set { IGJFOPDIDCIMELMCKBEGCEHPGOMINMDJKIHC = value; } }
         public DateTime CIMBMENAGLHMKHNOKFIKHMHKLBLEINIPEDGL { [MethodImpl(MethodImplOptions.NoInlining)]get { return ENMPMNAEMPEAGIPBBEBGMAOPKLFMIAIEJLHJ; }[MethodImpl(MethodImplOptions.NoInlining)]set { ENMPMNAEMPEAGIPBBEBGMAOPKLFMIAIEJLHJ = value; } }
-        public string NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL { [MethodImpl(MethodImplOptions.NoInlining)]get { return LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA; }[MethodImpl(MethodImplOptions.NoInlining)]set { LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA = value; } }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() { return LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA; }
         public string NKLEHPLODKHFEJNKECNAPFCHLGENJNGHAJOD { [MethodImpl(MethodImplOptions.NoInlining)]get { return CNLFBEDDBCIHJGDBHMKJFIHKPNKONNEKJGGP; }[MethodImpl(MethodImplOptions.NoInlining)]set { CNLFBEDDBCIHJGDBHMKJFIHKPNKONNEKJGGP = value; } }
         public int PDMADOOMNCHKKNENEBLBJNFFNIACEFOCNNME { [MethodImpl(MethodImplOptions.NoInlining)]get { return NAAMHHHPLAPJBDHJNOFEDIGDGACGKPIMKLBE; }[MethodImpl(MethodImplOptions.NoInlining)]set { NAAMHHHPLAPJBDHJNOFEDIGDGACGKPIMKLBE = value; } }
         public int CGCKENJDCIBMGNAKDBLKGLJJNKNBHFJAGAKH { [MethodImpl(MethodImplOptions.NoInlining)]get { return OIILOPFMEFFPFGKFDPCAFEADLGKNKJGDGLHL; }[MethodImpl(MethodImplOptions.NoInlining)]set { OIILOPFMEFFPFGKFDPCAFEADLGKNKJGDGLHL = value; } }
@@ -110,7 +111,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             else
             {
                 // Stops the flow here with nothing sent and no state changed.
-                if (HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN)
+                if (HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN())
                 {
                     return;
                 }

@@ -89,13 +89,20 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>Sets the user's name (a rename writes it to the users row after this).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BLLBONHIJBNPIEBJEGFJHCNBFBAHEEAINHJH(string e) => NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL = e;
+        public void BLLBONHIJBNPIEBJEGFJHCNBFBAHEEAINHJH(string e) => LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA = e;
 
         /// <summary>The room whose queue the user is waiting in; 0 when none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int KHAIMEABDCDMALLPDAEFBFCAJEEKKHBMOHJG() => _queuedRoomId;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CLFPPFPGIKCGCHJJAPMNLHDKKCPJHHKHLIAK(int e) => _queuedRoomId = e;
+
+        /// <summary>
+        /// The flag that keeps the user out of the first-visit flow, the mystery box and the
+        /// visit update on leaving a room; nothing sets it, so it reads false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN() => _flag35;
 
         /// <summary>Marks the first-visit flow as completed.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

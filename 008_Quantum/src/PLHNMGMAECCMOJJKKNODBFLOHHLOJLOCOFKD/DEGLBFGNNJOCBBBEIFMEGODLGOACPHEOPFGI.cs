@@ -94,7 +94,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private bool IFGILEHNMLEHHELGCBBPBANEIMLNCFFAPPFE;
         private int NNIOBCJMKOOHFIOABLNKKPINPJEEMBCJPNPB;
         private int OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE;
-        private bool HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN;
+        private bool _flag35;
         private int MJBFHMLMMLPLKNGOGNNAGLFEBDFJJLDCMILK;
         /// <summary>
         /// Public lists can be replaced or changed by any caller, so the class cannot control their
