@@ -27,11 +27,18 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         public Quantum.Habbo.VIP.VipHC LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
 
         /// <summary>
-        /// Sets the room the user is on its way into; entering a room or leaving one sets it back
-        /// to 0.
+        /// Sets the room game the user plays in its room (0 for none): joining a room's game sets
+        /// its id, the game's reset and entering or leaving a room set it back to 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => _loadingRoomId = e;
+        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => _roomGameId = e;
+
+        /// <summary>The room game the user plays in; its room's game messages go to those in it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int POILHIFBOAIJCJOAJAFPPADOBEJADFAKEPGA() => _roomGameId;
+
+        /// <summary>The pet the user shows as in rooms; -1 while it shows as itself.</summary>
+        public int PetId;
 
         /// <summary>The loaded room of the user's current room id (CFICFN…), or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

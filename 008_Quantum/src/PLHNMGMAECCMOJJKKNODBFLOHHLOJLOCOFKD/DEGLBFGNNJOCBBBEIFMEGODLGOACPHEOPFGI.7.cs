@@ -48,6 +48,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE = Convert.ToInt32(row["gotw_points"]);
             user.IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ = Convert.ToDouble(row["last_change"]);
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
+            user.PetId = -1;
             user._component10 = new UserStatistics();
             user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();
             user._component4.Init(user);

@@ -176,7 +176,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private int _number35;
 
         public bool Flag2;
-        private int _loadingRoomId;
+        private int _roomGameId;
         private string _text10;
         private DateTime IGJFOPDIDCIMELMCKBEGCEHPGOMINMDJKIHC;
 
