@@ -25,8 +25,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // while the path is being checked stops the check at that tile.
             return this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() &&
                    (list = this.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(
-                                entity.EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI,
-                                entity.IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM,
+                                entity.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI,
+                                entity.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM,
                                 target.X,
                                 target.Y,
                                 range,
@@ -119,7 +119,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 if (!this.HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
-                    height = candidate.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF();
+                    height = candidate.CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD();
                 }
 
                 if (height > bestHeight)
@@ -296,7 +296,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 result = this.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(
                     entity.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                     entity.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(),
-                    entity.GMOFHNKHOJCPINLDBPIOFFBDAMKJPOEOFCGH());
+                    entity.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI);
 
                 if (this.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(result.X, result.Y, true))
                 {
