@@ -140,13 +140,13 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                 // An item matches when it shares the chosen item's base field value and is not
                 // already on this trade side; the chosen item itself is included if it is not yet
                 // offered.
-                return ((FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)GetItemBase(e)).LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO == this.Item.CNOMCCDNHGAPJECLGGIPILHGPNPKPFKONOJC().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO && !this.TradeUser.HGJDCAENAJMKMJGECOFGKHCDAHAMEGHGILCG.Contains(e);
+                return ((FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)GetItemBase(e)).LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO == this.Item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO && !this.TradeUser.HGJDCAENAJMKMJGECOFGKHCDAHAMEGHGILCG.Contains(e);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object GetItemBase(object e)
             {
-                return ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).CNOMCCDNHGAPJECLGGIPILHGPNPKPFKONOJC();
+                return ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
             }
         }
     }

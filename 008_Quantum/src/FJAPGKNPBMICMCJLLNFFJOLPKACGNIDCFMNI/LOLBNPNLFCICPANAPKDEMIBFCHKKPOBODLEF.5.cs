@@ -171,6 +171,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             return GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() + GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
         }
 
+        /// <summary>Sets the room the item stands in, as the room item manager places it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IJMKGFBLDJCHHDKMJPLPEODMLPJEOGLHCJJG(int e)
+        {
+            LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK = e;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(int e)
         {
