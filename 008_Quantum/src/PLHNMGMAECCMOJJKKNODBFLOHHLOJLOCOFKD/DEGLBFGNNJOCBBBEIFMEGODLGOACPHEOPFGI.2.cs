@@ -69,7 +69,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // This needs 518400 seconds, which is 6 days, between the two values. For example,
                 // 600000 minus 100000 is 500000, which is still under the limit, so the offer is
                 // withheld.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().START < 518400)
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
                 {
                     return false;
                 }

@@ -164,7 +164,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             // a real stored 0.
             if (LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() != null && CheckPrimaryState(LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG()))
             {
-                return LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().PackId;
+                return LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().FIGJDOIJGJIEHAOKFLGCCKHPPMFLGNLEPDAO;
             }
 
             // Zero is the fallback for both the null case and the failed check.

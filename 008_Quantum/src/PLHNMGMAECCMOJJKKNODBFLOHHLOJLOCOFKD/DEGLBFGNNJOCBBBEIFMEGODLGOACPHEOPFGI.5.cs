@@ -20,11 +20,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckPrimaryState(object target) => 
-            ((Quantum.Habbo.VIP.VipHC) target).IsVipActive;
+            ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA) target).CCGDPGMINMBEOADCFHHDMFPIHIBFCNFPEAIF();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool CheckSecondaryState(object target) => 
-            ((Quantum.Habbo.VIP.VipHC) target).HasVip;
+            ((GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA) target).OFIKDLMKAHNDPPMDNBKFEAOIKGMDPBGKLCLN();
 
         /// <summary>
         /// The result is negative when left is earlier than right; Kind is ignored, so a local time

@@ -24,7 +24,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>The user's membership record, or null when the user has none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Quantum.Habbo.VIP.VipHC LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
+        public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
 
         /// <summary>
         /// Sets the room game the user plays in its room (0 for none): joining a room's game sets

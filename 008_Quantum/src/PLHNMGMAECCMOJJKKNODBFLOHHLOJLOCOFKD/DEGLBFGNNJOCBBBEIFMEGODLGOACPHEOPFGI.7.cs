@@ -69,11 +69,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         }
 
         /// <summary>
-        /// The user's membership from its user_subscription row (pack, first and current period
-        /// start, expiry), or null when it has none.
+        /// The user's membership from its user_subscription row (pack, first start, expiry), or
+        /// null when it has none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Quantum.Habbo.VIP.VipHC LoadMembership(int userId)
+        private static GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LoadMembership(int userId)
         {
             DataRow row;
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -84,12 +84,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             }
             if (row == null)
                 return null;
-            Quantum.Habbo.VIP.VipHC membership = new Quantum.Habbo.VIP.VipHC();
-            membership.UserId = userId;
-            membership.PackId = Convert.ToInt32(row["subscription_id"]);
-            membership.START = Convert.ToInt32(row["timestamp_first"]);
-            membership.MONTHSY = Convert.ToInt32(row["timestamp_last"]);
-            membership.TIME = Convert.ToInt32(row["timestamp_expire"]);
+            GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA membership = new GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA();
+            membership.FIGJDOIJGJIEHAOKFLGCCKHPPMFLGNLEPDAO = Convert.ToInt32(row["subscription_id"]);
+            membership.LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB = Convert.ToInt32(row["timestamp_first"]);
+            membership.GAKLLLMPFJFHPHGGJMBICENKAPKPBJCMMFOH = Convert.ToInt32(row["timestamp_expire"]);
             return membership;
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using Quantum.Database.Interfaces;
 
 namespace Quantum.Habbo.VIP
 {
@@ -33,7 +32,7 @@ namespace Quantum.Habbo.VIP
                 }
                 // expired is a length in seconds added to the expiry timestamp.
                 TIME += expired;
-                using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                using (DatabaseClient dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     if (_didIExist)
                     {
@@ -54,15 +53,15 @@ namespace Quantum.Habbo.VIP
         {
             // Set before the client lookup, so RefillJDBC can run even when the player is offline.
             _hc = true;
-            GameClient client = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(UserId);
+            GameClient client = QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(UserId);
             if (client == null) return;
             if (_check)
             { 
                 QuantumEnvironment.GetGame().GetAchievementManager().ProgressAchievement(client, "ACH_VipClub", 1, false); 
             }
-            if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null) return;
-            client.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("57|" + HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.MKJJNEPALHGHIPKFIKKEEMFBMHEDPGFECACE(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().IsVipActive) + "," + client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().CEFBLANKAGCBFFEAGFHIHGCBAEKDKCAMOCNE());
-            client.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("60|");
+            if (client.GetHabbo() == null) return;
+            client.SendMessage("57|" + QuantumEnvironment.BoolToString(client.GetHabbo().GetVip().IsVipActive) + "," + client.GetHabbo().GetVipLevel());
+            client.SendMessage("60|");
             client.SendPacket(new VipStatusComposer(client.GetHabbo()));
             client.SendPacket(new ClubRightsComposer(client));
             client.GetHabbo().GetClubComponent().Update(client.GetHabbo());
@@ -71,9 +70,9 @@ namespace Quantum.Habbo.VIP
         {
             // Does nothing until goToVipJDBC has run on this instance.
             if (!_hc) { return; }
-            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            using (DatabaseClient dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 dbClient.RunQuery("UPDATE `user_subscription` SET subscription_id = '" + PackId + "', timestamp_last='" + TIME + "' WHERE user_id ='" + UserId + "' LIMIT 1");
-            GameClient target = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(UserId);
+            GameClient target = QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(UserId);
             if (target == null || target.GetHabbo() == null) { return; }
             target.SendPacket(new VipStatusComposer(target.GetHabbo()));
             target.SendPacket(new ClubRightsComposer(target));
