@@ -24,7 +24,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 				if (list.Count > 0)
 				{
 					Point point = list[Quantum.QuantumEnvironment.GetRandomNumber(1, list.Count - 1)];
-					this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(null, unit, point.X, point.Y, 0, true, false, true, false, false, 0U);
+					this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(null, unit, point.X, point.Y, 0, true, false, true, false, false, 0);
 					// Point is a value type, so this removes the first equal coordinate and that
 					// tile cannot be handed to a later unit in this call.
 					list.Remove(point);

@@ -65,7 +65,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RegisterClient(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, int userId, string username)
         {
-            if (_userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN oldClient) && oldClient != client)
+            if (_userIdRegister.ContainsKey(userId))
             {
                 Log.Warn(string.Format("Disconnecting client {0} {1} for overlapping", userId, username));
                 client.Disconnect(-1);
@@ -116,6 +116,24 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
                 if (client != null)
                     yield return client;
             }
+        }
+
+        /// <summary>
+        /// Whether another logged-in client shares this client's address (the client itself
+        /// counts, so true means at least one other).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool DOCOPPPENGGAJALLPDPNGJKNKDGCDJOONDPA(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client)
+        {
+            string ipAddress = client.GetConnection().IpAddress;
+            int connectionCount = 0;
+            foreach (var onlineClient in _userIdRegister.Values)
+            {
+                if (onlineClient.GetConnection() == null || onlineClient.GetConnection().IpAddress != ipAddress)
+                    continue;
+                connectionCount++;
+            }
+            return connectionCount > 1;
         }
 
         /// <summary>
