@@ -119,7 +119,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 if (!this.HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
-                    height = candidate.EHIOBGNCKPELHIKPAIOOKAIIGJLGFAPBBNCF();
+                    height = candidate.CPOAEKGCHBLGFKDMEABBLLIBLONKANBKLOBD();
                 }
 
                 if (height > bestHeight)
@@ -296,7 +296,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 result = this.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(
                     entity.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                     entity.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(),
-                    entity.GMOFHNKHOJCPINLDBPIOFFBDAMKJPOEOFCGH());
+                    entity.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI);
 
                 if (this.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(result.X, result.Y, true))
                 {

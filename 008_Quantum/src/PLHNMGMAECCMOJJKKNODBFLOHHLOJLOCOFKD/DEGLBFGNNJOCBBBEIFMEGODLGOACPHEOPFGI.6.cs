@@ -24,14 +24,21 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>The user's membership record, or null when the user has none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Quantum.Habbo.VIP.VipHC LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
+        public GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG() => _component7;
 
         /// <summary>
-        /// Sets the room the user is on its way into; entering a room or leaving one sets it back
-        /// to 0.
+        /// Sets the room game the user plays in its room (0 for none): joining a room's game sets
+        /// its id, the game's reset and entering or leaving a room set it back to 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => _loadingRoomId = e;
+        public void NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(int e) => _roomGameId = e;
+
+        /// <summary>The room game the user plays in; its room's game messages go to those in it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int POILHIFBOAIJCJOAJAFPPADOBEJADFAKEPGA() => _roomGameId;
+
+        /// <summary>The pet the user shows as in rooms; -1 while it shows as itself.</summary>
+        public int PetId;
 
         /// <summary>The loaded room of the user's current room id (CFICFN…), or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -89,13 +96,20 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>Sets the user's name (a rename writes it to the users row after this).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BLLBONHIJBNPIEBJEGFJHCNBFBAHEEAINHJH(string e) => NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL = e;
+        public void BLLBONHIJBNPIEBJEGFJHCNBFBAHEEAINHJH(string e) => LCGODKPMHDLOEIAHEHMLKIJFBJHHEEJAEFFA = e;
 
         /// <summary>The room whose queue the user is waiting in; 0 when none.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int KHAIMEABDCDMALLPDAEFBFCAJEEKKHBMOHJG() => _queuedRoomId;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CLFPPFPGIKCGCHJJAPMNLHDKKCPJHHKHLIAK(int e) => _queuedRoomId = e;
+
+        /// <summary>
+        /// The flag that keeps the user out of the first-visit flow, the mystery box and the
+        /// visit update on leaving a room; nothing sets it, so it reads false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN() => _flag35;
 
         /// <summary>Marks the first-visit flow as completed.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

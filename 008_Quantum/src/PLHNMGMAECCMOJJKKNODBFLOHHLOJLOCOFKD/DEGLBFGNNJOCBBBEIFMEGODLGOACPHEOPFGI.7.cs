@@ -48,6 +48,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE = Convert.ToInt32(row["gotw_points"]);
             user.IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ = Convert.ToDouble(row["last_change"]);
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
+            user.PetId = -1;
             user._component10 = new UserStatistics();
             user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();
             user._component4.Init(user);
@@ -68,11 +69,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         }
 
         /// <summary>
-        /// The user's membership from its user_subscription row (pack, first and current period
-        /// start, expiry), or null when it has none.
+        /// The user's membership from its user_subscription row (pack, first start, expiry), or
+        /// null when it has none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static Quantum.Habbo.VIP.VipHC LoadMembership(int userId)
+        private static GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA LoadMembership(int userId)
         {
             DataRow row;
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -83,12 +84,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             }
             if (row == null)
                 return null;
-            Quantum.Habbo.VIP.VipHC membership = new Quantum.Habbo.VIP.VipHC();
-            membership.UserId = userId;
-            membership.PackId = Convert.ToInt32(row["subscription_id"]);
-            membership.START = Convert.ToInt32(row["timestamp_first"]);
-            membership.MONTHSY = Convert.ToInt32(row["timestamp_last"]);
-            membership.TIME = Convert.ToInt32(row["timestamp_expire"]);
+            GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA membership = new GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA();
+            membership.FIGJDOIJGJIEHAOKFLGCCKHPPMFLGNLEPDAO = Convert.ToInt32(row["subscription_id"]);
+            membership.LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB = Convert.ToInt32(row["timestamp_first"]);
+            membership.GAKLLLMPFJFHPHGGJMBICENKAPKPBJCMMFOH = Convert.ToInt32(row["timestamp_expire"]);
             return membership;
         }
     }
