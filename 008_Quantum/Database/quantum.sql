@@ -349,3 +349,23 @@ CREATE TABLE IF NOT EXISTS `wired_items` (
   `items` TEXT NOT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `television_videos` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `video_id` VARCHAR(100) NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `jukebox_songs` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `length` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
+  ('camera.price.credits', '2'),
+  ('camera.price.duckets', '0'),
+  ('camera.price.publish.duckets', '10'),
+  ('camera.photo.directory', ''),
+  ('camera.photo.itemid', '0'),
+  ('camera.photo.small.itemid', '0');
