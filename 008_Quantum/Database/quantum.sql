@@ -369,3 +369,28 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   ('camera.photo.directory', ''),
   ('camera.photo.itemid', '0'),
   ('camera.photo.small.itemid', '0');
+
+CREATE TABLE IF NOT EXISTS `bans` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `bantype` ENUM('user','machine') NOT NULL DEFAULT 'user',
+  `value` VARCHAR(255) NOT NULL,
+  `reason` TEXT NOT NULL,
+  `expire` DOUBLE NOT NULL DEFAULT 0,
+  `added_by` VARCHAR(50) NOT NULL DEFAULT '',
+  `added_date` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `moderation_tickets` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `sender_id` INT NOT NULL DEFAULT 0,
+  `category_id` INT NOT NULL DEFAULT 0,
+  `type` INT NOT NULL DEFAULT 0,
+  `reported_id` INT NOT NULL DEFAULT 0,
+  `message` TEXT NOT NULL,
+  `chats` TEXT NOT NULL,
+  `status` ENUM('open','picked') NOT NULL DEFAULT 'open',
+  `moderator_id` INT NOT NULL DEFAULT 0,
+  `timestamp` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

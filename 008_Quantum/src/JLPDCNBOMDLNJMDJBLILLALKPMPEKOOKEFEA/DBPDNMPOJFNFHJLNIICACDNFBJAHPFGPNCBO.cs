@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA
+{
+    /// <summary>
+    /// The help tickets (the game's module 32): the guides on duty and the open tickets between a
+    /// user and a guide, in memory.
+    /// </summary>
+    public class DBPDNMPOJFNFHJLNIICACDNFBJAHPFGPNCBO
+    {
+        private readonly Dictionary<int, PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI> _guides = new Dictionary<int, PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI>();
+        private readonly List<DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI> _tickets = new List<DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI>();
+
+        /// <summary>
+        /// A guide goes on duty.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ELGDMCFKCKCPOGDFBGCHNMNKOFBGEHCDNBKE(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI guide)
+        {
+            lock (_guides)
+                _guides[guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()] = guide;
+        }
+
+        /// <summary>
+        /// A guide goes off duty.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DLKCMDPCILGCCACBBKHLLAHMDGKEKIAKCMHI(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI guide)
+        {
+            lock (_guides)
+                _guides.Remove(guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+        }
+
+        /// <summary>
+        /// How many guides are on duty.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int EHMIHKDLMCNKIICGFIAOKJMIOADCGJKNOJFK()
+        {
+            lock (_guides)
+                return _guides.Count;
+        }
+
+        /// <summary>
+        /// The open ticket the user is in, as the one who asked or as its guide; null when none.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(int userId)
+        {
+            lock (_tickets)
+                return _tickets.FirstOrDefault(ticket => ticket.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == userId || (ticket.Guide != null && ticket.Guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == userId));
+        }
+
+        /// <summary>
+        /// Ends a party's part in a ticket. Closed, or left by the one who asked, the ticket is over
+        /// and neither party holds it any more; released by its guide, it waits for another guide.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OOOCFJIMPDOCECJMOBEBCKBMDCOPLLFICJGL(DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI ticket, bool byRequester, bool closed)
+        {
+            if (ticket.Guide != null)
+                ticket.Guide.IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG = null;
+            ticket.Guide = null;
+
+            if (!closed && !byRequester)
+                return;
+
+            ticket.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG = null;
+            lock (_tickets)
+                _tickets.Remove(ticket);
+        }
+    }
+}
