@@ -394,3 +394,17 @@ CREATE TABLE IF NOT EXISTS `moderation_tickets` (
   `timestamp` DOUBLE NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `wordfilter` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `word` VARCHAR(100) NOT NULL,
+  `replacement` VARCHAR(100) NOT NULL DEFAULT 'bobba',
+  `bannable` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `pet_locale` (
+  `key` VARCHAR(100) NOT NULL,
+  `responses` TEXT NOT NULL,
+  PRIMARY KEY (`key`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
