@@ -408,3 +408,28 @@ CREATE TABLE IF NOT EXISTS `pet_locale` (
   `responses` TEXT NOT NULL,
   PRIMARY KEY (`key`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `catalog_pages` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `parent_id` INT NOT NULL DEFAULT -1,
+  `caption` VARCHAR(100) NOT NULL,
+  `page_link` VARCHAR(100) NOT NULL DEFAULT '',
+  `icon_image` INT NOT NULL DEFAULT 1,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `visible` ENUM('0','1') NOT NULL DEFAULT '1',
+  `min_rank` INT NOT NULL DEFAULT 1,
+  `min_vip` INT NOT NULL DEFAULT 0,
+  `order_num` INT NOT NULL DEFAULT 1,
+  `page_layout` VARCHAR(50) NOT NULL DEFAULT 'default_3x3',
+  `page_strings_1` TEXT NOT NULL,
+  `page_strings_2` TEXT NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `catalog_items` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `page_id` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `offer_id` INT NOT NULL DEFAULT -1,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -19,7 +19,7 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
     public class MOFGGPFEOICJCDBMNGLDLJFOCDICPNMPLOKN : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MOFGGPFEOICJCDBMNGLDLJFOCDICPNMPLOKN(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN context, ICollection<JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG> nodes, string[] options) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)38)
+		public MOFGGPFEOICJCDBMNGLDLJFOCDICPNMPLOKN(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN context, ICollection<CatalogPage> nodes, string[] options) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)38)
 		{
 			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			// Fixed root header: true, 0, -1, "root", "", 0. The client reads these positions
@@ -33,7 +33,7 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 			// Only the top-level count is written here; each node writes its own child count
 			// inside WriteNode.
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(nodes.Count);
-			foreach (JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG item in nodes)
+			foreach (CatalogPage item in nodes)
 			{
 				WriteNode(context, item, options);
 			}
@@ -49,28 +49,28 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 		/// stack overflows.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void WriteNode(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN context, JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG node, string[] options)
+		private void WriteNode(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN context, CatalogPage node, string[] options)
 		{
 			// Children are fetched fresh for each node from the game instance, filtered by context
 			// and options, not read from the node itself.
-			ICollection<JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG> children = ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGameInstance()).PPJNPPELHGONFOILDCNKEFJHOFMJILEANCEB().KEBPDPBHJKAIMHLCDFLCBEAGOIBEAPMIEODE(context, node.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), options);
-			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(node.BJPMHOGFMKBBCAMGOGKFMPNNOJHKEFEJHEKC());
+			ICollection<CatalogPage> children = ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGameInstance()).PPJNPPELHGONFOILDCNKEFJHOFMJILEANCEB().KEBPDPBHJKAIMHLCDFLCBEAGOIBEAPMIEODE(context, node.GetId(), options);
+			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(node.GetVisible());
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetNodeValue(node));
 			// Writes the node's id only when it is flagged, otherwise -1.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(IsNodeFlagged(node) ? node.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() : -1);
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.MHHOCHJNPFGMFJHANGMAJINIKHAHHIAEJCNM());
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(IsNodeFlagged(node) ? node.GetId() : -1);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.GetPageLink());
 			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.Caption);
 			// Writes the dictionary's size and then only its int keys; the values are never
 			// written.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetDictionaryCount(node.JNAKCGAHABLMIDNHNKKKNNDCALHHMDBJBKHE()));
-			foreach (int item in node.JNAKCGAHABLMIDNHNKKKNNDCALHHMDBJBKHE().Keys)
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetDictionaryCount(node.GetItems()));
+			foreach (int item in node.GetItems().Keys)
 			{
 				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item);
 			}
 			// The child count must come right before the children, because the client uses it to
 			// know how many nested nodes to read.
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetCollectionCount(children));
-			foreach (JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG child in children)
+			foreach (CatalogPage child in children)
 			{
 				WriteNode(context, child, options);
 			}
@@ -89,13 +89,13 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetNodeValue(object node)
 		{
-			return ((JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG)node).PGAKGPIPMIMMBHFOGAEILHJJGLEHPFKKHMFK();
+			return ((CatalogPage)node).GetIcon();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool IsNodeFlagged(object node)
 		{
-			return ((JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG)node).COABFFDOJAODBLBBDIDMMGMMOFIPHDLODNDN();
+			return ((CatalogPage)node).GetEnabled();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -107,7 +107,7 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetCollectionCount(object collection)
 		{
-			return ((ICollection<JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG>)collection).Count;
+			return ((ICollection<CatalogPage>)collection).Count;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
