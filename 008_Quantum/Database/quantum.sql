@@ -433,3 +433,29 @@ CREATE TABLE IF NOT EXISTS `catalog_items` (
   `offer_id` INT NOT NULL DEFAULT -1,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `navigator_toplevel` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(50) NOT NULL,
+  `label` VARCHAR(100) NOT NULL DEFAULT '',
+  `value` VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- view_mode: 0 list, 1 thumbnails; category_type: 0 plain, 1 and 2 the room competition's two;
+-- search_allowance: 0 nothing, other numbers as the client reads them.
+CREATE TABLE IF NOT EXISTS `navigator_categories` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` VARCHAR(50) NOT NULL,
+  `category_identifier` VARCHAR(50) NOT NULL,
+  `public_name` VARCHAR(100) NOT NULL,
+  `can_do_actions` ENUM('0','1') NOT NULL DEFAULT '0',
+  `colour` INT NOT NULL DEFAULT 0,
+  `required_rank` INT NOT NULL DEFAULT 1,
+  `view_mode` INT NOT NULL DEFAULT 0,
+  `category_type` VARCHAR(10) NOT NULL DEFAULT '0',
+  `search_allowance` VARCHAR(10) NOT NULL DEFAULT '0',
+  `order_id` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -12,16 +12,16 @@ internal class NameListComposer : global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.N
 
 {
 	[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-	public NameListComposer(global::System.Collections.Generic.ICollection<global::CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.ACMAEJEIAPKCJOLIGANNONCDIAFHPBDHANJE> items)
+	public NameListComposer(global::System.Collections.Generic.ICollection<global::CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.NavigatorEntry> items)
 		: base((global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)229)
 	{
 		global::JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 		// The count must match the number of name-and-zero pairs that follow. Two items give 2,
 		// name, 0, name, 0.
 		EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(items.Count);
-		foreach (global::CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.ACMAEJEIAPKCJOLIGANNONCDIAFHPBDHANJE item in items)
+		foreach (global::CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.NavigatorEntry item in items)
 		{
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(item.DPNIBLIHNDKJIKMKKEPAOIIFBHGPLECLAHHH());
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(item.GetName());
 			// A constant 0 follows each name, so each item takes two fields. Dropping it would
 			// shift every later field the client reads.
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
