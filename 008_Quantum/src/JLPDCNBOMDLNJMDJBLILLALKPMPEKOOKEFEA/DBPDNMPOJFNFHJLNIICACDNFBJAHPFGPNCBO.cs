@@ -54,19 +54,14 @@ namespace JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA
         }
 
         /// <summary>
-        /// Ends a party's part in a ticket. Closed, or left by the one who asked, the ticket is over
-        /// and neither party holds it any more; released by its guide, it waits for another guide.
+        /// Ends a ticket, whichever party ends it and whether it is closed or given back: neither
+        /// party holds it any more and it leaves the open tickets.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OOOCFJIMPDOCECJMOBEBCKBMDCOPLLFICJGL(DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI ticket, bool byRequester, bool closed)
         {
             if (ticket.Guide != null)
                 ticket.Guide.IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG = null;
-            ticket.Guide = null;
-
-            if (!closed && !byRequester)
-                return;
-
             ticket.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG = null;
             lock (_tickets)
                 _tickets.Remove(ticket);
