@@ -372,7 +372,7 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
 
 CREATE TABLE IF NOT EXISTS `bans` (
   `id` INT NOT NULL AUTO_INCREMENT,
-  `bantype` ENUM('user','machine') NOT NULL DEFAULT 'user',
+  `bantype` ENUM('user','ip','machine') NOT NULL DEFAULT 'user',
   `value` VARCHAR(255) NOT NULL,
   `reason` TEXT NOT NULL,
   `expire` DOUBLE NOT NULL DEFAULT 0,

@@ -6,8 +6,8 @@ namespace IJFDGJKBLBIJJIHLMHMCNGHFLKPNDPCKAAEN
 {
     /// <summary>
     /// The bans (the game's module 04): a ban placed on a user name or a machine is written to the
-    /// bans table, lasting the given seconds from now; the callers close the banned session
-    /// themselves.
+    /// bans table under its stored type name (BanTypeUtility), lasting the given seconds from now;
+    /// the callers close the banned session themselves.
     /// </summary>
     public partial class IKHCCDJEEEJCAMHACCHFLOGNKADDGKJBBEDN
     {
@@ -18,7 +18,7 @@ namespace IJFDGJKBLBIJJIHLMHMCNGHFLKPNDPCKAAEN
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("INSERT INTO `bans` (`bantype`, `value`, `reason`, `expire`, `added_by`, `added_date`) VALUES (@type, @value, @reason, @expire, @moderator, @now)");
-                dbClient.AddParameter("type", type == ALEOPBPMMGNGGBNGGJBFAMKKNOHKDFAEDKAP.Machine ? "machine" : "user");
+                dbClient.AddParameter("type", Quantum.Moderation.BanTypeUtility.GetBanTypeName(type == ALEOPBPMMGNGGBNGGJBFAMKKNOHKDFAEDKAP.Machine ? Quantum.Moderation.BanType.Machine : Quantum.Moderation.BanType.User));
                 dbClient.AddParameter("value", value);
                 dbClient.AddParameter("reason", reason);
                 dbClient.AddParameter("expire", now + length);
