@@ -171,6 +171,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             return GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() + GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
         }
 
+        /// <summary>
+        /// Whether the item is a roller (its furniture's kind is named so in either spelling): the
+        /// room item manager's roller pass moves what lies on it, and it may be placed under users.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK()
+        {
+            FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction = HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
+            return interaction == FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.Roller || interaction == FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.ROLLER;
+        }
+
         /// <summary>Sets the room the item stands in, as the room item manager places it.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void IJMKGFBLDJCHHDKMJPLPEODMLPJEOGLHCJJG(int e)
