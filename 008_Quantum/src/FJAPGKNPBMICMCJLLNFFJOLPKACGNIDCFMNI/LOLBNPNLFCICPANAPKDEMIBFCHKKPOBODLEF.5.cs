@@ -171,6 +171,24 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             return GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() + GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO();
         }
 
+        /// <summary>
+        /// Whether the item is a roller (its furniture's kind is named so in either spelling): the
+        /// room item manager's roller pass moves what lies on it, and it may be placed under users.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool DIJIHJEBGBABIEFNNKENLMPILLAJCPHPABCK()
+        {
+            FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction = HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
+            return interaction == FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.Roller || interaction == FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.ROLLER;
+        }
+
+        /// <summary>Sets the room the item stands in, as the room item manager places it.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IJMKGFBLDJCHHDKMJPLPEODMLPJEOGLHCJJG(int e)
+        {
+            LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK = e;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(int e)
         {
@@ -245,5 +263,23 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             int.TryParse(HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, out value);
             return value;
         }
+    }
+
+    /// <summary>
+    /// The tile checks a pressure pad makes when a user steps off it, over the room it stands in:
+    /// whether a room user stands on a tile (a plain pad stays pressed while any of its tiles has
+    /// one), and whether a tile is free (a bed pad is released as soon as one of its tiles is).
+    /// </summary>
+    internal sealed class CFBMFBONGDGMKICOCMOMOLMGNGPABFJPJPGG
+    {
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool LAEIOEHNNGNAODBJNEIMJCMDLNFGJJLNGPBJ(Point tile) =>
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(tile.X, tile.Y);
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool MHNOLCNJALFMMMKCJAFFOBEPFEKNLJMIFOCK(Point tile) =>
+            !LAEIOEHNNGNAODBJNEIMJCMDLNFGJJLNGPBJ(tile);
     }
 }

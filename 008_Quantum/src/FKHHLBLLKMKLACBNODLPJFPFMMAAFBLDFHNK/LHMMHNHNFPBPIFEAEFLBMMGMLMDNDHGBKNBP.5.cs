@@ -57,6 +57,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         private readonly List<int> usersWithRights;
         private int KILKEKPLAHJNJNKFKFODNEOOHAHGEOKOJCBG;
 
+        /// <summary>
+        /// When a user last entered the room.
+        /// </summary>
+        private DateTime lastEntered;
+
         private Task FGIFLJDNIKFJOCFIMKOMIPIHEFPIALNPMALO;
         public Stopwatch JHNKLJPIKLNHFDFIMJGEBLPDIKEEHDDMIAJK;
         public Stopwatch FKPDGKIEPBAAGFPEKBJCHPMLELAIODDLCKOK;
@@ -123,9 +128,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG = new HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN(this);
             FNKELGCICNJFAFBOBFBOIGPCGGKFGIONLAAJ = new JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.RoomTraxManager(this);
             GNHPHKNFAGFNBJPHMJMFPGELLNGIMPABMCKM = new MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB.GHOFCOCKAAGNIIJCNPGGGNFLEBOFEJELDJNH(this);
+            AMOKKOOENGNCBKCMHKGOIBGMLCAHJJENDAMK = new MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP(this);
 
             PGGBHHIJIOOCFCDCEMCHCMANNELIJFKCHGEG.LoadFurniture();
             CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.BIBLILBMCLLKMDEKBAFOGGKBIDDDDPGALAKK(true);
+            // The wired boxes are built from the items, so only once they are loaded.
+            AMOKKOOENGNCBKCMHKGOIBGMLCAHJJENDAMK.LoadBoxes();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -173,7 +181,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object azk(object roomUser)
         {
-            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).NFKLCGHHPNHBAPNCDNPLDJBFHHJOJPJEJL();
+            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).NFKLCGHHPNHBAPNCDNPLDJGHBFHHJOJPJEJL();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -259,6 +267,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             }
 
             return !requireOwnership && usersWithRights.Contains(userId);
+        }
+
+        /// <summary>
+        /// Records when a user entered the room; the room user manager sets it on each entry.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DMPGNPOPKDIEFHGHKAPOEAPLEALBNLBONNMF(DateTime entered)
+        {
+            lastEntered = entered;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

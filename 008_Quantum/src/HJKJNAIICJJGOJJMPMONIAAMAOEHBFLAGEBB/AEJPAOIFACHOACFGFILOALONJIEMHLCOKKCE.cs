@@ -3,8 +3,8 @@ using System.Runtime.CompilerServices;
 namespace HJKJNAIICJJGOJJMPMONIAAMAOEHBFLAGEBB
 {
     /// <summary>
-    /// A photo preview a room user holds until it buys it: its items_photos id and the time it was
-    /// taken, from which the camera manager names its file.
+    /// A photo a player has taken and not bought yet (its items_photos row): the room user holds
+    /// it, and the purchase reads its id and the time it was taken to name the bought photo.
     /// </summary>
     public class AEJPAOIFACHOACFGFILOALONJIEMHLCOKKCE
     {
