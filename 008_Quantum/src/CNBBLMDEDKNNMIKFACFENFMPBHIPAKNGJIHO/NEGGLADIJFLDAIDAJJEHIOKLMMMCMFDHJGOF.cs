@@ -1,13 +1,21 @@
 namespace CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO
 {
     /// <summary>
-    /// A navigator category's type, stored as its number (0 for a plain category). Its callers
-    /// name two: the one whose actions need a running room competition, and the one sent under
-    /// the competition's name.
+    /// A kind, stored as its number (0 for none of these). The navigator's categories name two
+    /// (the one whose actions need a running room competition, and the one sent under the
+    /// competition's name); the client-report handlers name the kinds of report they pass on.
     /// </summary>
     public enum NEGGLADIJFLDAIDAJJEHIOKLMMMCMFDHJGOF
     {
         HCCKFNJJCDEEEIAFIGCDCMIDDGLOCNGPEFFFI = 1,
-        OECIIIAHALCNPJENNHDEFKFPCKDHFFHAACFD = 2
+        OECIIIAHALCNPJENNHDEFKFPCKDHFFHAACFD = 2,
+        BANNED,
+        CHAT_MESSAGE,
+        COMPOSER,
+        COMPOSER_ENTRY_ERROR,
+        ERROR_GENERIC,
+        FLAT_CONTROL,
+        OBJECTS,
+        WALKAWAY
     }
 }
