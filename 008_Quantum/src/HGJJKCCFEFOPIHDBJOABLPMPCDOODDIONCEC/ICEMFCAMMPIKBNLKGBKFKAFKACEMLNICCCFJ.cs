@@ -33,5 +33,15 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
         {
             return GetConfig().GetValue("ws.tcp.html5.origin");
         }
+
+        /// <summary>
+        /// The file the game starts as its helper process (Game.StartHelperProcess), from the
+        /// settings; empty when they name none.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static string KJCBKGIONNJCDCMGAKLIPJLFBEEHGCOGAJCN()
+        {
+            return GetConfig().GetValueOrDefault("game.helper.file", "");
+        }
     }
 }
