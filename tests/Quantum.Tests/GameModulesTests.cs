@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB;
+using COLGBINLMLLEBFHOKCBJBJONOKOFJNNNNILH;
+using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
+using Quantum.Core;
+using Xunit;
+
+namespace Quantum.Tests
+{
+    public class GameModulesTests
+    {
+        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
+                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
+            }.Select(l => "profile.test." + l));
+            var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
+            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, database);
+            return database;
+        }
+
+        private static void Run(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, string sql, params object[] values)
+        {
+            using (var adapter = database.GetQueryReactor())
+            {
+                adapter.SetQuery(sql);
+                for (int i = 0; i < values.Length; i++)
+                    adapter.AddParameter("p" + i, values[i]);
+                adapter.RunQuery();
+            }
+        }
+
+        [Fact]
+        public void UserCacheReadsAUserFromItsRowOnceAndKeepsItUntilDropped()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            string name = "cache" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Run(database, "INSERT INTO users (username, look, gender) VALUES (@p0, 'hd-180-1', 'F')", name);
+            int id;
+            using (var adapter = database.GetQueryReactor())
+            {
+                adapter.SetQuery("SELECT id FROM users WHERE username = @name");
+                adapter.AddParameter("name", name);
+                id = adapter.GetInteger();
+            }
+
+            var cache = new EFHMFBEKDDAPKEODOBJLEENJELCELANHMOAP();
+            IMKNNABIDCEEJIKOAIHFFPAOBNFJCEEOEAEP user = cache.PKOOECCIOIMDGLJBAGHGCELIFHJONOOHMJIM(id);
+            Run(database, "UPDATE users SET look = 'changed' WHERE id = @p0", id);
+
+            Assert.Equal(new object[] { id, name, "hd-180-1", "F", false },
+                new object[] { user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), user.Look, user.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ(), user.FFDDGDNPMJNFNNOOLINNPHDBPNMMKLAFBBBE() });
+            Assert.Same(user, cache.PKOOECCIOIMDGLJBAGHGCELIFHJONOOHMJIM(id));
+            Assert.Null(cache.PKOOECCIOIMDGLJBAGHGCELIFHJONOOHMJIM(-1));
+            Assert.True(cache.FGLDOEMNKIJKPKPEDFBILHOLIIKHOKBJPACN(id, out _));
+            Assert.Equal("changed", cache.PKOOECCIOIMDGLJBAGHGCELIFHJONOOHMJIM(id).Look);
+        }
+
+        [Fact]
+        public void RankEffectsGiveARanksEffectAndBarItFromOthers()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            Run(database, "REPLACE INTO rank_effects (rank_id, effect_id) VALUES (7, 102)");
+
+            var effects = new OLDKCHPFIDECMACNDJJAAJBHIPPCAHMCPGEH();
+
+            Assert.True(effects.PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(7, out AFDJHGLCDGOOBKAILJDELPJENLLMLAGEKFFM entry));
+            Assert.Equal(102, entry.MPMMGLCHJHCDOKBGHGHLKCLJGPICFJMNMNPI());
+            Assert.False(effects.PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(-7, out _));
+            Assert.True(effects.IGFOBCLMAEBAHJPAPPEHIFPDFDAOABCKMFCC(102));
+            Assert.False(effects.IGFOBCLMAEBAHJPAPPEHIFPDFDAOABCKMFCC(-102));
+        }
+    }
+}
