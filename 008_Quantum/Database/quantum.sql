@@ -27,6 +27,25 @@ CREATE TABLE IF NOT EXISTS `rank_effects` (
   PRIMARY KEY (`rank_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `achievements` (
+  `id` INT NOT NULL,
+  `group_name` VARCHAR(100) NOT NULL,
+  `category` VARCHAR(50) NOT NULL DEFAULT '',
+  `level` INT NOT NULL DEFAULT 1,
+  `progress_needed` INT NOT NULL DEFAULT 1,
+  `reward_pixels` INT NOT NULL DEFAULT 0,
+  `reward_points` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`group_name`, `level`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_achievements` (
+  `user_id` INT NOT NULL,
+  `group` VARCHAR(100) NOT NULL,
+  `level` INT NOT NULL DEFAULT 0,
+  `progress` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `group`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,

@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+
+namespace ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA
+{
+    public sealed partial class NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD
+    {
+        /// <summary>
+        /// Progresses the client's user in the achievement with the code (by the amount, or to it
+        /// when fromZero); each level reached gives the user that level's badge (the code followed
+        /// by the level). False when there's no user, the code is unknown or the last level was
+        /// already reached.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, string code, int amount, bool fromZero)
+        {
+            PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = client?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+            if (user == null || !_achievements.ContainsKey(code))
+                return false;
+
+            int userId = user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN standing = user.OAMFMAHALEDMDFPLJMDFCGODOECDFCJBGDDB.GetOrAdd(code, key => LoadStanding(userId, key));
+            if (!Progress(userId, code, standing, amount, fromZero, out List<DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH> reached))
+                return false;
+
+            foreach (DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH level in reached)
+                user.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().GiveBadge(code + level.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC, true, null, false);
+            return true;
+        }
+
+        /// <summary>
+        /// The room entry's notice that the client's user visits someone else's room; the entry
+        /// achievement itself is progressed by its own call, so nothing is implied here.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void IBKJGFOGKPEIFPPPGJDCDGNHIKHPADOPBHCD(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
+        {
+        }
+    }
+}
