@@ -46,6 +46,31 @@ CREATE TABLE IF NOT EXISTS `user_achievements` (
   PRIMARY KEY (`user_id`, `group`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `quests` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` VARCHAR(32) NOT NULL DEFAULT '',
+  `series_number` INT NOT NULL DEFAULT 0,
+  `goal_type` INT NOT NULL DEFAULT 0,
+  `goal_data` INT NOT NULL DEFAULT 1,
+  `name` VARCHAR(64) NOT NULL DEFAULT '',
+  `reward` INT NOT NULL DEFAULT 0,
+  `data_bit` VARCHAR(32) NOT NULL DEFAULT '',
+  `reward_type` INT NOT NULL DEFAULT 0,
+  `start_time` INT NOT NULL DEFAULT 0,
+  `duration` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `level` INT NOT NULL DEFAULT 1,
+  `action_name` VARCHAR(64) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_quests` (
+  `user_id` INT NOT NULL,
+  `quest_id` INT NOT NULL,
+  `progress` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `quest_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,

@@ -33,6 +33,28 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
 
         public readonly int Duration;
 
+        /// <summary>
+        /// A quest from its quests row (the quest manager reads them when the game builds it).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Quest(int id, string category, int number, ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB goalType, int goalData, string name, int reward, string dataBit, int rewardType, int startTime, int duration, bool enabled, int level, string actionName)
+        {
+            Id = id;
+            Category = category;
+            Number = number;
+            GoalType = goalType;
+            GoalData = goalData;
+            Name = name;
+            Reward = reward;
+            DataBit = dataBit;
+            RewardType = rewardType;
+            StartTime = startTime;
+            Duration = duration;
+            Enabled = enabled;
+            Level = level;
+            ActionName = actionName;
+        }
+
         public string Title
         {
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -10,12 +10,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             // Resolves the layout entry by the key read from the model returned by
             // KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA; a null result is the only case that falls
             // through to the fallback below.
-            EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.MOOPJIMMOHHLDIMEPGFHNJCNMMBGINCEGPJB model = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().DBELOOJLFHAOJKOCDOLAMCFBLJBNEDHNDLEH(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetQuestId());
+            EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.Quest model = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().DBELOOJLFHAOJKOCDOLAMCFBLJBNEDHNDLEH(KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetQuestId());
             if (model != null)
             {
                 // Only reached when the lookup found an entry; the stored field is returned as is,
                 // with no further check.
-                return model.PEOHCAIEOMAHKEKIKEOIAONLNKACPOBKIBMA;
+                return model.GoalType;
             }
 
             // When no layout entry is found, the result is int.MaxValue cast to the enum, not a
