@@ -71,6 +71,16 @@ CREATE TABLE IF NOT EXISTS `user_quests` (
   PRIMARY KEY (`user_id`, `quest_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `bots_responses` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `bot_ai` VARCHAR(32) NOT NULL DEFAULT 'generic',
+  `chat_keywords` VARCHAR(255) NOT NULL DEFAULT '',
+  `response_text` VARCHAR(255) NOT NULL DEFAULT '',
+  `response_mode` VARCHAR(16) NOT NULL DEFAULT 'say',
+  `response_beverage` VARCHAR(64) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,

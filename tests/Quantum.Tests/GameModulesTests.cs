@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB;
+using BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK;
 using COLGBINLMLLEBFHOKCBJBJONOKOFJNNNNILH;
+using IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK;
 using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
 using Quantum.Core;
 using Xunit;
@@ -75,6 +77,22 @@ namespace Quantum.Tests
             Assert.False(effects.PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(-7, out _));
             Assert.True(effects.IGFOBCLMAEBAHJPAPPEHIFPDFDAOABCKMFCC(102));
             Assert.False(effects.IGFOBCLMAEBAHJPAPPEHIFPDFDAOABCKMFCC(-102));
+        }
+
+        [Fact]
+        public void BotRepliesAnswerAKeywordOfTheBotsKindAnywhereInTheMessage()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            string keyword = "kw" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Run(database, "INSERT INTO bots_responses (bot_ai, chat_keywords, response_text, response_mode, response_beverage) VALUES ('visitor', @p0, 'Hello {username}', 'whisper', '2,x,5')", "zz" + keyword + ",yy" + keyword);
+
+            var replies = new BotResponseManager();
+            IEGKOGDBGMNDFCFGCFFBDJILADKLGKCAMLOE reply = replies.LJLABIGPDFNKLKBIMPDGCILJLGPIOEDIINPI(NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Visitor, "well YY" + keyword.ToUpper() + "?");
+
+            Assert.Equal(new object[] { "whisper", "Hello {username}", "2,5" },
+                new object[] { reply.JOALACFNNMJGOGPPKGEABFMGAHLOBIGAKNOH(), reply.PJCOBPKJLEJHCHPPLMEOPFLJKKHMLGLMELED(), string.Join(",", reply.PGDEKLEEKFFFHBAPKOKBFDDIFFAAPPGLPCII()) });
+            Assert.Null(replies.LJLABIGPDFNKLKBIMPDGCILJLGPIOEDIINPI(NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Generic, "yy" + keyword));
+            Assert.Null(replies.LJLABIGPDFNKLKBIMPDGCILJLGPIOEDIINPI(NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Visitor, keyword));
         }
     }
 }

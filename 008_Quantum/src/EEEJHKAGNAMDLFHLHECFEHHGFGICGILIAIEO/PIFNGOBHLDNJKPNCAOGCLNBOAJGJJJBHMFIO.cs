@@ -8,6 +8,17 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
     /// </summary>
     public class PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO : Game
     {
+        /// <summary>
+        /// The bots' stored replies, read when the game is built.
+        /// </summary>
+        private readonly BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK.BotResponseManager _botResponses = new BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK.BotResponseManager();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK.BotResponseManager JOCLJDMMLGGLINBKEPOCKFGOOOLNBHJDJKPF()
+        {
+            return _botResponses;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI IPGJHEPPNIHHLCHMPLJMOOJMKHHCHGPMLOFA()
         {
