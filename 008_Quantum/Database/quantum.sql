@@ -81,6 +81,42 @@ CREATE TABLE IF NOT EXISTS `bots_responses` (
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `groups` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `description` VARCHAR(255) NOT NULL DEFAULT '',
+  `badge` VARCHAR(100) NOT NULL DEFAULT '',
+  `owner_id` INT NOT NULL DEFAULT 0,
+  `room_id` INT NOT NULL DEFAULT 0,
+  `colour1` INT NOT NULL DEFAULT 0,
+  `colour2` INT NOT NULL DEFAULT 0,
+  `admin_deco` INT NOT NULL DEFAULT 0,
+  `chat_enabled` ENUM('0','1') NOT NULL DEFAULT '0',
+  `forum_enabled` ENUM('0','1') NOT NULL DEFAULT '0',
+  `created` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_memberships` (
+  `group_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  `rank` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`group_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_requests` (
+  `group_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  PRIMARY KEY (`group_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_colours` (
+  `id` INT NOT NULL,
+  `kind` INT NOT NULL DEFAULT 1,
+  `colour` VARCHAR(8) NOT NULL DEFAULT '',
+  PRIMARY KEY (`kind`, `id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,

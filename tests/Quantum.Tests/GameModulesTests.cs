@@ -6,6 +6,7 @@ using AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB;
 using BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK;
 using COLGBINLMLLEBFHOKCBJBJONOKOFJNNNNILH;
 using IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK;
+using MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE;
 using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
 using Quantum.Core;
 using Xunit;
@@ -93,6 +94,35 @@ namespace Quantum.Tests
                 new object[] { reply.JOALACFNNMJGOGPPKGEABFMGAHLOBIGAKNOH(), reply.PJCOBPKJLEJHCHPPLMEOPFLJKKHMLGLMELED(), string.Join(",", reply.PGDEKLEEKFFFHBAPKOKBFDDIFFAAPPGLPCII()) });
             Assert.Null(replies.LJLABIGPDFNKLKBIMPDGCILJLGPIOEDIINPI(NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Generic, "yy" + keyword));
             Assert.Null(replies.LJLABIGPDFNKLKBIMPDGCILJLGPIOEDIINPI(NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Visitor, keyword));
+        }
+
+        [Fact]
+        public void GroupRequestsAcceptedOrDeclinedAndAdminsLastThroughAReload()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            string name = "group" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Run(database, "INSERT INTO `groups` (name, owner_id) VALUES (@p0, 1)", name);
+            int id;
+            using (var adapter = database.GetQueryReactor())
+            {
+                adapter.SetQuery("SELECT id FROM `groups` WHERE name = @name");
+                adapter.AddParameter("name", name);
+                id = adapter.GetInteger();
+            }
+            Run(database, "INSERT INTO group_requests (group_id, user_id) VALUES (@p0, 2), (@p0, 3)", id);
+
+            new BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL().PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(id, out HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group);
+            group.LMFDCEGMCDOKPNKCBDEEIBABGMDJGKFHBCAK(2, true);
+            group.LMFDCEGMCDOKPNKCBDEEIBABGMDJGKFHBCAK(3, false);
+            group.HLBGGNBKGPLPJIGLAELKHCMEIPIHFMPJNMLP(2);
+            group.HLBGGNBKGPLPJIGLAELKHCMEIPIHFMPJNMLP(3);
+
+            var groups = new BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL();
+            Assert.True(groups.PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(id, out group));
+            Assert.Equal(new[] { 2 }, group.GALLBOINPGFBOOAKKOIHCNHOLCMPMBLNFEPI());
+            Assert.Equal(new[] { 2 }, group.LCMKOAMKEHPGMFHJFIAKMBHOKIFHPNJAEGAJ());
+            Assert.Empty(group.KCKFIDINDOFEGKEJNCMNLNLGJPFLKIHLDNMG());
+            Assert.Contains(groups.MMNFDOCMOJNHEKGMMIBHFMMAJHNFOCPAIAAD(2, true), g => g.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == id);
         }
     }
 }
