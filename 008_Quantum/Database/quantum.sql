@@ -117,6 +117,14 @@ CREATE TABLE IF NOT EXISTS `group_colours` (
   PRIMARY KEY (`kind`, `id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `games_rewards` (
+  `game_name` VARCHAR(50) NOT NULL,
+  `position` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `extra_data` VARCHAR(255) NOT NULL DEFAULT '',
+  PRIMARY KEY (`game_name`, `position`, `item_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,
@@ -373,6 +381,13 @@ CREATE TABLE IF NOT EXISTS `logs_client_staff` (
 
 CREATE TABLE IF NOT EXISTS `games_config` (
   `id` INT NOT NULL,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `colour_one` VARCHAR(8) NOT NULL DEFAULT '',
+  `colour_two` VARCHAR(8) NOT NULL DEFAULT '',
+  `resource_path` VARCHAR(255) NOT NULL DEFAULT '',
+  `string_three` VARCHAR(255) NOT NULL DEFAULT '',
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `last_week` VARCHAR(10) NOT NULL DEFAULT '',
   `last_reset` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
