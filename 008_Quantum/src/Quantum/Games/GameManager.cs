@@ -14,7 +14,7 @@ using Quantum.Network.Clients;
 
 namespace Quantum.Games
 {
-    public sealed class GameManager
+    public class GameManager
     {
         private static readonly ILog Log = LogManager.GetLogger("Quantum.Games.GameManager");
         private static readonly int CycleDelay = 25;
