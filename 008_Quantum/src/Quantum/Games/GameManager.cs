@@ -21,8 +21,8 @@ namespace Quantum.Games
 
         public static bool Running;
 
-        private readonly ConcurrentDictionary<int, Game> _games;
-        private Dictionary<GameType, List<SpawnPoint>> _spawns;
+        private readonly ConcurrentDictionary<int, Game> _games = new ConcurrentDictionary<int, Game>();
+        private Dictionary<GameType, List<SpawnPoint>> _spawns = new Dictionary<GameType, List<SpawnPoint>>();
         private int _nextGameId;
         private Task _cycleTask;
 
