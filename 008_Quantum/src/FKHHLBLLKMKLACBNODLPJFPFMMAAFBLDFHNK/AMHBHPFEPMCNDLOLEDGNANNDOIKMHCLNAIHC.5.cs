@@ -24,9 +24,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             // The first check is repeated for every tile inside All, so a change in its result
             // while the path is being checked stops the check at that tile.
             return this.DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM() &&
-                   (list = this.ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(
-                                entity.EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI,
-                                entity.IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM,
+                   (list = ANDOLKJMONKEGOMPANPOKLDOFNLINEDFPEHL(
+                                entity.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDIMFAICMKDPLNAEBDMBMKIGOJHDJABOFFEI,
+                                entity.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().IEHOJGGHBAGLAFFDNCFAFOKBEHBCEOECEAJM,
                                 target.X,
                                 target.Y,
                                 range,
@@ -79,7 +79,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool NFNELPMMBABHEJLMHFDKGLAEHKNEPJEEEKAA(int x, int y, bool option)
             => this.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(x, y, false) &&
-               this.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK(this.IDCAHKMPLKNPBEKNFMBLOGBOBPENAHPDJEIN()[x, y], option);
+               this.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK(x, y, option);
 
         /// <summary>
         ///     Looks up the highest entry standing on a point.
