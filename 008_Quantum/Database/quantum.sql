@@ -444,6 +444,11 @@ CREATE TABLE IF NOT EXISTS `server_landing_campaign_users` (
 
 CREATE TABLE IF NOT EXISTS `server_landing_widgets` (
   `id` INT NOT NULL AUTO_INCREMENT,
+  `key` VARCHAR(100) NOT NULL DEFAULT '',
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `title` VARCHAR(100) NOT NULL DEFAULT '',
+  `params` VARCHAR(255) NOT NULL DEFAULT '',
+  `promo` ENUM('0','1') NOT NULL DEFAULT '0',
   `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

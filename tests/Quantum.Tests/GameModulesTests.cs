@@ -6,6 +6,7 @@ using AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB;
 using BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK;
 using COLGBINLMLLEBFHOKCBJBJONOKOFJNNNNILH;
 using IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK;
+using KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE;
 using MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE;
 using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
 using Quantum.Core;
@@ -123,6 +124,30 @@ namespace Quantum.Tests
             Assert.Equal(new[] { 2 }, group.LCMKOAMKEHPGMFHJFIAKMBHOKIFHPNJAEGAJ());
             Assert.Empty(group.KCKFIDINDOFEGKEJNCMNLNLGJPFLKIHLDNMG());
             Assert.Contains(groups.MMNFDOCMOJNHEKGMMIBHFMMAJHNFOCPAIAAD(2, true), g => g.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == id);
+        }
+
+        [Fact]
+        public void LandingEntriesAreReadAtStartUpAndACommunityGoalCompletesOnWhatUsersPutIn()
+        {
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            string key = "goal" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            Run(database, "INSERT INTO server_landing_widgets (`key`, name, title, params, promo) VALUES (@p0, 'communitygoal', 'Build', 'x;7;10', '1'), (@p1, 'reward', 'Badge', 'ACH1', '0'), (@p2, 'reward', 'Off', '', '0')", key, key + "r", key + "off");
+            Run(database, "UPDATE server_landing_widgets SET enabled = '0' WHERE `key` = @p0", key + "off");
+
+            var landing = new ODEPJFEHCJGPGBLLHGJDGABOEMOBLJCNAAOO();
+            landing.INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP();
+            var goal = (FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID)landing.LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE(key);
+            goal.MCDNEIPDHPKNLCIAMOPIGHJGCGNBCLAPNBJM(5, 6);
+            Assert.Equal(MILGIBGDLIBACCFGKCMECPAGHKJKPOOAJEME.Running, goal.PEOHCAIEOMAHKEKIKEOIAONLNKACPOBKIBMA);
+            goal.MCDNEIPDHPKNLCIAMOPIGHJGCGNBCLAPNBJM(6, 4);
+
+            landing.IONANMLOHFHBGABAOIFEIIPFLDJHPIKMACNG();
+            goal = (FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID)landing.LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE(key);
+            Assert.Equal(MILGIBGDLIBACCFGKCMECPAGHKJKPOOAJEME.Completed, goal.PEOHCAIEOMAHKEKIKEOIAONLNKACPOBKIBMA);
+            Assert.True(goal.AIBOFOLKJHNIKGJHNINCBHAFEOEAGHKKEMFI(6) && goal.KKAILELPEMHKKOBEKKMAHMDOCCCLOCDOGLML);
+            Assert.Equal(7, goal.NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK(1));
+            Assert.Equal(GNHCIMOBGCIPLECDNMBFLJAOGAIEAHHBIHKM.Reward, landing.LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE(key + "r").GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO);
+            Assert.Null(landing.LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE(key + "off"));
         }
     }
 }
