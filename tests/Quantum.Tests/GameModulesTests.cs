@@ -5,6 +5,7 @@ using System.Reflection;
 using AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB;
 using BBBILHNBDLHBIPCAENCJOLAKFKLIKFGEECEK;
 using COLGBINLMLLEBFHOKCBJBJONOKOFJNNNNILH;
+using HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO;
 using IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK;
 using KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE;
 using MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE;
@@ -148,6 +149,35 @@ namespace Quantum.Tests
             Assert.Equal(7, goal.NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK(1));
             Assert.Equal(GNHCIMOBGCIPLECDNMBFLJAOGAIEAHHBIHKM.Reward, landing.LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE(key + "r").GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO);
             Assert.Null(landing.LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE(key + "off"));
+        }
+
+        private sealed class Connection : Fleck.IWebSocketConnection
+        {
+            public Action OnOpen { get; set; }
+            public Action OnClose { get; set; }
+            public Action<Exception> OnError { get; set; }
+            public Action<byte[]> OnBinary { get; set; }
+            public Fleck.IWebSocketConnectionInfo ConnectionInfo => null;
+            public bool IsAvailable => true;
+            public void Send(byte[] message) { }
+            public void Close() => OnClose?.Invoke();
+        }
+
+        [Fact]
+        public void WebEventsKnowAnAttachedConnectionUntilItCloses()
+        {
+            var clients = new KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA();
+            var attached = new Connection();
+            bool closedBefore = false;
+            attached.OnClose = () => closedBefore = true;
+
+            clients.KICPFJLMNOOIPOJMIEJFENJGJILPKGFOKGML(attached);
+            Assert.True(clients.EGGBPDEPKCAPEJALJMJJBFACMNACEKGJOHFN(attached));
+            Assert.False(clients.EGGBPDEPKCAPEJALJMJJBFACMNACEKGJOHFN(new Connection()));
+
+            attached.Close();
+            Assert.True(closedBefore);
+            Assert.False(clients.EGGBPDEPKCAPEJALJMJJBFACMNACEKGJOHFN(attached));
         }
     }
 }
