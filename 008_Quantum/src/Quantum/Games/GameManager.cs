@@ -14,15 +14,15 @@ using Quantum.Network.Clients;
 
 namespace Quantum.Games
 {
-    public sealed class GameManager
+    public class GameManager
     {
         private static readonly ILog Log = LogManager.GetLogger("Quantum.Games.GameManager");
         private static readonly int CycleDelay = 25;
 
         public static bool Running;
 
-        private readonly ConcurrentDictionary<int, Game> _games;
-        private Dictionary<GameType, List<SpawnPoint>> _spawns;
+        private readonly ConcurrentDictionary<int, Game> _games = new ConcurrentDictionary<int, Game>();
+        private Dictionary<GameType, List<SpawnPoint>> _spawns = new Dictionary<GameType, List<SpawnPoint>>();
         private int _nextGameId;
         private Task _cycleTask;
 
