@@ -413,6 +413,12 @@ CREATE TABLE IF NOT EXISTS `pet_locale` (
   PRIMARY KEY (`key`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- The keys the pets' code asks for; each caller picks one of the lines, so each needs one.
+INSERT IGNORE INTO `pet_locale` (`key`, `responses`) VALUES
+  ('pet.respected', 'Thanks!|*wags*'),
+  ('pet16.respected', 'Thanks!'),
+  ('pet.tired', 'I need a rest...|*yawns*');
+
 CREATE TABLE IF NOT EXISTS `catalog_pages` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `parent_id` INT NOT NULL DEFAULT -1,
