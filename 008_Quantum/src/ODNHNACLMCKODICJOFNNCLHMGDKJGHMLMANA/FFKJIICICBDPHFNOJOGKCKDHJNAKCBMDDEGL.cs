@@ -25,7 +25,7 @@ namespace ODNHNACLMCKODICJOFNNCLHMGDKJGHMLMANA
                 foreach (DataRow row in dbClient.GetTable().Rows)
                 {
                     int id = Convert.ToInt32(row["id"]);
-                    ELCFCOOIPBKHMEEDHNNEBEGJFEKNPBJCDJAF[id] = new FHMHBJKDFPMJMONEHPODCAGOMEOCDFCJOGDO(id, Convert.ToString(row["video_id"]));
+                    ELCFCOOIPBKHMEEDHNNEBEGJFEKNPBJCDJAF[id] = new FHMHBJKDFPMJMONEHPODCAGOMEOCDFCJOGDO(Convert.ToString(row["video_id"]));
                 }
             }
         }
