@@ -353,3 +353,119 @@ CREATE TABLE IF NOT EXISTS `wired_items` (
   `items` TEXT NOT NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `television_videos` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `video_id` VARCHAR(100) NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `jukebox_songs` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `length` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
+  ('camera.price.credits', '2'),
+  ('camera.price.duckets', '0'),
+  ('camera.price.publish.duckets', '10'),
+  ('camera.photo.directory', ''),
+  ('camera.photo.itemid', '0'),
+  ('camera.photo.small.itemid', '0');
+
+CREATE TABLE IF NOT EXISTS `bans` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `bantype` ENUM('user','ip','machine') NOT NULL DEFAULT 'user',
+  `value` VARCHAR(255) NOT NULL,
+  `reason` TEXT NOT NULL,
+  `expire` DOUBLE NOT NULL DEFAULT 0,
+  `added_by` VARCHAR(50) NOT NULL DEFAULT '',
+  `added_date` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `moderation_tickets` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `sender_id` INT NOT NULL DEFAULT 0,
+  `category_id` INT NOT NULL DEFAULT 0,
+  `type` INT NOT NULL DEFAULT 0,
+  `reported_id` INT NOT NULL DEFAULT 0,
+  `message` TEXT NOT NULL,
+  `chats` TEXT NOT NULL,
+  `status` ENUM('open','picked') NOT NULL DEFAULT 'open',
+  `moderator_id` INT NOT NULL DEFAULT 0,
+  `timestamp` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `wordfilter` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `word` VARCHAR(100) NOT NULL,
+  `replacement` VARCHAR(100) NOT NULL DEFAULT 'bobba',
+  `bannable` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `pet_locale` (
+  `key` VARCHAR(100) NOT NULL,
+  `responses` TEXT NOT NULL,
+  PRIMARY KEY (`key`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- The keys the pets' code asks for; each caller picks one of the lines, so each needs one.
+INSERT IGNORE INTO `pet_locale` (`key`, `responses`) VALUES
+  ('pet.respected', 'Thanks!|*wags*'),
+  ('pet16.respected', 'Thanks!'),
+  ('pet.tired', 'I need a rest...|*yawns*');
+
+CREATE TABLE IF NOT EXISTS `catalog_pages` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `parent_id` INT NOT NULL DEFAULT -1,
+  `caption` VARCHAR(100) NOT NULL,
+  `page_link` VARCHAR(100) NOT NULL DEFAULT '',
+  `icon_image` INT NOT NULL DEFAULT 1,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `visible` ENUM('0','1') NOT NULL DEFAULT '1',
+  `min_rank` INT NOT NULL DEFAULT 1,
+  `min_vip` INT NOT NULL DEFAULT 0,
+  `order_num` INT NOT NULL DEFAULT 1,
+  `page_layout` VARCHAR(50) NOT NULL DEFAULT 'default_3x3',
+  `page_strings_1` TEXT NOT NULL,
+  `page_strings_2` TEXT NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `catalog_items` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `page_id` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `offer_id` INT NOT NULL DEFAULT -1,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `navigator_toplevel` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(50) NOT NULL,
+  `label` VARCHAR(100) NOT NULL DEFAULT '',
+  `value` VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- view_mode: 0 list, 1 thumbnails; category_type: 0 plain, 1 and 2 the room competition's two;
+-- search_allowance: 0 nothing, other numbers as the client reads them.
+CREATE TABLE IF NOT EXISTS `navigator_categories` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` VARCHAR(50) NOT NULL,
+  `category_identifier` VARCHAR(50) NOT NULL,
+  `public_name` VARCHAR(100) NOT NULL,
+  `can_do_actions` ENUM('0','1') NOT NULL DEFAULT '0',
+  `colour` INT NOT NULL DEFAULT 0,
+  `required_rank` INT NOT NULL DEFAULT 1,
+  `view_mode` INT NOT NULL DEFAULT 0,
+  `category_type` VARCHAR(10) NOT NULL DEFAULT '0',
+  `search_allowance` VARCHAR(10) NOT NULL DEFAULT '0',
+  `order_id` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -94,7 +94,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private bool IFGILEHNMLEHHELGCBBPBANEIMLNCFFAPPFE;
         private int NNIOBCJMKOOHFIOABLNKKPINPJEEMBCJPNPB;
         private int OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE;
-        private bool HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN;
+        private bool _flag35;
         private int MJBFHMLMMLPLKNGOGNNAGLFEBDFJJLDCMILK;
         /// <summary>
         /// Public lists can be replaced or changed by any caller, so the class cannot control their
@@ -168,7 +168,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private Quantum.HabboHotel.Users.Permissions.PermissionComponent _component4;
         private Quantum.Users.Badges.BadgeComponent _component5;
         private POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK _component6;
-        private Quantum.Habbo.VIP.VipHC _component7;
+        private GNOJEPKALEHIDOOECIBHMEMKNMKIKIFCGHIM.PFLFJJCNAJMAOGCMNNEDHCEFJLDDJEOKAFFA _component7;
         private FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI _component8;
         private NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL _component9;
         private bool _flag33;
@@ -176,7 +176,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private int _number35;
 
         public bool Flag2;
-        private int _loadingRoomId;
+        private int _roomGameId;
         private string _text10;
         private DateTime IGJFOPDIDCIMELMCKBEGCEHPGOMINMDJKIHC;
 
