@@ -244,6 +244,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// <summary>A football's moves left: each tick moves it one tile and takes one off.</summary>
         public int NDIADAGOIIEEIAHEOJKIDBGOHJPJDJGPKNLL;
 
+        /// <summary>
+        /// A temporary item the room put down itself (a game's spawn, a command's marker): its
+        /// users can't move it, and the room item manager takes all such items up at once.
+        /// </summary>
+        public bool LBOJJCNPFOADABAHLGGKFNKLEONLDPGBDNLL;
+
         /// <summary>The rotation a football is moving in.</summary>
         public int IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF;
 

@@ -75,12 +75,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         PPCNDEEPPJFIDGKMEDFIPLBIIKEALIMJJKAN.Enqueue(game);
                     }
 
-                    if(game.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH)
+                    if(game.UpdateNeeded)
                     {
                         pogogGames.Add(game);
                         // The flag is cleared as the room is gathered, so the room is sent again
                         // only after something sets the flag anew.
-                        game.JELJKBJMPCPOIBADLHOGDMPIGGKIGNHBADJH = false;
+                        game.UpdateNeeded = false;
                     }
                 }
 

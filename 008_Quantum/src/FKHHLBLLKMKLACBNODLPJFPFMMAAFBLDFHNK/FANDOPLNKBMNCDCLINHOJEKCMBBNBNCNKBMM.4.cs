@@ -100,10 +100,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal static object bbl(object e, object m) => ((WebClient)e).OpenRead((string)m);
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void bbq(object e, int m) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).FNDFALHHFGCKLKKNKBFEPIGELOGFMOAONPEA(m);
+        internal static void bbq(object e, int m) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).SetX(m);
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void bbr(object e, int m) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).CGFJONKAFEFFPIECDIBCIFLHEFCEPEHEOOHD(m);
+        internal static void bbr(object e, int m) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)e).SetY(m);
         
         /// <summary>
         /// Image.Height and Image.Width throw ArgumentException once the image has been disposed,

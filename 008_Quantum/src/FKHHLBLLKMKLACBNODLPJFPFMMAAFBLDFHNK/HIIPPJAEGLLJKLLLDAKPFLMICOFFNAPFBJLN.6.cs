@@ -209,7 +209,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetEntryById(object source, int id) => ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)source).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(id);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void RemoveTileFromModel(object model, object tile) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)model).OAGGCNJBPCEDHEPOIIBPAGLMCHFCELLBOJEH((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile);
+        internal static void RemoveTileFromModel(object model, object tile) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)model).OnUserStep((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetTileOwner(object tile) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
         [MethodImpl(MethodImplOptions.NoInlining)]
