@@ -310,16 +310,18 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [System.Runtime.CompilerServices.SpecialName]
         public void ACKKECGJNKDEOJDODHJNGLPLLDHBOPLNNFAG(int e) => DLCLMDAMPKHAOMBFAIOAKJAHOBENGLGAFPNH = e;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [System.Runtime.CompilerServices.SpecialName]
-        public LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM ODFPCEOIBHEAPDGFINIALHOIDDOAFLCFCEMN() => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
+        // Left out of the build with the field they read and set: the enum is declared nowhere and
+        // nothing calls them.
+        // [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        // [System.Runtime.CompilerServices.SpecialName]
+        // public LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM ODFPCEOIBHEAPDGFINIALHOIDDOAFLCFCEMN() => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
 
-        /// <summary>
-        /// Assigns the enum value directly; values outside the declared members are not rejected.
-        /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [System.Runtime.CompilerServices.SpecialName]
-        public void POKLGKKNMDHJMHNKBNJAMDJDDALDLHFAHCNM(LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM e) => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP = e;
+        // /// <summary>
+        // /// Assigns the enum value directly; values outside the declared members are not rejected.
+        // /// </summary>
+        // [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        // [System.Runtime.CompilerServices.SpecialName]
+        // public void POKLGKKNMDHJMHNKBNJAMDJDDALDLHFAHCNM(LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM e) => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP = e;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]

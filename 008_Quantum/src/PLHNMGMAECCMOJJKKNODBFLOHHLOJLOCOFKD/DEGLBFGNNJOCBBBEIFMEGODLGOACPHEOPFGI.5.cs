@@ -200,11 +200,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN) target).IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK) data);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Run(object target)
-        {
-            ((KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB) target).GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
-        }
+        // Left out of the build: nothing calls it, and the type it casts to is declared nowhere.
+        // [MethodImpl(MethodImplOptions.NoInlining)]
+        // internal static void Run(object target)
+        // {
+        //     ((KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB) target).GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
+        // }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadFieldF(object source) => 

@@ -109,7 +109,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private double _amount4;
 
         public JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK;
-        private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
+        // Left out of the build: its type is declared nowhere and nothing reads or sets it.
+        // private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
         private bool IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF;
         private int PBKJDAAIDKAIKDOCODCNPGGEPNKOOMAHOCAC;
         private int _number31;
@@ -163,7 +164,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private int _teleporterId;
         private bool _teleporting;
-        private JGIECDHLNNFIBAHJDIDFFBIFGDDGBPBIEDAK.JAODGCLIDMPBHCLBNOJLCEEDMKOJAPHNEMOB _component3;
+        // Left out of the build: its type is declared nowhere and nothing reads or sets it.
+        // private JGIECDHLNNFIBAHJDIDFFBIFGDDGBPBIEDAK.JAODGCLIDMPBHCLBNOJLCEEDMKOJAPHNEMOB _component3;
 
         private Quantum.HabboHotel.Users.Permissions.PermissionComponent _component4;
         private Quantum.Users.Badges.BadgeComponent _component5;
@@ -200,7 +202,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private UserStatistics _component10;
         private CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE _component11;
-        private KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB _component12;
+        // Left out of the build: its type is declared nowhere and nothing reads or sets it.
+        // private KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB _component12;
 
         #endregion
     }
