@@ -54,6 +54,34 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN() => INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != null;
 
+        /// <summary>
+        /// Gets the user ready to enter a room (the room's door, a teleport, a follow or a summon):
+        /// it leaves the room it is in for another one, the room is loaded, and the room becomes
+        /// the user's current room, which the entry and layout requests that follow read. A room
+        /// that doesn't exist closes the client's connection to it. The room data keeps no
+        /// password, so the password given isn't checked.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(int roomId, string password)
+        {
+            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            if (client == null)
+                return;
+
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP current = INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
+            if (current != null && current.RoomId != roomId)
+                current.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DOODHJEALMLHICOELBHDBLCNKEIJENLLNLFJ(client, false);
+
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+            if (room == null)
+            {
+                client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ.BHNENLMDGLPMDGIEAKIEPDEOPOFILNPGNLJO());
+                return;
+            }
+
+            CFICFNKPODEMCJOKPEOOFMIDNLFFPAIGLPED(room.RoomId);
+        }
+
         /// <summary>The user's effects component.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() => _component2;
