@@ -81,7 +81,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         {
             // When the mysterytracker_enabled setting is off, nothing is sent. The same check
             // gates Update and the database load in the constructor.
-            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED("mysterytracker_enabled"))
+            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("mysterytracker_enabled"))
             {
                 return;
             }
@@ -98,7 +98,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Update(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
         {
-            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED("mysterytracker_enabled"))
+            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("mysterytracker_enabled"))
             {
                 return;
             }
@@ -514,7 +514,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsSettingEnabled(object e, object m)
         {
-            return ((NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ)e).HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED((string)m);
+            return ((Quantum.Core.ServerSettings)e).GetBool((string)m);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

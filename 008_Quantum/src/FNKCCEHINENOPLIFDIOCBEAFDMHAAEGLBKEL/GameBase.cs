@@ -195,7 +195,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
             Ticker = null;
             // When this flag is set, Dispose runs instead of the lobby call and OnStop, and the
             // method returns.
-            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IOOBPFDKJLALIOMDIEDKBJPKOKFFFDOCMEAK)
+            if (Quantum.QuantumEnvironment.ShutdownStarted)
             {
                 Dispose();
                 return;

@@ -76,7 +76,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 // The configuration switch is read last, so when it is turned off the offer never
                 // appears, even after every time condition has been met.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED("vipreferoffer_enabled"))
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("vipreferoffer_enabled"))
                 {
                     return true;
                 }

@@ -73,7 +73,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 return;
             }
             // While this global flag is set, no status is written.
-            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IOOBPFDKJLALIOMDIEDKBJPKOKFFFDOCMEAK)
+            if (Quantum.QuantumEnvironment.ShutdownStarted)
             {
                 return;
             }

@@ -252,7 +252,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool Matches(object target, object text) => 
-            ((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ) target).HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED((string) text);
+            ((Quantum.Core.ServerSettings) target).GetBool((string) text);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMessage(object exception) => 

@@ -80,8 +80,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         {
             if (e > 0)
             {
-                AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ settings = new AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ();
-                settings.NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK($"{(CEFBLANKAGCBFFEAGFHIHGCBAEKDKCAMOCNE() > 0 ? "vip_" : "")}duckets_limit", out int limit);
+                Quantum.Core.ServerSettings settings = new Quantum.Core.ServerSettings();
+                settings.TryGetInt($"{(CEFBLANKAGCBFFEAGFHIHGCBAEKDKCAMOCNE() > 0 ? "vip_" : "")}duckets_limit", out int limit);
                 // Example: with a limit of 10000, setting 12500 stores 10000.
                 if (limit > 0 && e > limit)
                 {
