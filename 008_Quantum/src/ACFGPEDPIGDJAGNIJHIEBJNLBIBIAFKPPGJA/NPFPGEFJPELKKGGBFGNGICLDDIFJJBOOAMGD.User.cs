@@ -29,6 +29,21 @@ namespace ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA
         }
 
         /// <summary>
+        /// Progresses the client's user in the achievement a furniture definition names by its id
+        /// (the id of the achievement's first row), as the one with that achievement's code.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, int achievementId, int amount, bool fromZero)
+        {
+            foreach (BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA achievement in _achievements.Values)
+            {
+                if (achievement.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO == achievementId)
+                    return FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(client, achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ, amount, fromZero);
+            }
+            return false;
+        }
+
+        /// <summary>
         /// The room entry's notice that the client's user visits someone else's room; the entry
         /// achievement itself is progressed by its own call, so nothing is implied here.
         /// </summary>
