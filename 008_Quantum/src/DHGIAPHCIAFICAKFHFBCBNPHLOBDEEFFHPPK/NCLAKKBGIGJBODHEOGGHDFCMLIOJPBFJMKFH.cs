@@ -71,6 +71,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         C1 = 1,
         C3 = 3,
         C57 = 57,
+        // The unseen-items manager's push (P2), after the ping.
+        UserValuesComposer = 2028,
     }
 
     /// <summary>
