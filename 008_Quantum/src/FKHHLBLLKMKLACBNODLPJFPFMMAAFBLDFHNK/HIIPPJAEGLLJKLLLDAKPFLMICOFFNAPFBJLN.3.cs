@@ -30,6 +30,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
+                StepWalkingUser(user);
+
                 // Only flagged members are refreshed and counted.
                 if (!user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH)
                 {

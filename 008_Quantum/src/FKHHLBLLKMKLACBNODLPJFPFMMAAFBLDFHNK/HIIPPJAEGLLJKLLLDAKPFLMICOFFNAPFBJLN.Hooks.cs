@@ -53,6 +53,41 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object football, object user, bool atGoal) => ((JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH.BPJPHCKAMMOCJIPNBJPMLCKOMIPCJJPFEJCJ)football).EDBMFPNKDICONJNBFAMPKNGCLFAIPEKHPAJA((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user, atGoal);
 
         /// <summary>
+        /// A walking avatar's turn in the cycle: the step set on the last cycle is taken (moved on
+        /// the map, and the items of the new tile act on it), the path is found when a walk was
+        /// asked for, and the next step is set; a walk with no step left ends where it stands.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void StepWalkingUser(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user)
+        {
+            AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            if (user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL)
+            {
+                map.GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), new System.Drawing.Point(user.KAADDNPDGHOPBCGDAKICGEJKMGINMLOFKECB, user.EGJDGAFNFMFLIBHFPBEHAMBMMKHPEGGFJFBC), user);
+                user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = user.KAADDNPDGHOPBCGDAKICGEJKMGINMLOFKECB;
+                user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = user.EGJDGAFNFMFLIBHFPBEHAMBMMKHPEGGFJFBC;
+                user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = user.MMHFEPPLEJCNOFNMCCMPAMGPFNIKAFMLMGEH;
+                user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL = false;
+                DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
+            }
+            if (!user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK)
+            {
+                return;
+            }
+            if (user.KFIKKNBCIOJPMPMFKCGOKEHDDNCOGDAIOOLO)
+            {
+                // The path comes back goal first and ends with the start tile: step 1 skips it.
+                user.DLEOCLBFFBCHKJNEEDHIDMBFJNDCKBJDOFOK = Pathfinding.PathFinder.FindPath(user, true, map, new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()), new Quantum.Pathfinding.GridPoint(user.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA, user.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD));
+                user.CHCCOIOCKPGDNGNDBCIKJAFPBGOPOCNEODCN = 1;
+                user.KFIKKNBCIOJPMPMFKCGOKEHDDNCOGDAIOOLO = false;
+            }
+            if (!ECLIOHEPLNFJGOOBBIHMDLPPGKHNKEOFKPHH(user))
+            {
+                user.FPCCFOMAALJNBDHKOJFPNJNANMPFINFIOOPN();
+            }
+        }
+
+        /// <summary>
         /// Saves the room's pets whose records changed (energy, experience, plant state, breeding)
         /// to their bots_petdata rows; each saved record then stands as updated.
         /// </summary>
