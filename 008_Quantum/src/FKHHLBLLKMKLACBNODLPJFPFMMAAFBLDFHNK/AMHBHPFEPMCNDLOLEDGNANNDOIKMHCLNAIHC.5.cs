@@ -293,7 +293,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 int num = Quantum.QuantumEnvironment.GetRandomNumber(0, 7);
                 entity.HNANAKHJBFOKKMABDFENGPDIFDFGMDGCPNGE(num - (num % 2));
 
-                result = this.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(
+                result = NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(
                     entity.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(),
                     entity.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(),
                     entity.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI);

@@ -254,5 +254,20 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             HPLNAINDLMKBMKKABJFELHAHNBFGHMJMLPMM(item);
         }
+
+        /// <summary>
+        /// The placement's context: the item being placed, and the test a single-stack item's
+        /// anchor tile is checked with (another item already lies there).
+        /// </summary>
+        private sealed class CJMKLCNIALFCNGOGDINMGCGNAKFEOGDDEAHJ
+        {
+            public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool KGKGILDAOBGJDJLCNJMGJOFNBDIGCFAADAFE(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other)
+            {
+                return other.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO != LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
+            }
+        }
     }
 }
