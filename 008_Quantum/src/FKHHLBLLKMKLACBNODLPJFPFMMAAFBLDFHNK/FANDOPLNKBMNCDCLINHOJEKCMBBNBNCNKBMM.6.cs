@@ -256,6 +256,30 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         /// <summary>
+        /// After an item of the room moved (its old tiles given, null when it stayed), the users
+        /// standing on the tiles it left and on the tiles it now takes stand again at their tile's
+        /// height and state, with what the items there do.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void NFGKDDOJMHPKCFFNNANKDPOBMBJCDODLLBLE(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item, List<System.Drawing.Point> oldTiles)
+        {
+            AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC map = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            List<System.Drawing.Point> tiles = new List<System.Drawing.Point>(item.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP());
+            if (oldTiles != null)
+            {
+                tiles.AddRange(oldTiles);
+            }
+
+            foreach (System.Drawing.Point tile in tiles)
+            {
+                foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in new List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>(map.ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(tile)))
+                {
+                    AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
+                }
+            }
+        }
+
+        /// <summary>
         /// The placement's context: the item being placed, and the test a single-stack item's
         /// anchor tile is checked with (another item already lies there).
         /// </summary>
