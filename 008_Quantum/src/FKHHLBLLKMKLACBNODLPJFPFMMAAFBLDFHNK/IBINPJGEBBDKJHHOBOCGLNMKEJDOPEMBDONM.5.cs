@@ -236,6 +236,21 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return false;
         }
 
+        /// <summary>
+        /// The game, and its module 11 (the featured room) the featured check reads.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bes()
+        {
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bee(object e)
+        {
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game)e).GetModule11();
+        }
+
         private sealed partial class CHGAGNAHHEPEHDBHOOLFFDHAMBMEKPJKKBPE
         {
             public int GADGGPCCAFKGCJJBCMCKLEJJFPFONFLOPNHM;
