@@ -8,8 +8,8 @@ namespace ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA
         /// <summary>
         /// Progresses the client's user in the achievement with the code (by the amount, or to it
         /// when fromZero); each level reached gives the user that level's badge (the code followed
-        /// by the level). False when there's no user, the code is unknown or the last level was
-        /// already reached.
+        /// by the level), its reward in the default currency and its achievement points. False
+        /// when there's no user, the code is unknown or the last level was already reached.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, string code, int amount, bool fromZero)
@@ -24,7 +24,12 @@ namespace ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA
                 return false;
 
             foreach (DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH level in reached)
+            {
                 user.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().GiveBadge(code + level.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC, true, null, false);
+                user.ADJBJMLNPBCBEHCPCGMBOIKLOLDIEGEAIDDP(0, level.OEAFINJOPPDKBNIJIJKNHGELAHMKJPDMIIFM, true, "Achievement");
+                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics statistics = user.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
+                statistics.SetAchievementPoints(statistics.GetAchievementPoints() + level.HKKCJECNONNNFJFKLJKKADFNAAIJFOEKCLBC);
+            }
             return true;
         }
 
