@@ -391,6 +391,9 @@ CREATE TABLE IF NOT EXISTS `games_config` (
   `resource_path` VARCHAR(255) NOT NULL DEFAULT '',
   `string_three` VARCHAR(255) NOT NULL DEFAULT '',
   `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `limit_one` INT NOT NULL DEFAULT 0,
+  `limit_two` INT NOT NULL DEFAULT 0,
+  `launch_limit` INT NOT NULL DEFAULT 0,
   `last_week` VARCHAR(10) NOT NULL DEFAULT '',
   `last_reset` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)

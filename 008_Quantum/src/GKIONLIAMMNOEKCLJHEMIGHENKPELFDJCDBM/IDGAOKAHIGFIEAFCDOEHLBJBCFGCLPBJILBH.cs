@@ -36,6 +36,9 @@ namespace GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM
                     game.SetResourcePath(Convert.ToString(row["resource_path"]));
                     game.SetStringThree(Convert.ToString(row["string_three"]));
                     game.SetEnabled(Convert.ToString(row["enabled"]) == "1");
+                    game.Limits.CGBECBGBMGLKGONOHOFJOMCJPEIKPHBFHLHC = Convert.ToInt32(row["limit_one"]);
+                    game.Limits.FNJCJNOOMPNNLBBCOHDIMEOEDIJPDNCDJPAE = Convert.ToInt32(row["limit_two"]);
+                    game.Limits.KNPJNADCDPJIDLEKCOFGDKEINNKOAEDIPLHJ = Convert.ToInt32(row["launch_limit"]);
                     game.GAEPNAMJBHJKBDCOPCPBPALLPJPIDCJJJPOO(Convert.ToString(row["last_week"]));
                     _games[game.GetName()] = game;
                 }

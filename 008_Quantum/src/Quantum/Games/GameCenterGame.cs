@@ -37,7 +37,7 @@ namespace Quantum.Games
     /// first RegisterRequest always sees an expired window and starts a new one.
     /// </summary>
     private DateTime _windowStart;
-    public readonly FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.CJOAHBBKMIHHLLBAEMCBJBNCGGCGALIEMKFP Limits;
+    public readonly FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.CJOAHBBKMIHHLLBAEMCBJBNCGGCGALIEMKFP Limits = new FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.CJOAHBBKMIHHLLBAEMCBJBNCGGCGALIEMKFP();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
     public int GetId() => this._id;
