@@ -21,6 +21,110 @@ CREATE TABLE IF NOT EXISTS `server_texts` (
   PRIMARY KEY (`key`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `rank_effects` (
+  `rank_id` INT NOT NULL,
+  `effect_id` INT NOT NULL,
+  PRIMARY KEY (`rank_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `achievements` (
+  `id` INT NOT NULL,
+  `group_name` VARCHAR(100) NOT NULL,
+  `category` VARCHAR(50) NOT NULL DEFAULT '',
+  `level` INT NOT NULL DEFAULT 1,
+  `progress_needed` INT NOT NULL DEFAULT 1,
+  `reward_pixels` INT NOT NULL DEFAULT 0,
+  `reward_points` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`group_name`, `level`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_achievements` (
+  `user_id` INT NOT NULL,
+  `group` VARCHAR(100) NOT NULL,
+  `level` INT NOT NULL DEFAULT 0,
+  `progress` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `group`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `quests` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` VARCHAR(32) NOT NULL DEFAULT '',
+  `series_number` INT NOT NULL DEFAULT 0,
+  `goal_type` INT NOT NULL DEFAULT 0,
+  `goal_data` INT NOT NULL DEFAULT 1,
+  `name` VARCHAR(64) NOT NULL DEFAULT '',
+  `reward` INT NOT NULL DEFAULT 0,
+  `data_bit` VARCHAR(32) NOT NULL DEFAULT '',
+  `reward_type` INT NOT NULL DEFAULT 0,
+  `start_time` INT NOT NULL DEFAULT 0,
+  `duration` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `level` INT NOT NULL DEFAULT 1,
+  `action_name` VARCHAR(64) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_quests` (
+  `user_id` INT NOT NULL,
+  `quest_id` INT NOT NULL,
+  `progress` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `quest_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `bots_responses` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `bot_ai` VARCHAR(32) NOT NULL DEFAULT 'generic',
+  `chat_keywords` VARCHAR(255) NOT NULL DEFAULT '',
+  `response_text` VARCHAR(255) NOT NULL DEFAULT '',
+  `response_mode` VARCHAR(16) NOT NULL DEFAULT 'say',
+  `response_beverage` VARCHAR(64) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `groups` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `description` VARCHAR(255) NOT NULL DEFAULT '',
+  `badge` VARCHAR(100) NOT NULL DEFAULT '',
+  `owner_id` INT NOT NULL DEFAULT 0,
+  `room_id` INT NOT NULL DEFAULT 0,
+  `colour1` INT NOT NULL DEFAULT 0,
+  `colour2` INT NOT NULL DEFAULT 0,
+  `admin_deco` INT NOT NULL DEFAULT 0,
+  `chat_enabled` ENUM('0','1') NOT NULL DEFAULT '0',
+  `forum_enabled` ENUM('0','1') NOT NULL DEFAULT '0',
+  `created` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_memberships` (
+  `group_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  `rank` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`group_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_requests` (
+  `group_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  PRIMARY KEY (`group_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_colours` (
+  `id` INT NOT NULL,
+  `kind` INT NOT NULL DEFAULT 1,
+  `colour` VARCHAR(8) NOT NULL DEFAULT '',
+  PRIMARY KEY (`kind`, `id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `games_rewards` (
+  `game_name` VARCHAR(50) NOT NULL,
+  `position` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `extra_data` VARCHAR(255) NOT NULL DEFAULT '',
+  PRIMARY KEY (`game_name`, `position`, `item_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,
@@ -281,6 +385,16 @@ CREATE TABLE IF NOT EXISTS `logs_client_staff` (
 
 CREATE TABLE IF NOT EXISTS `games_config` (
   `id` INT NOT NULL,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `colour_one` VARCHAR(8) NOT NULL DEFAULT '',
+  `colour_two` VARCHAR(8) NOT NULL DEFAULT '',
+  `resource_path` VARCHAR(255) NOT NULL DEFAULT '',
+  `string_three` VARCHAR(255) NOT NULL DEFAULT '',
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `limit_one` INT NOT NULL DEFAULT 0,
+  `limit_two` INT NOT NULL DEFAULT 0,
+  `launch_limit` INT NOT NULL DEFAULT 0,
+  `last_week` VARCHAR(10) NOT NULL DEFAULT '',
   `last_reset` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -333,6 +447,11 @@ CREATE TABLE IF NOT EXISTS `server_landing_campaign_users` (
 
 CREATE TABLE IF NOT EXISTS `server_landing_widgets` (
   `id` INT NOT NULL AUTO_INCREMENT,
+  `key` VARCHAR(100) NOT NULL DEFAULT '',
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `title` VARCHAR(100) NOT NULL DEFAULT '',
+  `params` VARCHAR(255) NOT NULL DEFAULT '',
+  `promo` ENUM('0','1') NOT NULL DEFAULT '0',
   `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
