@@ -237,6 +237,22 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         /// <summary>
+        /// The group rooms list's filter and selection: a group whose room the rooms table holds,
+        /// and that room's data.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool PBNOCIAILBOMOMFGMGBECCIDNNKGCLKGIOGL(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group)
+        {
+            return JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(group.RoomId) != null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI HCOCOBPDPMFDCHKJNPFPLAKNBGGJJGEBOMAN(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group)
+        {
+            return JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(group.RoomId);
+        }
+
+        /// <summary>
         /// The game, and its module 11 (the featured room) the featured check reads.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
