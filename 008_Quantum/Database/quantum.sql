@@ -21,6 +21,110 @@ CREATE TABLE IF NOT EXISTS `server_texts` (
   PRIMARY KEY (`key`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `rank_effects` (
+  `rank_id` INT NOT NULL,
+  `effect_id` INT NOT NULL,
+  PRIMARY KEY (`rank_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `achievements` (
+  `id` INT NOT NULL,
+  `group_name` VARCHAR(100) NOT NULL,
+  `category` VARCHAR(50) NOT NULL DEFAULT '',
+  `level` INT NOT NULL DEFAULT 1,
+  `progress_needed` INT NOT NULL DEFAULT 1,
+  `reward_pixels` INT NOT NULL DEFAULT 0,
+  `reward_points` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`group_name`, `level`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_achievements` (
+  `user_id` INT NOT NULL,
+  `group` VARCHAR(100) NOT NULL,
+  `level` INT NOT NULL DEFAULT 0,
+  `progress` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `group`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `quests` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` VARCHAR(32) NOT NULL DEFAULT '',
+  `series_number` INT NOT NULL DEFAULT 0,
+  `goal_type` INT NOT NULL DEFAULT 0,
+  `goal_data` INT NOT NULL DEFAULT 1,
+  `name` VARCHAR(64) NOT NULL DEFAULT '',
+  `reward` INT NOT NULL DEFAULT 0,
+  `data_bit` VARCHAR(32) NOT NULL DEFAULT '',
+  `reward_type` INT NOT NULL DEFAULT 0,
+  `start_time` INT NOT NULL DEFAULT 0,
+  `duration` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `level` INT NOT NULL DEFAULT 1,
+  `action_name` VARCHAR(64) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `user_quests` (
+  `user_id` INT NOT NULL,
+  `quest_id` INT NOT NULL,
+  `progress` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`user_id`, `quest_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `bots_responses` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `bot_ai` VARCHAR(32) NOT NULL DEFAULT 'generic',
+  `chat_keywords` VARCHAR(255) NOT NULL DEFAULT '',
+  `response_text` VARCHAR(255) NOT NULL DEFAULT '',
+  `response_mode` VARCHAR(16) NOT NULL DEFAULT 'say',
+  `response_beverage` VARCHAR(64) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `groups` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `description` VARCHAR(255) NOT NULL DEFAULT '',
+  `badge` VARCHAR(100) NOT NULL DEFAULT '',
+  `owner_id` INT NOT NULL DEFAULT 0,
+  `room_id` INT NOT NULL DEFAULT 0,
+  `colour1` INT NOT NULL DEFAULT 0,
+  `colour2` INT NOT NULL DEFAULT 0,
+  `admin_deco` INT NOT NULL DEFAULT 0,
+  `chat_enabled` ENUM('0','1') NOT NULL DEFAULT '0',
+  `forum_enabled` ENUM('0','1') NOT NULL DEFAULT '0',
+  `created` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_memberships` (
+  `group_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  `rank` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`group_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_requests` (
+  `group_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  PRIMARY KEY (`group_id`, `user_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `group_colours` (
+  `id` INT NOT NULL,
+  `kind` INT NOT NULL DEFAULT 1,
+  `colour` VARCHAR(8) NOT NULL DEFAULT '',
+  PRIMARY KEY (`kind`, `id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `games_rewards` (
+  `game_name` VARCHAR(50) NOT NULL,
+  `position` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `extra_data` VARCHAR(255) NOT NULL DEFAULT '',
+  PRIMARY KEY (`game_name`, `position`, `item_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `users` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `username` VARCHAR(50) NOT NULL,
@@ -281,6 +385,16 @@ CREATE TABLE IF NOT EXISTS `logs_client_staff` (
 
 CREATE TABLE IF NOT EXISTS `games_config` (
   `id` INT NOT NULL,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `colour_one` VARCHAR(8) NOT NULL DEFAULT '',
+  `colour_two` VARCHAR(8) NOT NULL DEFAULT '',
+  `resource_path` VARCHAR(255) NOT NULL DEFAULT '',
+  `string_three` VARCHAR(255) NOT NULL DEFAULT '',
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `limit_one` INT NOT NULL DEFAULT 0,
+  `limit_two` INT NOT NULL DEFAULT 0,
+  `launch_limit` INT NOT NULL DEFAULT 0,
+  `last_week` VARCHAR(10) NOT NULL DEFAULT '',
   `last_reset` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -333,6 +447,11 @@ CREATE TABLE IF NOT EXISTS `server_landing_campaign_users` (
 
 CREATE TABLE IF NOT EXISTS `server_landing_widgets` (
   `id` INT NOT NULL AUTO_INCREMENT,
+  `key` VARCHAR(100) NOT NULL DEFAULT '',
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `title` VARCHAR(100) NOT NULL DEFAULT '',
+  `params` VARCHAR(255) NOT NULL DEFAULT '',
+  `promo` ENUM('0','1') NOT NULL DEFAULT '0',
   `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
@@ -351,5 +470,121 @@ CREATE TABLE IF NOT EXISTS `wired_items` (
   `bool` ENUM('0','1') NOT NULL DEFAULT '0',
   `delay` INT NOT NULL DEFAULT 0,
   `items` TEXT NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `television_videos` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `video_id` VARCHAR(100) NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `jukebox_songs` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `length` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
+  ('camera.price.credits', '2'),
+  ('camera.price.duckets', '0'),
+  ('camera.price.publish.duckets', '10'),
+  ('camera.photo.directory', ''),
+  ('camera.photo.itemid', '0'),
+  ('camera.photo.small.itemid', '0');
+
+CREATE TABLE IF NOT EXISTS `bans` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `bantype` ENUM('user','ip','machine') NOT NULL DEFAULT 'user',
+  `value` VARCHAR(255) NOT NULL,
+  `reason` TEXT NOT NULL,
+  `expire` DOUBLE NOT NULL DEFAULT 0,
+  `added_by` VARCHAR(50) NOT NULL DEFAULT '',
+  `added_date` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `moderation_tickets` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `sender_id` INT NOT NULL DEFAULT 0,
+  `category_id` INT NOT NULL DEFAULT 0,
+  `type` INT NOT NULL DEFAULT 0,
+  `reported_id` INT NOT NULL DEFAULT 0,
+  `message` TEXT NOT NULL,
+  `chats` TEXT NOT NULL,
+  `status` ENUM('open','picked') NOT NULL DEFAULT 'open',
+  `moderator_id` INT NOT NULL DEFAULT 0,
+  `timestamp` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `wordfilter` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `word` VARCHAR(100) NOT NULL,
+  `replacement` VARCHAR(100) NOT NULL DEFAULT 'bobba',
+  `bannable` ENUM('0','1') NOT NULL DEFAULT '0',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `pet_locale` (
+  `key` VARCHAR(100) NOT NULL,
+  `responses` TEXT NOT NULL,
+  PRIMARY KEY (`key`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- The keys the pets' code asks for; each caller picks one of the lines, so each needs one.
+INSERT IGNORE INTO `pet_locale` (`key`, `responses`) VALUES
+  ('pet.respected', 'Thanks!|*wags*'),
+  ('pet16.respected', 'Thanks!'),
+  ('pet.tired', 'I need a rest...|*yawns*');
+
+CREATE TABLE IF NOT EXISTS `catalog_pages` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `parent_id` INT NOT NULL DEFAULT -1,
+  `caption` VARCHAR(100) NOT NULL,
+  `page_link` VARCHAR(100) NOT NULL DEFAULT '',
+  `icon_image` INT NOT NULL DEFAULT 1,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  `visible` ENUM('0','1') NOT NULL DEFAULT '1',
+  `min_rank` INT NOT NULL DEFAULT 1,
+  `min_vip` INT NOT NULL DEFAULT 0,
+  `order_num` INT NOT NULL DEFAULT 1,
+  `page_layout` VARCHAR(50) NOT NULL DEFAULT 'default_3x3',
+  `page_strings_1` TEXT NOT NULL,
+  `page_strings_2` TEXT NOT NULL,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `catalog_items` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `page_id` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `offer_id` INT NOT NULL DEFAULT -1,
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `navigator_toplevel` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `name` VARCHAR(50) NOT NULL,
+  `label` VARCHAR(100) NOT NULL DEFAULT '',
+  `value` VARCHAR(100) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- view_mode: 0 list, 1 thumbnails; category_type: 0 plain, 1 and 2 the room competition's two;
+-- search_allowance: 0 nothing, other numbers as the client reads them.
+CREATE TABLE IF NOT EXISTS `navigator_categories` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `category` VARCHAR(50) NOT NULL,
+  `category_identifier` VARCHAR(50) NOT NULL,
+  `public_name` VARCHAR(100) NOT NULL,
+  `can_do_actions` ENUM('0','1') NOT NULL DEFAULT '0',
+  `colour` INT NOT NULL DEFAULT 0,
+  `required_rank` INT NOT NULL DEFAULT 1,
+  `view_mode` INT NOT NULL DEFAULT 0,
+  `category_type` VARCHAR(10) NOT NULL DEFAULT '0',
+  `search_allowance` VARCHAR(10) NOT NULL DEFAULT '0',
+  `order_id` INT NOT NULL DEFAULT 0,
+  `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

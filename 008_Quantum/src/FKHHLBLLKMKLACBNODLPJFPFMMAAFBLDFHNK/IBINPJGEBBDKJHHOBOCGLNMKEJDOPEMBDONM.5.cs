@@ -236,6 +236,37 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return false;
         }
 
+        /// <summary>
+        /// The group rooms list's filter and selection: a group whose room the rooms table holds,
+        /// and that room's data.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool PBNOCIAILBOMOMFGMGBECCIDNNKGCLKGIOGL(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group)
+        {
+            return JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(group.RoomId) != null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI HCOCOBPDPMFDCHKJNPFPLAKNBGGJJGEBOMAN(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group)
+        {
+            return JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(group.RoomId);
+        }
+
+        /// <summary>
+        /// The game, and its module 11 (the featured room) the featured check reads.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bes()
+        {
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object bee(object e)
+        {
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game)e).GetModule11();
+        }
+
         private sealed partial class CHGAGNAHHEPEHDBHOOLFFDHAMBMEKPJKKBPE
         {
             public int GADGGPCCAFKGCJJBCMCKLEJJFPFONFLOPNHM;
