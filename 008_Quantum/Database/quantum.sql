@@ -237,6 +237,30 @@ CREATE TABLE IF NOT EXISTS `user_subscription` (
   PRIMARY KEY (`user_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `messenger_friendships` (
+  `user_one_id` INT NOT NULL,
+  `user_two_id` INT NOT NULL,
+  PRIMARY KEY (`user_one_id`, `user_two_id`),
+  KEY `user_two_id` (`user_two_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `messenger_requests` (
+  `from_id` INT NOT NULL,
+  `to_id` INT NOT NULL,
+  PRIMARY KEY (`from_id`, `to_id`),
+  KEY `to_id` (`to_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE IF NOT EXISTS `messenger_offline_messages` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `to_id` INT NOT NULL,
+  `from_id` INT NOT NULL,
+  `message` TEXT NOT NULL,
+  `timestamp` INT NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`),
+  KEY `to_id` (`to_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `rooms` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `caption` VARCHAR(100) NOT NULL DEFAULT '',

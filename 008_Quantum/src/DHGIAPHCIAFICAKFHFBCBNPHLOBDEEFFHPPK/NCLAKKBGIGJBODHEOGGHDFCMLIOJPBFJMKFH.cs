@@ -73,6 +73,9 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         C57 = 57,
         // The unseen-items manager's push (P2), after the ping.
         UserValuesComposer = 2028,
+        // The user's messenger's private message and friend activity notice (P2), after them.
+        ConsoleMessageComposer = 2029,
+        FriendNotificationComposer = 2030,
     }
 
     /// <summary>

@@ -30,8 +30,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
         /// balances, the last name change and whether a name change is allowed; its permissions,
-        /// membership, effects and badges are read for it (its inventory when first asked for),
-        /// and the statistics, builder settings and the per-user lists start empty.
+        /// membership, effects, badges, friends and friend requests are read for it (its inventory
+        /// when first asked for), and the statistics, builder settings and the per-user lists start
+        /// empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FromRow(DataRow row)
@@ -58,6 +59,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user._component5 = new Quantum.Users.Badges.BadgeComponent();
             user._component5.Init(user);
             user._component6 = new POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK(user);
+            user._component11 = new CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE(user);
             user.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK = new JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN();
             user.HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC = new List<string>();
             user.PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL = new List<int>();
