@@ -90,8 +90,8 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
 
         /// <summary>
         /// Takes the client a friend is now on (null when it went offline) and its look and
-        /// motto; with notification set, the user's client is sent the friend's new entry once it
-        /// has its friend list.
+        /// motto; the user's client is sent the friend's new entry once it has its friend list.
+        /// The entry it is sent carries no notice flag, so notification changes nothing here.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void PCGLFADHMJOJGJLPKEBNIHCJMFKGJAIAJHGO(int friendId, KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, bool notification)
@@ -108,7 +108,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
                 friend.Motto = client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NLPCMLIAEEBHELBJLBICPOBAKOJNOHDMNDFD();
             }
             KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN own = _user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
-            if (notification && NHFBGJBEKDDNLCOEGHPMIHCFGPMLAFGPGKGJ && own != null)
+            if (NHFBGJBEKDDNLCOEGHPMIHCFGPMLAFGPGKGJ && own != null)
             {
                 own.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new PKJFKONPHDHLAFDDCFNKDIAPMGAPGPOCGCGO(own, new List<GAJGGLANJIFIHOIPDOBJMALHNCCANLMPKGJD> { friend }, _user, new List<MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM>()));
             }

@@ -29,7 +29,7 @@ namespace HFJEGLDJFBCDJCNKLNGALGGDAIBLKKLKCHED
                 WriteInteger(0);
                 WriteBoolean(friend.Online);
                 WriteBoolean(friend.InRoom);
-                WriteString(friend.Online ? friend.Look : "");
+                WriteString(friend.Look);
                 WriteInteger(0);
                 WriteString(friend.Motto);
                 WriteString("");
