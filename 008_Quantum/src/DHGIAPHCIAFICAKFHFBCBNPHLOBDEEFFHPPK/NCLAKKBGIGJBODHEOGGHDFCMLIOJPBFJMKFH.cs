@@ -76,6 +76,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // The user's messenger's private message and friend activity notice (P2), after them.
         ConsoleMessageComposer = 2029,
         FriendNotificationComposer = 2030,
+        // The rollers' and the ball's slide packet (P2), after them.
+        BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD = 2031,
     }
 
     /// <summary>
