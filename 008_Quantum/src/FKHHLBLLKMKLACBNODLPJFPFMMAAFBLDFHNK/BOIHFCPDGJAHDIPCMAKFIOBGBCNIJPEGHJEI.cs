@@ -128,6 +128,19 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB;
         }
 
+        /// <summary>
+        /// The keys the room orders its sends by, so that the users of one client release follow
+        /// each other: the release's number (-1 without a client), then the avatar's own order.
+        /// </summary>
+        public (int IHPAEPAJLDEGHKOBIJKDIAGMGJPJCBCEIAI, int PAFPNABOKAIJOKIDDKAHHLDMPBCKAOIALFD) APKJCELHOIHPJPGIFNBDCPFMDJIHLMAKHLDF => (NFKLCGHHPNHBAPNCDNPLDJGHBFHHJOJPJEJL()?.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO ?? -1, BJHACJJHLJPDOPABBLCOHNFBCBLKEAAKICFC());
+
+        /// <summary>The avatar's order among the room's sends of one release: its virtual id.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int BJHACJJHLJPDOPABBLCOHNFBCBLKEAAKICFC()
+        {
+            return MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
+        }
+
         /// <summary>A bot or a pet: anything deployed with a bot record.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK()

@@ -45,6 +45,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal void bka(object user) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).FPCCFOMAALJNBDHKOJFPNJNANMPFINFIOOPN();
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void bkq(object pet, int experience) => ((IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP)pet).AddExperience(experience);
+        // The horse jump: a rider with a client (its achievement and quest go to that client),
+        // onto a tile the map marks with a floor effect.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool bjp(object rider) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)rider).LODHOCLCFNBJOKGNOEFFAGLCDMNNHIMAKECM();
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool blf(object map, int x, int y) => ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)map).NOGNIMNFANFHGKDICJOOANCPLPIKFGDGIGEK(x, y);
+        // An unloaded room sends nothing, so the avatar's own client is told of its items' moves.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal bool bjq(object room) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD;
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal bool bkb(object room) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).KJKDLHDBEHEJGIELPEPAIHGKMBHGNNDFFFNN();
         [MethodImpl(MethodImplOptions.NoInlining)]
