@@ -200,11 +200,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN) target).IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK) data);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void Run(object target)
-        {
-            ((KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB) target).GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
-        }
+        // Left out of the build: nothing calls it, and the type it casts to is declared nowhere.
+        // [MethodImpl(MethodImplOptions.NoInlining)]
+        // internal static void Run(object target)
+        // {
+        //     ((KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB) target).GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
+        // }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadFieldF(object source) => 
@@ -251,7 +252,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool Matches(object target, object text) => 
-            ((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ) target).HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED((string) text);
+            ((Quantum.Core.ServerSettings) target).GetBool((string) text);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMessage(object exception) => 
