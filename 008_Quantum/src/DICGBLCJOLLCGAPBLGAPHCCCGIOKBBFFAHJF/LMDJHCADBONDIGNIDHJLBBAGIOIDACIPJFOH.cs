@@ -346,7 +346,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 {
                     // A failed save is logged only. The in-memory ranking keeps its values even
                     // though the database does not.
-                    query.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(adapter);
+                    query.PDJJLIMJBCIIEMBALKAENFOHPJPLDAAEHGPD(adapter).Wait();
                 }
                 catch (Exception ex)
                 {
