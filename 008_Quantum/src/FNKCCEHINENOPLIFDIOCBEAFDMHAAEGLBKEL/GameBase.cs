@@ -11,7 +11,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
     /// resolves to room users; subclasses add and remove players and drive the game through the
     /// abstract hooks.
     /// </summary>
-    public abstract class GameBase
+    public abstract class EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA
     {
         private static readonly ILog Log;
         public bool Enabled;
@@ -34,6 +34,14 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
         public abstract void Prepare();
         public abstract void Reset();
         public abstract void Dispose();
+
+        // The names the room, the user and the game events call this game's members by.
+        public int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO => Id;
+        public OOCHMCIIHBCMIADLBFCAOPCHIPOOFOEKAHBK DNOJDOPFBGILIDHPKOJHJPBFJFBFLOEOKODD => State;
+        public EHGKLGJJCAEIANNMEJAHLDEBNNEHKGPDGALB GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO => GameType;
+        public string LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH() => TypeName;
+        public bool LOKOAAILBFPJJJBJPLLDHDGFPJJABOOAHOHH(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN roomUser, string data) => HandleInput(roomUser, data);
+        public bool MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN roomUser) => RemovePlayer(roomUser);
 
         public void Start()
         {
@@ -208,9 +216,9 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
             OnStop();
         }
 
-        static GameBase()
+        static EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA()
         {
-            Log = LogManager.GetLogger(typeof(GameBase));
+            Log = LogManager.GetLogger(typeof(EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA));
         }
     }
 }
