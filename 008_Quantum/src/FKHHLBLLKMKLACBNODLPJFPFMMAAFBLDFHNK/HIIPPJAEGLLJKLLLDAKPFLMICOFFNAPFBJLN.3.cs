@@ -30,6 +30,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
+                // A bot's or pet's behaviour takes its tick, then the avatar its walking turn.
+                user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF?.FHBKLEIODOODJINAEGCMNGOFLLAANBCLFOEF();
                 StepWalkingUser(user);
 
                 // Only flagged members are refreshed and counted.
