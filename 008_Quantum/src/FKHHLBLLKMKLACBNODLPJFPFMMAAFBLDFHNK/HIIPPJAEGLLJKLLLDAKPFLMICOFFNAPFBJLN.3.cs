@@ -30,8 +30,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
-                // A bot's or pet's behaviour takes its tick, then the avatar its walking turn.
+                // A bot's or pet's behaviour takes its tick, the avatar's idle time grows (a walk
+                // or a wake starts it over), then the avatar takes its walking turn.
                 user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF?.FHBKLEIODOODJINAEGCMNGOFLLAANBCLFOEF();
+                user.MNFKLPMFONINPFIMHEJPBOJHAKMNKNFPNFHP++;
                 StepWalkingUser(user);
 
                 // Only flagged members are refreshed and counted.
