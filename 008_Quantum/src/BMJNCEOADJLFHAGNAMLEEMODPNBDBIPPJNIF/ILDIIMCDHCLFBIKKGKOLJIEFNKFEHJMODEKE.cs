@@ -9,6 +9,15 @@ namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
 	internal class ILDIIMCDHCLFBIKKGKOLJIEFNKFEHJMODEKE : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		/// <summary>
+		/// An error the client shows by its code.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public ILDIIMCDHCLFBIKKGKOLJIEFNKFEHJMODEKE(int errorCode) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ILDIIMCDHCLFBIKKGKOLJIEFNKFEHJMODEKE)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(errorCode);
+		}
+
+		/// <summary>
 		/// Always returns true.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

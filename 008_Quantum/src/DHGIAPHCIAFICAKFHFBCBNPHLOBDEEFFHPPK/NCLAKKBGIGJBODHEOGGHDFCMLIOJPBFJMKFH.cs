@@ -76,6 +76,18 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // The user's messenger's private message and friend activity notice (P2), after them.
         ConsoleMessageComposer = 2029,
         FriendNotificationComposer = 2030,
+        // The room users' composers (P2: chat, shout, whisper, typing, sleep, effect, carry, action,
+        // dance, and the client error the room user manager sends), after them.
+        OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA = 2031,
+        BGNKCHDLIHCMABKAGNHOKAJIALDKLJAOBFHM = 2032,
+        LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH = 2033,
+        CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN = 2034,
+        FLCINODBLGBHNILINOODLCFMBGPDMIPNPOLO = 2035,
+        PKAKHOKADIPKIKKOPAAKFCPPAMMICLMACDKI = 2036,
+        CLJEIDOEAAJFPJPDIBJFAKBLPPMBGJMADPJB = 2037,
+        KKEDFMHGOOKAAKGHOHGFFOOLLIAACNDLFPNP = 2038,
+        IFFKJIJDFGGKEAJPPKCJGNBIFDNDCCCANOEI = 2039,
+        ILDIIMCDHCLFBIKKGKOLJIEFNKFEHJMODEKE = 2040,
     }
 
     /// <summary>

@@ -8,6 +8,21 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 	/// </summary>
 	public class BGNKCHDLIHCMABKAGNHOKAJIALDKLJAOBFHM : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// A line an avatar shouts: its virtual id, the text, a gesture and the bubble colour.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BGNKCHDLIHCMABKAGNHOKAJIALDKLJAOBFHM(int virtualId, string message, int gesture, int colour) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.BGNKCHDLIHCMABKAGNHOKAJIALDKLJAOBFHM)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(message);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(gesture);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(colour);
+			// No links in the line, and no tracking number for the client to echo.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()
 		{

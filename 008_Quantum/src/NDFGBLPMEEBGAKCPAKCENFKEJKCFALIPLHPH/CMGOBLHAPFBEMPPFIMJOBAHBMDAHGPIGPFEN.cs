@@ -10,6 +10,16 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 	/// </summary>
 	public class CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// Whether an avatar is typing: its virtual id, then 1 while typing and 0 when it stops.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN(int virtualId, bool typing) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(typing ? 1 : 0);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{

@@ -8,6 +8,21 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 	/// </summary>
 	public class LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// A line whispered to one user: the speaker's virtual id, the text, a gesture and the bubble colour.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(int virtualId, string message, int gesture, int colour) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(message);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(gesture);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(colour);
+			// No links in the line, and no tracking number for the client to echo.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()
 		{

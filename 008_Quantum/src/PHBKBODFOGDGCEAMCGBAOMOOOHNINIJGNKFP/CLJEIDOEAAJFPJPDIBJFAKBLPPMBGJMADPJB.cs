@@ -10,6 +10,16 @@ namespace PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP
 	/// </summary>
 	internal class CLJEIDOEAAJFPJPDIBJFAKBLPPMBGJMADPJB : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// The item an avatar carries: its virtual id and the item id.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CLJEIDOEAAJFPJPDIBJFAKBLPPMBGJMADPJB(int virtualId, int itemId) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CLJEIDOEAAJFPJPDIBJFAKBLPPMBGJMADPJB)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(itemId);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{

@@ -8,7 +8,7 @@ namespace PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP
 	/// Holds no state. NoInlining keeps each of these helpers a real call, so the JIT cannot fold
 	/// its constant result into callers.
 	/// </summary>
-	public class FLCINODBLGBHNILINOODLCFMBGPDMIPNPOLO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	public partial class FLCINODBLGBHNILINOODLCFMBGPDMIPNPOLO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()

@@ -8,7 +8,7 @@ namespace PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP
 	/// Holds no state. NoInlining keeps each of these helpers a real call, so the JIT cannot fold
 	/// its constant result into callers.
 	/// </summary>
-	internal class IFFKJIJDFGGKEAJPPKCJGNBIFDNDCCCANOEI : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	internal partial class IFFKJIJDFGGKEAJPPKCJGNBIFDNDCCCANOEI : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()

@@ -10,6 +10,16 @@ namespace PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP
 	/// </summary>
 	public class KKEDFMHGOOKAAKGHOHGFFOOLLIAACNDLFPNP : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// An action an avatar plays (wave, kiss, jump...): its virtual id and the action number.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public KKEDFMHGOOKAAKGHOHGFFOOLLIAACNDLFPNP(int virtualId, int action) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.KKEDFMHGOOKAAKGHOHGFFOOLLIAACNDLFPNP)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(action);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{

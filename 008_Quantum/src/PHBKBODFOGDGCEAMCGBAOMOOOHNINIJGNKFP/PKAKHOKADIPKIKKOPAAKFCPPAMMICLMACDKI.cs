@@ -10,6 +10,16 @@ namespace PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP
 	/// </summary>
 	internal class PKAKHOKADIPKIKKOPAAKFCPPAMMICLMACDKI : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// The effect an avatar shows: its virtual id and the effect id.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public PKAKHOKADIPKIKKOPAAKFCPPAMMICLMACDKI(int virtualId, int effectId) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.PKAKHOKADIPKIKKOPAAKFCPPAMMICLMACDKI)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(effectId);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
