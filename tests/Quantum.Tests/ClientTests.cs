@@ -10,14 +10,12 @@ using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 
+using static Quantum.Tests.TestEnvironment;
+
 namespace Quantum.Tests
 {
     public class ClientTests
     {
-        private static void SetEnvironment(string field, object value)
-        {
-            typeof(QuantumEnvironment).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
-        }
 
         /// <summary>Queues two packets and then sends the queue, as the room entry does.</summary>
         private sealed class QueueHandler : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA

@@ -13,27 +13,17 @@ using NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 using KIIEIMBKMKIMJMMIIPGPLPNOPEOCJHMNGDND;
 
+using static Quantum.Tests.TestEnvironment;
+
 namespace Quantum.Tests
 {
     public class DomainTests
     {
-        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
-                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
-            }.Select(l => "profile.test." + l));
-            var manager = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
-            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, manager);
-            return manager;
-        }
 
         [Fact]
         public void QueuedItemChangesAreWrittenOnTheFirstTickAfterFiveSeconds()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             int objectId = new Random().Next(1000000, int.MaxValue);
             var saver = new AMBJGOFLOGHHOBOMICBOGJFFECFJNEPDEJGK();
             saver.HJANHAOGAJMLGKNDAJBCCFOIDHKFOLONJEKF(7, objectId, "state", "1", 1700000000);

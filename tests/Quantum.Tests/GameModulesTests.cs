@@ -13,22 +13,12 @@ using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
 using Quantum.Core;
 using Xunit;
 
+using static Quantum.Tests.TestEnvironment;
+
 namespace Quantum.Tests
 {
     public class GameModulesTests
     {
-        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
-                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
-            }.Select(l => "profile.test." + l));
-            var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
-            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, database);
-            return database;
-        }
 
         private static void Run(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, string sql, params object[] values)
         {
@@ -44,7 +34,7 @@ namespace Quantum.Tests
         [Fact]
         public void UserCacheReadsAUserFromItsRowOnceAndKeepsItUntilDropped()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             string name = "cache" + Guid.NewGuid().ToString("N").Substring(0, 12);
             Run(database, "INSERT INTO users (username, look, gender) VALUES (@p0, 'hd-180-1', 'F')", name);
             int id;
@@ -70,7 +60,7 @@ namespace Quantum.Tests
         [Fact]
         public void RankEffectsGiveARanksEffectAndBarItFromOthers()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             Run(database, "REPLACE INTO rank_effects (rank_id, effect_id) VALUES (7, 102)");
 
             var effects = new OLDKCHPFIDECMACNDJJAAJBHIPPCAHMCPGEH();
@@ -85,7 +75,7 @@ namespace Quantum.Tests
         [Fact]
         public void BotRepliesAnswerAKeywordOfTheBotsKindAnywhereInTheMessage()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             string keyword = "kw" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Run(database, "INSERT INTO bots_responses (bot_ai, chat_keywords, response_text, response_mode, response_beverage) VALUES ('visitor', @p0, 'Hello {username}', 'whisper', '2,x,5')", "zz" + keyword + ",yy" + keyword);
 
@@ -101,7 +91,7 @@ namespace Quantum.Tests
         [Fact]
         public void GroupRequestsAcceptedOrDeclinedAndAdminsLastThroughAReload()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             string name = "group" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Run(database, "INSERT INTO `groups` (name, owner_id) VALUES (@p0, 1)", name);
             int id;
@@ -130,7 +120,7 @@ namespace Quantum.Tests
         [Fact]
         public void LandingEntriesAreReadAtStartUpAndACommunityGoalCompletesOnWhatUsersPutIn()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             string key = "goal" + Guid.NewGuid().ToString("N").Substring(0, 10);
             Run(database, "INSERT INTO server_landing_widgets (`key`, name, title, params, promo) VALUES (@p0, 'communitygoal', 'Build', 'x;7;10', '1'), (@p1, 'reward', 'Badge', 'ACH1', '0'), (@p2, 'reward', 'Off', '', '0')", key, key + "r", key + "off");
             Run(database, "UPDATE server_landing_widgets SET enabled = '0' WHERE `key` = @p0", key + "off");

@@ -12,27 +12,17 @@ using Quantum;
 using Quantum.Core;
 using Xunit;
 
+using static Quantum.Tests.TestEnvironment;
+
 namespace Quantum.Tests
 {
     public class GameTests
     {
-        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
-                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
-            }.Select(l => "profile.test." + l));
-            var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
-            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, database);
-            return database;
-        }
 
         [Fact]
         public void TextsComeFromTheTextsTableAndAnUnknownKeyComesBackAsItself()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             using (var adapter = database.GetQueryReactor())
             {
                 adapter.SetQuery("REPLACE INTO server_texts (`key`, `value`) VALUES ('handitem7', 'Carrot')");
@@ -48,7 +38,7 @@ namespace Quantum.Tests
         [Fact]
         public void ChatLinesQueuedThroughTheChatManagerReachTheChatLogOnTheFirstTickAfterTwentySeconds()
         {
-            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = Database();
+            DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database = TestDatabase();
             int roomId = new Random().Next(1000000, int.MaxValue);
 
             // The game loop ticks the queue of its chat manager on every pass.

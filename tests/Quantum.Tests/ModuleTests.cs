@@ -14,6 +14,8 @@ using Quantum;
 using Quantum.Core;
 using Xunit;
 
+using static Quantum.Tests.TestEnvironment;
+
 namespace Quantum.Tests
 {
     /// <summary>
@@ -23,18 +25,6 @@ namespace Quantum.Tests
     {
         private static readonly string Tag = "t" + new Random().Next(100000, int.MaxValue);
 
-        private static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO Database()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
-                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
-            }.Select(l => "profile.test." + l));
-            var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
-            typeof(QuantumEnvironment).GetField("_manager", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, database);
-            return database;
-        }
 
         private static long Run(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, string query, params object[] values)
         {
@@ -50,7 +40,7 @@ namespace Quantum.Tests
         [Fact]
         public void TheTelevisionPlaysTheVideosOfItsTable()
         {
-            var database = Database();
+            var database = TestDatabase();
             int id = (int)Run(database, "INSERT INTO television_videos (video_id) VALUES (@p0)", Tag);
 
             var television = new FFKJIICICBDPHFNOJOGKCKDHJNAKCBMDDEGL();
@@ -62,7 +52,7 @@ namespace Quantum.Tests
         [Fact]
         public void AJukeboxSongIsFoundByIdWithItsLengthAndAnUnknownIdIsNull()
         {
-            var database = Database();
+            var database = TestDatabase();
             int id = (int)Run(database, "INSERT INTO jukebox_songs (length) VALUES (@p0)", 93);
 
             new CBJAOAKAJFGJALFDBHHGFNLNPEEMJIIEJKMM();
@@ -74,7 +64,7 @@ namespace Quantum.Tests
         [Fact]
         public void TheWordFilterReplacesFilteredWordsAndFlagsOnlyBannableOnes()
         {
-            var database = Database();
+            var database = TestDatabase();
             Run(database, "INSERT INTO wordfilter (word, replacement, bannable) VALUES (@p0, 'bobba', '0'), (@p1, '***', '1')", Tag + "soft", Tag + "hard");
 
             var filter = new DMGPIIHCDBPAEOECBKCFHHELAHNONMJBJMJB();
@@ -88,7 +78,7 @@ namespace Quantum.Tests
         [Fact]
         public void APetSaysOneOfTheLinesUnderItsKey()
         {
-            var database = Database();
+            var database = TestDatabase();
             Run(database, "INSERT INTO pet_locale (`key`, responses) VALUES (@p0, 'Woof!|Thanks!')", Tag + ".respected");
 
             Assert.Equal(new[] { "Woof!", "Thanks!" }, new PetLocale().GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG(Tag + ".respected"));
@@ -97,7 +87,7 @@ namespace Quantum.Tests
         [Fact]
         public void ABanIsWrittenWithItsKindAndLastsTheGivenSecondsFromNow()
         {
-            var database = Database();
+            var database = TestDatabase();
             double before = QuantumEnvironment.GetUnixTimestamp();
 
             new IKHCCDJEEEJCAMHACCHFLOGNKADDGKJBBEDN().PHBIOBIGPIABGJIAOAPCIKJNIOGPEBKHGLDF("Sistema", ALEOPBPMMGNGGBNGGJBFAMKKNOHKDFAEDKAP.Machine, Tag, "spam", 3600);
@@ -115,7 +105,7 @@ namespace Quantum.Tests
         [Fact]
         public void TheCameraChargesItsConfiguredPricesAndNamesPreviewAndBoughtPhotosApart()
         {
-            var database = Database();
+            var database = TestDatabase();
             Run(database, "REPLACE INTO server_settings (variable, value) VALUES ('camera.price.credits', '7'), ('camera.price.duckets', '3')");
             typeof(QuantumEnvironment).GetField("_settings", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new ServerSettings());
 

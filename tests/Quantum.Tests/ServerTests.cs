@@ -16,6 +16,8 @@ using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 
+using static Quantum.Tests.TestEnvironment;
+
 namespace Quantum.Tests
 {
     public class ServerTests
@@ -27,10 +29,6 @@ namespace Quantum.Tests
             return new ConfigurationData("test", path);
         }
 
-        private static void SetEnvironment(string field, object value)
-        {
-            typeof(QuantumEnvironment).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
-        }
 
         /// <summary>Answers a packet with its id and the string it carried.</summary>
         private sealed class EchoHandler : ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA

@@ -1,0 +1,30 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
+using Quantum.Core;
+
+namespace Quantum.Tests
+{
+    /// <summary>The environment the tests share: the test database of .ci/run and the environment's fields.</summary>
+    internal static class TestEnvironment
+    {
+        internal static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO TestDatabase()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
+                "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
+            }.Select(l => "profile.test." + l));
+            var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
+            SetEnvironment("_manager", database);
+            return database;
+        }
+
+        internal static void SetEnvironment(string field, object value)
+        {
+            typeof(QuantumEnvironment).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        }
+    }
+}
