@@ -182,7 +182,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 {
                     // Add throws on a duplicate userid, including one already scored before Load
                     // runs; rows seen before the throw stay loaded.
-                    scores.Add(Convert.ToInt32(dataRow["userid"]), new EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP(Convert.ToInt32(dataRow["userid"]), Convert.ToInt32(dataRow["score"]), HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GHPHOKKLMAAFCJJNFMMDFEAJBOCHAEHPAKJH(Convert.ToString(dataRow["winner"]))));
+                    scores.Add(Convert.ToInt32(dataRow["userid"]), new EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP(Convert.ToInt32(dataRow["userid"]), Convert.ToInt32(dataRow["score"]), HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool(Convert.ToString(dataRow["winner"]))));
                 }
             }
         }

@@ -190,7 +190,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
         {
             get
             {
-                return JMLLHIBMGPKHPPFOCHLKABLAPFDOFOPINODN.CDNJNEFHHHDKEJADDPNKPDFPOGCNFFNDMLEN(GameType);
+                return Games.GameTypeUtility.GameTypeToString(GameType);
             }
         }
 

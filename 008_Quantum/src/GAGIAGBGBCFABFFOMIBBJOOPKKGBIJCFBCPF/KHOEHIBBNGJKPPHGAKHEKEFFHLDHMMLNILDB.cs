@@ -19,7 +19,7 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
       // The message is converted without any check for empty or null input here, so a bad message
       // is handled only by the converter and the manager. The last argument is always false from
       // this handler.
-      HandlePacket(((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB(), session, FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.JMLLHIBMGPKHPPFOCHLKABLAPFDOFOPINODN.OIKGELDKDPNALCLGHBKANCEBLHHBPDBKCEEO(message), false);
+      HandlePacket(((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB(), session, Games.GameTypeUtility.StringToGameType(message), false);
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]

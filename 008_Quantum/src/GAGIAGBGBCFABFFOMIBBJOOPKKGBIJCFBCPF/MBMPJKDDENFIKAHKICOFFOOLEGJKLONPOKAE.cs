@@ -18,7 +18,7 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
                 {
                     // Converts the stored numeric membership value into a DateTime, which is then
                     // sent in dd/MM/yy form.
-                    DateTime date = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.GPBJNMLJJFHFAHEPBFOEJOJFEFMODNEGPBBC.LNGEHINBMCDMNDBKHNDNJHMLANALEHBHGEKF(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().GAKLLLMPFJFHPHGGJMBICENKAPKPBJCMMFOH);
+                    DateTime date = Quantum.Core.Util.TimeUtil.FromUnixTimestamp(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().GAKLLLMPFJFHPHGGJMBICENKAPKPBJCMMFOH);
 
                     // Reply 58 is built from comma-separated fields, with a fixed 0 in the second
                     // position.

@@ -224,7 +224,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             string text = NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[1].Replace("<", "&lt;");
             // Field 2 holds the shout value. Any extra ';' in the message moves a piece of the
             // text into this slot instead.
-            bool shout = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GHPHOKKLMAAFCJJNFMMDFEAJBOCHAEHPAKJH(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[2]);
+            bool shout = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[2]);
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = null;
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = null;
             // A cached id is tried first. If that bot is gone, the lookup falls back to the name

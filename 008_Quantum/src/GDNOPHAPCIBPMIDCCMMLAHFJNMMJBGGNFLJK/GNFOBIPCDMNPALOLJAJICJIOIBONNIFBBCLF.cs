@@ -209,7 +209,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // and index 2 not the mode. Index 1 throws if the payload has no ';' at all, which
             // cannot happen for payloads written by the configure method.
             string message = (string)ReplaceText((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(new char[] { ';' })[1], (object)"<", (object)"&lt;");
-            bool whisper = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GHPHOKKLMAAFCJJNFMMDFEAJBOCHAEHPAKJH((string)((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[2]);
+            bool whisper = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool((string)((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[2]);
             PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI context = item as PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI target = null;
 

@@ -4,5 +4,8 @@ namespace Games
 {
 	public partial class GameTypeException : Exception
 	{
+		public GameTypeException(string message) : base(message)
+		{
+		}
 	}
 }

@@ -320,7 +320,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasSetting(object value)
         {
-            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GHPHOKKLMAAFCJJNFMMDFEAJBOCHAEHPAKJH((string)value);
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool((string)value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

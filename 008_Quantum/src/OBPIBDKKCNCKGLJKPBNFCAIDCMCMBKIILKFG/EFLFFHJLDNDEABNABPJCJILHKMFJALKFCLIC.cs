@@ -38,7 +38,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                 return;
             }
 
-            string message = NBDMLLMNDMKMCKGAABLDPECKHHKPPJEAKKFC.DIILHNBDEABJHFIJELFIPFPLLOOFNLLGNILH.NINDAGKOKOPDOOCJJNAEEMGFEAMDOIJMIJNA(packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD(), false);
+            string message = Quantum.Core.Util.StringCleaner.CleanParameter(packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD(), false);
             // Messages longer than 120 characters are cut to their first 120, so everything after
             // this works on at most 120 characters.
             if (message.Length > 120)

@@ -5,6 +5,7 @@ using Quantum.Communication.Outgoing.Games;
 using Quantum.Database.Interfaces;
 using Quantum.Game.Clients;
 using Quantum.Game.Rooms;
+using GameState = FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.OOCHMCIIHBCMIADLBFCAOPCHIPOOFOEKAHBK;
 
 namespace Quantum.Games
 {

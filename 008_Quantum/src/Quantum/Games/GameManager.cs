@@ -11,6 +11,7 @@ using Quantum.Database;
 using Quantum.Database.Interfaces;
 using Quantum.Games.Data;
 using Quantum.Network.Clients;
+using GameState = FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.OOCHMCIIHBCMIADLBFCAOPCHIPOOFOEKAHBK;
 
 namespace Quantum.Games
 {

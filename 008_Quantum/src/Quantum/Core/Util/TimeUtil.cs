@@ -26,6 +26,15 @@ namespace Quantum.Core.Util
             return time;
         }
 
+        /// <summary>
+        /// The start (midnight) of the week the date falls in, the week starting on the given day.
+        /// </summary>
+        public static DateTime StartOfWeek(DateTime date, DayOfWeek startOfWeek)
+        {
+            int days = (7 + (date.DayOfWeek - startOfWeek)) % 7;
+            return date.Date.AddDays(-days);
+        }
+
         internal static DateTime GetNow()
         {
             return DateTime.Now;

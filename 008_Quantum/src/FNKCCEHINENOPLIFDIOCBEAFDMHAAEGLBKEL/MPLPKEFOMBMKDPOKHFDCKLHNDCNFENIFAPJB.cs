@@ -1,0 +1,62 @@
+using System.Threading;
+
+namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
+{
+    /// <summary>
+    /// A game's ticker: once started it runs its game's Update every tick until it is stopped; a
+    /// player's client let go by its user is handed to the game as a player who left.
+    /// </summary>
+    public class MPLPKEFOMBMKDPOKHFDCKLHNDCNFENIFAPJB
+    {
+        // The pace the game manager cycles its games at.
+        private const int TickInterval = 25;
+
+        private readonly EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA _game;
+        private Timer _timer;
+
+        public MPLPKEFOMBMKDPOKHFDCKLHNDCNFENIFAPJB(EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA game)
+        {
+            _game = game;
+        }
+
+        /// <summary>
+        /// Starts ticking.
+        /// </summary>
+        public void ENEIFMPOBPKINIOLPBCPDFALADELGFHOEPFN()
+        {
+            _timer = new Timer(OnTick, null, TickInterval, TickInterval);
+        }
+
+        /// <summary>
+        /// Stops ticking.
+        /// </summary>
+        public void JLAIHIKMADILBBFLJIJJDLJCLANDEBGDAPEO()
+        {
+            if (_timer != null)
+            {
+                _timer.Dispose();
+                _timer = null;
+            }
+        }
+
+        /// <summary>
+        /// The client's player has left the game.
+        /// </summary>
+        public void OHLGHCCFEICMNGMMNFMFJAODJNAIJENDIHBO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client)
+        {
+            _game.OnPlayerLeft(client);
+        }
+
+        private void OnTick(object state)
+        {
+            try
+            {
+                _game.Update();
+            }
+            catch (System.Exception ex)
+            {
+                _game.LogError("Error in game update: " + ex);
+            }
+        }
+    }
+}
