@@ -17,7 +17,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
     {
         private static readonly ILog Log = LogManager.GetLogger("Quantum.HabboHotel.Games.Rankings");
 
-        public List<HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB> FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF = new List<HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB>();
+        public List<GameScoreboard> FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF = new List<GameScoreboard>();
 
         private DateTime _weekStart;
 
@@ -42,7 +42,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                     week = FormatWeek(DateTime.Now);
                 }
                 string[] array = week.Split('/');
-                HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = LoadRanking(int.Parse(array[0]), int.Parse(array[1]), game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
+                GameScoreboard ranking = LoadRanking(int.Parse(array[0]), int.Parse(array[1]), game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
                 FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF.Add(ranking);
                 // Writes the week back to the game, so a game that had no week now carries the
                 // current one.
@@ -55,11 +55,11 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB LoadRanking(int year, int week, string gameName)
+        private GameScoreboard LoadRanking(int year, int week, string gameName)
         {
             // The ranking is created before the query, so an empty ranking for the key is still
             // returned when loading fails.
-            HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = new HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB(new NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC(year, week, Games.GameTypeUtility.StringToGameType(gameName)));
+            GameScoreboard ranking = new GameScoreboard(new NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC(year, week, Games.GameTypeUtility.StringToGameType(gameName)));
             try
             {
                 using (BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ.CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK adapter = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
@@ -73,7 +73,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                     {
                         // Fills the ranking from the userid, score and winner columns of the
                         // selected rows.
-                        ranking.DCOEMNGEIJJNGOPCFPPKNENGGGBGAONDHIAI(dataTable.Rows);
+                        ranking.Load(dataTable.Rows);
                     }
                     finally
                     {
@@ -160,7 +160,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             // The finished week comes from the week stored on the game, not from the clock. A
             // missing or malformed value gives a null key, and the method stops when no ranking is
             // found.
-            HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(ParseKey(game.BKFIOHHMNAEACOLIANFDFIJAEBNAOMEEDAON(), game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA()));
+            GameScoreboard ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(ParseKey(game.BKFIOHHMNAEACOLIANFDFIJAEBNAOMEEDAON(), game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA()));
             if (ranking == null)
             {
                 return;
@@ -171,7 +171,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             List<HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE> list = new List<HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE>(4);
             // Only the first ten entries are examined, and at most four winners are taken from
             // them.
-            foreach (HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE item in ranking.PHNHIFGNCDEMAFCOCBAOCOBPGEIDBBBOCLLA(10, 0, 0, -1))
+            foreach (HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE item in ranking.GetTop(10, 0, 0, -1))
             {
                 // First place always wins. Other entries win only while the shown flag returns
                 // true.
@@ -187,7 +187,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             }
             if (list.Count == 0)
             {
-                Log.Info("No weekly winners for game " + ranking.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO);
+                Log.Info("No weekly winners for game " + ranking.Owner.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO);
                 return;
             }
             foreach (HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE w in list)
@@ -231,8 +231,8 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 // Only the listed winners for this ranking's year, week and game are flagged. The
                 // list is never empty here because of the earlier return.
                 adapter.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE("UPDATE user_scores SET winner = '1' WHERE userid IN (" + string.Join(",", from s in list select s.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO) + ") AND year=@y AND week=@w AND game=@g");
-                adapter.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("y", ranking.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.KBGGKFKNLGDKJCLHAHHNJPLBJCJIGHEGBHPO);
-                adapter.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("w", ranking.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.OOFLNJBDBGLJPAIANAPFOLKGJNEGOHFPBMBD);
+                adapter.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("y", ranking.Owner.KBGGKFKNLGDKJCLHAHHNJPLBJCJIGHEGBHPO);
+                adapter.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("w", ranking.Owner.OOFLNJBDBGLJPAIANAPFOLKGJNEGOHFPBMBD);
                 adapter.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("g", game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
                 adapter.MMIAABHBOFKJIENLKHLGGDMGINKGNJCNMKKA();
                 // Records the current week as the game's last reset, the same value set on the
@@ -260,20 +260,20 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             {
                 return;
             }
-            HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
+            GameScoreboard ranking = AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
             if (ranking == null)
             {
                 return;
             }
             // A null result means the ranking made no change, so nothing is saved.
-            EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP x = ranking.PFNBFENHAPPNIJOCKOOOPDOCHAJOOPNLOCEH(habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), score);
+            EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP x = ranking.AddScore(habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), score);
             if (x == null)
             {
                 return;
             }
             // Only the single changed row is written, not the whole ranking.
             List<EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP> rowsToUpdate = new List<EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP>(1) { x };
-            PGMIBEMCIJHMGFDHIMNMCALNIPPJJKMHIIAP(ranking.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI, rowsToUpdate);
+            PGMIBEMCIJHMGFDHIMNMCALNIPPJJKMHIIAP(ranking.Owner, rowsToUpdate);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -287,7 +287,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             {
                 return;
             }
-            HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
+            GameScoreboard ranking = AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(game.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
             if (ranking == null)
             {
                 return;
@@ -299,7 +299,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 // nothing is written.
                 if (item.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC > 0)
                 {
-                    ranking.PFNBFENHAPPNIJOCKOOOPDOCHAJOOPNLOCEH(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC);
+                    ranking.AddScore(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC);
                     flag = true;
                 }
             }
@@ -307,7 +307,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             {
                 // After a batch, every row of the ranking is saved, not only the rows this batch
                 // touched.
-                PGMIBEMCIJHMGFDHIMNMCALNIPPJJKMHIIAP(ranking.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI, ranking.AFALJLAABIADIDEHFHCLGHGPIONIKFLLPCPC());
+                PGMIBEMCIJHMGFDHIMNMCALNIPPJJKMHIIAP(ranking.Owner, ranking.GetAllScores());
             }
         }
 
@@ -356,7 +356,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC key)
+        public GameScoreboard CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC key)
         {
             // Returns null until loading is complete, which also makes the settlement and lookups
             // do nothing during a reload.
@@ -364,9 +364,9 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             {
                 return null;
             }
-            foreach (HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking in FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
+            foreach (GameScoreboard ranking in FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
             {
-                if (ranking.IJNIJKENEELCFCFNJBDNOGNCBAKMDGPCFKJI.Equals(key))
+                if (ranking.Owner.Equals(key))
                 {
                     return ranking;
                 }
@@ -375,30 +375,30 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(string gameName)
+        public GameScoreboard AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(string gameName)
         {
             // Current-week rankings are keyed by _weekStart rather than the clock, so they switch
             // only when the timer resets.
             NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC key = CreateKey(_weekStart, gameName);
-            HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(key);
+            GameScoreboard ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(key);
             if (ranking != null)
             {
                 return ranking;
             }
             // A game with no ranking for this week gets an empty one, which is added so later
             // scores find it.
-            ranking = new HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB(key);
+            ranking = new GameScoreboard(key);
             FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF.Add(ranking);
             return ranking;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB KENDLOIOCDKLCDMLPFBGINNBCPANDLKOJFCG(string gameName)
+        public GameScoreboard KENDLOIOCDKLCDMLPFBGINNBCPANDLKOJFCG(string gameName)
         {
             // One hour before the current week's start falls in the previous week, so this key
             // names last week. A ranking missing from memory is loaded from the database.
             NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC key = CreateKey(_weekStart.AddHours(-1.0), gameName);
-            HHICFODMMOMMKJKJCMFFKPGNAAEHCPJDBHIB ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(key);
+            GameScoreboard ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(key);
             if (ranking != null)
             {
                 return ranking;
