@@ -24,7 +24,8 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
         /// </summary>
         public void ENEIFMPOBPKINIOLPBCPDFALADELGFHOEPFN()
         {
-            _timer = new Timer(OnTick, null, TickInterval, TickInterval);
+            // One tick at a time: the next is armed when the last has run.
+            _timer = new Timer(OnTick, null, TickInterval, Timeout.Infinite);
         }
 
         /// <summary>
@@ -56,6 +57,18 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
             catch (System.Exception ex)
             {
                 _game.LogError("Error in game update: " + ex);
+            }
+            Timer timer = _timer;
+            if (timer != null)
+            {
+                try
+                {
+                    timer.Change(TickInterval, Timeout.Infinite);
+                }
+                catch (System.ObjectDisposedException)
+                {
+                    // Stopped while this tick ran.
+                }
             }
         }
     }
