@@ -84,6 +84,12 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 		}
 		/// <summary>
+		/// The per-instance hook the closure class's constructor calls; it needs nothing.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)] internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+		{
+		}
+		/// <summary>
 		/// Casts both arguments without a type check; a wrong type throws InvalidCastException
 		/// rather than returning null.
 		/// </summary>
@@ -193,7 +199,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
 			return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)e).OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static int bmw(object e) {
-			return ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO)e).HMDCGCDBDFGMGMDANEDOBPKBHFODFNIGACID();
+			return ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO)e).GetConnectionCount();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object bmx(object e) {
 			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO();
