@@ -14,6 +14,13 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 {
 	internal partial class CAGLGODGFGONEJLAMDIPFLCNKKKGLGKFIHAF : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
 	{
+		/// <summary>
+		/// The per-instance hook the constructor calls; the box needs nothing from it.
+		/// </summary>
+		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+		{
+		}
+
 		private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
 
 		private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item;

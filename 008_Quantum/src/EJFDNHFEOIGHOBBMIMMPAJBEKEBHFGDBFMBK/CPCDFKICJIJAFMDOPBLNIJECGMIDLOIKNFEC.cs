@@ -15,6 +15,13 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 {
 	internal partial class CPCDFKICJIJAFMDOPBLNIJECGMIDLOIKNFEC : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA
 	{
+		/// <summary>
+		/// The per-instance hook the constructor calls; the box needs nothing from it.
+		/// </summary>
+		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+		{
+		}
+
 		private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _instance;
 		private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _item;
 		private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> _setItems;

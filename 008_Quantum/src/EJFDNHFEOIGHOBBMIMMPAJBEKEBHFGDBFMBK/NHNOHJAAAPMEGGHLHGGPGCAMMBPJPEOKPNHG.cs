@@ -12,6 +12,13 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 {
     internal partial class NHNOHJAAAPMEGGHLHGGPGCAMMBPJPEOKPNHG : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _room;
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _item;
         private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> _selectedItems;

@@ -4,6 +4,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA,
         NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP
             _room;
         

@@ -10,6 +10,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
   using System.Collections.Generic;
   using System.Collections.Concurrent;
   internal partial class ACHHALCGHEEICGFPNPBELGDPLAJCMDEOEDEP : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA,EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG {
+      /// <summary>
+      /// The per-instance hook the constructor calls; the box needs nothing from it.
+      /// </summary>
+      internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+      {
+      }
+
     private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
     private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item;
     private ConcurrentDictionary<int,LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> selectedItems;

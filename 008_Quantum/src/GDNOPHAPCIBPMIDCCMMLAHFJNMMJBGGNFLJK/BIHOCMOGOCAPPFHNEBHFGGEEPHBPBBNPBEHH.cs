@@ -10,6 +10,13 @@ using System.Linq;
 
 namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
     internal partial class BIHOCMOGOCAPPFHNEBHFGGEEPHBPBBNPBEHH : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item;
         private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> setItems;

@@ -10,6 +10,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 {
     internal partial class FHPCMMKLHKLEMKPIAIHJJLHLMDBGACFGELBF : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _instance;
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _item;
         private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> _setItems;

@@ -11,6 +11,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 {
 	internal partial class HGHLJGHEICCBKCLMPLCLIDAFNIIHONOCMACB : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
 	{
+		/// <summary>
+		/// The per-instance hook the constructor calls; the box needs nothing from it.
+		/// </summary>
+		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+		{
+		}
+
 		
 		private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
 

@@ -12,6 +12,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 {
     internal partial class LLHPCKIFFBEOEFDBBDIBMANMHPOBCDFLPLBN : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _instance;
 
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _item;

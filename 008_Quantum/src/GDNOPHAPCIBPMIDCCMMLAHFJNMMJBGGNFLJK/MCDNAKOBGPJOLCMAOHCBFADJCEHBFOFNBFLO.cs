@@ -10,6 +10,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 {
     internal partial class MCDNAKOBGPJOLCMAOHCBFADJCEHBFOFNBFLO : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP instance;
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item;
         private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> setItems;

@@ -15,6 +15,13 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
     /// </summary>
     internal class EEHGJPBJBKLOIBEJBEOLAHOGLMJMLHKFHPEC : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP instance;
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item;
         private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> setItems;

@@ -16,6 +16,13 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 	internal partial class NHOPPKPNKANABIHCGHFDPCOMHBBCEIBNPHCC : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
 	{
 		/// <summary>
+		/// The per-instance hook the constructor calls; the box needs nothing from it.
+		/// </summary>
+		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+		{
+		}
+
+		/// <summary>
 		/// The room this box belongs to. Execution returns false while it is null.
 		/// </summary>
 		private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;

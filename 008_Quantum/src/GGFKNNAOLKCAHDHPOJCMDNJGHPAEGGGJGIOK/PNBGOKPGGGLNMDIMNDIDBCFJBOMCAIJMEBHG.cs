@@ -10,6 +10,13 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 {
 	internal partial class PNBGOKPGGGLNMDIMNDIDBCFJBOMCAIJMEBHG : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA
 	{
+		/// <summary>
+		/// The per-instance hook the constructor calls; the box needs nothing from it.
+		/// </summary>
+		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+		{
+		}
+
 		private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room;
 		private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item;
 		private ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> setItems;
