@@ -12,6 +12,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 {
     internal partial class LLHPCKIFFBEOEFDBBDIBMANMHPOBCDFLPLBN : AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA, EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG
     {
+        /// <summary>
+        /// The per-instance hook the constructor calls; the box needs nothing from it.
+        /// </summary>
+        internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
+
         private LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP _instance;
 
         private LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _item;
@@ -295,7 +302,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                     // The user is resolved again at send time; players who left between trigger
                     // and flush are skipped rather than failing the whole batch.
-                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
                     if (user == null)
                     {
                         continue;
