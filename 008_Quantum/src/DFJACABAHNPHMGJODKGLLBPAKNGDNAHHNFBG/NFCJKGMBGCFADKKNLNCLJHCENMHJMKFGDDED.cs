@@ -7,7 +7,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
     /// <summary>
     /// Holds only static helpers with fixed results.
     /// </summary>
-    internal class NFCJKGMBGCFADKKNLNCLJHCENMHJMKFGDDED : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    internal partial class NFCJKGMBGCFADKKNLNCLJHCENMHJMKFGDDED : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()

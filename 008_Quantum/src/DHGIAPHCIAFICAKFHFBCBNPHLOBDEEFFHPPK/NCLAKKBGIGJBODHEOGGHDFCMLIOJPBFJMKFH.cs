@@ -97,6 +97,20 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         MCBEPMAOPKJOMLJGDPHJJCHFHMGDHOPHGIFD = 2045,
         HLNDMBKCLNJCEIFNBIHKEDKEHJOABMFJIBAK = 2046,
         AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO = 2047,
+        // The item, room and user composers the block sends that carried no header (P3), after them:
+        // floor item added, floor item updated, floor item removed, wall item removed, the
+        // three-value notice, the room's user notice, the bubble alert, the pet inventory, the
+        // titled alert, and the wall item update.
+        KJGPHJMGBEOPOINPLJBEMOCGAIMCOOOFEGFC = 2048,
+        PGIIPEJLIBDPCGPLEMFMDFNNCOOOGACLMJHF = 2049,
+        CGJKLIAEADDOPIBFOAKFLBKNFKPDGCFCNGAG = 2050,
+        NFCJKGMBGCFADKKNLNCLJHCENMHJMKFGDDED = 2051,
+        CGCBKAJBBNCMBINDGDCKOLJKNJAHGOGAFMHH = 2052,
+        LIBJFAIIIMNCDCEKEAMDEEKFJJCPJELBNLLN = 2053,
+        FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO = 2054,
+        JMOJGIMILLENEMBLCOOCIOMCHJMBICCMDDMN = 2055,
+        ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM = 2056,
+        WallItemUpdateComposer = 2057,
     }
 
     /// <summary>

@@ -10,6 +10,14 @@ namespace OMECLNIEMGMLKILJFBPMNBLIGHJNCIMBDJBC
 	/// </summary>
 	internal class CGCBKAJBBNCMBINDGDCKOLJKNJAHGOGAFMHH : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>Three values, written in the order the caller gives them.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CGCBKAJBBNCMBINDGDCKOLJKNJAHGOGAFMHH(int e, int m, int o) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CGCBKAJBBNCMBINDGDCKOLJKNJAHGOGAFMHH)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(m);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(o);
+		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime()
 		{
