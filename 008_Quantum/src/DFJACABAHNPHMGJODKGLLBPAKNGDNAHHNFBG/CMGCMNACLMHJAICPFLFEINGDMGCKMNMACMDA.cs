@@ -12,6 +12,12 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 	/// </summary>
 	internal class CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>A wall item changed in place: its entry, closed by the owner id the caller hands over.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e, int m) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA)
+        {
+            KDILIHGNCMHIPPAAOLDKBKIMDJDJGGLBNFDD(e, m);
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void KDILIHGNCMHIPPAAOLDKBKIMDJDJGGLBNFDD(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e, int m)
         {
