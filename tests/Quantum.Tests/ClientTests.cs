@@ -35,10 +35,7 @@ namespace Quantum.Tests
         [Fact]
         public void QueuedPacketsGoOutInTheirOrderWhenTheQueueIsSent()
         {
-            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
-            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
-                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
-            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)43, new QueueHandler());
+            var packetManager = PacketManagerWith(43, new QueueHandler());
             SetEnvironment("_packetManager", packetManager);
             SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
 

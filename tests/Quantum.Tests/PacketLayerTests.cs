@@ -12,6 +12,7 @@ using JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+using static Quantum.Tests.TestEnvironment;
 
 // The tests set the environment's static managers, so they run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -38,10 +39,7 @@ namespace Quantum.Tests
         /// </summary>
         private static ConnectionHandling StartServer(int port)
         {
-            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
-            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
-                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
-            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)42, new EchoHandler());
+            var packetManager = PacketManagerWith(42, new EchoHandler());
             SetEnvironment("_packetManager", packetManager);
             SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
 
@@ -56,10 +54,6 @@ namespace Quantum.Tests
             return connections;
         }
 
-        private static void SetEnvironment(string field, object value)
-        {
-            typeof(QuantumEnvironment).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
-        }
 
         [Fact]
         public void RegisteredPacketsReachTheirHandlersAndUnknownOnesAreDropped()

@@ -57,10 +57,7 @@ namespace Quantum.Tests
         [Fact]
         public void GamePacketReachesItsHandlerAndTheAnswerComesBack()
         {
-            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
-            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
-                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
-            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)42, new EchoHandler());
+            var packetManager = PacketManagerWith(42, new EchoHandler());
             SetEnvironment("_packetManager", packetManager);
             SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
 
@@ -126,10 +123,7 @@ namespace Quantum.Tests
         [Fact]
         public void WebSocketGamePacketReachesItsHandlerAndTheAnswerComesBack()
         {
-            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
-            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
-                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
-            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)42, new EchoHandler());
+            var packetManager = PacketManagerWith(42, new EchoHandler());
             ConfigurationData config = Config(
                 "game.connection.conlimit=10", "game.connection.conperip=5",
                 "game.tcp.bindip=127.0.0.1", "game.tcp.port=30920",

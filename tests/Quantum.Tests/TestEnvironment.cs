@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
 using LMPBDMIEHLBKNBPECNAOJPGKAOCONAOGEMOB;
+using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 using Quantum.Core;
 
 namespace Quantum.Tests
@@ -20,6 +23,16 @@ namespace Quantum.Tests
             var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
             SetEnvironment("_manager", database);
             return database;
+        }
+
+        /// <summary>A packet manager with one handler registered under the incoming id.</summary>
+        internal static GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI PacketManagerWith(int id, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA handler)
+        {
+            var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();
+            var handlers = (Dictionary<JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA>)typeof(GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI)
+                .GetField("ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(packetManager);
+            handlers.Add((JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)id, handler);
+            return packetManager;
         }
 
         internal static void SetEnvironment(string field, object value)
