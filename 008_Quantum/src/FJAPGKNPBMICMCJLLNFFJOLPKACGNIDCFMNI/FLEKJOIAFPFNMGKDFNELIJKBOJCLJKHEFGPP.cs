@@ -58,5 +58,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 
         /// <summary>The hand items a vending item gives, one picked at random (vending_ids, comma-separated).</summary>
         public List<int> EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM;
+
+        /// <summary>A copy of this definition with another interaction, for the one item that takes it.</summary>
+        public FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP WithInteraction(FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction)
+        {
+            FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP copy = (FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)MemberwiseClone();
+            copy.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB = interaction;
+            return copy;
+        }
     }
 }

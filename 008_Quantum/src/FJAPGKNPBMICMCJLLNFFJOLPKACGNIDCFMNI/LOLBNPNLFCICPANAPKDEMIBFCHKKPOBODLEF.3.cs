@@ -186,11 +186,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             return false;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckFlag(object target)
-        {
-            return ((FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)target).AJFPEDMHGMBDEFBDOHGAHDGKHLACGGBMBMJP();
-        }
+        // Left out: nothing calls this helper, and the definition member it reads
+        // (AJFPEDMH…) is declared nowhere, so there is nothing to write it from.
+        // [MethodImpl(MethodImplOptions.NoInlining)]
+        // internal static bool CheckFlag(object target)
+        // {
+        //     return ((FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)target).AJFPEDMHGMBDEFBDOHGAHDGKHLACGGBMBMJP();
+        // }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveInteraction(FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction)
         {

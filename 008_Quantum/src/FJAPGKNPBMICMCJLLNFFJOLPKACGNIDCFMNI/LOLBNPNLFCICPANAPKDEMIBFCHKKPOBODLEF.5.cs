@@ -269,6 +269,26 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             int.TryParse(HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, out value);
             return value;
         }
+
+        /// <summary>Whether the item is locked: a locked game timer is not started.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool MMAFKEEGGAFALMNLIHIFCLEDCOCJDJHABHMF()
+        {
+            return Locked;
+        }
+
+        /// <summary>
+        /// Gives the item another interaction (a wired effect turns one kind into another). The
+        /// definition is shared by every item of its kind, so the item takes its own copy of it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MKDLJFMMOJODAMCCCKBKJLDOMGKNINFCOIDB(FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction)
+        {
+            FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP definition = HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC();
+            if (definition == null || definition.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == interaction)
+                return;
+            SetBaseItem(definition.WithInteraction(interaction));
+        }
     }
 
     /// <summary>

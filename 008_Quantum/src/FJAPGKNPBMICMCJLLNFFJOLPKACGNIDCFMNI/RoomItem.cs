@@ -22,17 +22,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public int MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO;
         public int LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK;
         public int FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO;
-        public int LimitedNumber;
-        public int LimitedStack;
+        public int NABJACEHLKOEAMLCCADKHEJFCHKPGHIIFKIF;
+        public int FMPGCGBHGCOGNDBEIHPAIOKAJADMHBNKMJEH;
         public bool UpdateNeeded;
         public bool MagicRemove;
         public int PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI;
         public int BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ;
         public int AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ;
-        public string OwnerName;
+        public string CIIOLCDDFEKDBLBHLHJHAPBGJHAFLDGJCKDB;
         public int Variant;
         public byte InteractionState;
-        public int CounterValue;
+        public int HNJHCNIDEBCAJIAGEIMGPJPHLGAJJJJCEABL;
         int FDPOJLNMFPNOMGHAMPIJFLOPADCKENOCAFPK;
         int OCCLDFCBKJIBFAFEHDJHIOFANHCMKHGBDEMJ;
         double BJBDCNDAKJGKAEHGIIHAENIGOMGHNCHBGHJM;
@@ -57,7 +57,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         public int Ticks;
         public int LinkedItemId;
         public int OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK;
-        public string WallCoord;
+        public string NBFBEOHCAGALDFPNKFANONONBEGKAGOBLMEL;
         private bool isActive;
 
         /// <summary>
@@ -113,17 +113,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
             FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO = 0;
             InteractionState = 0;
-            CounterValue = 0;
+            HNJHCNIDEBCAJIAGEIMGPJPHLGAJJJJCEABL = 0;
             OEHIIIHDHCODNMCDKJIBINDKGGGIMLONMDKK = 0;
             // Contents is replaced by an empty list here, so after construction it is never null
             // even though it was cleared to null a few lines earlier.
             ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO = new List<Quantum.Pathfinding.GridPoint>(0);
             AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ = ownerId;
             // The owner name is resolved once, at construction; a later change to OwnerId does not
-            // refresh OwnerName.
-            OwnerName = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(ownerId);
-            LimitedNumber = limitedNumber;
-            LimitedStack = limitedStack;
+            // refresh CIIOLCDDFEKDBLBHLHJHAPBGJHAFLDGJCKDB.
+            CIIOLCDDFEKDBLBHLHJHAPBGJHAFLDGJCKDB = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(ownerId);
+            NABJACEHLKOEAMLCCADKHEJFCHKPGHIIFKIF = limitedNumber;
+            FMPGCGBHGCOGNDBEIHPAIOKAJADMHBNKMJEH = limitedStack;
             ((AKLJFGNLGHKHDLIIOPIKLIAMJOEDPAMOGDCN)GetFromGame(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(BaseItemId, out FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP item);
             // Returning here skips the team, mode and tile setup below, so callers must cope with
             // GetBaseItem() returning null.
@@ -193,11 +193,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 return;
             }
             // Items of type "i" are marked as wall items and keep their wall coordinate; for all
-            // other items WallCoord stays null.
+            // other items NBFBEOHCAGALDFPNKFANONONBEGKAGOBLMEL stays null.
             if (item.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO.ToString().ToLower() == "i")
             {
                 PGEJGHNMNNECNMBHPDJMKGFFCGNOOBGJIPAK = true;
-                WallCoord = wallCoord;
+                NBFBEOHCAGALDFPNKFANONONBEGKAGOBLMEL = wallCoord;
             }
         }
 

@@ -23,7 +23,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// the two cases apart.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Point GetRandomSquareWithinDistance(Point position, int maxDistance)
+        public Point GANOIKDCKOGOFFJEHBDEMDLENMILCFPDEPCA(Point position, int maxDistance)
         {
             List<Point> squares = new List<Point>(0);
             foreach (Point square in GEMMKFEGHDMOIDNBOHCOBOCBJFOOJNMANOOB())
@@ -85,7 +85,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// before its new ones are set.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void UpdateMapForItem(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
+        public void AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
         {
             GFEIKLNIHGCLPHEOCOLOOBEHJENANPPJNJOE(item, true);
             MGIEIJAPLNOJPLEALEHNHINFAOHNDICCICHF(item, true);

@@ -45,7 +45,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // false.
                 if (notify)
                 {
-                    ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).UpdateMapForItem(item);
+                    ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)bcf(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE)).AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(item);
                 }
 
                 return false;

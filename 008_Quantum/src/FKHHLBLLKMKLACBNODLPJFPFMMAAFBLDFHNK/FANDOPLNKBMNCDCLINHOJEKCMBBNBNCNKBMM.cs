@@ -224,5 +224,52 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 				}
 			}
 		}
+
+		/// <summary>
+		/// The ids the items the room puts down itself take: below zero, so they name no row of the
+		/// items table and the placement's row update touches nothing.
+		/// </summary>
+		private static int temporaryItemId;
+
+		/// <summary>
+		/// Puts down a new item of the given furniture at (x, y) that the room owns, as a spawner or
+		/// a command does; with temporary set it is one the room takes up again by itself. Null
+		/// when the furniture is unknown or the tile refuses it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF PANIPHDOBMKAOPHKBNFFHNJPJIBANMMPGCKG(int baseItemId, int x, int y, int rotation, bool temporary, bool sendMessage, string extraData)
+		{
+			LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(System.Threading.Interlocked.Decrement(ref temporaryItemId), this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId, baseItemId, extraData, x, y, 0, rotation, this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG, 0, 0, 0, null, 0, this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+			if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC() == null)
+			{
+				return null;
+			}
+			item.LBOJJCNPFOADABAHLGGKFNKLEONLDPGBDNLL = temporary;
+			if (!this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(null, item, x, y, rotation, true, false, sendMessage))
+			{
+				return null;
+			}
+			return item;
+		}
+
+		/// <summary>
+		/// An item leaving the room (taken up, or moved to its owner's inventory) leaves the
+		/// manager's item registries with it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void HKFCOOCODFJLKOIPMJIIGKNILLMEOOLOIIOJ(int itemId)
+		{
+			this.IMJCCHANNMIGPDHEFIFFMEPGLDEMPPFJOKOM.TryRemove(itemId, out LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _);
+			this.ENMAGOOEGFODBHLJBNBLCFCAGJCBDKMLIKFJ?.TryRemove(itemId, out LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _);
+		}
+
+		/// <summary>
+		/// An item the map lets go of (the map names its kind) leaves the registry of such items.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void JIJMMPKKBEHCMMNMOMADKMPJFEFOBIGELKIL(int itemId, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
+		{
+			this.KNOIEJFEMAMIIANCNBCKEJDJMPPIDBJOBMEE.TryRemove(itemId, out item);
+		}
 	}
 }

@@ -36,6 +36,28 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         /// <summary>
+        /// A user of a team on one of the room's banzai floor tiles while the room's game round runs:
+        /// a tile not yet theirs takes the team's colour as its state, and the team a point.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void PDNEMJOBAIIBNBEFGIKHNLEDCHDFLGJNKBII(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF tile)
+        {
+            if (user == null || tile == null || (int)user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL == 0 || !_tiles.ContainsKey(tile.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+                return;
+
+            if (!_room.ENHLJEPDEEAPKOCMKOEMCNJMPEMLPEBLPOMB() || !_room.LHMNAMGJHJJJMOGLIFPNMACBLBLMJBBOBCJA().MLKJOPAAKMDOJCNAFAGNEAGGAANGBHNJJGEM())
+                return;
+
+            string team = ((int)user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL).ToString();
+            if (tile.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == team)
+                return;
+
+            tile.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = team;
+            tile.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
+            _room.KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB().AddPointsToTeam(user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL, 1);
+        }
+
+        /// <summary>
         /// Empties the registry when the room unloads. The room must not use it after this call.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

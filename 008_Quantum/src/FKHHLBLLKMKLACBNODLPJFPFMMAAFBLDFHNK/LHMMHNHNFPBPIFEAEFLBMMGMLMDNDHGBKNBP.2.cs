@@ -218,7 +218,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BroadcastNotification(string e)
+        public void LLFGJPELOPNLPHOANKHEPFDBFPGFHIPDGKPL(string e)
         {
             // The notice goes to every slot with a user, with no filtering by slot id.
             if (MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD)
@@ -243,6 +243,95 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             BMLEGGACPFJEDEIIDIJKCDFEPFOIFIKKLMAM = false;
             JHNKLJPIKLNHFDFIMJGEBLPDIKEEHDDMIAJK.Stop();
             FKPDGKIEPBAAGFPEKBJCHPMLELAIODDLCKOK.Stop();
+        }
+
+        /// <summary>
+        /// The rollers' speed the roller command set on the room, as the item manager was given it.
+        /// </summary>
+        public int GDGBPOEMKLAIILHEOODMJKHDMDNDADBGFBEN;
+
+        /// <summary>
+        /// A game timer of the room starts (true) or has run down (false); when it stops, the round
+        /// of the room's game ends with it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GIAKFGNDNFLDDEDMENCHMFCCMFFGLKLLPGMM(bool running)
+        {
+            if (!running && LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA != null)
+            {
+                LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA.EndRound();
+            }
+        }
+
+        /// <summary>
+        /// The room's games stop, as when its game timer runs down (a game-end item's trigger).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void EPEGIEIANNMNFCFDGIJMBEIDBFKILAOAENOO()
+        {
+            GIAKFGNDNFLDDEDMENCHMFCCMFFGLKLLPGMM(false);
+        }
+
+        /// <summary>
+        /// Closes the room's word quiz: an open question ends and its totals go to the room. The
+        /// hotel's quiz state change and a quiz item's trigger call it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BFHJEPPKGCPIFCJCBKGIAAADCGGFBCKDIADK()
+        {
+            NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG.ONOLNOONLDDOIOPGBJPNANCBPBOPAKIPHEFE quiz = MGJNNFJLHEFBHODPGANCNACCOHIPPOBNOGDI;
+            if (quiz == null || !quiz.IsActive)
+                return;
+
+            BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(quiz.BBONGGDDMOHPOHAFEIFKLLOBNGCIGHKJJNEI());
+        }
+
+        /// <summary>
+        /// A user stepped onto a team tile: tile A puts them in the red team, tile B in the blue one,
+        /// with the team's effect; stepping onto the tile of the team they are in takes them out.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void ABPEEFBKAEOKEMICEEHPEFNECPEPKIOJHDPE(int itemId, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
+        {
+            if (user == null || item == null || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC() == null)
+                return;
+
+            EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP team = item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.TeamTileA
+                ? EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Red
+                : EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.Blue;
+            if (user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL == team)
+            {
+                user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.None;
+                user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
+                return;
+            }
+
+            user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = team;
+            user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM((int)team + 32);
+        }
+
+        /// <summary>
+        /// Whether a ball the user kicked may roll onto (x, y): the tile is on the map and no other
+        /// avatar stands there.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool FNCCINLKDMNBKKHHAIOFAAJBNJADBALLOJED(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF ball, int x, int y)
+        {
+            if (!CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(x, y, false))
+                return false;
+
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI standing = CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(new System.Drawing.Point(x, y));
+            return standing == null || standing == user;
+        }
+
+        /// <summary>
+        /// Whether the user already has an exchange (a trade or a request) open in the room, which
+        /// a new request to or from them is refused for.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool GHLMOLBMOMLAJNMNNOJMMECPCKGDCCDENJHG(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user)
+        {
+            return OLPJKCNBBAJCOLCDICGBPGHNPPOAMHIDOAGL(user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP) != null;
         }
     }
 }

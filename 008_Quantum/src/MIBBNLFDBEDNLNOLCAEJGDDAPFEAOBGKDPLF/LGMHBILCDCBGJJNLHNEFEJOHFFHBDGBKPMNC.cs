@@ -20,6 +20,15 @@ namespace MIBBNLFDBEDNLNOLCAEJGDDAPFEAOBGKDPLF
         }
 
         /// <summary>
+        /// The room cycle's turn: the scores change only when a wired score effect credits them, so
+        /// nothing here runs by the clock.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
+        {
+        }
+
+        /// <summary>
         /// The user's entry, or null when the user has none.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,5 +64,11 @@ namespace MIBBNLFDBEDNLNOLCAEJGDDAPFEAOBGKDPLF
     public class IKHBHAOOFFOIEHPDAPPHBGLFJJJECCOACHCK
     {
         public int BFBBBKIHLCOLPMGGKJDNIODJDCKOLNCLMLKN;
+
+        /// <summary>
+        /// The unix time (seconds) from which the user may collect prizes again; the prize
+        /// condition counts the hours left to it.
+        /// </summary>
+        public double ILKPOGDNHPALBKEFGCPJHIIDPKMLCGNDPFAK;
     }
 }
