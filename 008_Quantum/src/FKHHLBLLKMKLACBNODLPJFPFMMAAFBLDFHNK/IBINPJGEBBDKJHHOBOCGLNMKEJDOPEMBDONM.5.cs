@@ -158,6 +158,37 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         /// <summary>
+        /// A loaded room's data changed (its settings, its group): the data kept for it is now the
+        /// room's own, so lists show the change.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DNAFGHMNMBFMGMABEPHFFCKGKACHPPABFOFG(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
+        {
+            if (room == null)
+            {
+                return;
+            }
+
+            FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE[room.RoomId] = room;
+        }
+
+        /// <summary>
+        /// The periodic clean-up: the data kept of rooms no longer loaded is dropped, to be read
+        /// again from the table when next asked for.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void MHPHGPPMKAELJNIPHIBBPCMHJBGJKMKODJCD()
+        {
+            foreach (int roomId in FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.Keys)
+            {
+                if (!KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.ContainsKey(roomId))
+                {
+                    FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.TryRemove(roomId, out BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI _);
+                }
+            }
+        }
+
+        /// <summary>
         /// Sets how many users the room data of a room read so far shows in it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
