@@ -245,7 +245,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveValue(object e) {
 			// Casts e and returns the member's result; any other type throws InvalidCastException.
-			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.JNEAJNKGGOFCKNDPMNJBLLGGOCCAPJKCNKNA)e).GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID();
+			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.RoomPromotion)e).GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID();
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue() {

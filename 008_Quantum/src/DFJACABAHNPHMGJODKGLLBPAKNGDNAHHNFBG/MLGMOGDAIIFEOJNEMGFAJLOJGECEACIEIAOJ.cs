@@ -213,6 +213,13 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
         }
 
         /// <summary>
+        /// An entity's height, written as text as the status composer writes it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(double z) =>
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(z.ToString());
+
+        /// <summary>
         /// The static helpers below each cast their object argument to the concrete type and read a
         /// single member; a wrong runtime type throws InvalidCastException.
         /// </summary>
