@@ -113,6 +113,9 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA = 2057,
         // The room forward the commands, the messenger and the home room send (P3/P4), after them.
         HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG = 2058,
+        // The replies of the handlers the packet manager registers with the block (P3), after it.
+        JLOOAOAPBOCLGKJCDEKEJLDJAOKANPIJFDLL = 2059,
+        LIKAJKNOHJKLDIDOKHAGOMGCJNDCDDIDPOFE = 2060,
     }
 
     /// <summary>

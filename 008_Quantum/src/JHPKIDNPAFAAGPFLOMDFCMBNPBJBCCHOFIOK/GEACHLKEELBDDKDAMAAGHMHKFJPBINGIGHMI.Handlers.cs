@@ -23,6 +23,13 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             }
 
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)130, new JCALCIHPIDNCDHIDMHBCMEHCFNJDEMENHHPP.NCCFLGMGDCGPCGGPCIDGDOIHMKANGBELFGLP());
+
+            RegisterBlockHandlers();
         }
+
+        /// <summary>
+        /// The handlers that come in with the room/user block (the piece .Block).
+        /// </summary>
+        partial void RegisterBlockHandlers();
     }
 }

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+
+namespace NBBIOEGENIEGOMGCOOFOHAFPOCHEPLNFKIHG
+{
+	/// <summary>
+	/// The fixed reply JCALCI…'s handler 290 answers every request with; it carries nothing.
+	/// </summary>
+	public class JLOOAOAPBOCLGKJCDEKEJLDJAOKANPIJFDLL : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public JLOOAOAPBOCLGKJCDEKEJLDJAOKANPIJFDLL() : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.JLOOAOAPBOCLGKJCDEKEJLDJAOKANPIJFDLL)
+		{
+		}
+	}
+}
