@@ -16,7 +16,7 @@ namespace DHMLBCAPKHPKKGNAGMKONEFIBECLGHDOCNDO
 
          // The first message carries the collection fetched from the manager; an empty collection
          // is still sent.
-         Send(session, new MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE.DNLLJAOHPCGGGMLKFDOAIMBLLMHNLFGCJOPP(items));
+         Send(session, new Quantum.Outgoing.Lists.NameListComposer(items));
          Send(session, new MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE.IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP());
          session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE.BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB());
          // The last message is built from a session value, so it reflects this session rather than
@@ -30,6 +30,14 @@ namespace DHMLBCAPKHPKKGNAGMKONEFIBECLGHDOCNDO
          JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
          // Called with the new instance right after the shared setup call.
          fat(this);
+      }
+
+      /// <summary>
+      /// The per-instance hook the constructor calls; the handler holds no state of its own.
+      /// </summary>
+      [MethodImpl(MethodImplOptions.NoInlining)]
+      static void fat(OHJPNFIOFCGHPPCMNOFKLHIDEOBBPIJLOHNM instance)
+      {
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]

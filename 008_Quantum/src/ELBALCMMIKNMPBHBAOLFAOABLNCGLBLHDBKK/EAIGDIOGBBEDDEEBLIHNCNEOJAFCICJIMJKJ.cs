@@ -64,5 +64,13 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             hcx(this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void hcx(EAIGDIOGBBEDDEEBLIHNCNEOJAFCICJIMJKJ instance)
+        {
+        }
     }
 }

@@ -43,5 +43,13 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object instance)
+        {
+        }
     }
 }

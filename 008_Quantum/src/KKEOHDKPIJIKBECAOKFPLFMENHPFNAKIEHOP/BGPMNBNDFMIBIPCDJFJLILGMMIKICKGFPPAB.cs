@@ -56,6 +56,14 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 			Initialize();
 			hkz(this);
 		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void hkz(BGPMNBNDFMIBIPCDJFJLILGMMIKICKGFPPAB instance)
+		{
+		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetCode(object entry)

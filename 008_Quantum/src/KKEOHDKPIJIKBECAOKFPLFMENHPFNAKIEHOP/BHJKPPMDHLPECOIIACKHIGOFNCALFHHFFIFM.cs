@@ -30,6 +30,14 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 			Initialize();
 			hla(this);
 		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void hla(BHJKPPMDHLPECOIIACKHIGOFNCALFHHFFIFM instance)
+		{
+		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetManager(object game)

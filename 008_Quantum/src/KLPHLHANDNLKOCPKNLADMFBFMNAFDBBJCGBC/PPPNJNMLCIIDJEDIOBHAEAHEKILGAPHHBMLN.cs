@@ -391,5 +391,12 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             gqj(this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        static void gqj(PPPNJNMLCIIDJEDIOBHAEAHEKILGAPHHBMLN instance)
+        {
+        }
     }
 }

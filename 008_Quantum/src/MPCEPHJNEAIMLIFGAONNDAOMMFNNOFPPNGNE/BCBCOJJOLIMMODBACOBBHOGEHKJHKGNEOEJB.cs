@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+
+namespace MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE
+{
+	/// <summary>
+	/// The navigator's third starting message (DHMLBC…'s handler 182); it carries nothing.
+	/// </summary>
+	public class BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB() : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB)
+		{
+		}
+	}
+}

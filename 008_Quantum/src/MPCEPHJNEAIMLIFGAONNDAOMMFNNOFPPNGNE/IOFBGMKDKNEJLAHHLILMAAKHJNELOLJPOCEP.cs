@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+
+namespace MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE
+{
+	/// <summary>
+	/// The navigator's second starting message (DHMLBC…'s handler 182); it carries nothing.
+	/// </summary>
+	public class IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP() : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP)
+		{
+		}
+	}
+}
