@@ -111,6 +111,12 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         JMOJGIMILLENEMBLCOOCIOMCHJMBICCMDDMN = 2055,
         ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM = 2056,
         CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA = 2057,
+        // The composers the user's pieces and their callers send that no file declared (P2): the
+        // plain alert, the balance change and the client link; from 2101, clear of the composers
+        // numbered after 2057.
+        HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM = 2101,
+        OCLAKJAPKEHPJNMMBLOJJODKAJBLPCGFAFPD = 2102,
+        EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL = 2103,
     }
 
     /// <summary>

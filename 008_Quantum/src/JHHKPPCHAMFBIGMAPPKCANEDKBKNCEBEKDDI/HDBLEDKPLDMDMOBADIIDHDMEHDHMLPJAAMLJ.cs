@@ -13,6 +13,13 @@ internal partial class HDBLEDKPLDMDMOBADIIDHDMEHDHMLPJAAMLJ : NJGKMHFDANBDHBJGBM
         ckk(this);
     }
 
+    /// <summary>
+    /// The per-instance hook the constructor calls; the command needs nothing from it.
+    /// </summary>
+    private static void ckk(object instance)
+    {
+    }
+
     public string GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF() => "command_fill";
 
     public string JLMBIKDFIKFBLCAGPAMALBKDKNOBGDIIOGFD() => "%id%";

@@ -196,6 +196,17 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
             }
         }
 
+        /// <summary>
+        /// The periodic clean-up's pass: disposes the clients that were disconnected but are still
+        /// held, as their closing connection would have.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void OHBEOCDKPDPBALAOICNDDAOFKAPCJAJOILFK()
+        {
+            foreach (var client in _clients.Values.Where(client => client.BJMLHBEPBPFAHLLKFBNDLOMLEHAHNIHLNKBF).ToList())
+                DisposeConnection(client.GetConnectionId());
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CloseAll()
         {

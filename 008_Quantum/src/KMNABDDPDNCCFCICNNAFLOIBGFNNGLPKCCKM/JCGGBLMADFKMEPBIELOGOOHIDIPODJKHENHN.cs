@@ -155,6 +155,15 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         public ConnectionInformation JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM() => GetConnection();
 
         /// <summary>
+        /// The session flag that keeps the mystery boxes away from it: the tracker makes no box for
+        /// it and its clicks on a box do nothing; the navigator's settings carry it. Nothing sets
+        /// it, so it reads false.
+        /// </summary>
+        public bool PNNLPOFPLCFKOLBFBLOBEFBJIFFMGNMFMPJI;
+
+        public bool OHEDLICGNLIKAAGKBHFECFPNLGKGNJHOGGOJ() => PNNLPOFPLCFKOLBFBLOBEFBJIFFMGNMFMPJI;
+
+        /// <summary>
         /// Holds a packet back until FNFJJI… sends the queue, so a burst (the room entry's data)
         /// goes out in one write.
         /// </summary>

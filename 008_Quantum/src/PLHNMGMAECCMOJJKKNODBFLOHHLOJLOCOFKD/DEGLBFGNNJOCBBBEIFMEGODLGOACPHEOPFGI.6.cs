@@ -1,5 +1,6 @@
 namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 {
+    using System;
     using System.Linq;
     using System.Runtime.CompilerServices;
 
@@ -142,6 +143,47 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// <summary>Marks the first-visit flow as completed.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(bool e) => _registrationCompleted = e;
+
+        /// <summary>When the user was read from its users row.</summary>
+        private DateTime _loadedAt;
+
+        /// <summary>
+        /// Whether the periodic clean-up may drop this user from the users kept by the environment:
+        /// it was read longer ago than a cached user stays fresh (30 minutes).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool KMLFMPPOOBDKKECDOLDFHMHOALKDCDMMMAII() => DateTime.Now - _loadedAt > TimeSpan.FromMinutes(30);
+
+        /// <summary>
+        /// Releases what a dropped user holds: the inventory's items read for it, read again when
+        /// next asked for.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN()
+        {
+            if (_component6 == null)
+                return;
+            _component6.LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Clear();
+            _component6.NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH.Clear();
+            _component6.NOIFCEDEFDKPLLCHMNCDAKAOHFBPJFGDEAMO = false;
+        }
+
+        /// <summary>
+        /// The figure the user shows as while it shows as a pet (PetId set): the pet type, race 0,
+        /// white and no accessories, as a pet's look is written (type, race, colour, accessories).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string FDFODFKFOHAOHAKJCEGPAKELJMDNEIKPNDGG() => PetId + " 0 FFFFFF 0";
+
+        /// <summary>Whether a wired "user says" trigger caught the user's last line.</summary>
+        private bool _chatCaughtByWired;
+
+        /// <summary>
+        /// Marks the user's line as caught by a wired "user says" trigger (set before the trigger's
+        /// conditions run).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void HNACHGFNOAOAAKLGBBDFLFFPMJKNFNIIMCHL(bool e) => _chatCaughtByWired = e;
 
         /// <summary>
         /// The per-instance hook the name matcher's constructor calls; the matcher needs nothing

@@ -50,6 +50,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ = Convert.ToDouble(row["last_change"]);
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
             user.PetId = -1;
+            user._loadedAt = DateTime.Now;
             user._component10 = new UserStatistics();
             user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();
             user._component4.Init(user);

@@ -88,6 +88,10 @@ namespace POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICollection<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> KMBHFNKNENCCFGPBMINKMAMPDCNEGBKIPNME() => LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values;
 
+        /// <summary>The floor items by item id (the fill command hands them on with the id it is given).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> CJCPNFDCGHIIAJOLILIBMFGCCLHGDIHAGLMN() => LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE;
+
         /// <summary>Every item, floor ones first.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> LLMCELKPIEHOBGFPIHKGCIAEELFJKDOMBOPA() =>

@@ -70,6 +70,14 @@ namespace Quantum.Core
             return int.Parse(res);
         }
 
+        /// <summary>The setting's value, under the name the obfuscated code calls the indexer by.</summary>
+        public string NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(string key) => this[key];
+
+        /// <summary>Sets the kept value of a setting (the row is written by the caller).</summary>
+        public void BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(string key, string value) => this[key] = value;
+
+        public bool NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK(string key, out int value) => TryGetInt(key, out value);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ServerSettings() {
             using (var conn = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK()) {
