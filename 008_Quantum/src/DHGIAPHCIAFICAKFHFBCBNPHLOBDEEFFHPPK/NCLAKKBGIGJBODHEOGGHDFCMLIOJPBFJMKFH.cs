@@ -125,6 +125,12 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         EJIOLBBBEMFAEBFMBGBAFEOCMPILENBJAEBP = 2067,
         FPDEOCIHKHBOJIFNIOOHBFDADDAFEPGKNDEB = 2068,
         JAKMPCHCKAMPNKCHCNHKHGPMKFELEKPGIDPJ = 2069,
+        // The composers the user's pieces and their callers send that no file declared (P2): the
+        // plain alert, the balance change and the client link; from 2101, clear of the composers
+        // numbered after 2057.
+        HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM = 2101,
+        OCLAKJAPKEHPJNMMBLOJJODKAJBLPCGFAFPD = 2102,
+        EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL = 2103,
     }
 
     /// <summary>
