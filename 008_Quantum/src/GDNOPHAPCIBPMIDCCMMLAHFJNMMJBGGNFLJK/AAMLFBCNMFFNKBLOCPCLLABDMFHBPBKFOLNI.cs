@@ -211,14 +211,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     default(EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP))
                     continue;
 
-                EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.FPDBDNDNJGMPFIBAJBIGFNKFMNPIBNPKJLIH
+                EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager
                     service = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
                 if (service == null)
                     continue;
 
                 // The service receives the user while the state still holds its active value. The
                 // state is reset to the default only afterwards.
-                service.MCAJIOBGPINMGDLHGNLLAFJADDLFIDIMDGAP(user);
+                service.RemoveUser(user);
                 user.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL =
                     default(EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP);
                 // The client reset runs only for players who got past every check above.

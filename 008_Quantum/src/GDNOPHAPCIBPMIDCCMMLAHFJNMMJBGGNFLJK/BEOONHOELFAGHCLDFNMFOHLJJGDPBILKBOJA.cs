@@ -178,17 +178,17 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             }
 
             e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int firstSetting = e.EFLDDKHBELAIMJEEMOPNGNKHFOOEIGPKHKHK();
+            int firstSetting = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             int secondSetting = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            int itemCount = e.EFLDDKHBELAIMJEEMOPNGNKHFOOEIGPKHKHK();
+            int itemCount = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             // Settings go through the same "a;b" string form used for saving, so loading and
             // message handling share one parser.
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG($"{firstSetting};{secondSetting}");
 
             for (int i = 0; i < itemCount; i++)
             {
-                int itemId = e.EFLDDKHBELAIMJEEMOPNGNKHFOOEIGPKHKHK();
+                int itemId = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
                 LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().NEGHFDILNDJBOOJLOIENLFEMKBMJCDAGLNI(itemId);
                 // Missing ids and items for which the room-side check on this rule returns true
                 // are skipped silently, so the stored count can be lower than the count in the

@@ -94,7 +94,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
 		/// rather than returning null.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)] internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object e, object m) {
-			return ((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ)e).NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(((string)m));
+			return ((Quantum.Core.ServerSettings)e)[((string)m)];
 		}
 		/// <summary>
 		/// Local time, not UTC; a difference between two of these values can be off across a clock

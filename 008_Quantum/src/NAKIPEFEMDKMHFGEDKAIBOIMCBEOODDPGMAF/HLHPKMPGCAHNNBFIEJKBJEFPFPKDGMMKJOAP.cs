@@ -59,6 +59,9 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         PET,
         BOT,
         HORSE,
-        MONSTERPLANT
+        MONSTERPLANT,
+        // The random add-on the wired component's random pick (EDCIOA…) looks for stacked with a
+        // trigger; no box here returns it, so each trigger runs all its effects.
+        AddonRandomEffect
     }
 }

@@ -185,6 +185,28 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
         }
 
         /// <summary>
+        /// The random add-on's pick: when a random add-on box stands stacked with the trigger, one
+        /// of the trigger's effects at random, which the trigger then runs alone; else null, and
+        /// the trigger runs every effect.
+        /// </summary>
+        public AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA trigger, ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects)
+        {
+            if (effects == null || effects.Count == 0 || !DOHHCHJJHDCOHOPAKCPANHBOOPMNDHCAKACO(trigger).Any(box => box.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.AddonRandomEffect))
+            {
+                return null;
+            }
+            return effects.ElementAt(Quantum.Core.Util.RandomUtil.NextInclusive(0, effects.Count - 1));
+        }
+
+        /// <summary>
+        /// A room item by its id, as the boxes' settings packets name the items they select.
+        /// </summary>
+        public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF NEGHFDILNDJBOOJLOIENLFEMKBMJCDAGLNI(int itemId)
+        {
+            return AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(itemId);
+        }
+
+        /// <summary>
         /// Resets the room's wired timers.
         /// </summary>
         public void CILJHBCDBDAKOOPFNMGMBGPIPNOLFJAFKKOJ()
