@@ -5,19 +5,6 @@ using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
 namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 {
     /// <summary>
-    /// Effect 30, the wired reward: the furni move handler guards stacks holding kinds 30 and 50
-    /// where the wired save handler guards stacks holding EffectGiveReward and EffectGiveRewardPoints
-    /// (both refuse with the same message), so this box reports EffectGiveReward.
-    /// </summary>
-    internal class NHKDMPPKLFNKEBEPFODNAEGNFMPBADMDPJPF : EffectBoxBase
-    {
-        public NHKDMPPKLFNKEBEPFODNAEGNFMPBADMDPJPF(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP instance, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
-            : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveReward)
-        {
-        }
-    }
-
-    /// <summary>
     /// Effect 50, the reward-points box the same two handlers guard (EffectGiveRewardPoints). Nothing
     /// in the code says what it gives or how much: it keeps and saves its settings and acts on nothing.
     /// </summary>
