@@ -332,6 +332,13 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
             // item still exists.
             _needsUpdate = true;
         }
+        /// <summary>
+        /// The per-instance hook the constructor calls; the mystery box needs nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void atq(object instance)
+        {
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI()

@@ -39,6 +39,12 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			Initialize();
 			ege(this);
 		}
+		/// <summary>
+		/// The per-instance hook the constructor calls; the interactor needs nothing from it.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void ege(object instance) {
+		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void RunRoomAction(object room) {
 			((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).BFHJEPPKGCPIFCJCBKGIAAADCGGFBCKDIADK();

@@ -93,6 +93,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
 			Initialize();
 			egr(this);
 		}
+		/// <summary>
+		/// The per-instance hook the constructor calls; the interactor needs nothing from it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void egr(object instance)
+		{
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetHabbo(object session)

@@ -113,6 +113,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             InitializeRuntime();
             egi((object)this);
         }
+        /// <summary>
+        /// The per-instance hook the constructor calls; the interactor needs nothing from it.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void egi(object instance)
+        {
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetUserManager(object e)

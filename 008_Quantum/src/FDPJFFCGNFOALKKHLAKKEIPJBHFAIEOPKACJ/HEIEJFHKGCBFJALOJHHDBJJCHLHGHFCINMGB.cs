@@ -92,7 +92,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                             // taken.
                             SendBoxError(m, e, "no_key", m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUser(e)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                         }
-                        else if ((string)ConvertExtraData(m.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO) != ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(GetUser(e))).APBBOFLPIEJHHBIPDHNMCFNPHMHIDLMEGAJD)
+                        else if ((string)ConvertExtraData(m.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO) != ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(GetUser(e))).KeyColor)
                         {
                             SendBoxError(m, e, "wrong_key", m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == GetUserId(GetUser(e)));
                         }
@@ -173,12 +173,12 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             // Both slots are emptied so no stale id remains on an opened box.
             e.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
             e.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
-            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(y.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).LABCJOAHCCJPLPHIGIOOIDDBFILEHLIAHEHF(true);
+            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(y.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).ClearBox(true);
             RefreshComponent(GetUserComponent(y.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
             UpdateComponent(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUser(y)).FGHHDJGBIFMOPHGCHLAPNCJAAFGLPPDKNLGM());
-            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(z.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).KCIEJGJPIPGGHNHLCKHEAHIFNKBCDBKBAMGG(true);
-            z.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FGHHDJGBIFMOPHGCHLAPNCJAAFGLPPDKNLGM().HJDDIABHNCLAGODDHENFCBLJOBCMLHPEEMGD();
-            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(GetUser(z))).NIMFEHKNODJEKOAEGDLDMEAJELPNBGGLAHLF();
+            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(z.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).ClearKey(true);
+            z.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FGHHDJGBIFMOPHGCHLAPNCJAAFGLPPDKNLGM().SendKeys();
+            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(GetUser(z))).Save();
             ((ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD)GetAchievements(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(y, "ACH_MysteryBoxOpener", 1, false);
             HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(z, "ACH_MysteryBoxUsedKeys", 1, false);
         }
@@ -256,7 +256,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 return;
             }
             da = e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO;
-            if (IsNullOrEmpty(o.IHAPLCBOPGLKJHMFBMDBPMCEKFGGIEFPBNDE))
+            if (IsNullOrEmpty(o.BoxColor))
             {
                 // An owner with no colour set gets "0" instead of a computed value.
                 e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
@@ -266,7 +266,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 // The stored value is the colour's position in the lookup list times three, plus
                 // one. Position 0 gives "1" and position 2 gives "7". A colour missing from the
                 // list gives IndexOf -1, so the result is "-2".
-                e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = (Array.IndexOf<string>(KIIEIMBKMKIMJMMIIPGPLPNOPEOCJHMNGDND.GPCEKNLBKFJCJACPKADGPHHBNJPIMIDDOJLO.HEGGEONIILGDHKAEMEFHANFFKPDKEDDBIDLF, o.IHAPLCBOPGLKJHMFBMDBPMCEKFGGIEFPBNDE) * 3 + 1).ToString();
+                e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = (Array.IndexOf<string>(KIIEIMBKMKIMJMMIIPGPLPNOPEOCJHMNGDND.GPCEKNLBKFJCJACPKADGPHHBNJPIMIDDOJLO.HEGGEONIILGDHKAEMEFHANFFKPDKEDDBIDLF, o.BoxColor) * 3 + 1).ToString();
             }
             // The row is written only when the recomputed value differs from the old one, so
             // placing the same box again costs no database write.
@@ -289,6 +289,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         {
             InitializeRuntime();
             eds((object)this);
+        }
+        /// <summary>
+        /// The per-instance hook the constructor calls; the interactor needs nothing from it.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void eds(object instance)
+        {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsClientBlocked(object e)
@@ -338,7 +345,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool LacksKey(object e)
         {
-            return ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)e).EECJDKMCKFJOBJIPHBEAMENHNOEIHFFMALHM();
+            return ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)e).IsKeyMissing();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ConvertExtraData(object e)
@@ -368,12 +375,12 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RefreshComponent(object e)
         {
-            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)e).HJDDIABHNCLAGODDHENFCBLJOBCMLHPEEMGD();
+            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)e).SendKeys();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void UpdateComponent(object e)
         {
-            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)e).NIMFEHKNODJEKOAEGDLDMEAJELPNBGGLAHLF();
+            ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)e).Save();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetAchievements(object e)

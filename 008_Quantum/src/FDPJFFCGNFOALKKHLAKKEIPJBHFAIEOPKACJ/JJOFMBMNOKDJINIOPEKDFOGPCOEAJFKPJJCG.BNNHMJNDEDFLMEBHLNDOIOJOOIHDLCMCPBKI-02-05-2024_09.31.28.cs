@@ -73,6 +73,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             votedUserIds = new List<int>();
             NCEOOMKJEIOBCHPGMKDCIINDCLPFGJGMEPAN.eef(this);
         }
+        /// <summary>
+        /// The per-instance hook the constructor calls; the interactor needs nothing from it.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void eef(object instance)
+        {
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void UpdateItemState(object item)

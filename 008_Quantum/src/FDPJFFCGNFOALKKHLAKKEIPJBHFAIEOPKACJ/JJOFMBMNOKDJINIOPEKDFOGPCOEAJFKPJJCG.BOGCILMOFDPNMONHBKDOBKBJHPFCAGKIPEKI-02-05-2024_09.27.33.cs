@@ -120,6 +120,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             IILLICGIDMMNCBOOPGJIPBJMEBFAGFAJHEAB.eeh(this);
         }
+        /// <summary>
+        /// The per-instance hook the constructor calls; the interactor needs nothing from it.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal static void eeh(object instance)
+        {
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoom(object item)
@@ -148,7 +155,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void ApplyEffect(object effects, int effectId)
         {
-            ((NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG)effects).NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(effectId);
+            ((JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.NLIPFMMBDKMPHJFPOJPKAKJBCFLKLFMDJOFG)effects).NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(effectId);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         public void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
         {
             ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)GetItemRoom(item)).IKEJGEPPMEGDEKLEEKPKPLLJLIJEHHJMANGE().
-                FKJFIMOJCJKMKOGOOEMJJMNBHLDJNPGBLODD();
+                Clear();
 
             // Stored as text, matching how the state is kept elsewhere.
             item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
@@ -34,7 +34,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         {
             if (IsComponentActive(GetRoomComponent(item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD())))
             {
-                item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().IKEJGEPPMEGDEKLEEKPKPLLJLIJEHHJMANGE().INMHKHPNMCLCEOOLFMAGLJHHHLNHHNMLLKEI();
+                item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().IKEJGEPPMEGDEKLEEKPKPLLJLIJEHHJMANGE().Stop();
             }
             else
             {
@@ -55,7 +55,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             // untouched.
             if (request == 0 || request == 1)
             {
-                ((JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.FMFNAHIDONPGBGLLIJFJCIPHDNHPMPNOPLGL)GetRoomComponent(room)).JKLMALKNKBENLBPMDEONHEKHPOJBOHNEBGLH();
+                ((JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.RoomTraxManager)GetRoomComponent(room)).Toggle();
             }
         }
 
@@ -67,6 +67,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         {
             EnsureInitialized();
             efv(this);
+        }
+        /// <summary>
+        /// The per-instance hook the constructor calls; the interactor needs nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void efv(object instance)
+        {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -94,13 +101,13 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsComponentActive(object component)
         {
-            return ((JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.FMFNAHIDONPGBGLLIJFJCIPHDNHPMPNOPLGL)component).PCGANABJFKCKEECKLMOANLMBFOKDFGCHKLDK();
+            return ((JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.RoomTraxManager)component).IsActive();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ActivateComponent(object component)
         {
-            ((JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.FMFNAHIDONPGBGLLIJFJCIPHDNHPMPNOPLGL)component).GLICNJCBFABMLMHJFIKHCBHPNBDHCJCKHPII();
+            ((JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.RoomTraxManager)component).Play();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

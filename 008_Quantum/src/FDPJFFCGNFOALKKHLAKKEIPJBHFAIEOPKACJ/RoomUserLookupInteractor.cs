@@ -35,6 +35,12 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			eda((object)this);
 		}
+		/// <summary>
+		/// The per-instance hook the constructor calls; the interactor needs nothing from it.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		internal static void eda(object instance) {
+		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetRoomUserManager(object room) {
 			// Throws InvalidCastException if the argument is not a room, and
