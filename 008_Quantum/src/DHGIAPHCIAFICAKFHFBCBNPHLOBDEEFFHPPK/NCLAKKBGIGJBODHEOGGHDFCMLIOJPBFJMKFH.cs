@@ -111,6 +111,16 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         JMOJGIMILLENEMBLCOOCIOMCHJMBICCMDDMN = 2055,
         ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM = 2056,
         CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA = 2057,
+        // The composers the furni interactors, the mystery box and the jukebox send that no file
+        // declared (P2): the jukebox's song now, its playlist and a user's discs, the mystery box
+        // colours and its notice, the two-user lock's confirmation; from 2201, clear of the
+        // composers numbered after 2057 and the user's from 2101.
+        LKJDPJGMOHBANHCPPLPJDJAICAECOLGKHAPO = 2201,
+        JKGEIBOEJIDNKJCMOOJGGNAJGLPIBDFECDNA = 2202,
+        CMLHNKHMKCIDDKLGAFMOOBGHBMEBPOKOPFNG = 2203,
+        HLGBOEPAIGLMHPICAEPDIGFEOPCMBHFHOILE = 2204,
+        EFKBICAIIPKFLGFPIGLCNGKDDAILKADFBLOL = 2205,
+        IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL = 2206,
     }
 
     /// <summary>
