@@ -225,6 +225,6 @@ namespace Quantum.Games
     internal static void InitializeRuntime() => JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    internal static bool GetBoolSetting(object e, object m) => ((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ) e).HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED((string) m);
+    internal static bool GetBoolSetting(object e, object m) => ((Quantum.Core.ServerSettings) e).GetBool((string) m);
   }
 }
