@@ -418,8 +418,7 @@ CREATE TABLE IF NOT EXISTS `games_config` (
   `limit_one` INT NOT NULL DEFAULT 0,
   `limit_two` INT NOT NULL DEFAULT 0,
   `launch_limit` INT NOT NULL DEFAULT 0,
-  `last_week` VARCHAR(10) NOT NULL DEFAULT '',
-  `last_reset` INT NOT NULL DEFAULT 0,
+  `last_reset` VARCHAR(10) NOT NULL DEFAULT '',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -39,7 +39,7 @@ namespace GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM
                     game.Limits.CGBECBGBMGLKGONOHOFJOMCJPEIKPHBFHLHC = Convert.ToInt32(row["limit_one"]);
                     game.Limits.FNJCJNOOMPNNLBBCOHDIMEOEDIJPDNCDJPAE = Convert.ToInt32(row["limit_two"]);
                     game.Limits.KNPJNADCDPJIDLEKCOFGDKEINNKOAEDIPLHJ = Convert.ToInt32(row["launch_limit"]);
-                    game.GAEPNAMJBHJKBDCOPCPBPALLPJPIDCJJJPOO(Convert.ToString(row["last_week"]));
+                    game.GAEPNAMJBHJKBDCOPCPBPALLPJPIDCJJJPOO(Convert.ToString(row["last_reset"]));
                     _games[game.GetName()] = game;
                 }
 
