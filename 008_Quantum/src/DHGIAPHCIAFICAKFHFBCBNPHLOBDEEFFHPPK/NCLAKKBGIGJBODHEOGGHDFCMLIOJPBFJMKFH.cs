@@ -111,6 +111,36 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         JMOJGIMILLENEMBLCOOCIOMCHJMBICCMDDMN = 2055,
         ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM = 2056,
         CMGCMNACLMHJAICPFLFEINGDMGCKMNMACMDA = 2057,
+        // The room forward the commands, the messenger and the home room send (P3/P4), after them.
+        HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG = 2058,
+        // The replies of the handlers the packet manager registers with the block (P3), after it.
+        JLOOAOAPBOCLGKJCDEKEJLDJAOKANPIJFDLL = 2059,
+        LIKAJKNOHJKLDIDOKHAGOMGCJNDCDDIDPOFE = 2060,
+        LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ = 2061,
+        IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP = 2062,
+        BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB = 2063,
+        IHCODKLADJGAIJFFFDKGMJGMJPLLHMGLJLFL = 2064,
+        GMPDIPJGAGBIGAKKFGKCOJHEJNBNNDPFIMDC = 2065,
+        PLMPFGEBPLFCGLLJFBAPOPJFGOKLNCNFNGJP = 2066,
+        EJIOLBBBEMFAEBFMBGBAFEOCMPILENBJAEBP = 2067,
+        FPDEOCIHKHBOJIFNIOOHBFDADDAFEPGKNDEB = 2068,
+        JAKMPCHCKAMPNKCHCNHKHGPMKFELEKPGIDPJ = 2069,
+        // The composers the user's pieces and their callers send that no file declared (P2): the
+        // plain alert, the balance change and the client link; from 2101, clear of the composers
+        // numbered after 2057.
+        HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM = 2101,
+        OCLAKJAPKEHPJNMMBLOJJODKAJBLPCGFAFPD = 2102,
+        EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL = 2103,
+        // The composers the furni interactors, the mystery box and the jukebox send that no file
+        // declared (P2): the jukebox's song now, its playlist and a user's discs, the mystery box
+        // colours and its notice, the two-user lock's confirmation; from 2201, clear of the
+        // composers numbered after 2057 and the user's from 2101.
+        LKJDPJGMOHBANHCPPLPJDJAICAECOLGKHAPO = 2201,
+        JKGEIBOEJIDNKJCMOOJGGNAJGLPIBDFECDNA = 2202,
+        CMLHNKHMKCIDDKLGAFMOOBGHBMEBPOKOPFNG = 2203,
+        HLGBOEPAIGLMHPICAEPDIGFEOPCMBHFHOILE = 2204,
+        EFKBICAIIPKFLGFPIGLCNGKDDAILKADFBLOL = 2205,
+        IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL = 2206,
     }
 
     /// <summary>

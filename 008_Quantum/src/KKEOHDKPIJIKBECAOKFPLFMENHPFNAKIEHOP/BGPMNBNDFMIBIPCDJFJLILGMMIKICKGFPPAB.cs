@@ -18,7 +18,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 		/// player already has it.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM message)
+		public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM message)
 		{
 			// Same lookup as the standing handler, so both requests always act on the same entry.
 			DJKMGKBHGLIOOMLKFLCHIIPMFFMPGDHPKIPD entry = Enumerable.FirstOrDefault(Enumerable.Where((IEnumerable<DJKMGKBHGLIOOMLKFLCHIIPMFFMPGDHPKIPD>)ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().LKPFHPNGFANHOKAAKDHMHHKIGLCCFFOGPCOF().HLIDPHBDNHCEJDMBEPKCFOLBBPLKMAOCJIPH(), item => item.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO == (GNHCIMOBGCIPLECDNMBFLJAOGAIEAHHBIHKM)3));
@@ -55,6 +55,14 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 			// Initialize must run before the class's own setup call.
 			Initialize();
 			hkz(this);
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void hkz(BGPMNBNDFMIBIPCDJFJLILGMMIKICKGFPPAB instance)
+		{
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

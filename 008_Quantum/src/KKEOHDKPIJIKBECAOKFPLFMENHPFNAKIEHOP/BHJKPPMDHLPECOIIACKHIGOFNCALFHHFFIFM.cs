@@ -15,7 +15,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 		/// message is read here.
 		/// </summary>
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public override void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM message)
+		public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM message)
 		{
 			((AJFDNOBAFBLKBCANKENNCMIPGGHKPGKLPKAO)GetManager(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).HHEGCONBGOFDLNKIKMGGDBPIMAPPDIAPDKJK(session, true);
 		}
@@ -29,6 +29,14 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 		{
 			Initialize();
 			hla(this);
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void hla(BHJKPPMDHLPECOIIACKHIGOFNCALFHHFFIFM instance)
+		{
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
