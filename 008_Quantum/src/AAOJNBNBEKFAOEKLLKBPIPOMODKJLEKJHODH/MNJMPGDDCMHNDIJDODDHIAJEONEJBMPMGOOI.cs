@@ -20,9 +20,8 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
         private readonly int firstItemId;
         private readonly int secondItemId;
 
-        /// <summary>Set once the exchange is closed, with the user who closed it (0: the room).</summary>
+        /// <summary>Set once the exchange is closed.</summary>
         private bool closed;
-        private int closedBy;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI(int userId, int otherUserId, int roomId)
@@ -51,7 +50,6 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
                 return;
 
             closed = true;
-            closedBy = userId;
         }
     }
 }

@@ -253,6 +253,34 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		}
 
 		/// <summary>
+		/// The fill command: the user's inventory items of the given furniture go down on the room's
+		/// free floor tiles, nearest the user's tile first, one to a tile while tiles last; the ones
+		/// put down leave the inventory, and the client is told to list it again.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void DCOEMNGEIJJNGOPCFPPKNENGGGBGAONDHIAI(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> inventory, Point from, int baseItemId)
+		{
+			List<Point> tiles = this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GEMMKFEGHDMOIDNBOHCOBOCBJFOOJNMANOOB().OrderBy(tile => Math.Abs(tile.X - from.X) + Math.Abs(tile.Y - from.Y)).ToList();
+			int next = 0;
+			foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in inventory.Values.Where(item => item.BaseItemId == baseItemId).ToList())
+			{
+				if (next >= tiles.Count)
+				{
+					break;
+				}
+				Point tile = tiles[next++];
+				item.SetRoomId(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId);
+				if (!this.CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(session, item, tile.X, tile.Y, 0, true, false, true))
+				{
+					item.SetRoomId(0);
+					continue;
+				}
+				inventory.TryRemove(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, out LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF _);
+			}
+			session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.OBBFDMNGLIMPAKMMOLDCLHBENNNFJMGIHELC());
+		}
+
+		/// <summary>
 		/// An item leaving the room (taken up, or moved to its owner's inventory) leaves the
 		/// manager's item registries with it.
 		/// </summary>

@@ -251,20 +251,25 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public int GDGBPOEMKLAIILHEOODMJKHDMDNDADBGFBEN;
 
         /// <summary>
-        /// A game timer of the room starts (true) or has run down (false); when it stops, the round
-        /// of the room's game ends with it.
+        /// The room's game rounds end: its game timer ran down (userTriggered false, so the freeze
+        /// game fires the game-end trigger) or a user set the timer again (true).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void GIAKFGNDNFLDDEDMENCHMFCCMFFGLKLLPGMM(bool running)
+        public void GIAKFGNDNFLDDEDMENCHMFCCMFFGLKLLPGMM(bool userTriggered)
         {
-            if (!running && LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA != null)
+            if (LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA != null)
             {
                 LHOPMBGOINFDJDECNLKDNACMMBFJOCDBPEAA.EndRound();
+            }
+            if (CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB != null)
+            {
+                CELACOIAILLJGBINLAOMPPDDMCMPOINMIEGB.JIJHHAFFMFLPCFPECPAMONFLFCFKLHJCDOGA(userTriggered);
             }
         }
 
         /// <summary>
-        /// The room's games stop, as when its game timer runs down (a game-end item's trigger).
+        /// A game-end item's trigger ends the room's game rounds, as the game timer running down
+        /// does.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EPEGIEIANNMNFCFDGIJMBEIDBFKILAOAENOO()
