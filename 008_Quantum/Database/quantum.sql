@@ -301,6 +301,7 @@ CREATE TABLE IF NOT EXISTS `room_promotions` (
   `room_id` INT NOT NULL,
   `timestamp_start` DOUBLE NOT NULL DEFAULT 0,
   `timestamp_expire` DOUBLE NOT NULL DEFAULT 0,
+  `description` VARCHAR(255) NOT NULL DEFAULT '',
   PRIMARY KEY (`room_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 

@@ -52,7 +52,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             Enum.TryParse(Convert.ToString(row["state"]), true, out state);
             if (row.Table.Columns.Contains("promotion_start") && row["promotion_start"] != DBNull.Value)
             {
-                promotion = new RoomPromotion(Convert.ToDouble(row["promotion_start"]), Convert.ToDouble(row["promotion_expire"]));
+                promotion = new RoomPromotion(Convert.ToDouble(row["promotion_start"]), Convert.ToDouble(row["promotion_expire"]), Convert.ToString(row["promotion_description"]));
             }
             loaded = DateTime.Now;
         }

@@ -95,7 +95,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             DataRow row;
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                dbClient.SetQuery("SELECT r.*, IFNULL(u.username, '') AS owner_name, p.timestamp_start AS promotion_start, p.timestamp_expire AS promotion_expire FROM `rooms` r LEFT JOIN `users` u ON u.id = r.owner_id LEFT JOIN `room_promotions` p ON p.room_id = r.id WHERE r.id = @id LIMIT 1");
+                dbClient.SetQuery("SELECT r.*, IFNULL(u.username, '') AS owner_name, p.timestamp_start AS promotion_start, p.timestamp_expire AS promotion_expire, p.description AS promotion_description FROM `rooms` r LEFT JOIN `users` u ON u.id = r.owner_id LEFT JOIN `room_promotions` p ON p.room_id = r.id WHERE r.id = @id LIMIT 1");
                 dbClient.AddParameter("id", roomId);
                 row = dbClient.GetRow();
             }
