@@ -88,7 +88,7 @@ namespace POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICollection<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> KMBHFNKNENCCFGPBMINKMAMPDCNEGBKIPNME() => LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE.Values;
 
-        /// <summary>The floor items by item id (the fill command hands them on with the id it is given).</summary>
+        /// <summary>The floor items by item id, which the fill command hands to the room with the furniture id it is given.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> CJCPNFDCGHIIAJOLILIBMFGCCLHGDIHAGLMN() => LHENBBDMKJBKEMFBCNMOOCPMHDFIIHMLJILE;
 
