@@ -121,6 +121,16 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             return point;
         }
 
+        /// <summary>
+        /// The tile a user stands on to use the item (the prize machine's, when it is turned): the
+        /// one it faces.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point COCDDIGPPGDBNEIEOPGAOFIICFDKFEFPNFHF()
+        {
+            return EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME();
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Point SquareBehind()
         {
