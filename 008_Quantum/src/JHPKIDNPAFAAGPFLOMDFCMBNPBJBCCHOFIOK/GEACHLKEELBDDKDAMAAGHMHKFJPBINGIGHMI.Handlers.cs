@@ -25,11 +25,24 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)130, new JCALCIHPIDNCDHIDMHBCMEHCFNJDEMENHHPP.NCCFLGMGDCGPCGGPCIDGDOIHMKANGBELFGLP());
 
             RegisterBlockHandlers();
+            RegisterHandlersA();
+            RegisterHandlersB();
+            RegisterEventHandlers();
         }
 
         /// <summary>
         /// The handlers that come in with the room/user block (the piece .Block).
         /// </summary>
         partial void RegisterBlockHandlers();
+
+        /// <summary>
+        /// The handlers that come in after the block (pieces .A and .B), and the plain-named
+        /// IPacketEvent handlers (piece .Events).
+        /// </summary>
+        partial void RegisterHandlersA();
+
+        partial void RegisterHandlersB();
+
+        partial void RegisterEventHandlers();
     }
 }
