@@ -58,5 +58,13 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 		internal static object GetPlayer(object registry, int key) { return ((PlayerRegistry)registry).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(key); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime() { RuntimeGuard.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO(); }
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void fyf(object instance)
+		{
+		}
 	}
 }

@@ -112,5 +112,13 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 		internal static int CountPlayers(object players) { return ((List<GamePlayer>)players).Count; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime() { RuntimeGuard.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO(); }
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void fyb(object instance)
+		{
+		}
 	}
 }

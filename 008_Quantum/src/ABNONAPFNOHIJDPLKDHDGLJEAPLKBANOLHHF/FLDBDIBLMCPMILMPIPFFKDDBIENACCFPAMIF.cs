@@ -43,5 +43,13 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
 				}
 			}
 		}
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void fmw(object instance)
+        {
+        }
     }
 }

@@ -112,5 +112,13 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
         {
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void fnk(object instance)
+        {
+        }
     }
 }

@@ -197,5 +197,13 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool HasUser(object e, int m)
         => ((KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE.FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID)e).AIBOFOLKJHNIKGJHNINCBHAFEOEAGHKKEMFI(m);
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void hne(object instance)
+        {
+        }
     }
 }

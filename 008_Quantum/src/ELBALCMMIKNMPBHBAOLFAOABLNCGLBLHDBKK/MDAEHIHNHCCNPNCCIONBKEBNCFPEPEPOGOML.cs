@@ -17,7 +17,7 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
 
             // The name-list parameters are read only when the count is at least 4. Otherwise
             // values stays null and is passed on as null.
-            if (packet.JGLIMNDBEJJDMMPGBAHKHNAJHJLIJAEJNCFI() >= 4)
+            if (packet.RemainingLength() >= 4)
             {
                 // This first string is read and discarded so that the next read lands on the
                 // comma-separated field.
