@@ -26,6 +26,24 @@ namespace Quantum.Tests
         }
 
         /// <summary>A packet manager with one handler registered under the incoming id.</summary>
+        /// <summary>
+        /// The environment as the server's start makes it, without its listeners: the database, the
+        /// settings, the packet and client managers and a game with its modules made.
+        /// </summary>
+        internal static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game TestGame()
+        {
+            TestDatabase();
+            var settings = new Quantum.Core.ServerSettings();
+            typeof(QuantumEnvironment).Assembly.GetType("Quantum.ServerSettings")
+                .GetMethod("Load", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).Invoke(null, new object[] { settings });
+            SetEnvironment("_settings", settings);
+            SetEnvironment("_packetManager", new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI());
+            SetEnvironment("_clientManager", new KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
+            var game = new EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO();
+            SetEnvironment("_game", game);
+            return game;
+        }
+
         internal static GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI PacketManagerWith(int id, ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA handler)
         {
             var packetManager = new GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI();

@@ -127,6 +127,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         JAKMPCHCKAMPNKCHCNHKHGPMKFELEKPGIDPJ = 2069,
         // The furni list add the mystery box, the seeds and the photo purchase send (P2/P3), after them.
         LOEKJONNECJKFMGGFDPEFKLAPMMJMHIBDAKI = 2070,
+        // The machine id the login's unique-id event takes back (P5), after it.
+        SetUniqueIdComposer = 2071,
         // The composers the user's pieces and their callers send that no file declared (P2): the
         // plain alert, the balance change and the client link; from 2101, clear of the composers
         // numbered after 2057.

@@ -1,6 +1,8 @@
 using System.Runtime.CompilerServices;
 using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
+using AMIJDBNJJFMEPJFHGDFNFHINLNCOJPJHFABM;
 using Quantum;
+using Quantum.Communication;
 
 namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
 {
@@ -14,6 +16,16 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         {
             return (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)_habbo;
         }
+
+        /// <summary>
+        /// The client's connection, its encryption (the RC4 its parser reads through; null until
+        /// one is set) and the machine id it sent (null until then), as the login events read them.
+        /// </summary>
+        public ConnectionInformation Connection => _connection;
+
+        public ARC4 Encryption => RC4Client;
+
+        public string MachineId;
 
         /// <summary>
         /// Logs the client in with its login ticket: the user the ticket belongs to becomes the

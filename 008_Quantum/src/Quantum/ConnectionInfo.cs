@@ -45,6 +45,15 @@ namespace Quantum.Communication
             this.Parser = Parser;
         }
 
+        /// <summary>
+        /// Whether the connection must be encrypted before a login ticket is taken: none must, as
+        /// this server's handshake sets up no encryption (its key exchange ships nowhere).
+        /// </summary>
+        public bool RequiresEncryption()
+        {
+            return false;
+        }
+
         #region WAZIQ
         [MethodImpl(MethodImplOptions.NoInlining)]
 

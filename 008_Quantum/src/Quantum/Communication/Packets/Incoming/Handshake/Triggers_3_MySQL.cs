@@ -3,7 +3,6 @@ using Quantum.Communication;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Handshake;
 using Quantum.Core;
-using Quantum.Network.Clients;
 
 namespace Quantum.Communication.Packets.Incoming.Handshake
 {
