@@ -1,0 +1,158 @@
+using System.IO;
+using System.Linq;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Core;
+using Quantum.Database.Interfaces;
+using Xunit;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The handlers of the packet layer's first share, driven through real packets on the game
+    /// listener behind the packet manager the server builds (with every handler it registers).
+    /// </summary>
+    public class PacketHandlersATests
+    {
+        private const int Port = 30110;
+
+        private static ConnectionHandling Listen()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
+            }.Select(l => "profile.test." + l));
+            var connections = new ConnectionHandling(new ConfigurationData("test", path));
+            connections.Init();
+            return connections;
+        }
+
+        [Fact]
+        public void TheNavigatorsStartSendsItsTopLevelViewsAndSettings()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `navigator_toplevel` WHERE `name` = 'p3a_view'");
+                db.RunQuery("INSERT INTO `navigator_toplevel` (`name`, `label`, `value`) VALUES ('p3a_view', 'P3a', '')");
+            }
+            game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
+            string[] views = game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().JOAPMNDPACILPOLDFLHDMBNFGKDPMJMCFBMA().Select(v => v.GetName()).ToArray();
+
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    client.Send(182);
+
+                    GameTestClient.Packet list = client.Receive();
+                    Assert.Equal(229, list.Header);
+                    Assert.Equal(views.Length, list.ReadInt());
+                    foreach (string view in views)
+                    {
+                        Assert.Equal(view, list.ReadString());
+                        Assert.Equal(0, list.ReadInt());
+                    }
+                    Assert.Contains("p3a_view", views);
+
+                    Assert.Equal((short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP, client.Receive().Header);
+                    Assert.Equal((short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB, client.Receive().Header);
+                    GameTestClient.Packet settings = client.Receive();
+                    Assert.Equal((short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.IHCODKLADJGAIJFFFDKGMJGMJPLLHMGLJLFL, settings.Header);
+                    Assert.False(settings.ReadBoolean());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        /// <summary>
+        /// Logs a user of that name in on the client through the login ticket packet, as the
+        /// client does (before that, the parser refuses the same packet twice in a row).
+        /// </summary>
+        private static void LogIn(GameTestClient client, string username)
+        {
+            int userId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                db.SetQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = @ticket");
+                db.AddParameter("ticket", username + "-ticket");
+                db.RunQuery();
+                db.SetQuery("DELETE FROM `users` WHERE `username` = @name");
+                db.AddParameter("name", username);
+                db.RunQuery();
+                db.SetQuery("INSERT INTO `users` (`username`) VALUES (@name)");
+                db.AddParameter("name", username);
+                db.RunQuery();
+                db.SetQuery("SELECT `id` FROM `users` WHERE `username` = @name");
+                db.AddParameter("name", username);
+                userId = db.GetInteger();
+                db.SetQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (@id, @ticket)");
+                db.AddParameter("id", userId);
+                db.AddParameter("ticket", username + "-ticket");
+                db.RunQuery();
+            }
+            client.Send(4001, username + "-ticket");
+            for (int i = 0; i < 50 && QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.NotNull(QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
+        }
+
+        [Fact]
+        public void APetNameIsCheckedForLengthAndLetters()
+        {
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    LogIn(client, "p3apetowner");
+                    short answer = (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ;
+
+                    client.Send(31, "a");
+                    GameTestClient.Packet tooShort = Next(client, answer);
+                    Assert.Equal(2, tooShort.ReadInt());
+                    Assert.Equal("2", tooShort.ReadString());
+
+                    client.Send(31, "a very long pet name");
+                    GameTestClient.Packet tooLong = Next(client, answer);
+                    Assert.Equal(1, tooLong.ReadInt());
+                    Assert.Equal("15", tooLong.ReadString());
+
+                    client.Send(31, "Rex!");
+                    Assert.Equal(3, Next(client, answer).ReadInt());
+
+                    client.Send(31, "Rex");
+                    Assert.Equal(0, Next(client, answer).ReadInt());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        /// <summary>The next packet with that header, past what the login sent.</summary>
+        private static GameTestClient.Packet Next(GameTestClient client, short header)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == header)
+                    return packet;
+            }
+            throw new IOException("no packet " + header);
+        }
+    }
+}
