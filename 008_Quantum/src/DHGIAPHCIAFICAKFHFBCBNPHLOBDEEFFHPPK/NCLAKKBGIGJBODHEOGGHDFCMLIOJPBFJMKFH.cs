@@ -146,12 +146,16 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         EFKBICAIIPKFLGFPIGLCNGKDDAILKADFBLOL = 2205,
         IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL = 2206,
         // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
-        // written from its one caller: the goal progress, a catalog page's opening, a campaign's time
-        // left and its countdown; from 2400.
+        // written from its callers: the goal progress, a catalog page's opening, a campaign's time
+        // left and its countdown, an activated effect, a television's video and its playlist;
+        // from 2400.
         HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP = 2400,
         GOJFHHCNCOFHDAPAJHBNLDECHFBODLOKOMNK = 2401,
         EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN = 2402,
         BDIKKIDCBDJHNECEGMGIDPMEPHEHPGMHBKJP = 2403,
+        PBGKMOMGDBFBDFEBFPNBLGDGFDJPKLKOOBIP = 2404,
+        MIDBDFNELCAEAAHANHDGLHLIEEAJGICIENGB = 2405,
+        NLCMCNBFEOELOBLBKKPKFBMNPKKMIADLMGGB = 2406,
     }
 
     /// <summary>
