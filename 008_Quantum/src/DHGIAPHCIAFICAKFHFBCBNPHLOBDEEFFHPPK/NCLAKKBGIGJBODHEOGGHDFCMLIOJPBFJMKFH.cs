@@ -240,5 +240,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         public void AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(bool value) => WriteBoolean(value);
 
         public void LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(int value) => WriteShort(value);
+
+        // One byte: the path packet's (DFJACA…'s BBKINH…) count and coordinates, beside its short heights.
+        public void JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(int value) => _body.Add((byte)value);
     }
 }
