@@ -147,8 +147,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL = 2206,
         // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
         // written from its callers: the goal progress, a catalog page's opening, a campaign's time
-        // left and its countdown, an activated effect, a television's video and its playlist;
-        // from 2400.
+        // left and its countdown, an activated effect, a television's video and its playlist, a
+        // page of the inventory's furniture; from 2400.
         HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP = 2400,
         GOJFHHCNCOFHDAPAJHBNLDECHFBODLOKOMNK = 2401,
         EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN = 2402,
@@ -156,6 +156,7 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         PBGKMOMGDBFBDFEBFPNBLGDGFDJPKLKOOBIP = 2404,
         MIDBDFNELCAEAAHANHDGLHLIEEAJGICIENGB = 2405,
         NLCMCNBFEOELOBLBKKPKFBMNPKKMIADLMGGB = 2406,
+        PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID = 2407,
     }
 
     /// <summary>
