@@ -80,7 +80,7 @@ namespace Quantum.Tests
         /// Logs a user of that name in on the client through the login ticket packet, as the
         /// client does (before that, the parser refuses the same packet twice in a row).
         /// </summary>
-        private static void LogIn(GameTestClient client, string username)
+        private static int LogIn(GameTestClient client, string username)
         {
             int userId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -106,6 +106,7 @@ namespace Quantum.Tests
             for (int i = 0; i < 50 && QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
                 System.Threading.Thread.Sleep(100);
             Assert.NotNull(QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
+            return userId;
         }
 
         [Fact]
@@ -135,6 +136,55 @@ namespace Quantum.Tests
 
                     client.Send(31, "Rex");
                     Assert.Equal(0, Next(client, answer).ReadInt());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
+        public void TheInventorysFurnitureComesAsAListPage()
+        {
+            int furnitureId;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = 'p3a_chair'");
+                db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `sprite_id`) VALUES ('p3a_chair', 'Chair', 4242)");
+                db.SetQuery("SELECT `id` FROM `furniture` WHERE `item_name` = 'p3a_chair'");
+                furnitureId = db.GetInteger();
+            }
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    int userId = LogIn(client, "p3aowner");
+                    using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    {
+                        for (int i = 0; i < 2; i++)
+                        {
+                            db.SetQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`) VALUES (@user, 0, @furniture, '')");
+                            db.AddParameter("user", userId);
+                            db.AddParameter("furniture", furnitureId);
+                            db.RunQuery();
+                        }
+                        db.SetQuery("SELECT MAX(`id`) FROM `items` WHERE `user_id` = @user");
+                        db.AddParameter("user", userId);
+                        int newest = db.GetInteger();
+
+                        client.Send(3017);
+                        GameTestClient.Packet page = Next(client, (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID);
+                        Assert.Equal(1, page.ReadInt());
+                        Assert.Equal(0, page.ReadInt());
+                        Assert.Equal(2, page.ReadInt());
+                        Assert.Equal(newest, page.ReadInt());
+                        Assert.Equal("S", page.ReadString());
+                        Assert.Equal(newest, page.ReadInt());
+                        Assert.Equal(4242, page.ReadInt());
+                    }
                 }
             }
             finally
