@@ -75,17 +75,17 @@ namespace KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE {
                 int limit = GetInt(0);
                 int itemId = GetInt(1);
 
-                LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.JPHEDIGJDCBENPNLDJLHDEDCKDABAFAHFCLG itemData;
+                LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.CatalogPage itemData;
                 // An unknown item id ends the action without an error.
                 if (!GetItemManager().MHGKLCPADENCHGFJGGLBNHDKEBDEKPNFJBBD(itemId, out itemData)) {
                     return;
                 }
 
-                // The item is switched on only when the limit is strictly greater than the count;
-                // an equal count leaves it unchanged.
+                // The page is switched on only while the limit (a unix time) is still ahead; at
+                // that second or later it is left unchanged.
                 if (limit > HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) {
-                    itemData.HBBELBOEEKIEJBNDHPGIBFPAJNANFFBODKCH(true);
-                    itemData.DFIHOMGOPINLLMPLHDFCGOKBIJBFFCFMHDLI(true);
+                    itemData.SetEnabled(true);
+                    itemData.SetVisible(true);
                 }
             }
         }
