@@ -31,7 +31,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 
 			// Stops quietly when the player's current room cannot be found, so nothing below runs
 			// with a null room.
-			if (!((PlayerRegistry)GetRoomManager(GetGame())).FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(GetCurrentRoomId(GetHabbo(session)), out Room room)) {
+			if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM)GetRoomManager(GetGame())).FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(GetCurrentRoomId(GetHabbo(session)), out Room room)) {
 				return;
 			}
 

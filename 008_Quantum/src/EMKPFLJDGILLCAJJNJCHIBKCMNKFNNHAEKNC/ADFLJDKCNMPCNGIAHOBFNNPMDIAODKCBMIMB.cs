@@ -26,5 +26,10 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
         cg,
         CPBMPKDGDIAEMECIMFBHADFMDFNOMOPABFNA,
         DGIBHNPKLBJICJGMBMEIOAOOOGFCLCKCDCCO,
+        // A player's action in a room's game, a game counted full (ABHMHK…'s GJHDEL…), a photo bought
+        // (EJDFKF…'s AIKKPI…).
+        GameAction,
+        GameFull,
+        PHOTO_PURCHASE,
     }
 }
