@@ -49,14 +49,14 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
                     .Where(tileItem => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)tileItem.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC()).FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB != StackToolInteraction)
                     .ToList();
                 double stackHeight = gameMap.MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), tileItems);
-                item.LOOKICJEJKCKGKFGMCJJHPHMMPNHHDPDLNCG(stackHeight);
+                item.SetZ(stackHeight);
             }
             else
             {
                 // Any height other than the snap value is read as hundredths and capped at 64. For
                 // example, 250 gives 2.5 and 9000 gives 64. Negative values other than -100 pass
                 // through unchanged.
-                item.LOOKICJEJKCKGKFGMCJJHPHMMPNHHDPDLNCG(Math.Min(height / 100d, 64d));
+                item.SetZ(Math.Min(height / 100d, 64d));
             }
 
             // The room is sent the item update first, and then a message with the item id and its
