@@ -34,7 +34,7 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
 
             // Only the exact string "1" enables the feature. Any other value, or a missing one,
             // shows the disabled notice.
-            if (NotEquals((object)((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ)GetConfig()).NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("exchange_enabled"), (object)"1"))
+            if (NotEquals((object)((Quantum.Core.ServerSettings)GetConfig()).NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("exchange_enabled"), (object)"1"))
             {
                 session.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Está opción está deshabilitada");
                 return;
