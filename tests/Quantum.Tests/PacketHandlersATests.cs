@@ -193,6 +193,30 @@ namespace Quantum.Tests
             }
         }
 
+        [Fact]
+        public void AKnownClientReleaseIsTakenAndAnUnknownOneDisconnects()
+        {
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var known = new GameTestClient(Port))
+                using (var unknown = new GameTestClient(Port))
+                {
+                    unknown.Send(3021, false, "NO-SUCH-RELEASE");
+                    Assert.Throws<IOException>(() => unknown.Receive());
+
+                    known.Send(3021, false, "PRODUCTION-201611291003-338511768");
+                    known.Send(182);
+                    Assert.Equal(229, known.Receive().Header);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
         /// <summary>The next packet with that header, past what the login sent.</summary>
         private static GameTestClient.Packet Next(GameTestClient client, short header)
         {

@@ -20,9 +20,9 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         {
             try
             {
-                // The extra flag is read only when this session field is zero. It is read to
-                // advance past it in the packet, and its value is discarded.
-                if (session.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM().GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO == 0)
+                // The extra flag is read only on a TCP connection (the connection type's 0). It is
+                // read to advance past it in the packet, and its value is discarded.
+                if (session.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM().Type == 0)
                     ReadFlag((object)packet);
 
                 string release = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
@@ -90,7 +90,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static CPJPANENBFHIPDMFOADCKDKBDFOPMCBGJFDJ ParseRelease(object release)
         {
-            return KGBMILPCPHFCKJECMDPPKLGDCEEHKKHCEEEO.IAEJLHGLLABCHAKJDKEFPGCKPIMIJEALABDE((string)release);
+            return ReleaseHelper.GetRelease((string)release);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
