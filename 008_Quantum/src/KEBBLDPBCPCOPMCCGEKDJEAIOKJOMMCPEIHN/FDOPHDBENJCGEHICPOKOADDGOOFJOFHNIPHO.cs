@@ -1,5 +1,3 @@
-using AStar;
-using HabboEncryption;
 
 namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 {

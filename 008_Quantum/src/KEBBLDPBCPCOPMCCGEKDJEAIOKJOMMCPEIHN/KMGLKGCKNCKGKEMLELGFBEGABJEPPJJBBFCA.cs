@@ -1,4 +1,3 @@
-using HabboEncryption;
 
 namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 {
