@@ -33,5 +33,13 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
         {
             ui(this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void ui(FBBCNHPCCDJHGMNPGBDDMIAMNBIGBIIBHNOM instance)
+        {
+        }
     }
 }

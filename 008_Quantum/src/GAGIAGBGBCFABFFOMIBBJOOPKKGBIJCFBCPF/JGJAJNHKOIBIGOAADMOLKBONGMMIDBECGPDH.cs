@@ -37,5 +37,13 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
             }
         }
 
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void sq(JGJAJNHKOIBIGOAADMOLKBONGMMIDBECGPDH instance)
+        {
+        }
     }
 }

@@ -32,5 +32,13 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
         {
             uf(this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void uf(OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC instance)
+        {
+        }
     }
 }

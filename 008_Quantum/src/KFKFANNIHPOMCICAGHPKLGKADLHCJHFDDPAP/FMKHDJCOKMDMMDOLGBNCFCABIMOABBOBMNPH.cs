@@ -20,5 +20,13 @@ namespace KFKFANNIHPOMCICAGHPKLGKADLHCJHFDDPAP
 			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(this);
 		}
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(FMKHDJCOKMDMMDOLGBNCFCABIMOABBOBMNPH instance)
+        {
+        }
     }
 }

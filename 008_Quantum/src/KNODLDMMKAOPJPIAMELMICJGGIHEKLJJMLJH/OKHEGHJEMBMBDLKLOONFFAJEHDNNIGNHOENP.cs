@@ -130,5 +130,13 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         {
             ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)roomUserManager).KECNDGLLMBMEIBCKFABICJLEKHCEMDCFFHOE(virtualId, kicked);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void gwo(OKHEGHJEMBMBDLKLOONFFAJEHDNNIGNHOENP instance)
+        {
+        }
     }
 }
