@@ -7,7 +7,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
         /// <summary>
         /// Registers the handlers of the packet layer's second half (namespaces G… to Z…) that are
         /// built: under the id their registration group in the other pieces gives them (24, 83, 251,
-        /// 81, 290, 144, 239), under the same flags as there; a handler whose id is given nowhere
+        /// 81, 290, 187, 144, 239), under the same flags as there; a handler whose id is given nowhere
         /// takes the next number of 3501–3999, the server's own numbers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -24,6 +24,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM())
             {
                 ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)290, new JCALCIHPIDNCDHIDMHBCMEHCFNJDEMENHHPP.NECLLJBLFFLEDMCJBPBACIPIILOAOFAHHCEF());
+                ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)187, new KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC.LKNHODCGMGOOBEHOFNPLFMMJPNNHAABBCDPM());
                 if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL())
                 {
                     ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)144, new KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC.DMOBEFNKKLIBMEKGNKGPBEBPHILCKDDFECKE());
