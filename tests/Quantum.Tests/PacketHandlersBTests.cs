@@ -163,5 +163,31 @@ namespace Quantum.Tests
                 connections.Destroy();
             }
         }
+
+        [Fact]
+        public void FollowingAFriendInNoRoomIsRefusedWithItsReason()
+        {
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    int followerId = User(db, "bfollower");
+                    int friendId = User(db, "bfollowed");
+                    db.RunQuery("INSERT INTO `messenger_friendships` (`user_one_id`, `user_two_id`) VALUES (" + followerId + ", " + friendId + ")");
+                    using (GameTestClient friend = LogIn("bfollowed", friendId))
+                    using (GameTestClient follower = LogIn("bfollower", followerId))
+                    {
+                        follower.Send(3507, friendId);
+                        Assert.Equal(2, Next(follower, 2504).ReadInt());
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
     }
 }
