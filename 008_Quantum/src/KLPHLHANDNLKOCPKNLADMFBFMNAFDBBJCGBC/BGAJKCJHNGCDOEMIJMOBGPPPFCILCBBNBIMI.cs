@@ -35,5 +35,13 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC {
             // the achievement.
             HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(e, "ACH_SelfModIgnoreSeen", 1, false);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void gpi(BGAJKCJHNGCDOEMIJMOBGPPPFCILCBBNBIMI instance)
+        {
+        }
     }
 }
