@@ -189,5 +189,32 @@ namespace Quantum.Tests
                 connections.Destroy();
             }
         }
+
+        [Fact]
+        public void AGuideGoesOnDutyAndIsCounted()
+        {
+            using (IQueryAdapter setup = TestDatabase().GetQueryReactor())
+                setup.RunQuery("INSERT IGNORE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('guidetool', 7)");
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    int guideId = User(db, "bguide", ", `rank`", ", 7");
+                    using (GameTestClient guide = LogIn("bguide", guideId))
+                    {
+                        guide.Send(3510, true, false, false, false);
+                        GameTestClient.Packet status = Next(guide, 2506);
+                        Assert.True(status.ReadBoolean());
+                        Assert.Equal(1, status.ReadInt());
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
     }
 }

@@ -30,5 +30,13 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             hbi(this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void hbi(BEPOJDGDCFHJINGNDBLGOJPAHALHDGBCJCPA instance)
+        {
+        }
     }
 }

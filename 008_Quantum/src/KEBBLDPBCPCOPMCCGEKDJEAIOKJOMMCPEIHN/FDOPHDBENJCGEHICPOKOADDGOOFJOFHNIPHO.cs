@@ -32,5 +32,13 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             hbl(this);
         }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void hbl(FDOPHDBENJCGEHICPOKOADDGOOFJOFHNIPHO instance)
+        {
+        }
     }
 }

@@ -122,5 +122,13 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 		{
 			((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)message);
 		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void hcf(GNOFOFMBEEEPAEBGBDLLOBEMNLJBMBHMJPDC instance)
+		{
+		}
 	}
 }
