@@ -16,7 +16,7 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 
             // The ticket comes from the sender's own held-ticket slot, so a staff member can only
             // close what they have picked; with nothing held the handler does nothing.
-            ticket = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG();
+            ticket = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG;
             if (ticket == null)
             {
                 return;
@@ -34,7 +34,7 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
             HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("icon_cfh", "Hay nuevos reportes en espera.", "BUBBLE", "", ""), "mod_tickets");
             // Clearing the held ticket must come last, because every call above reads it through
             // the same accessor.
-            e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AGBHJDKEGMPKKOOJCAAENHANFOIAJKOJHHBH(null);
+            e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG = null;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
