@@ -104,5 +104,13 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         internal static void MoveItemOnMap (object gameMap ,Point oldCoordinate ,Point newCoordinate ,object item){((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC )gameMap ).GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN (oldCoordinate ,newCoordinate ,(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )item );}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeHandler (){JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO ();}
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void gxg(object instance)
+        {
+        }
     }
 }
