@@ -1,6 +1,5 @@
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Actions
 {
