@@ -2,7 +2,6 @@ using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Core;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.GameCenter
 {
@@ -26,7 +25,16 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeModule()
 		{
-			ModuleInitializer.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AttachInstance(object instance)
+		{
 		}
 	}
 }

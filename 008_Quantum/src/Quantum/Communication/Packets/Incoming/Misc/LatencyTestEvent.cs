@@ -6,7 +6,6 @@ using Quantum.Communication.Packets.Outgoing.Misc;
 
 namespace Quantum.Communication.Packets.Incoming.Misc
 {
-    using Quantum.HabboHotel.GameClients;
 
     internal class LatencyTestEvent : IPacketEvent
     {
@@ -20,7 +19,7 @@ namespace Quantum.Communication.Packets.Incoming.Misc
         public void Parse(GameClient session, ClientPacket packet)
         {
             // The client's integer is sent straight back, so the client can time the round trip.
-            session.SendMessage(new LatencyTestComposer(packet.PopInt()));
+            session.SendPacket(new LatencyTestComposer(packet.PopInt()));
         }
     }
 }

@@ -22,6 +22,15 @@ namespace Quantum.communication.packets.incoming.moderation
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         }
 
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state, so it needs
+        /// nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ffq(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN Session, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM _request)
         {
