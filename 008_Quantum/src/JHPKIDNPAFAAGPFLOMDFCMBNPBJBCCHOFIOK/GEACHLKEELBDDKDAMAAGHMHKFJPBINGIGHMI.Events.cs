@@ -8,12 +8,19 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
         /// <summary>
         /// Registers the plain-named IPacketEvent handlers. No file gives them an incoming id, so
         /// they take the server's own numbers from 4001: the login ticket 4001, the machine id
-        /// 4002, then the others in the order they are added here.
+        /// 4002, then the others in the order they are added here (P5's up to 4499).
         /// </summary>
         partial void RegisterEventHandlers()
         {
             AddEvent(4001, new SsoTicketEvent());
             AddEvent(4002, new UniqueIdEvent());
+            AddEvent(4003, new Quantum.Communication.Packets.Incoming.Misc.LatencyTestEvent());
+            AddEvent(4004, new Quantum.Communication.Packets.Incoming.GameCenter.IgnoredGameEvent());
+            AddEvent(4005, new Quantum.Communication.Packets.Incoming.Rooms.Actions.NoOpPacketEvent());
+
+            // Two of P5's handlers are the packet manager's own kind and go in as its handlers do.
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4006, new Quantum.communication.packets.incoming.moderation.ModPerformRoomActionFromIssueEvent());
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4007, new Quantum.communication.packets.incoming.moderation.ModPerformRoomActionFromForumPostEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)
