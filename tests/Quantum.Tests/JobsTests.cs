@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -142,6 +143,50 @@ namespace Quantum.Tests
 
             Assert.Equal(1, Scalar("SELECT `level` FROM `user_achievements` WHERE `user_id` = @p0 AND `group` = @p1", userId, code));
             Assert.Equal(3, Scalar("SELECT `progress` FROM `user_achievements` WHERE `user_id` = @p0 AND `group` = @p1", userId, code));
+        }
+
+        [Fact]
+        public void StopTypedAtThePromptShutsTheServerDown()
+        {
+            // The server as it is run: its build output in a directory of its own, whose settings
+            // listen on this class's port, with a terminal for its prompt (the prompt reads keys).
+            string bin = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../008_Quantum/bin/Debug"));
+            string dir = Path.Combine(Path.GetTempPath(), Unique("quantum"));
+            foreach (string file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(dir + file.Substring(bin.Length)));
+                File.Copy(file, dir + file.Substring(bin.Length));
+            }
+            File.WriteAllLines(Path.Combine(dir, "Settings", "config.ini"), File.ReadAllLines(Path.Combine(bin, "Settings", "config.ini"))
+                .Select(l => l.Replace("game.tcp.port=30000", "game.tcp.port=" + Port).Replace("html5.port=30001", "html5.port=" + (Port + 1))));
+
+            var start = new ProcessStartInfo("script", "-qfec \"mono Quantum.exe\" /dev/null")
+            {
+                WorkingDirectory = dir, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true
+            };
+            var output = new System.Text.StringBuilder();
+            using (Process server = Process.Start(start))
+            {
+                server.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
+                server.BeginOutputReadLine();
+                Func<string, bool> seen = text => { lock (output) return output.ToString().Contains(text); };
+                for (int i = 0; i < 300 && !seen("Quantum has started"); i++)
+                    Thread.Sleep(100);
+                foreach (string keys in new[] { "\r", "stop\r" })
+                {
+                    Assert.False(server.HasExited, output.ToString());
+                    server.StandardInput.Write(keys);
+                    server.StandardInput.Flush();
+                    Thread.Sleep(500);
+                }
+                bool exited = server.WaitForExit(30000);
+                if (!exited)
+                    server.Kill();
+
+                Assert.True(exited && seen("Quantum has shut down."), output.ToString());
+                Assert.Equal(0, server.ExitCode);
+            }
+            Directory.Delete(dir, true);
         }
     }
 }
