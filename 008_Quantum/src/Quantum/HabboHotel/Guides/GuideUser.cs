@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.HabboHotel.Guides
 {
@@ -36,7 +35,7 @@ namespace Quantum.HabboHotel.Guides
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GameClient GetClient()
         {
-            return QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(UserId);
+            return QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(UserId);
         }
     }
 }

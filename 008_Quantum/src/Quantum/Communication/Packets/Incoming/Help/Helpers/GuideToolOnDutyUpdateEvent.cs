@@ -3,8 +3,6 @@ using MySql.Data.MySqlClient;
 using Quantum.Core;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.HabboHotel.GameClients;
-
 
 namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 {
@@ -16,7 +14,12 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		public void Parse(GameClient session, ClientPacket packet)
 		{
 			bool onDuty = packet.PopBoolean();
-			QuantumEnvironment.GetGame().GetGuideManager().UpdateOnDuty(session, onDuty);
+			// The guide manager's UpdateOnDuty is declared nowhere: the guides on duty are the help
+			// tickets' (the game's module 32).
+			if (onDuty)
+				QuantumEnvironment.GetGame().GetModule32().ELGDMCFKCKCPOGDFBGCHNMNKOFBGEHCDNBKE(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
+			else
+				QuantumEnvironment.GetGame().GetModule32().DLKCMDPCILGCCACBBKHLLAHMDGKEKIAKCMHI(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
 		}
 
 		public GuideToolOnDutyUpdateEvent()
@@ -28,6 +31,14 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		internal static void EnsureRuntime()
 		{
 			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		internal static void Initialize(object instance)
+		{
 		}
 	}
 }
