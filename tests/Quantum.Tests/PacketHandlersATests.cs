@@ -217,6 +217,59 @@ namespace Quantum.Tests
             }
         }
 
+        [Fact]
+        public void TheCatalogIndexListsThePagesTheUserMaySee()
+        {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `catalog_pages` WHERE `page_link` = 'p3a_page'");
+                db.RunQuery("INSERT INTO `catalog_pages` (`parent_id`, `caption`, `page_link`, `min_rank`, `page_strings_1`, `page_strings_2`) VALUES (-1, 'P3a Page', 'p3a_page', 0, '', '')");
+            }
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    client.Send(3021, false, "HI-HOW-ARE-YOU");
+                    LogIn(client, "p3ashopper");
+
+                    client.Send(73);
+                    GameTestClient.Packet index = Next(client, 38);
+                    Assert.True(index.ReadBoolean());
+                    Assert.Equal(0, index.ReadInt());
+                    Assert.Equal(-1, index.ReadInt());
+                    Assert.Equal("root", index.ReadString());
+                    Assert.Equal("", index.ReadString());
+                    Assert.Equal(0, index.ReadInt());
+                    int count = index.ReadInt();
+                    var links = new System.Collections.Generic.List<string>();
+                    for (int i = 0; i < count; i++)
+                        links.Add(ReadPage(index));
+                    Assert.Contains("p3a_page", links);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        /// <summary>One page of the catalog index with its children; gives its link.</summary>
+        private static string ReadPage(GameTestClient.Packet index)
+        {
+            index.ReadBoolean();
+            index.ReadInt();
+            index.ReadInt();
+            string link = index.ReadString();
+            index.ReadString();
+            for (int offers = index.ReadInt(); offers > 0; offers--)
+                index.ReadInt();
+            for (int children = index.ReadInt(); children > 0; children--)
+                ReadPage(index);
+            return link;
+        }
+
         /// <summary>The next packet with that header, past what the login sent.</summary>
         private static GameTestClient.Packet Next(GameTestClient client, short header)
         {

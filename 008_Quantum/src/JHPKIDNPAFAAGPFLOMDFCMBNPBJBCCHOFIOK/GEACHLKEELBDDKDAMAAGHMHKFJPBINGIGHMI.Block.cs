@@ -5,16 +5,19 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
     public sealed partial class GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI
     {
         /// <summary>
-        /// Registers the handlers that wait for the room/user block, each under the id its
-        /// registration group in the other pieces gives it, under the same flags as there: here the
-        /// first piece's 31, 182 and 55 and the second piece's 349, which are built; the rest (the
-        /// first piece's 73, 74 and 221, whose replies MOFGGP… and FEJODL… are not built yet, and the
-        /// second piece's 24, 83, 251, 290, 187, 219, 144, 239 and 81) in the piece .Block.B, which
-        /// comes into the build with them; until then the call to it compiles to nothing.
+        /// Registers the first half's handlers (namespaces A… to F…) that waited for the room/user
+        /// block, each under the id its registration group in the other pieces gives it (the first
+        /// piece's 73, 74, 31, 182 and 55; the second piece's 349), under the same flags as there.
+        /// The second half's block handlers (24, 83, 251, 81, 290, 187, 144, 239) are registered with
+        /// the rest of that half (the piece .B). The first piece's 221, whose reply FEJODL… is not
+        /// built yet, is in the piece .Block.B, which comes into the build with it; until then the
+        /// call to it compiles to nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         partial void RegisterBlockHandlers()
         {
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)73, new ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK.MDAEHIHNHCCNPNCCIONBKEBNCFPEPEPOGOML());
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)74, new ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK.MPDBNMAPGFKNIEHJNMJMGMLCPCGJFLEFBCFA());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)31, new ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK.EAIGDIOGBBEDDEEBLIHNCNEOJAFCICJIMJKJ());
 
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)182, new DHMLBCAPKHPKKGNAGMKONEFIBECLGHDOCNDO.OHJPNFIOFCGHPPCMNOFKLHIDEOBBPIJLOHNM());
