@@ -282,21 +282,19 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 return kvp.IINCGALDNNCNJKJHFGAPLAKKGGBKFEONICFJ();
             }
 
-            // Left out with the uncalled listings that sort by it (IBINPJ….cs): its forward is declared nowhere.
-            // [MethodImpl(MethodImplOptions.NoInlining)]
-            // internal int KAPOPECKMIJNLENEJIGILNJJFEMDLMHGMABI(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
-            // {
-            //     // Passes the value from bfh through AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL before
-            //     // returning it as the int key.
-            //     return AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bfh(e));
-            // }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal int KAPOPECKMIJNLENEJIGILNJJFEMDLMHGMABI(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                // Passes the value from bfh through AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL before
+                // returning it as the int key.
+                return AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(bfh(e));
+            }
 
-            // Left out with the uncalled listings that sort by it (IBINPJ….cs): its forward is declared nowhere.
-            // [MethodImpl(MethodImplOptions.NoInlining)]
-            // internal bool NOPEEIBKPDMFBCJAEKOAGDEADNPDMAHHJDEN(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
-            // {
-            //     return bfi(e);
-            // }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool NOPEEIBKPDMFBCJAEKOAGDEADNPDMAHHJDEN(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return bfi(e);
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal int LDKOPEJHFAEEIOFKCJDCMFLKGGIOOACCKCHO(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
@@ -305,20 +303,18 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 return kvp.CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC;
             }
 
-            // Left out with the uncalled listings that sort by it (IBINPJ….cs): its forward is declared nowhere.
-            // [MethodImpl(MethodImplOptions.NoInlining)]
-            // internal DateTime AOEGMHNHDIPNHEHDAFOGDMPNKBJMCDKJDFOH(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
-            // {
-            //     return bfj(e);
-            // }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal DateTime AOEGMHNHDIPNHEHDAFOGDMPNKBJMCDKJDFOH(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return bfj(e);
+            }
 
-            // Left out with the uncalled listings that sort by it (IBINPJ….cs): its forward is declared nowhere.
-            // [MethodImpl(MethodImplOptions.NoInlining)]
-            // internal int GMIABMNHDJLFHHJNEGGIDAJGEDAHDIGAAPPA(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
-            // {
-            //     // The int key is bfl applied to the result of bfk.
-            //     return bfl(bfk(e));
-            // }
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal int GMIABMNHDJLFHHJNEGGIDAJGEDAHDIGAAPPA(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                // The int key is bfl applied to the result of bfk.
+                return bfl(bfk(e));
+            }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal Guid MIDHABOEPGEELOIIEJNKCGGEFMCFCDDEGNJG(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)

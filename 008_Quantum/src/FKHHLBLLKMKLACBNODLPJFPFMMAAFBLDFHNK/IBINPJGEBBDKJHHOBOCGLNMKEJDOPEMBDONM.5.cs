@@ -333,8 +333,116 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             }
         }
 
+        /// <summary>
+        /// The category listing's filter (NLANDDLB…): a loaded room of the category asked for; with
+        /// the flag set, only one with users in it, as the random room's filter (BEPPJDOP…) reads
+        /// its flag.
+        /// </summary>
+        private sealed class JGAPAKGEPBMFBHMLENFJILMAGJDKHDKBIIDM
+        {
+            public int DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI;
+            public bool IHJIFCCJKLICJCIAKIGDCLKBPKLFGEHIAAFA;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public JGAPAKGEPBMFBHMLENFJILMAGJDKHDKBIIDM()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool EMIHLNKBDAOHDNMGNJKNLFJHIKGLJCHBLFEA(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return e.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI &&
+                       (!IHJIFCCJKLICJCIAKIGDCLKBPKLFGEHIAAFA || e.CIEOBAJONGHPIEIEEBHKFDLBOFOCHFHAIICC > 0);
+            }
+        }
+
+        /// <summary>
+        /// The competition rooms listing's filter (APPOKKNG…): a room some user entered in the
+        /// competition.
+        /// </summary>
+        private sealed class BFKHINAJAOCELCAGKKPCHFCGBFPHEAHPLJDD
+        {
+            public CMENHINLJPLFIPAFKFHIKLFCMFLOBFEIMFCM.OCDAOAOCEHHOJGLGMFLAPFNFHFNMIGNFCJGO CLOPHLNALEKPIDKDECJKOMNBEADJMFILGICK;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public BFKHINAJAOCELCAGKKPCHFCGBFPHEAHPLJDD()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool MICHKFCHBCIDEPPLDGFNPJIFAKBOJPPPHMBB(BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI e)
+            {
+                return CLOPHLNALEKPIDKDECJKOMNBEADJMFILGICK.JLDHAGKJJFDKPLFCEKHIDPOHHLBFMJLKILOA(e.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+            }
+        }
+
+        /// <summary>
+        /// The random listing's filter (JMJAEDEO…): a loaded room the manager's feature check
+        /// (OBMMCMIM…) takes at the bound worked out for the listing.
+        /// </summary>
+        private sealed class PDHILIAGDMLJNHCIHACAJLGJLHPGDEABBJHG
+        {
+            public IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC;
+            public int IDHBCAONKKBHPCMFOJHMEBCFCALMMJFLMMDG;
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            public PDHILIAGDMLJNHCIHACAJLGJLHPGDEABBJHG()
+            {
+                JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal bool BHDDJOPLCPGDOONBFAGGPKPDCMIPBLCIEDHM(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e)
+            {
+                return GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.OBMMCMIMLCLLMGCIIJCKHIIEKPNBNJKLMOBF(e, IDHBCAONKKBHPCMFOJHMEBCFCALMMJFLMMDG);
+            }
+        }
+
         private sealed partial class JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK
         {
+            /// <summary>
+            /// The category listing's sort keys (KAPOPECK…, NOPEEIBK…, AOEGMHNH…): a room's state
+            /// (open first) as an int, whether it is promoted, and when its row was read. The
+            /// random listing's bound (GMIABMNH…): a room's users, as the feature check counts them.
+            /// </summary>
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF bfh(object e)
+            {
+                return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).NIIHJCPDFGMDDNILFBNDBIDOIBCIFPDBOHPN();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static int AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF value)
+            {
+                return (int)value;
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static bool bfi(object e)
+            {
+                return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).FIEIBBMBLMPEMMOPKPKDAKHCICMAGMPGBGPO();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static DateTime bfj(object e)
+            {
+                return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).IINCGALDNNCNJKJHFGAPLAKKGGBKFEONICFJ();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static object bfk(object e)
+            {
+                return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            }
+
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            internal static int bfl(object e)
+            {
+                return ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)e).HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE;
+            }
+
             /// <summary>
             /// The setup call the other closure classes make in their constructors.
             /// </summary>

@@ -7,58 +7,54 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 {
     public sealed partial class IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM
     {
-        // Left out: nothing calls these three listings (category rooms ordered by four keys, the
-        // current user's group rooms, a random pick of rooms under a bound), and the closure types
-        // they build (JGAPAKGE…, BFKHINAJ…, PDHILIAG…) and the keys they sort by (the forwards
-        // bfh…bfl) are declared nowhere, so there is nothing to write them from.
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // public List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> 
-        //     NLANDDLBDJFPOGIOHCMILOJOMIAHAINIPJJF(int value, int limit, bool flag)
-        // {
-        //     var filter = new JGAPAKGEPBMFBHMLENFJILMAGJDKHDKBIIDM();
-        //     filter.DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI = value;
-        //     filter.IHJIFCCJKLICJCIAKIGDCLKBPKLFGEHIAAFA = flag;
-        //     // Ordered by four keys in turn, the third descending, and cut to limit after sorting,
-        //     // so the same limit best rooms come back for equal inputs.
-        //     return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Where(filter.EMIHLNKBDAOHDNMGNJKNLFJHIKGLJCHBLFEA).OrderBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.KAPOPECKMIJNLENEJIGILNJJFEMDLMHGMABI).ThenBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.NOPEEIBKPDMFBCJAEKOAGDEADNPDMAHHJDEN).ThenByDescending(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.LDKOPEJHFAEEIOFKCJDCMFLKGGIOOACCKCHO).ThenBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.AOEGMHNHDIPNHEHDAFOGDMPNKBJMCDKJDFOH).Take(limit).ToList<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
-        // }
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // public List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> 
-        //     APPOKKNGCMGMDPOOHHNMLGHOIBLNBCHPICIA()
-        // {
-        //     var context = new BFKHINAJAOCELCAGKKPCHFCGBFPHEAHPLJDD();
-        //     context.CLOPHLNALEKPIDKDECJKOMNBEADJMFILGICK = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().HEKDBCMJKIFBPOIJFENHOKFFCPHBKGGPLLGK().MDPLGPJCMONFDLOEHGOCDBADNMJFJOKALMAK();
-        //
-        //     // With no group for the current user, an empty list is returned rather than null, so
-        //     // callers can enumerate the result without checking.
-        //     if (context.CLOPHLNALEKPIDKDECJKOMNBEADJMFILGICK == null)
-        //     {
-        //         return new List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
-        //     }
-        //
-        //     return FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.Values.Where(context.MICHKFCHBCIDEPPLDGFNPJIFAKBOJPPPHMBB).ToList();
-        // }
-        // 
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // public List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>
-        //     JMJAEDEONFNCOHDGELNGIBHLEFCCMAECLHAO(int limit = 50, int offset = 0)
-        // {
-        //     var state = new PDHILIAGDMLJNHCIHACAJLGJLHPGDEABBJHG();
-        //     state.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
-        //     // With no active rooms the bound is 5; otherwise it is the smallest per-room value,
-        //     // raised to at least 30 (a minimum of 12 gives 30, 45 gives 45).
-        //     state.IDHBCAONKKBHPCMFOJHMEBCFCALMMJFLMMDG = 
-        //         KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Keys.Count > 0
-        //         ? Math.Max(KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Min(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.GMIABMNHDJLFHHJNEGGIDAJGEDAHDIGAAPPA), 30)
-        //         : 5;
-        //     
-        //     // Take runs before OrderBy, so the first limit matches in dictionary order are kept
-        //     // and only those are sorted; offset is never read.
-        //     return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Where(state.BHDDJOPLCPGDOONBFAGGPKPDCMIPBLCIEDHM)
-        //         .Take(limit)
-        //         .OrderBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.MIDHABOEPGEELOIIEJNKCGGEFMCFCDDEGNJG)
-        //         .ToList<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
-        // }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> 
+            NLANDDLBDJFPOGIOHCMILOJOMIAHAINIPJJF(int value, int limit, bool flag)
+        {
+            var filter = new JGAPAKGEPBMFBHMLENFJILMAGJDKHDKBIIDM();
+            filter.DHGHNIMHEIJJNHAKGFJLFMODPCHMPNBCAOEI = value;
+            filter.IHJIFCCJKLICJCIAKIGDCLKBPKLFGEHIAAFA = flag;
+            // Ordered by four keys in turn, the third descending, and cut to limit after sorting,
+            // so the same limit best rooms come back for equal inputs.
+            return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Where(filter.EMIHLNKBDAOHDNMGNJKNLFJHIKGLJCHBLFEA).OrderBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.KAPOPECKMIJNLENEJIGILNJJFEMDLMHGMABI).ThenBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.NOPEEIBKPDMFBCJAEKOAGDEADNPDMAHHJDEN).ThenByDescending(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.LDKOPEJHFAEEIOFKCJDCMFLKGGIOOACCKCHO).ThenBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.AOEGMHNHDIPNHEHDAFOGDMPNKBJMCDKJDFOH).Take(limit).ToList<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI> 
+            APPOKKNGCMGMDPOOHHNMLGHOIBLNBCHPICIA()
+        {
+            var context = new BFKHINAJAOCELCAGKKPCHFCGBFPHEAHPLJDD();
+            context.CLOPHLNALEKPIDKDECJKOMNBEADJMFILGICK = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().HEKDBCMJKIFBPOIJFENHOKFFCPHBKGGPLLGK().MDPLGPJCMONFDLOEHGOCDBADNMJFJOKALMAK();
+
+            // With no group for the current user, an empty list is returned rather than null, so
+            // callers can enumerate the result without checking.
+            if (context.CLOPHLNALEKPIDKDECJKOMNBEADJMFILGICK == null)
+            {
+                return new List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
+            }
+
+            return FJENLLGIEJDKBKAEBJNCAGOFNLONKNAHLEFE.Values.Where(context.MICHKFCHBCIDEPPLDGFNPJIFAKBOJPPPHMBB).ToList();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>
+            JMJAEDEONFNCOHDGELNGIBHLEFCCMAECLHAO(int limit = 50, int offset = 0)
+        {
+            var state = new PDHILIAGDMLJNHCIHACAJLGJLHPGDEABBJHG();
+            state.GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC = this;
+            // With no active rooms the bound is 5; otherwise it is the smallest per-room value,
+            // raised to at least 30 (a minimum of 12 gives 30, 45 gives 45).
+            state.IDHBCAONKKBHPCMFOJHMEBCFCALMMJFLMMDG = 
+                KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Keys.Count > 0
+                ? Math.Max(KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Min(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.GMIABMNHDJLFHHJNEGGIDAJGEDAHDIGAAPPA), 30)
+                : 5;
+            
+            // Take runs before OrderBy, so the first limit matches in dictionary order are kept
+            // and only those are sorted; offset is never read.
+            return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Where(state.BHDDJOPLCPGDOONBFAGGPKPDCMIPBLCIEDHM)
+                .Take(limit)
+                .OrderBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.MIDHABOEPGEELOIIEJNKCGGEFMCFCDDEGNJG)
+                .ToList<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool 
