@@ -59,6 +59,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// <summary>The hand items a vending item gives, one picked at random (vending_ids, comma-separated).</summary>
         public List<int> EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM;
 
+        /// <summary>
+        /// The definition flag the item's CheckFlag reads; nothing tells which column it stands for
+        /// and nothing sets it, so it reads false.
+        /// </summary>
+        private bool checkedFlag;
+
+        public bool AJFPEDMHGMBDEFBDOHGAHDGKHLACGGBMBMJP()
+        {
+            return checkedFlag;
+        }
+
         /// <summary>A copy of this definition with another interaction, for the one item that takes it.</summary>
         public FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP WithInteraction(FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction)
         {

@@ -186,13 +186,11 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             return false;
         }
-        // Left out: nothing calls this helper, and the definition member it reads
-        // (AJFPEDMH…) is declared nowhere, so there is nothing to write it from.
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // internal static bool CheckFlag(object target)
-        // {
-        //     return ((FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)target).AJFPEDMHGMBDEFBDOHGAHDGKHLACGGBMBMJP();
-        // }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool CheckFlag(object target)
+        {
+            return ((FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP)target).AJFPEDMHGMBDEFBDOHGAHDGKHLACGGBMBMJP();
+        }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ResolveInteraction(FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB interaction)
         {

@@ -119,12 +119,10 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 			return ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)source).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI();
 		}
 
-		// Left out: nothing calls this helper, and the room member it calls (MHGKLDJE…) is
-		// declared nowhere, so there is nothing to write it from.
-		// internal static void InvokeRoomSecondaryAction(object room, int value, object user, object owner)
-		// {
-		// 	((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).MHGKLDJEODFCBBCNEADCABLMIGCPECNCENJA(value, (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user, (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)owner);
-		// }
+		internal static void InvokeRoomSecondaryAction(object room, int value, object user, object owner)
+		{
+			((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).MHGKLDJEODFCBBCNEADCABLMIGCPECNCENJA(value, (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user, (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)owner);
+		}
 
 		[Serializable]
 		private sealed class LambdaCache

@@ -310,18 +310,16 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [System.Runtime.CompilerServices.SpecialName]
         public void ACKKECGJNKDEOJDODHJNGLPLLDHBOPLNNFAG(int e) => DLCLMDAMPKHAOMBFAIOAKJAHOBENGLGAFPNH = e;
 
-        // Left out of the build with the field they read and set: the enum is declared nowhere and
-        // nothing calls them.
-        // [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        // [System.Runtime.CompilerServices.SpecialName]
-        // public LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM ODFPCEOIBHEAPDGFINIALHOIDDOAFLCFCEMN() => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        public LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM ODFPCEOIBHEAPDGFINIALHOIDDOAFLCFCEMN() => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
 
-        // /// <summary>
-        // /// Assigns the enum value directly; values outside the declared members are not rejected.
-        // /// </summary>
-        // [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        // [System.Runtime.CompilerServices.SpecialName]
-        // public void POKLGKKNMDHJMHNKBNJAMDJDDALDLHFAHCNM(LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM e) => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP = e;
+        /// <summary>
+        /// Assigns the enum value directly; values outside the declared members are not rejected.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [System.Runtime.CompilerServices.SpecialName]
+        public void POKLGKKNMDHJMHNKBNJAMDJDDALDLHFAHCNM(LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM e) => EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP = e;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [System.Runtime.CompilerServices.SpecialName]

@@ -170,25 +170,23 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         internal static object ToLower(object text) => 
             ((string) text).ToLower();
 
-        // Left out of the build: nothing calls these three, and the room members they call are
-        // declared nowhere.
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // internal static bool IsRoomFlagSet(object room) => 
-        //     ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).NFGEGMGELLMBGPFECOOCINHDCFOCADECOHBD();
-        //
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // internal static bool CheckRoomValue(object room, int value) => 
-        //     ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).CGJOEMGGPHEPOBHMEGNLDKBFLLOPNOKKBELM(value);
-        //
-        // /// <summary>
-        // /// The room is cast to its concrete type first, so any other object throws before the
-        // /// setter runs.
-        // /// </summary>
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // internal static void SetRoomValue(object room, int value)
-        // {
-        //     ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).OKCABGPMOKGDCNNOHAJGCIGOHCBHBPHCLFKK(value);
-        // }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsRoomFlagSet(object room) => 
+            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).NFGEGMGELLMBGPFECOOCINHDCFOCADECOHBD();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool CheckRoomValue(object room, int value) => 
+            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).CGJOEMGGPHEPOBHMEGNLDKBFLLOPNOKKBELM(value);
+
+        /// <summary>
+        /// The room is cast to its concrete type first, so any other object throws before the
+        /// setter runs.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetRoomValue(object room, int value)
+        {
+            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).OKCABGPMOKGDCNNOHAJGCIGOHCBHBPHCLFKK(value);
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SendText(object target, object text)
@@ -202,12 +200,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN) target).IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK) data);
         }
 
-        // Left out of the build: nothing calls it, and the type it casts to is declared nowhere.
-        // [MethodImpl(MethodImplOptions.NoInlining)]
-        // internal static void Run(object target)
-        // {
-        //     ((KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB) target).GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
-        // }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void Run(object target)
+        {
+            ((KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB) target).GOGCKGIFMIPFGBJDMMMILKDOPCDNFGDFGCLN();
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadFieldF(object source) => 

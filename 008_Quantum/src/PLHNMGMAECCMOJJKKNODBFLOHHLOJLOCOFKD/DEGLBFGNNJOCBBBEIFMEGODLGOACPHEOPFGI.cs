@@ -109,8 +109,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private double _amount4;
 
         public JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK;
-        // Left out of the build: its type is declared nowhere and nothing reads or sets it.
-        // private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
+        private LOIOCJNCMMIHHMEFAKCMJMLIJBMJNCEOMMGN.OOOHHKPEJBAOAPNIHACNAKMEBAIDHPMAOBEM EHCIJJCHMIKBJKPFLKCALJBDMIONIMNIPMNP;
         private bool IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF;
         private int PBKJDAAIDKAIKDOCODCNPGGEPNKOOMAHOCAC;
         private int _number31;
@@ -164,8 +163,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private int _teleporterId;
         private bool _teleporting;
-        // Left out of the build: its type is declared nowhere and nothing reads or sets it.
-        // private JGIECDHLNNFIBAHJDIDFFBIFGDDGBPBIEDAK.JAODGCLIDMPBHCLBNOJLCEEDMKOJAPHNEMOB _component3;
+        private JGIECDHLNNFIBAHJDIDFFBIFGDDGBPBIEDAK.JAODGCLIDMPBHCLBNOJLCEEDMKOJAPHNEMOB _component3;
 
         private Quantum.HabboHotel.Users.Permissions.PermissionComponent _component4;
         private Quantum.Users.Badges.BadgeComponent _component5;
@@ -202,8 +200,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         private UserStatistics _component10;
         private CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE _component11;
-        // Left out of the build: its type is declared nowhere and nothing reads or sets it.
-        // private KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB _component12;
+        private KKCLEBLPEPHFPFAFCFDEELLKGHOKIDOPIAEI.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB _component12;
 
         #endregion
     }
