@@ -10,6 +10,7 @@ namespace Fleck
         Action OnClose { get; set; }
         Action<Exception> OnError { get; set; }
         Action<byte[]> OnBinary { get; set; }
+        Action<string> OnMessage { get; set; }
         IWebSocketConnectionInfo ConnectionInfo { get; }
         bool IsAvailable { get; }
         void Send(byte[] message);

@@ -1,6 +1,6 @@
 // Stand-in for the Fleck WebSocket server: an RFC 6455 server over a listening socket. It takes
 // the opening handshake, answers pings and close frames, hands whole binary messages to OnBinary
-// and sends binary messages.
+// and whole text messages (UTF-8) to OnMessage, and sends binary messages.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -213,6 +213,7 @@ namespace Fleck
         public Action OnClose { get; set; }
         public Action<Exception> OnError { get; set; }
         public Action<byte[]> OnBinary { get; set; }
+        public Action<string> OnMessage { get; set; }
 
         public IWebSocketConnectionInfo ConnectionInfo => this;
         public string ClientIpAddress { get; }
@@ -220,7 +221,7 @@ namespace Fleck
 
         public bool IsAvailable => _closed == 0 && _socket.Connected;
 
-        /// <summary>Reads frames until the peer closes; whole messages go to OnBinary.</summary>
+        /// <summary>Reads frames until the peer closes; whole messages go to OnBinary or OnMessage.</summary>
         public void ReadLoop()
         {
             var message = new MemoryStream();
@@ -272,6 +273,8 @@ namespace Fleck
                         message.Write(payload, 0, payload.Length);
                         if (fin && messageType == Binary)
                             OnBinary?.Invoke(message.ToArray());
+                        else if (fin && messageType == Text)
+                            OnMessage?.Invoke(Encoding.UTF8.GetString(message.ToArray()));
                         break;
                 }
             }

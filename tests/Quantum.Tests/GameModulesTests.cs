@@ -147,6 +147,7 @@ namespace Quantum.Tests
             public Action OnClose { get; set; }
             public Action<Exception> OnError { get; set; }
             public Action<byte[]> OnBinary { get; set; }
+            public Action<string> OnMessage { get; set; }
             public Fleck.IWebSocketConnectionInfo ConnectionInfo => null;
             public bool IsAvailable => true;
             public void Send(byte[] message) { }

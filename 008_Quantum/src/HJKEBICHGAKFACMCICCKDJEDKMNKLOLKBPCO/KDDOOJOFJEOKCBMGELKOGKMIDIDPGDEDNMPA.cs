@@ -2,22 +2,52 @@ using System;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using Fleck;
+using GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF;
+using Newtonsoft.Json;
 
 namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
 {
     /// <summary>
     /// The game's module 31: the web-socket connections logged-in users attached (the user attaches
     /// its client's socket). The web events answer only connections held here; a connection leaves
-    /// when it closes.
+    /// when it closes. It holds the web events too, and runs the one a web-socket text message names.
     /// </summary>
     public sealed class KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA
     {
         private readonly ConcurrentDictionary<IWebSocketConnection, byte> _connections;
+        private readonly ConcurrentDictionary<int, BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO> _events;
 
+        /// <summary>
+        /// The web events under the numbers a message's MEVENT gives. No file numbers them: these
+        /// numbers are the server's own, one per event class in the order of the class names
+        /// (AEEIHN… 1, KAMDND… 7 and NKLJCM… 10 come in under theirs when they compile).
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA()
         {
             _connections = new ConcurrentDictionary<IWebSocketConnection, byte>();
+            _events = new ConcurrentDictionary<int, BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO>();
+            _events.TryAdd(2, new DEADDOIPFCBKDBMMBAAHNBILAJDMADMJDNHG());
+            _events.TryAdd(3, new FBBCNHPCCDJHGMNPGBDDMIAMNBIGBIIBHNOM());
+            _events.TryAdd(4, new HBPGMMLAPMILPAEBIEFLDJAGLDCKMDHFEJNA());
+            _events.TryAdd(5, new JGJAJNHKOIBIGOAADMOLKBONGMMIDBECGPDH());
+            _events.TryAdd(6, new JHGFIIDGJCICACLDCFNILLAKDJPPCHMLJBNB());
+            _events.TryAdd(8, new KHOEHIBBNGJKPPHGAKHEKEFFHLDHMMLNILDB());
+            _events.TryAdd(9, new MBMPJKDDENFIKAHKICOFFOOLEGJKLONPOKAE());
+            _events.TryAdd(11, new OFMPEJJPHEKICLAICHKKEIFLOHGBKMFMLCPJ());
+            _events.TryAdd(12, new OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC());
+        }
+
+        /// <summary>
+        /// Runs a text message a client's web socket sent ({"MEVENT": number, "MDATA": text}): the
+        /// event of that number gets the client, the text and the socket; an unknown number does nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void HandleMessage(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message, IWebSocketConnection connection)
+        {
+            Quantum.HabboHotel.Web.WebEvent webEvent = JsonConvert.DeserializeObject<Quantum.HabboHotel.Web.WebEvent>(message);
+            if (webEvent != null && _events.TryGetValue(webEvent.Header, out BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO handler))
+                handler.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(session, webEvent.Data, connection);
         }
 
         /// <summary>

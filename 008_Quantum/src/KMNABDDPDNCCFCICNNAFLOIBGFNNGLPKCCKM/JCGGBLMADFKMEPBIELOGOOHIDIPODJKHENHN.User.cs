@@ -29,7 +29,8 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
 
         /// <summary>
         /// Logs the client in with its login ticket: the user the ticket belongs to becomes the
-        /// client's user and the client is registered under the user's id and name. An unknown
+        /// client's user and the client is registered under the user's id and name; the user
+        /// attaches the client's web socket, if it has one, to the game's module 31. An unknown
         /// ticket disconnects it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -44,6 +45,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
 
             _habbo = user;
             QuantumEnvironment.GetClientManager().RegisterClient(this, user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+            DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.AttachConnection(DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.ReadFieldG(QuantumEnvironment.GetGame()), DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.GetName(this));
             Log.Info(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + " logged in");
             return true;
         }

@@ -53,7 +53,8 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
 
         /// <summary>
         /// Registers the client and starts reading its connection; the first data switches the
-        /// connection from the initial parser to the game parser.
+        /// connection from the initial parser to the game parser. A web socket's text messages go to
+        /// the web events.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartConnection()
@@ -67,6 +68,24 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
 
             QuantumEnvironment.GetClientManager().RegisterConnection(this);
             _connection.StartPacketProcessing();
+            if (IsWebSocket)
+                _connection.GetWebSocket().OnMessage += OnWebMessage;
+        }
+
+        /// <summary>
+        /// A text message on the client's web socket goes to the game's web events (module 31).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnWebMessage(string message)
+        {
+            try
+            {
+                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().HandleMessage(this, message, OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI());
+            }
+            catch (Exception e)
+            {
+                Logging.HandleException("Error in web event " + message + ": " + e);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
