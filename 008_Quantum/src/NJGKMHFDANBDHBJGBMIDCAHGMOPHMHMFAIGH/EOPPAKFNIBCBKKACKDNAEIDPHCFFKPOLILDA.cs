@@ -55,8 +55,8 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
         }
 
         /// <summary>
-        /// Runs a message of the form ":name words…" as a command when the player's permissions
-        /// hold the command's name. True when the message was a command, which then never reaches
+        /// Runs a message of the form ":name words…" as a command when the player's rank holds the
+        /// command's name (permissions_commands) and no ban on it runs. True when the message was a command, which then never reaches
         /// the room.
         /// </summary>
         public bool EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser)
@@ -76,9 +76,18 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             }
 
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
-            if (!habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight(command.GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF()))
+            if (!habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasCommand(command.GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF()))
             {
                 session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No tienes permiso para usar el comando ':" + name + "'", 1);
+                return true;
+            }
+
+            // A command the ban command (or a command's own cooldown) blocked for this user, kept
+            // as typed (":name").
+            double minutesLeft;
+            if (habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().IsCommandBanned(message, out minutesLeft))
+            {
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No puedes usar el comando ':" + name + "' por " + minutesLeft + " minutos", 1);
                 return true;
             }
 
