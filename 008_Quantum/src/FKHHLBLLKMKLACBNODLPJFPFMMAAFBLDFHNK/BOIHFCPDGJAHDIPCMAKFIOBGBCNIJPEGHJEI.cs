@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 
@@ -430,11 +431,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return true;
         }
 
-        /// <summary>The item under the avatar in the given room, or null.</summary>
+        /// <summary>The item under the avatar in the given room (the highest on its tile, as the
+        /// status update takes it), or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object FCKIJGHGGGKNHPMCOEOFBMNJFNGIOPGKJKKK(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
         {
-            return room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+            return room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
+                .OrderByDescending(item => item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF()).FirstOrDefault();
         }
 
         /// <summary>Whether the avatar's client may see room-owner controls.</summary>

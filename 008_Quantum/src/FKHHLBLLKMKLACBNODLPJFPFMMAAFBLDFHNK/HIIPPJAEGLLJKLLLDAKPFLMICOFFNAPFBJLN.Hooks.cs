@@ -63,8 +63,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
         /// <summary>
         /// A walking avatar's turn in the cycle: the step set on the last cycle is taken (moved on
-        /// the map, and the items of the new tile act on it), the path is found when a walk was
-        /// asked for, and the next step is set; a walk with no step left ends where it stands.
+        /// the map, and the items of the new tile act on it and fire their walk-on triggers), the
+        /// path is found when a walk was asked for, and the next step is set; a walk with no step
+        /// left ends where it stands.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void StepWalkingUser(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user)
@@ -78,6 +79,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = user.MMHFEPPLEJCNOFNMCCMPAMGPFNIKAFMLMGEH;
                 user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL = false;
                 DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
+                // A user stepping onto furniture fires the room's walk-on triggers with the user
+                // and the item (kind 9, as the movers fire it for a user an item reaches).
+                if (user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                {
+                    foreach (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in map.IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ))
+                    {
+                        AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.TriggerWalkOnFurni, user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), item);
+                    }
+                }
             }
             if (!user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK)
             {

@@ -31,7 +31,8 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         /// <summary>True for a trigger.</summary>
         bool KLJBOOEIMOAHBMBPEINIKCHJLKBGGLOPCNAK();
 
-        /// <summary>True for an effect.</summary>
+        /// <summary>True for the boxes that act on or test the user the trigger hands on (its item's
+        /// kind, 182 condition or 183 effect, tells conditions from effects).</summary>
         bool AJEHGLPKBDKDNHBJLKKOIEGBPCDAJOAFFCHD();
 
         /// <summary>The box's on/off setting.</summary>

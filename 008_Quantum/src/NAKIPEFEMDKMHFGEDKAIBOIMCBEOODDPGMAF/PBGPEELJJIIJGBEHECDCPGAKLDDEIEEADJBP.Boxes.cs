@@ -222,7 +222,9 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
         }
 
         /// <summary>
-        /// The conditions stacked with a trigger (GADODHNJ…).
+        /// The conditions stacked with a trigger (GADODHNJ…): the boxes on its tile whose item is a
+        /// condition (kind 182, NKMELODL…), as effects are kind 183 (IPIJINEF…) and triggers 185
+        /// (EGKKEMLM…).
         /// </summary>
         private sealed class h : IEnumerable<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA>
         {
@@ -236,7 +238,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
             public IEnumerator<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> GetEnumerator()
             {
                 return da.KIHEKGDDKJDFMJDKMMGDBOCCLOJLNCHMFANB.Values
-                    .Where(box => box != db && !box.KLJBOOEIMOAHBMBPEINIKCHJLKBGGLOPCNAK() && !box.AJEHGLPKBDKDNHBJLKKOIEGBPCDAJOAFFCHD() && OnSameTile(box, db))
+                    .Where(box => box != db && OnSameTile(box, db) && da.NKMELODLJCELPJHNDHFBIIOINCMIFABEMAOE(box.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF()))
                     .GetEnumerator();
             }
 
@@ -261,7 +263,8 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
         }
 
         /// <summary>
-        /// The effects stacked with a trigger (OAHFJLOG…).
+        /// The effects stacked with a trigger (OAHFJLOG…): the boxes on its tile whose item is an
+        /// effect (kind 183).
         /// </summary>
         private sealed class IDFJMGJMLLNNNEPHCGJGMLJOKLCLDBDDILPJ
         {
@@ -270,7 +273,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
 
             public bool DPNBPPACGNNOFFLDBNEFFKPBPDBOJAJADHEG(AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA box)
             {
-                return box.AJEHGLPKBDKDNHBJLKKOIEGBPCDAJOAFFCHD() && OnSameTile(box, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF);
+                return OnSameTile(box, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF) && GFBGDLOHGKCPACPDOAGLHJKIEKAKCIMBKEAC.IPIJINEFHNCIJCIAHNNKLDNAJGMJHEHLBHFO(box.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
             }
         }
 
