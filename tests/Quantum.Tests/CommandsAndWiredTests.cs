@@ -56,9 +56,9 @@ namespace Quantum.Tests
             return Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
         }
 
-        private static void Wired(IQueryAdapter db, int boxId, params int[] selected)
+        private static void Wired(IQueryAdapter db, int boxId, string text, params int[] selected)
         {
-            db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + boxId + ", '', '0', 0, '"
+            db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + boxId + ", '" + text + "', '0', 0, '"
                 + string.Join(";", selected) + ";')");
         }
 
@@ -245,24 +245,25 @@ namespace Quantum.Tests
         }
 
         /// <summary>
-        /// A trigger (item kind 185), walk-on (box 9), selecting the pad at (2,0) and an effect (183),
-        /// toggle (21), selecting the one-shot switch (kind 36) at (4,2), stacked on (5,2); with a
-        /// condition (182), "furni has users" (55), on the empty pad at (3,2) stacked with them.
+        /// A trigger (item kind 185), walk-on (box 9) selecting the pad at (2,0) or "user says" (box
+        /// 2) with its words, and an effect (183), toggle (21), selecting the one-shot switch (kind
+        /// 36) at (4,2), stacked on (5,2); with a condition (182), "furni has users" (55), on the
+        /// empty pad at (3,2) stacked with them.
         /// </summary>
-        private static int[] WiredRoom(IQueryAdapter db, int roomId, int ownerId, bool withCondition)
+        private static int[] WiredRoom(IQueryAdapter db, int roomId, int ownerId, bool withCondition, int trigger = 9, string words = "")
         {
             Furniture(db, "p4_test_pad", "", 0, true);
             Furniture(db, "p4_test_switch", "36", 0, false);
-            Furniture(db, "p4_test_walkon", "185", 9, false);
+            Furniture(db, "p4_test_trigger" + trigger, "185", trigger, false);
             Furniture(db, "p4_test_toggle", "183", 21, false);
             Furniture(db, "p4_test_hasusers", "182", 55, false);
             int pad = Item(db, roomId, ownerId, "p4_test_pad", 2, 0);
             int emptyPad = Item(db, roomId, ownerId, "p4_test_pad", 3, 2);
             int lamp = Item(db, roomId, ownerId, "p4_test_switch", 4, 2);
-            Wired(db, Item(db, roomId, ownerId, "p4_test_walkon", 5, 2), pad);
-            Wired(db, Item(db, roomId, ownerId, "p4_test_toggle", 5, 2, 1), lamp);
+            Wired(db, Item(db, roomId, ownerId, "p4_test_trigger" + trigger, 5, 2), words, pad);
+            Wired(db, Item(db, roomId, ownerId, "p4_test_toggle", 5, 2, 1), "", lamp);
             if (withCondition)
-                Wired(db, Item(db, roomId, ownerId, "p4_test_hasusers", 5, 2, 2), emptyPad);
+                Wired(db, Item(db, roomId, ownerId, "p4_test_hasusers", 5, 2, 2), "", emptyPad);
             return new[] { pad, lamp };
         }
 
@@ -289,6 +290,20 @@ namespace Quantum.Tests
                 Thread.Sleep(500);
                 Assert.Equal(2, players[0].User.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
                 Assert.Equal("0", lamp.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+            });
+        }
+
+        [Fact]
+        public void SayingTheTriggersWordsRunsItsEffectAndTheLineGoesBackToTheSpeakerOnly()
+        {
+            InRoom("p4says", new[] { 7 }, (db, roomId, owner) => WiredRoom(db, roomId, owner, false, 2, "open sesame"), (room, players, items) =>
+            {
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF lamp = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(items[1]);
+                players[0].User.LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(0, "hello", false);
+                Assert.Equal("0", lamp.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+                players[0].User.LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(0, "open sesame", false);
+                Assert.Equal("1", lamp.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+                Assert.Equal("open sesame", Whisper(players[0]));
             });
         }
 

@@ -387,11 +387,16 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
         /// <summary>
         /// A user speaks or shouts: the room hears it, the last line is kept and every bot in the
-        /// room is told.
+        /// room is told; a line that sets off one of the room's "user says" triggers (kind 2, with
+        /// the user and the line) reaches only the speaker, whom the trigger whispers it back to.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(int colour, string message, bool shout)
         {
+            if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && _room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.Triggers, AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), message))
+            {
+                return;
+            }
             JIPOIMPHFFLMPHHILGHAEPNKMHFFILPBDKLG(message, shout, colour);
             GLELCBADLDINBILAFEHNFLHCIDFJDPGNKDHD = message;
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot in _room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values)

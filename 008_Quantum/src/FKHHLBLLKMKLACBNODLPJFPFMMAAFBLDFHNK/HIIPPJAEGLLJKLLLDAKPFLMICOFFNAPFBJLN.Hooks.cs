@@ -148,6 +148,23 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return null;
         }
 
+        /// <summary>
+        /// The avatar of the user with this name (in any case, as the bots' lookup by name
+        /// BEOEJBB… compares), or null; bots and pets are not users.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(string username)
+        {
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            {
+                if (user != null && !user.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() && string.Equals(user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE(), username, StringComparison.OrdinalIgnoreCase))
+                {
+                    return user;
+                }
+            }
+            return null;
+        }
+
         /// <summary>The avatar the room shows under this virtual id, or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(int virtualId)

@@ -10,6 +10,9 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
     public enum HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP
     {
         APEJIAIGOEMGKMFGNHKFFLKECHBOEANKMEDI = 1,
+        // The kind the room fires when a user has entered it, with the user: the box of kind 1
+        // (PCJBJA…) reads that user and its name setting.
+        TriggerUserEntersRoom = APEJIAIGOEMGKMFGNHKFFLKECHBOEANKMEDI,
         Triggers = 2,
         TriggerWalkOnFurni = 9,
         IIMAGIAMLJEKODLMCPGFFOGMKMGHECDBCJEBE = 11,
@@ -48,7 +51,6 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         ConditionFurniIsNotSelected = 82,
 
         TriggerUserSaysCommand = 85,
-        TriggerUserEntersRoom,
         PHECIHHFNJHIMIKMLAJHIPPLPIAAHFKDEIIAB,
         UserClicksFurni,
         BotSpawn,
