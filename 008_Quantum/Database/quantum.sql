@@ -13,7 +13,9 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   ('rewardtimer_credits_amount', '120'),
   ('rewardtimer_pixels_amount', '20'),
   ('rewardtimer_minutes', '30'),
-  ('tutorial_sethomeroomid', '');
+  ('tutorial_sethomeroomid', ''),
+  -- the room chat handler drops every line (commands too) unless chat is enabled
+  ('chat_enabled', '1');
 
 CREATE TABLE IF NOT EXISTS `server_texts` (
   `key` VARCHAR(100) NOT NULL,
@@ -610,5 +612,14 @@ CREATE TABLE IF NOT EXISTS `navigator_categories` (
   `search_allowance` VARCHAR(10) NOT NULL DEFAULT '0',
   `order_id` INT NOT NULL DEFAULT 0,
   `enabled` ENUM('0','1') NOT NULL DEFAULT '1',
+  PRIMARY KEY (`id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- The chat bubble styles a user may pick for a line (the chat manager's styles): required_right
+-- empty when any user may use it; a colour with no row falls back to 0.
+CREATE TABLE IF NOT EXISTS `room_chat_styles` (
+  `id` INT NOT NULL,
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `required_right` VARCHAR(100) NOT NULL DEFAULT '',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

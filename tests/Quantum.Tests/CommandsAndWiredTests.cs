@@ -141,9 +141,10 @@ namespace Quantum.Tests
 
         private static int[] NoItems(IQueryAdapter db, int roomId, int ownerId) => new int[0];
 
-        /// <summary>A line said in the room, as the chat handler hands it to the chat manager's commands.</summary>
-        private static bool Say(Player player, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, string message) =>
-            QuantumEnvironment.GetGame().GetChatManager().JFLDMALLOBJBFMFCAGFLNDMJNGAFLGKECPCI().EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(player.Session, message, room, player.User);
+        /// <summary>A line said in the room through the room chat handler (the chat packet: the line, bubble 0).</summary>
+        private static void Say(Player player, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, string message) =>
+            OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC.CGJOIOMNJPGCFHDKOPECLDDDJLBCOLECGMMO(player.Session,
+                new OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM(0, GameTestClient.Frame(0, message, 0).Skip(4).ToArray()), false);
 
         /// <summary>The text of the next whisper the player's client gets.</summary>
         private static string Whisper(Player player)
@@ -170,7 +171,7 @@ namespace Quantum.Tests
         {
             InRoom("p4speed", new[] { 7 }, NoItems, (room, players, items) =>
             {
-                Assert.True(Say(players[0], room, ":setspeed 3"));
+                Say(players[0], room, ":setspeed 3");
                 Assert.Equal(3, room.GDGBPOEMKLAIILHEOODMJKHDMDNDADBGFBEN);
             });
         }
@@ -234,13 +235,12 @@ namespace Quantum.Tests
         {
             InRoom("p4rights", new[] { 7, 1 }, NoItems, (room, players, items) =>
             {
-                Assert.True(Say(players[0], room, ":nosuch"));
+                Say(players[0], room, ":nosuch");
                 Assert.Equal("El comando ':nosuch' no existe", Whisper(players[0]));
                 int speed = room.GDGBPOEMKLAIILHEOODMJKHDMDNDADBGFBEN;
-                Assert.True(Say(players[1], room, ":setspeed 7"));
+                Say(players[1], room, ":setspeed 7");
                 Assert.Equal("No tienes permiso para usar el comando ':setspeed'", Whisper(players[1]));
                 Assert.Equal(speed, room.GDGBPOEMKLAIILHEOODMJKHDMDNDADBGFBEN);
-                Assert.False(Say(players[1], room, "hello"));
             });
         }
 

@@ -145,6 +145,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         HLGBOEPAIGLMHPICAEPDIGFEOPCMBHFHOILE = 2204,
         EFKBICAIIPKFLGFPIGLCNGKDDAILKADFBLOL = 2205,
         IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL = 2206,
+        // The composers the room chat handler (EFLFFH…, P4's chat path) sends that no file
+        // declared: the flood mute's seconds and the user's mute time left; from 2601 (P4's).
+        JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO = 2601,
+        MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO = 2602,
     }
 
     /// <summary>

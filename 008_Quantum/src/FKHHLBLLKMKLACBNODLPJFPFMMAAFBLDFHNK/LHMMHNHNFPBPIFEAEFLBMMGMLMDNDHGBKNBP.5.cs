@@ -249,6 +249,43 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         /// <summary>
+        /// The users muted in this room, by user id, with the time their mute ends (the room mute
+        /// handler adds them).
+        /// </summary>
+        public Dictionary<int, double> HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM = new Dictionary<int, double>();
+
+        /// <summary>
+        /// While set, the room is muted for everyone without rights in it (the room mute commands
+        /// set and clear it).
+        /// </summary>
+        public bool RoomMuted;
+
+        /// <summary>
+        /// Whether the session's user may not chat in this room: a room mute of the user still
+        /// running (one that has ended is dropped here), the user's own mute, or the room muted
+        /// for a user without rights in it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool PPAKBDGCJEMOIKCCICLCCNGICKLNBNHCNFIJ(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
+        {
+            PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+            double mutedUntil;
+            if (HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.TryGetValue(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), out mutedUntil))
+            {
+                if (mutedUntil > QuantumEnvironment.GetUnixTimestamp())
+                {
+                    return true;
+                }
+                HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Remove(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            }
+            if (user.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF() > 0d)
+            {
+                return true;
+            }
+            return RoomMuted && !NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, false, true);
+        }
+
+        /// <summary>
         /// Whether the session's user may act in this room: the owner always; with ownership not
         /// required, also a user the owner gave rights.
         /// </summary>

@@ -14,5 +14,16 @@ namespace LLAKMEIMDHHGCEGIOFOBAKLGOHJAJKALAIKM
         {
             return _commands;
         }
+
+        /// <summary>
+        /// The chat bubble styles, which the chat handler checks a line's colour against.
+        /// </summary>
+        private readonly EMCBDPFNENJFFFLBKJBMFPBIKGDKJAEHLODC.ChatStyleManager _styles = new EMCBDPFNENJFFFLBKJBMFPBIKGDKJAEHLODC.ChatStyleManager();
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public EMCBDPFNENJFFFLBKJBMFPBIKGDKJAEHLODC.ChatStyleManager EPAKIKBCEBEBLALIDMCCMADJDBKFKGDHICHM()
+        {
+            return _styles;
+        }
     }
 }

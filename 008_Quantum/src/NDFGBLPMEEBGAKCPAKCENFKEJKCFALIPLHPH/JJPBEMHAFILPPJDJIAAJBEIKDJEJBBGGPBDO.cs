@@ -8,6 +8,15 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 	/// </summary>
 	public class JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// The flood mute the chat handler sends a user whose lines came too fast: its seconds.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(int seconds) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(seconds);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()
 		{

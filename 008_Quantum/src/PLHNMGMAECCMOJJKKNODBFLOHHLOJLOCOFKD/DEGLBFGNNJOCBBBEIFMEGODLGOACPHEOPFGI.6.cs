@@ -38,6 +38,27 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int POILHIFBOAIJCJOAJAFPPADOBEJADFAKEPGA() => _roomGameId;
 
+        /// <summary>
+        /// The seconds of the user's own mute (users.time_muted, read at login; a moderator's mute
+        /// and the chat's automatic mute set it, an unmute clears it); above 0 the user cannot chat.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF() => _timeMuted;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(int seconds) => _timeMuted = seconds;
+
+        private double _timeMuted;
+
+        /// <summary>
+        /// The bubble the user's lines take whatever the client picks; 0 lets the client's (checked)
+        /// choice through. Nothing in the code gives a user one, so it stays 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int CKMCBHKJGCOJAKAMMDEJCOJJEHNPJDELOCOH() => _chatColour;
+
+        private int _chatColour = 0;
+
         /// <summary>The pet the user shows as in rooms; -1 while it shows as itself.</summary>
         public int PetId;
 

@@ -29,10 +29,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
-        /// balances, the last name change and whether a name change is allowed; its permissions,
-        /// membership, effects, badges, friends and friend requests are read for it (its inventory
-        /// when first asked for), and the statistics, builder settings and the per-user lists start
-        /// empty.
+        /// balances, the last name change, whether a name change is allowed and its mute; its
+        /// permissions, membership, effects, badges, friends and friend requests are read for it
+        /// (its inventory when first asked for), and the statistics, builder settings and the
+        /// per-user lists start empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI FromRow(DataRow row)
@@ -49,6 +49,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.OIAEIOOGKNKLIEIFEHJDECPODLGLMNNGFNBE = Convert.ToInt32(row["gotw_points"]);
             user.IIBFNHLEGEGFCGHIPAONGAEMOFPBNCPLBIBJ = Convert.ToDouble(row["last_change"]);
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
+            user._timeMuted = Convert.ToDouble(row["time_muted"]);
             user.PetId = -1;
             user._loadedAt = DateTime.Now;
             user._component10 = new UserStatistics();
