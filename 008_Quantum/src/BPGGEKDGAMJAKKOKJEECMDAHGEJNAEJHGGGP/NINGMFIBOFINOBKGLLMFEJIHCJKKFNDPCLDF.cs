@@ -1,6 +1,5 @@
 using AMIJDBNJJFMEPJFHGDFNFHINLNCOJPJHFABM;
 using BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF;
-using FJNDGNJHMBMGBHAMNJNNECCMKCEPAHIOKMDM;
 using JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
@@ -98,6 +97,14 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         internal static void Initialize()
         {
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void hnl(object instance)
+        {
         }
     }
 }

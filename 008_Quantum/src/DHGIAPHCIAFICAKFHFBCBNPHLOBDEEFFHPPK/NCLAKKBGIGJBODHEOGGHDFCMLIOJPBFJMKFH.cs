@@ -149,6 +149,20 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // declared: the flood mute's seconds and the user's mute time left; from 2601 (P4's).
         JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO = 2601,
         MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO = 2602,
+        // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
+        // written from its callers: the goal progress, a catalog page's opening, a campaign's time
+        // left and its countdown, an activated effect, a television's video and its playlist, a
+        // page of the inventory's furniture, a stack tool's height, a wired box's save; from 2400.
+        HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP = 2400,
+        GOJFHHCNCOFHDAPAJHBNLDECHFBODLOKOMNK = 2401,
+        EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN = 2402,
+        BDIKKIDCBDJHNECEGMGIDPMEPHEHPGMHBKJP = 2403,
+        PBGKMOMGDBFBDFEBFPNBLGDGFDJPKLKOOBIP = 2404,
+        MIDBDFNELCAEAAHANHDGLHLIEEAJGICIENGB = 2405,
+        NLCMCNBFEOELOBLBKKPKFBMNPKKMIADLMGGB = 2406,
+        PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID = 2407,
+        EMICDFJMACEKFCIBLPNLEBJIAFECIJPNCDOG = 2408,
+        DMKAAOBHPLKDDFEOGJACKINPANCADDIDNDBD = 2409,
     }
 
     /// <summary>
@@ -233,5 +247,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         public void AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(bool value) => WriteBoolean(value);
 
         public void LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(int value) => WriteShort(value);
+
+        // One byte: the path packet's (DFJACA…'s BBKINH…) count and coordinates, beside its short heights.
+        public void JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(int value) => _body.Add((byte)value);
     }
 }

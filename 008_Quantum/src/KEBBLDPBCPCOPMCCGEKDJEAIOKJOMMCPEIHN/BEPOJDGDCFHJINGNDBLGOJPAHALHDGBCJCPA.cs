@@ -1,5 +1,3 @@
-using AStar;
-using HabboEncryption;
 
 namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 {
@@ -31,6 +29,14 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
         {
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             hbi(this);
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void hbi(BEPOJDGDCFHJINGNDBLGOJPAHALHDGBCJCPA instance)
+        {
         }
     }
 }
