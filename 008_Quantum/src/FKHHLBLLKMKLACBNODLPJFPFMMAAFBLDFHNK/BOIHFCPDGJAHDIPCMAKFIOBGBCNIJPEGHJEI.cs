@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Runtime.CompilerServices;
 
@@ -386,11 +387,16 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
         /// <summary>
         /// A user speaks or shouts: the room hears it, the last line is kept and every bot in the
-        /// room is told.
+        /// room is told; a line that sets off one of the room's "user says" triggers (kind 2, with
+        /// the user and the line) reaches only the speaker, whom the trigger whispers it back to.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(int colour, string message, bool shout)
         {
+            if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && _room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.Triggers, AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), message))
+            {
+                return;
+            }
             JIPOIMPHFFLMPHHILGHAEPNKMHFFILPBDKLG(message, shout, colour);
             GLELCBADLDINBILAFEHNFLHCIDFJDPGNKDHD = message;
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot in _room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values)
@@ -430,11 +436,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return true;
         }
 
-        /// <summary>The item under the avatar in the given room, or null.</summary>
+        /// <summary>The item under the avatar in the given room (the highest on its tile, as the
+        /// status update takes it), or null.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public object FCKIJGHGGGKNHPMCOEOFBMNJFNGIOPGKJKKK(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room)
         {
-            return room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+            return room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN())
+                .OrderByDescending(item => item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF()).FirstOrDefault();
         }
 
         /// <summary>Whether the avatar's client may see room-owner controls.</summary>
