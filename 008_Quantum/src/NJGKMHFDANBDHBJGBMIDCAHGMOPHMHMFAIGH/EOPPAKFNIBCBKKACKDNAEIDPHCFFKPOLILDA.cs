@@ -34,6 +34,37 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP.OIIPEKBAKKCLMMNLMKIKEHPCEBLLALGCLFOJ());
             Register(new PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG.ENJEDIPGMIPHDAEJEDMMBHIJJJOFFOCNEBDG());
             Register(new PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG.LHLBLBEDCLHFHMBDGEBIIHKJJPENCNPKCGDM());
+            Register(new Quantum.Game.Commands.Staff.RoomMuteCommand());
+            Register(new Quantum.Game.Commands.Staff.RoomUnmuteCommand());
+            Register(new Neon.Game.Commands.Handlers.Moderator.AllAroundMeCommand());
+            Register(new Neon.Game.Commands.Handlers.Moderator.AllEyesOnMeCommand());
+        }
+
+        /// <summary>
+        /// A plain-named chat command (IChatCommand, the same four members under other names) is
+        /// kept the same way, under the name its permission gives.
+        /// </summary>
+        private void Register(Quantum.Commands.IChatCommand command)
+        {
+            Register(new PlainCommand(command));
+        }
+
+        private sealed class PlainCommand : BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL
+        {
+            private readonly Quantum.Commands.IChatCommand _command;
+
+            public PlainCommand(Quantum.Commands.IChatCommand command)
+            {
+                _command = command;
+            }
+
+            public string GGPFBODDOJOPABDCHJIGNILCOBCPAHMJNBFF() => _command.PermissionRequired;
+
+            public string JLMBIKDFIKFBLCAGPAMALBKDKNOBGDIIOGFD() => _command.Parameters;
+
+            public string GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID() => _command.Description;
+
+            public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, string[] parameters) => _command.Execute(session, room, parameters);
         }
 
         private void Register(BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL command)

@@ -5,7 +5,7 @@ namespace Quantum.Commands
 	/// </summary>
 	public interface IChatCommand
 	{
-		string Permission { get; }
+		string PermissionRequired { get; }
 
 		string Parameters { get; }
 

@@ -1,7 +1,6 @@
-using Plus.Core;
-using Plus.HabboHotel.GameClients;
-using Plus.HabboHotel.Rooms;
-using Quantum.Game.Commands.Core;
+using NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH;
+using Quantum.Commands;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Game.Commands.Staff
 {
@@ -33,27 +32,27 @@ namespace Quantum.Game.Commands.Staff
             // given; the mute is refused rather than applied silently.
             if (parameters.Length == 1)
             {
-                session.SendWhisper("Necesitas escribir una razón para mutear la sala", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Necesitas escribir una razón para mutear la sala", 1);
                 return;
             }
             // Muting an already muted room is rejected so occupants are not told twice.
             if (room.RoomMuted)
             {
-                session.SendWhisper("La sala ya está muteada", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala ya está muteada", 1);
                 return;
             }
 
             room.RoomMuted = true;
 
-            message = CommandManager.MergeParams(parameters, 1);
+            message = EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA.BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(parameters, 1);
 
             // Only users with a live client and loaded Habbo are whispered; bots or disconnected
             // entries would have no client to send to.
-            foreach (var avatar in room.GetRoomUserManager().GetRoomUsers())
+            foreach (var avatar in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
-                if (avatar.GetClient() != null && avatar.GetClient().GetHabbo() != null)
+                if (avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().GetHabbo() != null)
                 {
-                    avatar.GetClient().SendWhisper("La sala ha sido muteada con la razón: " + message, 34);
+                    avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala ha sido muteada con la razón: " + message, 34);
                 }
             }
         }

@@ -1,7 +1,6 @@
-using Plus.Core;
-using Plus.HabboHotel.GameClients;
-using Plus.HabboHotel.Rooms;
-using Quantum.Game.Commands.Core;
+using NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH;
+using Quantum.Commands;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Game.Commands.Staff
 {
@@ -33,19 +32,19 @@ namespace Quantum.Game.Commands.Staff
             {
                 room.RoomMuted = false;
 
-                foreach (var avatar in room.GetRoomUserManager().GetRoomUsers())
+                foreach (var avatar in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                 {
                     // Skips room entries without a client or Habbo, which cannot receive a
                     // whisper.
-                    if (avatar.GetClient() != null && avatar.GetClient().GetHabbo() != null)
+                    if (avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().GetHabbo() != null)
                     {
-                        avatar.GetClient().SendWhisper("¡La sala ha sido desmuteada!", 34);
+                        avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido desmuteada!", 34);
                     }
                 }
             }
             else
             {
-                session.SendWhisper("La sala no está muteada", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala no está muteada", 1);
             }
         }
 

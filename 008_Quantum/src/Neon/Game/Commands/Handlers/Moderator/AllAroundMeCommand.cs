@@ -1,5 +1,6 @@
-using Neon.Game.Clients;
-using Neon.Game.Rooms;
+using Quantum.Commands;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Neon.Game.Commands.Handlers.Moderator
 {
@@ -15,17 +16,17 @@ namespace Neon.Game.Commands.Handlers.Moderator
         {
             // The caller's own room user is the target; if the caller has no user in this room
             // there is nothing to gather around, so the command does nothing.
-            RoomUser selected = m.GetRoomUserManager().GetRoomUserByHabbo(e.GetHabbo().Id());
+            RoomUser selected = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (selected == null)
                 return;
 
-            foreach (RoomUser c in m.GetRoomUserManager().GetRoomUsers())
+            foreach (RoomUser c in m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 // Skip the caller so they are not sent walking to their own tile.
-                if (e.GetHabbo().Id() == c.HabboId)
+                if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == c.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                     continue;
 
-                c.MoveToUser(selected);
+                c.NCFMCADGECNAOLMKLFOGGCNNDCPPNCELAMKH(selected);
             }
         }
     }

@@ -1,7 +1,8 @@
 using System.Linq;
-using Neon.Game.Clients;
-using Neon.Game.Rooms;
-using Neon.Game.Pathfinding;
+using Quantum.Commands;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using Quantum.Pathfinding;
 
 namespace Neon.Game.Commands.Handlers.Moderator
 {
@@ -15,23 +16,23 @@ namespace Neon.Game.Commands.Handlers.Moderator
 
         public void Execute(GameClient e, Room m, string[] o)
         {
-            RoomUser s = m.GetRoomUserManager().GetRoomUserByHabbo(e.GetHabbo().Id());
+            RoomUser s = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (s == null)
                 return;
 
             // Iterates over a copy of the user list, so changes to the room's users during the
             // loop do not disturb the enumeration.
-            foreach (RoomUser c in m.GetRoomUserManager().GetRoomUsers().ToList())
+            foreach (RoomUser c in m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE().ToList())
             {
                 if (c == null)
                     continue;
 
-                if (e.GetHabbo().Id() == c.HabboId)
+                if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == c.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                     continue;
 
                 // Each other user gets the rotation from their own tile toward the caller's
                 // current tile; the caller is skipped above.
-                c.SetRot(Rotation.Calculate(c.X, c.Y, s.X, s.Y), false, true);
+                c.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(Rotation.Calculate(c.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, c.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, s.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, s.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ), false, true);
             }
         }
     }
