@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Core;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The plain-named chat commands (IChatCommand) the command manager registers beside its own,
+    /// said in a room through the room chat handler. The room: a 6x3 floor, door (0,0) facing east;
+    /// its owner (rank 7) and a player of rank 1 log in over TCP and enter it.
+    /// </summary>
+    [Collection("RoomTests")]
+    public class PlainCommandsTests
+    {
+        private const int Port = 30180;
+
+        private static int Scalar(IQueryAdapter db, string query)
+        {
+            db.SetQuery(query);
+            return db.GetInteger();
+        }
+
+        private static ConnectionHandling Listen()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
+            }.Select(l => "profile.test." + l));
+            var connections = new ConnectionHandling(new ConfigurationData("test", path));
+            connections.Init();
+            return connections;
+        }
+
+        /// <summary>
+        /// The owner and the other player logged in and in the room, the commands from rank 5 in
+        /// permissions_commands; the body gets the room, the sessions, their clients and avatars.
+        /// </summary>
+        private static void InRoom(string name, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[], GameTestClient[], BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[]> body)
+        {
+            TestDatabase();
+            int[] ranks = { 7, 1 };
+            int[] ids = new int[2];
+            int roomId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme" })
+                    db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
+                for (int i = 0; i < 2; i++)
+                {
+                    db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + i + "'");
+                    db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + i + "'");
+                    db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('" + name + i + "', " + ranks[i] + ")");
+                    ids[i] = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + i + "'");
+                    db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + ids[i] + ", '" + name + i + "')");
+                }
+                db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
+                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + ids[0] + ", 'p4_test')");
+                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = '" + name + "'");
+            }
+            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+            Assert.NotNull(room);
+            var sessions = new JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[2];
+            var clients = new GameTestClient[2];
+            var users = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[2];
+            ConnectionHandling connections = Listen();
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    clients[i] = new GameTestClient(Port);
+                    clients[i].Send(4001, name + i);
+                    INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO manager = QuantumEnvironment.GetClientManager();
+                    for (int t = 0; t < 50 && manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]) == null; t++)
+                        Thread.Sleep(100);
+                    sessions[i] = manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
+                    Assert.NotNull(sessions[i]);
+                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(sessions[i]));
+                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
+                }
+                body(room, sessions, clients, users);
+            }
+            finally
+            {
+                foreach (GameTestClient client in clients)
+                    client?.Dispose();
+                connections.Destroy();
+                game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+            }
+        }
+
+        private static void Say(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message) =>
+            OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC.CGJOIOMNJPGCFHDKOPECLDDDJLBCOLECGMMO(session,
+                new OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM(0, GameTestClient.Frame(0, message, 0).Skip(4).ToArray()), false);
+
+        private static string Whisper(GameTestClient client)
+        {
+            while (true)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
+                {
+                    packet.ReadInt();
+                    return packet.ReadString();
+                }
+            }
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(50);
+        }
+
+        [Fact]
+        public void TheRoomMuteCommandsMuteAndUnmuteTheRoomAndTellEveryoneInIt()
+        {
+            InRoom("p11mute", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":roommute too loud");
+                Assert.True(room.RoomMuted);
+                Assert.Equal("La sala ha sido muteada con la razón: too loud", Whisper(clients[1]));
+                Say(sessions[0], ":unroommute");
+                Assert.False(room.RoomMuted);
+                Assert.Equal("¡La sala ha sido desmuteada!", Whisper(clients[1]));
+            });
+        }
+
+        [Fact]
+        public void TheModeratorCommandsTurnTheOthersTowardTheCallerAndBringThemBeforeIt()
+        {
+            InRoom("p11eyes", (room, sessions, clients, users) =>
+            {
+                users[1].FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(4, 2);
+                WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 4 && users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == 2 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK);
+                Say(sessions[0], ":alleyesonme");
+                Assert.Equal(7, users[1].NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                Assert.Equal(2, users[0].NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                Say(sessions[0], ":allaroundme");
+                WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 1 && users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == 0);
+                Assert.Equal(1, users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                Assert.Equal(0, users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+            });
+        }
+    }
+}
