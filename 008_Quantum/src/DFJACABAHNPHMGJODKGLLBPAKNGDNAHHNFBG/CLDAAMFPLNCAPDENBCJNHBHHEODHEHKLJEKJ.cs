@@ -5,10 +5,18 @@ using JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO;
 namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 {
     /// <summary>
-    /// Holds only static helpers, the same as the other small classes here.
+    /// The room's model, sent on entering it after the room's data (its constructor written from
+    /// its caller, the room entry IJDFBP….EMEFGI…): the model's name, then the room's id.
     /// </summary>
     internal class CLDAAMFPLNCAPDENBCJNHBHHEODHEHKLJEKJ : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public CLDAAMFPLNCAPDENBCJNHBHHEODHEHKLJEKJ(string modelName, int roomId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2523)
+		{
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(modelName);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(roomId);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()
 		{

@@ -227,6 +227,12 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 	}
 
 	internal class BCJACFLADJMGEPPCOHECAHCBFAKJEFGEAIGJ : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		/// <summary>The entering user's rights in the room (written from the room entry, which gives it the room's id and the rights check): the id, then the flag.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public BCJACFLADJMGEPPCOHECAHCBFAKJEFGEAIGJ(int roomId, bool rights) : base((global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2524) {
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(roomId);
+			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(rights);
+		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InvokeCore() {
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
@@ -242,6 +248,25 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 	}
 
 	internal class NAEFEENJJDNKAHGHGNCMCHLALAGAGLBJNECD : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		/// <summary>
+		/// The room's event (written from the room entry, which gives it the room and its promotion,
+		/// and from the helper below, which reads the promotion's description): without a promotion
+		/// -1 alone; with one the room's id, its owner's id and name, the room's caption, the
+		/// promotion's description and when it started (a unix time).
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public NAEFEENJJDNKAHGHGNCMCHLALAGAGLBJNECD(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.RoomPromotion promotion) : base((global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2526) {
+			if (promotion == null) {
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+				return;
+			}
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(room.KIJLFFMOCJGBJMNIFHNGEMINOKJHGOMKODDC);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)ResolveValue(promotion));
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM((int)promotion.LGPNMKANDOMPDGDHJOIKNGEPBIHMHJCBNFKK());
+		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object ResolveValue(object e) {
 			// Casts e and returns the member's result; any other type throws InvalidCastException.
@@ -273,6 +298,13 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 	}
 
 	internal class MDPJCDMOEDOCANOIMHHIIPEMGJCCPKCFNGPK : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH {
+		/// <summary>The room's look (written from its callers, the room entry and the entry data request): the wall thickness, the floor thickness, whether the walls are hidden.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public MDPJCDMOEDOCANOIMHHIIPEMGJCCPKCFNGPK(int wallThickness, int floorThickness, bool hideWalls) : base((global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2525) {
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(wallThickness);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(floorThickness);
+			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(hideWalls);
+		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InvokeCore() {
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();

@@ -57,8 +57,8 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
 
             // The room data is sent first and the model name next, ahead of any entry events, so
             // the client has the layout before anything refers to it.
-            SendComposer(session, new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.HAKHFONINKMOCEADLFDDCMLNMBLGJGECMOLF(room.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB()));
-            session.IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.CLDAAMFPLNCAPDENBCJNHBHHEODHEHKLJEKJ((string)GetModelName(((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)GetGameMap(room)).EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB()), room.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().CJHDOOEBDOCICFOLBLEKJELHKGIDONPINALJ));
+            SendComposer(session, new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.HAKHFONINKMOCEADLFDDCMLNMBLGJGECMOLF(room));
+            session.IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.CLDAAMFPLNCAPDENBCJNHBHHEODHEHKLJEKJ((string)GetModelName(room), room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
             NotifyRoomEntered(session);
 
             FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA room_enter;
@@ -92,9 +92,9 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             if (ownerSession != null)
                 ((EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.AJFDNOBAFBLKBCANKENNCMIPGGHKPGKLPKAO)GetQuestManager(GetGame())).LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(ownerSession, EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB.RoomOwnerVisited, GetRoomCategory(room), "");
 
-            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomUserManager(room)).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP((string)GetUsername(habbo));
+            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomUserManager(room)).BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK((string)GetUsername(habbo));
             // Settings and rights are sent after the user has been registered under the username.
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.NAEFEENJJDNKAHGHGNCMCHLALAGAGLBJNECD(room, (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.JNEAJNKGGOFCKNDPMNJBLLGGOCCAPJKCNKNA)GetRoomSettings(room)));
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.NAEFEENJJDNKAHGHGNCMCHLALAGAGLBJNECD(room, (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.RoomPromotion)GetRoomSettings(room)));
 
             session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.BCJACFLADJMGEPPCOHECAHCBFAKJEFGEAIGJ(GetRoomId(room), room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false)));
             // The third argument is the result of the setting check on the string form of the
@@ -140,7 +140,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
                     {
                         // The panel opens only when the "bcpanel_enabled" setting is on. Otherwise
                         // the flag stays false and the check repeats on the next entry.
-                        if (((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ)GetSettings()).HENJODMMNFFHECPFJPIEBCGDHAMIGAEIHDED("bcpanel_enabled"))
+                        if (((Quantum.Core.ServerSettings)GetSettings()).GetBool("bcpanel_enabled"))
                         {
                             habbo.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP = true;
                             session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("35|0;-1");
@@ -181,7 +181,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
 
             // Sent only when the random draw equals 2 and the player's check passes. How often
             // that happens depends on the bounds used by the random helper.
-            if (RandomNumber(0, 3) == 2 && habbo.PBKPNNGCLCBIAHDLHNLECEDJDKJJFMLIAFOP())
+            if (RandomNumber(0, 3) == 2 && habbo.PBKPNNGCLCBIAHDLHNLECEDJDKJJFMLIAFOP)
                 session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("65|3");
         }
 
@@ -228,9 +228,10 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetModelName(object model)
+        internal static object GetModelName(object room)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.KBOABLLLIKAJNKACKJJNEKGEHPKAENEKLCLD)model).EFOCHONOGBCLDJCOECKAKOIGKEJKADPACJGH();
+            // The map's model keeps no name; it is built from the room's model_name.
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GIKBJJDIFJMGHPEBENMGLOPEIECIMMPOOEEA;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -342,9 +343,9 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool SendWebMessage(object session, object message)
+        internal static void SendWebMessage(object session, object message)
         {
-            return ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)message);
+            ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)message);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -441,6 +442,14 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         internal static int RandomNumber(int min, int max)
         {
             return Quantum.Core.Util.RandomUtil.NextInclusive(min, max);
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void gdw(object instance)
+        {
         }
     }
 }

@@ -4,10 +4,17 @@ using System.Runtime.CompilerServices;
 namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 {
 	/// <summary>
-	/// Holds no state; NoInlining keeps both constant helpers real calls instead of folded values.
+	/// A muted user's time left, sent on entering a room (its constructor written from its caller,
+	/// the room entry IJDFBP….EMEFGI…): the seconds until the mute ends.
 	/// </summary>
 	public class JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(int seconds) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2522)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(seconds);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()
 		{
