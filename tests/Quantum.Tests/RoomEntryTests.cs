@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Core;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// A logged-in client over TCP entering a room of the database (the room entry, 3515), and the
+    /// answers it gets.
+    /// </summary>
+    public class RoomEntryTests
+    {
+        private const int Port = 30160;
+
+        private static ConnectionHandling Listen(int port)
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + port,
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (port + 1), "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
+            }.Select(l => "profile.test." + l));
+            var connections = new ConnectionHandling(new ConfigurationData("test", path));
+            connections.Init();
+            return connections;
+        }
+
+        private static int Scalar(IQueryAdapter db, string query)
+        {
+            db.SetQuery(query);
+            return db.GetInteger();
+        }
+
+        /// <summary>The packets the server sends until one with the header comes (5 s at most each).</summary>
+        private static GameTestClient.Packet ReceiveUntil(GameTestClient client, short header)
+        {
+            for (;;)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == header)
+                    return packet;
+            }
+        }
+
+        [Fact]
+        public void ALoggedInClientEntersItsRoomAndIsARoomUserThere()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            int userId, roomId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = 'p3c-entry'");
+                db.RunQuery("DELETE FROM `users` WHERE `username` = 'p3c_entry'");
+                db.RunQuery("INSERT INTO `users` (`username`) VALUES ('p3c_entry')");
+                userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = 'p3c_entry'");
+                db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", 'p3c-entry')");
+                db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
+                db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
+                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c entry room', " + userId + ", 'p3c_model')");
+                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + userId);
+            }
+
+            IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    client.Send(4001, "p3c-entry");
+                    INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
+                    for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
+                        Thread.Sleep(100);
+                    JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
+                    Assert.NotNull(session);
+                    // The room asked for (the room's door, which loads it) becomes the user's current
+                    // room, as the open request does before the entry.
+                    session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
+
+                    client.Send(3515);
+                    GameTestClient.Packet data = ReceiveUntil(client, 2521);
+                    Assert.Equal(roomId, data.ReadInt());
+                    Assert.Equal("p3c entry room", data.ReadString());
+                    Assert.Equal(userId, data.ReadInt());
+                    Assert.Equal("p3c_entry", data.ReadString());
+                    GameTestClient.Packet model = ReceiveUntil(client, 2523);
+                    Assert.Equal("p3c_model", model.ReadString());
+                    Assert.Equal(roomId, model.ReadInt());
+                    GameTestClient.Packet rights = ReceiveUntil(client, 2524);
+                    Assert.Equal(roomId, rights.ReadInt());
+                    Assert.True(rights.ReadBoolean());
+
+                    Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                    Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
+                    rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+    }
+}
