@@ -31,7 +31,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 
 			// Stops quietly when the player's current room cannot be found, so nothing below runs
 			// with a null room.
-			if (!((PlayerRegistry)GetRoomManager(GetGame())).FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(GetCurrentRoomId(GetHabbo(session)), out Room room)) {
+			if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM)GetRoomManager(GetGame())).FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(GetCurrentRoomId(GetHabbo(session)), out Room room)) {
 				return;
 			}
 
@@ -112,5 +112,13 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 		internal static int CountPlayers(object players) { return ((List<GamePlayer>)players).Count; }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeRuntime() { RuntimeGuard.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO(); }
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void fyb(object instance)
+		{
+		}
 	}
 }

@@ -1,0 +1,285 @@
+using System.IO;
+using System.Linq;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Core;
+using Quantum.Database.Interfaces;
+using Xunit;
+using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The handlers of the packet layer's first share, driven through real packets on the game
+    /// listener behind the packet manager the server builds (with every handler it registers).
+    /// </summary>
+    public class PacketHandlersATests
+    {
+        private const int Port = 30110;
+
+        private static ConnectionHandling Listen()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
+            }.Select(l => "profile.test." + l));
+            var connections = new ConnectionHandling(new ConfigurationData("test", path));
+            connections.Init();
+            return connections;
+        }
+
+        [Fact]
+        public void TheNavigatorsStartSendsItsTopLevelViewsAndSettings()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `navigator_toplevel` WHERE `name` = 'p3a_view'");
+                db.RunQuery("INSERT INTO `navigator_toplevel` (`name`, `label`, `value`) VALUES ('p3a_view', 'P3a', '')");
+            }
+            game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
+            string[] views = game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().JOAPMNDPACILPOLDFLHDMBNFGKDPMJMCFBMA().Select(v => v.GetName()).ToArray();
+
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    client.Send(182);
+
+                    GameTestClient.Packet list = client.Receive();
+                    Assert.Equal(229, list.Header);
+                    Assert.Equal(views.Length, list.ReadInt());
+                    foreach (string view in views)
+                    {
+                        Assert.Equal(view, list.ReadString());
+                        Assert.Equal(0, list.ReadInt());
+                    }
+                    Assert.Contains("p3a_view", views);
+
+                    Assert.Equal((short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.IOFBGMKDKNEJLAHHLILMAAKHJNELOLJPOCEP, client.Receive().Header);
+                    Assert.Equal((short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.BCBCOJJOLIMMODBACOBBHOGEHKJHKGNEOEJB, client.Receive().Header);
+                    GameTestClient.Packet settings = client.Receive();
+                    Assert.Equal((short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.IHCODKLADJGAIJFFFDKGMJGMJPLLHMGLJLFL, settings.Header);
+                    Assert.False(settings.ReadBoolean());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        /// <summary>
+        /// Logs a user of that name in on the client through the login ticket packet, as the
+        /// client does (before that, the parser refuses the same packet twice in a row).
+        /// </summary>
+        private static int LogIn(GameTestClient client, string username)
+        {
+            int userId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                db.SetQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = @ticket");
+                db.AddParameter("ticket", username + "-ticket");
+                db.RunQuery();
+                db.SetQuery("DELETE FROM `users` WHERE `username` = @name");
+                db.AddParameter("name", username);
+                db.RunQuery();
+                db.SetQuery("INSERT INTO `users` (`username`) VALUES (@name)");
+                db.AddParameter("name", username);
+                db.RunQuery();
+                db.SetQuery("SELECT `id` FROM `users` WHERE `username` = @name");
+                db.AddParameter("name", username);
+                userId = db.GetInteger();
+                db.SetQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (@id, @ticket)");
+                db.AddParameter("id", userId);
+                db.AddParameter("ticket", username + "-ticket");
+                db.RunQuery();
+            }
+            client.Send(4001, username + "-ticket");
+            for (int i = 0; i < 50 && QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.NotNull(QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
+            return userId;
+        }
+
+        [Fact]
+        public void APetNameIsCheckedForLengthAndLetters()
+        {
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    LogIn(client, "p3apetowner");
+                    short answer = (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ;
+
+                    client.Send(31, "a");
+                    GameTestClient.Packet tooShort = Next(client, answer);
+                    Assert.Equal(2, tooShort.ReadInt());
+                    Assert.Equal("2", tooShort.ReadString());
+
+                    client.Send(31, "a very long pet name");
+                    GameTestClient.Packet tooLong = Next(client, answer);
+                    Assert.Equal(1, tooLong.ReadInt());
+                    Assert.Equal("15", tooLong.ReadString());
+
+                    client.Send(31, "Rex!");
+                    Assert.Equal(3, Next(client, answer).ReadInt());
+
+                    client.Send(31, "Rex");
+                    Assert.Equal(0, Next(client, answer).ReadInt());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
+        public void TheInventorysFurnitureComesAsAListPage()
+        {
+            int furnitureId;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = 'p3a_chair'");
+                db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `sprite_id`) VALUES ('p3a_chair', 'Chair', 4242)");
+                db.SetQuery("SELECT `id` FROM `furniture` WHERE `item_name` = 'p3a_chair'");
+                furnitureId = db.GetInteger();
+            }
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    int userId = LogIn(client, "p3aowner");
+                    using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    {
+                        for (int i = 0; i < 2; i++)
+                        {
+                            db.SetQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`) VALUES (@user, 0, @furniture, '')");
+                            db.AddParameter("user", userId);
+                            db.AddParameter("furniture", furnitureId);
+                            db.RunQuery();
+                        }
+                        db.SetQuery("SELECT MAX(`id`) FROM `items` WHERE `user_id` = @user");
+                        db.AddParameter("user", userId);
+                        int newest = db.GetInteger();
+
+                        client.Send(3017);
+                        GameTestClient.Packet page = Next(client, (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID);
+                        Assert.Equal(1, page.ReadInt());
+                        Assert.Equal(0, page.ReadInt());
+                        Assert.Equal(2, page.ReadInt());
+                        Assert.Equal(newest, page.ReadInt());
+                        Assert.Equal("S", page.ReadString());
+                        Assert.Equal(newest, page.ReadInt());
+                        Assert.Equal(4242, page.ReadInt());
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
+        public void AKnownClientReleaseIsTakenAndAnUnknownOneDisconnects()
+        {
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var known = new GameTestClient(Port))
+                using (var unknown = new GameTestClient(Port))
+                {
+                    unknown.Send(3021, false, "NO-SUCH-RELEASE");
+                    Assert.Throws<IOException>(() => unknown.Receive());
+
+                    known.Send(3021, false, "PRODUCTION-201611291003-338511768");
+                    known.Send(182);
+                    Assert.Equal(229, known.Receive().Header);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
+        public void TheCatalogIndexListsThePagesTheUserMaySee()
+        {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `catalog_pages` WHERE `page_link` = 'p3a_page'");
+                db.RunQuery("INSERT INTO `catalog_pages` (`parent_id`, `caption`, `page_link`, `min_rank`, `page_strings_1`, `page_strings_2`) VALUES (-1, 'P3a Page', 'p3a_page', 0, '', '')");
+            }
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    client.Send(3021, false, "HI-HOW-ARE-YOU");
+                    LogIn(client, "p3ashopper");
+
+                    client.Send(73);
+                    GameTestClient.Packet index = Next(client, 38);
+                    Assert.True(index.ReadBoolean());
+                    Assert.Equal(0, index.ReadInt());
+                    Assert.Equal(-1, index.ReadInt());
+                    Assert.Equal("root", index.ReadString());
+                    Assert.Equal("", index.ReadString());
+                    Assert.Equal(0, index.ReadInt());
+                    int count = index.ReadInt();
+                    var links = new System.Collections.Generic.List<string>();
+                    for (int i = 0; i < count; i++)
+                        links.Add(ReadPage(index));
+                    Assert.Contains("p3a_page", links);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        /// <summary>One page of the catalog index with its children; gives its link.</summary>
+        private static string ReadPage(GameTestClient.Packet index)
+        {
+            index.ReadBoolean();
+            index.ReadInt();
+            index.ReadInt();
+            string link = index.ReadString();
+            index.ReadString();
+            for (int offers = index.ReadInt(); offers > 0; offers--)
+                index.ReadInt();
+            for (int children = index.ReadInt(); children > 0; children--)
+                ReadPage(index);
+            return link;
+        }
+
+        /// <summary>The next packet with that header, past what the login sent.</summary>
+        private static GameTestClient.Packet Next(GameTestClient client, short header)
+        {
+            for (int i = 0; i < 50; i++)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == header)
+                    return packet;
+            }
+            throw new IOException("no packet " + header);
+        }
+    }
+}
