@@ -54,6 +54,81 @@ namespace Quantum.Tests
             }
         }
 
+        /// <summary>A logged-in client for a new user of the name (its ticket the name), and its id.</summary>
+        private static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, string name)
+        {
+            db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
+            db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + "'");
+            db.RunQuery("INSERT INTO `users` (`username`) VALUES ('" + name + "')");
+            int userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + "'");
+            db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", '" + name + "')");
+            var client = new GameTestClient(Port);
+            client.Send(4001, name);
+            INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
+            for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
+                Thread.Sleep(100);
+            Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
+            return (client, userId);
+        }
+
+        [Fact]
+        public void ANavigatorSearchAnswersWithTheLoadedRoomWhoseCaptionHoldsTheText()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    db.RunQuery("DELETE FROM `navigator_categories` WHERE `category_identifier` = 'p3c_search'");
+                    db.RunQuery("INSERT INTO `navigator_categories` (`category`, `category_identifier`, `public_name`) VALUES ('query', 'p3c_search', 'p3c search')");
+                    game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
+                    (GameTestClient client, int userId) = LoggedIn(db, "p3c_nav");
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c findable room', " + userId + ", 'p3c_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + userId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = rooms.MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+                    using (client)
+                    {
+                        client.Send(221, "", "findable");
+                        GameTestClient.Packet result = ReceiveUntil(client, 1008);
+                        Assert.Equal("hotel_view", result.ReadString());
+                        Assert.Equal("findable", result.ReadString());
+                        var found = new System.Collections.Generic.List<int>();
+                        for (int categories = result.ReadInt(); categories > 0; categories--)
+                        {
+                            string identifier = result.ReadString();
+                            result.ReadString();
+                            result.ReadInt();
+                            result.ReadBoolean();
+                            result.ReadInt();
+                            for (int count = result.ReadInt(); count > 0; count--)
+                            {
+                                int id = result.ReadInt();
+                                result.ReadString();
+                                result.ReadInt();
+                                result.ReadString();
+                                for (int i = 0; i < 5; i++)
+                                    result.ReadInt();
+                                for (int tags = result.ReadInt(); tags > 0; tags--)
+                                    result.ReadString();
+                                if (identifier == "p3c_search")
+                                    found.Add(id);
+                            }
+                        }
+                        Assert.Contains(roomId, found);
+                    }
+                    rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
         [Fact]
         public void ALoggedInClientEntersItsRoomAndIsARoomUserThere()
         {

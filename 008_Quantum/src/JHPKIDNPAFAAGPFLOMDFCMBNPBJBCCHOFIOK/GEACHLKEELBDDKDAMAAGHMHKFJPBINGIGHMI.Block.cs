@@ -32,7 +32,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
         }
 
         /// <summary>
-        /// The block's handlers that are not built yet (the piece .Block.B).
+        /// The block's handler that came in after this piece (the piece .Block.B).
         /// </summary>
         partial void RegisterBlockHandlersB();
     }
