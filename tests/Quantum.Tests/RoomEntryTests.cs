@@ -130,6 +130,40 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheOwnerFiltersAWordInItsRoomAndTheFilterListAnswersWithIt()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient client, int userId) = LoggedIn(db, "p3c_filter");
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c filter room', " + userId + ", 'p3c_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + userId);
+                    JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
+                    session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
+                    LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
+                    using (client)
+                    {
+                        client.Send(3516, roomId, true, "bobba");
+                        client.Send(3517);
+                        GameTestClient.Packet words = ReceiveUntil(client, 2527);
+                        Assert.Equal(1, words.ReadInt());
+                        Assert.Equal("bobba", words.ReadString());
+                    }
+                    game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void ALoggedInClientEntersItsRoomAndIsARoomUserThere()
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();

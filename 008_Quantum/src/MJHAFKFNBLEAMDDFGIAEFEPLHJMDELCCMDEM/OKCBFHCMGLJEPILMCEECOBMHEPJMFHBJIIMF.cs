@@ -6,7 +6,8 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
 {
     /// <summary>
     /// A room's filtered words (declared nowhere; written from its callers: the word filter
-    /// handler GKHJCO….OBBEEJ… adds and removes a word, the room entry asks whether it holds one).
+    /// handler GKHJCO….OBBEEJ… adds and removes a word, the room entry asks whether it holds one,
+    /// the filter list GJCCKJ….EIOCNN… lists them).
     /// Words compare without regard to case; the list lives as long as the loaded room.
     /// </summary>
     public class OKCBFHCMGLJEPILMCEECOBMHEPJMFHBJIIMF
@@ -27,6 +28,14 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
         {
             lock (_words)
                 return _words.Remove(word);
+        }
+
+        /// <summary>The words, as a list of their own (the filter list GJCCKJ….EIOCNN… writes).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public List<string> Words()
+        {
+            lock (_words)
+                return new List<string>(_words);
         }
 
         /// <summary>Whether the room filters the word.</summary>
