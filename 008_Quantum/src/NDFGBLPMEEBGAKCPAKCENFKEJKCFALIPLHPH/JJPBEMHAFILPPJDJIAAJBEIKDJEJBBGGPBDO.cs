@@ -4,8 +4,8 @@ using System.Runtime.CompilerServices;
 namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 {
 	/// <summary>
-	/// A muted user's time left, sent on entering a room (its constructor written from its caller,
-	/// the room entry IJDFBP….EMEFGI…): the seconds until the mute ends.
+	/// A muted user's time left: the seconds until the mute ends (the chat handler's flood mute,
+	/// and the room entry IJDFBP….EMEFGI… for a user still muted).
 	/// </summary>
 	public class JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
@@ -14,12 +14,6 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(int seconds) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO)
-		{
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(seconds);
-		}
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		public JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(int seconds) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2522)
 		{
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(seconds);
 		}
