@@ -143,18 +143,18 @@ namespace Quantum.Tests
                     db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
                     db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c filter room', " + userId + ", 'p3c_model')");
                     int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + userId);
-                    JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
-                    session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
-                    LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                     using (client)
                     {
+                        client.Send(3008, roomId, "");
                         client.Send(3516, roomId, true, "bobba");
                         client.Send(3517);
                         GameTestClient.Packet words = ReceiveUntil(client, 2527);
                         Assert.Equal(1, words.ReadInt());
                         Assert.Equal("bobba", words.ReadString());
                     }
-                    game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                    Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                    rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
                 }
             }
             finally
@@ -193,10 +193,9 @@ namespace Quantum.Tests
                         Thread.Sleep(100);
                     JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
                     Assert.NotNull(session);
-                    // The room asked for (the room's door, which loads it) becomes the user's current
-                    // room, as the open request does before the entry.
-                    session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
-
+                    // The room asked for (FLNFFK….JMBKGP…, 3008: its id and password) is loaded and
+                    // becomes the user's current room, which the entry then joins.
+                    client.Send(3008, roomId, "");
                     client.Send(3515);
                     GameTestClient.Packet data = ReceiveUntil(client, 2521);
                     Assert.Equal(roomId, data.ReadInt());
