@@ -164,6 +164,47 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void AVisitorEntersAnotherUsersRoomWithoutRights()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, "p3c_owner");
+                    (GameTestClient visitor, int visitorId) = LoggedIn(db, "p3c_visitor");
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c visited room', " + ownerId + ", 'p3c_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (owner)
+                    using (visitor)
+                    {
+                        visitor.Send(3008, roomId, "");
+                        visitor.Send(3515);
+                        GameTestClient.Packet rights = ReceiveUntil(visitor, 2524);
+                        Assert.Equal(roomId, rights.ReadInt());
+                        Assert.False(rights.ReadBoolean());
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId));
+                        // The visit is logged after the answers.
+                        int visits = 0;
+                        for (int i = 0; i < 50 && visits == 0; i++, Thread.Sleep(100))
+                            visits = Scalar(db, "SELECT COUNT(*) FROM `user_roomvisits` WHERE `user_id` = " + visitorId + " AND `room_id` = " + roomId);
+                        Assert.Equal(1, visits);
+                        rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void ALoggedInClientEntersItsRoomAndIsARoomUserThere()
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
