@@ -4,7 +4,8 @@ using System.Runtime.CompilerServices;
 namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 {
 	/// <summary>
-	/// Holds no state; NoInlining keeps both constant helpers real calls instead of folded values.
+	/// A muted user's time left: the seconds until the mute ends (the chat handler's flood mute,
+	/// and the room entry IJDFBP….EMEFGI… for a user still muted).
 	/// </summary>
 	public class JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
