@@ -57,7 +57,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 for (int i = 0; i < 2; i++)
                 {
@@ -141,7 +141,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void TheModeratorCommandsTurnTheOthersTowardTheCallerAndBringThemBeforeIt()
+        public void TheModeratorCommandsTurnTheOthersTowardTheCallerBringThemBeforeItAndTellItsTile()
         {
             InRoom("p11eyes", (room, sessions, clients, users) =>
             {
@@ -150,10 +150,27 @@ namespace Quantum.Tests
                 Say(sessions[0], ":alleyesonme");
                 Assert.Equal(7, users[1].NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
                 Assert.Equal(2, users[0].NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                Say(sessions[0], ":coords");
+                Assert.StartsWith(" - X: 0\n - Y: 0\n - Z: 0\n - Rotación: 2", Whisper(clients[0]));
                 Say(sessions[0], ":allaroundme");
                 WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 1 && users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == 0);
                 Assert.Equal(1, users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
                 Assert.Equal(0, users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+            });
+        }
+
+        [Fact]
+        public void TheReloadCommandUnloadsTheRoomAndSendsEveryoneInItBackIn()
+        {
+            InRoom("p11reload", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":reload");
+                Assert.False(QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(room.RoomId, out _));
+                GameTestClient.Packet packet;
+                do
+                    packet = clients[1].Receive();
+                while (packet.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG);
+                Assert.Equal(room.RoomId, packet.ReadInt());
             });
         }
     }

@@ -38,6 +38,8 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.Game.Commands.Staff.RoomUnmuteCommand());
             Register(new Neon.Game.Commands.Handlers.Moderator.AllAroundMeCommand());
             Register(new Neon.Game.Commands.Handlers.Moderator.AllEyesOnMeCommand());
+            Register(new Neon.Game.Commands.Handlers.Moderator.CoordsCommand());
+            Register(new Quantum.HabboHotel.Rooms.Chat.Commands.Types.ReloadCommand());
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
-using Neon.Game.Clients;
-using Neon.Game.Rooms;
+using Quantum.Commands;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Neon.Game.Commands.Handlers.Moderator
 {
@@ -14,13 +15,13 @@ namespace Neon.Game.Commands.Handlers.Moderator
         public void Execute(GameClient e, Room m, string[] o)
         {
             // Without a room user for the caller there are no coordinates to report.
-            RoomUser room = m.GetRoomUserManager().GetRoomUserByHabbo(e.GetHabbo().Id());
+            RoomUser room = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (room == null)
                 return;
 
             // Reports the map state at the current tile and at the SetX/SetY tile, so the two can
             // be compared while a step is under way.
-            e.SendWhisper(" - X: " + room.X + "\n - Y: " + room.Y + "\n - Z: " + room.Z + "\n - Rotación: " + room.RotBody + ", sqState: " + m.GetGameMap().GameMap()[room.X, room.Y].ToString() + ", sqState (set): " + m.GetGameMap().GameMap()[room.SetX, room.SetY].ToString() + "\n IsWalking: " + room.IsWalking.ToString() + "\n SetStep: " + room.SetStep.ToString());
+            e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(" - X: " + room.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK + "\n - Y: " + room.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ + "\n - Z: " + room.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM + "\n - Rotación: " + room.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC + ", sqState: " + m.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NPHGHFNBNIKCPLIGFADNPPGLMFFOKOLHFAIN()[room.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, room.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ].ToString() + ", sqState (set): " + m.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NPHGHFNBNIKCPLIGFADNPPGLMFFOKOLHFAIN()[room.KAADDNPDGHOPBCGDAKICGEJKMGINMLOFKECB, room.EGJDGAFNFMFLIBHFPBEHAMBMMKHPEGGFJFBC].ToString() + "\n IsWalking: " + room.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK.ToString() + "\n SetStep: " + room.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL.ToString());
         }
     }
 }

@@ -2,10 +2,9 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 {
 	using System.Collections.Generic;
 	using System.Linq;
-	using Quantum.Communication.Packets.Outgoing.Rooms.Session;
-	using Quantum.HabboHotel.GameClients;
-	using Quantum.HabboHotel.Rooms;
-	using Quantum.Utilities;
+	using Quantum.Commands;
+	using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+	using RoomForwardComposer = FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG;
 
 	internal class ReloadCommand : IChatCommand
 	{
@@ -19,21 +18,21 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 
 			// Room rights or the room_unload_any permission are required; otherwise the command
 			// silently does nothing.
-			if (!Room.CheckRights(Session, true, false) && !Session.GetHabbo().GetPermissions().HasRight("room_unload_any"))
+			if (!Room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(Session, true, false) && !Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("room_unload_any"))
 				return;
 
 			Room loadedRoom;
-			if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(Room.RoomId, out loadedRoom))
+			if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(Room.RoomId, out loadedRoom))
 				return;
 
 			// Captured before unloading, since the forward packets below still need the id.
 			int roomId = Room.RoomId;
 			// The occupant list is materialised with ToList before the unload, so it still names
 			// everyone who was in the room afterwards.
-			List<GameClient> users = QuantumEnvironment.GetGame().GetClientManager().GetClients().Where(user => user.GetHabbo() != null && user.GetHabbo().CurrentRoomId == roomId).ToList();
+			List<GameClient> users = QuantumEnvironment.GetGame().GetClientManager().HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN().Where(user => user.GetHabbo() != null && user.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA() == roomId).ToList();
 			// Unloading first means the forward packet below makes each client enter a freshly
 			// loaded copy of the room.
-			QuantumEnvironment.GetGame().GetRoomManager().UnloadRoom(Room, false, true, null);
+			QuantumEnvironment.GetGame().GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(Room, false, true, null);
 			foreach (GameClient client in users)
 			{
 				if (client == null)
