@@ -57,7 +57,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 for (int i = 0; i < 2; i++)
                 {
@@ -171,6 +171,24 @@ namespace Quantum.Tests
                     packet = clients[1].Receive();
                 while (packet.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG);
                 Assert.Equal(room.RoomId, packet.ReadInt());
+            });
+        }
+
+        [Fact]
+        public void PushSendsTheAvatarInFrontOneTileOnAndPullBringsItBackBeforeThePuller()
+        {
+            InRoom("p11push", (room, sessions, clients, users) =>
+            {
+                users[1].FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(1, 0);
+                WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 1 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK);
+                Say(sessions[0], ":push");
+                WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 2 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK);
+                Assert.Equal(2, users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                Assert.Equal(0, users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                Say(sessions[0], ":pull p11push1");
+                WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 1 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK);
+                Assert.Equal(1, users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                Assert.Equal(0, users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
             });
         }
     }

@@ -1,8 +1,9 @@
 using System;
 using System.Threading.Tasks;
-using Quantum.Communication.Packets.Outgoing.Rooms.Chat;
-using Quantum.Game.Clients;
-using Quantum.Game.Rooms;
+using Quantum.Commands;
+using ChatComposer = NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Quantum.IO.Command.Commands
 {
@@ -28,18 +29,18 @@ namespace Quantum.IO.Command.Commands
 			// args[0] is the command itself; one element means no username was given.
 			if (args.Length == 1)
 			{
-				session.SendWhisper("Porfavor introduce el usuario", 0);
+				session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Porfavor introduce el usuario", 0);
 				return;
 			}
 
 			RoomUser userReference;
 			bool foundByName = false;
 
-			GameClient target = QuantumEnvironment.GetGame().GetClientManager().GetClientByUsername(args[1]);
+			GameClient target = QuantumEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(args[1]);
 
 			if (target == null || target.GetHabbo() == null)
 			{
-				userReference = room.GetRoomUserManager().GetRoomUserByUsername(args[1]);
+				userReference = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(args[1]);
 
 				if (userReference == null)
 				{
@@ -50,12 +51,12 @@ namespace Quantum.IO.Command.Commands
 			}
 			else
 			{
-				userReference = room.GetRoomUserManager().GetRoomUserByHabbo(target.GetHabbo().Id);
+				userReference = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 			}
 
 			if (userReference == null)
 			{
-				session.SendWhisper("No se encontró a ese usuario en la sala", 0);
+				session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No se encontró a ese usuario en la sala", 0);
 				return;
 			}
 
@@ -63,20 +64,20 @@ namespace Quantum.IO.Command.Commands
 			// checks are skipped for them.
 			if (!foundByName)
 			{
-				if (target.GetHabbo().Username == session.GetHabbo().Username)
+				if (target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL())
 				{
-					session.SendWhisper("A mi también me gustaría poder atraerme solo", 1);
+					session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("A mi también me gustaría poder atraerme solo", 1);
 					return;
 				}
 
-				if (userReference.TeleportEnabled)
+				if (userReference.MJBBIHNBMKHFONNBEHNBKFIPLFGMDKGAPBNE)
 				{
-					session.SendWhisper("El usuario tiene teleport activado, no puedes", 1);
+					session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("El usuario tiene teleport activado, no puedes", 1);
 					return;
 				}
 			}
 
-			RoomUser who = room.GetRoomUserManager().GetRoomUserByHabbo(session.GetHabbo().Id);
+			RoomUser who = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 
 			if (who == null)
 			{
@@ -85,25 +86,25 @@ namespace Quantum.IO.Command.Commands
 
 			// Distance is checked per axis, so the target must sit within 2 tiles in both X and Y;
 			// diagonal neighbours at (2,2) pass, (3,0) does not.
-			if (Math.Abs(who.X - userReference.X) >= 3 || Math.Abs(who.Y - userReference.Y) >= 3)
+			if (Math.Abs(who.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK - userReference.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK) >= 3 || Math.Abs(who.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ - userReference.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) >= 3)
 			{
-				session.SendWhisper("Está muy lejos", 1);
+				session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Está muy lejos", 1);
 
 				return;
 			}
-			userReference.MoveTo(who.SquareInFront);
-			room.SendPacket(new ChatComposer(who.VirtualId, "*Atrae a " + args[1] + " aquí*", 0, who.LastBubble), false);
+			userReference.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(who.NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE());
+			room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(who.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Atrae a " + args[1] + " aquí*", 0, who.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
 
 			// GoalX/GoalY are read right after MoveTo, so this counts pulls whose destination is
 			// the door tile, not where the target stands now.
-			if (userReference.GoalX != room.GetGameMap().Model.DoorX || userReference.GoalY != room.GetGameMap().Model.DoorY)
+			if (userReference.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA != room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().KKOMMDPEPINJCFEHGBIAECLMDOPEBACGFPAL().GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI || userReference.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD != room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().KKOMMDPEPINJCFEHGBIAECLMDOPEBACGFPAL().FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL)
 			{
 				return;
 			}
 
-			session.GetHabbo().DoorPullCount = session.GetHabbo().DoorPullCount + 1;
+			session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KKMHBIABJJKJJJBCFNENJFAKOJADPMPPKBGJ(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PDMADOOMNCHKKNENEBLBJNFFNIACEFOCNNME() + 1);
 
-			if (userReference.CurrentEffect != 8)
+			if (userReference.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() != 8)
 			{
 				return;
 			}
@@ -118,7 +119,7 @@ namespace Quantum.IO.Command.Commands
 		public async void ClearEffectLater(GameClient session)
 		{
 			await Task.Delay(2000);
-			session.ApplyEffect(-1);
+			session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(-1);
 		}
 	}
 }

@@ -1,8 +1,10 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
-using Quantum.Communication.Packets.Outgoing.Rooms.Chat;
-using Quantum.Core;
-using Quantum.HabboHotel.GameClients;
+using Quantum.Commands;
+using ChatComposer = NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA;
+using Gamemap = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
 {
@@ -38,7 +40,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute(GameClient Session, Room Room, string[] Params)
         {
-            RoomUser ThisUser = Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Username);
+            RoomUser ThisUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
             if (ThisUser == null)
             {
                 return;
@@ -50,7 +52,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
             if (Params.Length == 1)
             {
                 // Only the first user on the front tile is taken.
-                foreach (RoomUser Candidate in Room.GetGameMap().GetRoomUsers(ThisUser.SquareInFront()))
+                foreach (RoomUser Candidate in Room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(ThisUser.NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE()))
                 {
                     TargetUser = Candidate;
                     break;
@@ -58,16 +60,16 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
             }
             else
             {
-                GameClient TargetClient = QuantumEnvironment.GetGame().GetClientManager().GetClientByUsername(Params[1]);
+                GameClient TargetClient = QuantumEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(Params[1]);
                 if (TargetClient != null)
                 {
-                    TargetUser = Room.GetRoomUserManager().GetRoomUserByHabbo(TargetClient.GetHabbo().Username);
+                    TargetUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
                 }
                 else
                 {
                     // Used when no online client has this name. A user found this way skips the
                     // teleport check below.
-                    TargetUser = Room.GetRoomUserManager().GetRoomUserByHabbo(Params[1]);
+                    TargetUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Params[1]);
                     if (TargetUser == null)
                     {
                         // Nothing is whispered when this lookup fails.
@@ -79,65 +81,65 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
 
             if (TargetUser == null)
             {
-                Session.SendWhisper("No se encontró ningún usuario", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No se encontró ningún usuario", 1);
                 return;
             }
 
-            if (TargetUser.GetUsername() == Session.GetHabbo().GetUsername())
+            if (TargetUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() == Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL())
             {
-                Session.SendWhisper("A mi también me gustaría poder empujarme solo", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("A mi también me gustaría poder empujarme solo", 1);
                 return;
             }
 
-            if (!FoundByName && TargetUser.TeleportEnabled)
+            if (!FoundByName && TargetUser.MJBBIHNBMKHFONNBEHNBKFIPLFGMDKGAPBNE)
             {
-                Session.SendWhisper("El usuario tiene teleport activado, no puedes", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("El usuario tiene teleport activado, no puedes", 1);
                 return;
             }
 
-            if (!Gamemap.TilesTouching(ThisUser.X, ThisUser.Y, TargetUser.X, TargetUser.Y))
+            if (!Gamemap.OHAFOOINMPKHPMPDJBNBBAFNLAJCHHHOIPOI(ThisUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, ThisUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, TargetUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, TargetUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ))
             {
-                Session.SendWhisper("¡Oops! " + TargetUser.GetUsername() + " está lejos de ti (8)", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Oops! " + TargetUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " está lejos de ti (8)", 1);
                 return;
             }
 
-            Point Front = ThisUser.SquareInFront();
-            int Rotation = Gamemap.CalculateRotation(TargetUser.X, TargetUser.Y, Front.X, Front.Y);
+            Point Front = ThisUser.NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE();
+            int Rotation = global::Quantum.Pathfinding.Rotation.Calculate(TargetUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, TargetUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, Front.X, Front.Y);
             // When the rotation from the target to the tile in front of the pusher is 0 or 1, the
             // step starts from that front tile; otherwise it starts from the target's own tile.
-            int NewX = Rotation < 2 ? Front.X : TargetUser.X;
-            int NewY = Rotation < 2 ? Front.Y : TargetUser.Y;
+            int NewX = Rotation < 2 ? Front.X : TargetUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK;
+            int NewY = Rotation < 2 ? Front.Y : TargetUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ;
             // The target is sent one tile further in the direction the pusher's body faces.
-            TargetUser.MoveTo(Gamemap.GetCoordinateInFront(NewX, NewY, ThisUser.RotBody));
+            TargetUser.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(Gamemap.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(NewX, NewY, ThisUser.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC));
 
             // This reads the goal set by the move just above, so it must stay after MoveTo.
-            if (TargetUser.GoalX == Room.GetGameMap().Model.DoorX && TargetUser.GoalY == Room.GetGameMap().Model.DoorY)
+            if (TargetUser.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA == Room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().KKOMMDPEPINJCFEHGBIAECLMDOPEBACGFPAL().GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI && TargetUser.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD == Room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().KKOMMDPEPINJCFEHGBIAECLMDOPEBACGFPAL().FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL)
             {
-                Session.GetHabbo().SetDoorPushCount(Session.GetHabbo().GetDoorPushCount() + 1);
+                Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KKMHBIABJJKJJJBCFNENJFAKOJADPMPPKBGJ(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PDMADOOMNCHKKNENEBLBJNFFNIACEFOCNNME() + 1);
             }
 
-            Room.SendPacket(new ChatComposer(ThisUser.VirtualId, "*Empuja a " + TargetUser.GetUsername() + "*", 0, ThisUser.LastBubble), false);
+            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Empuja a " + TargetUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + "*", 0, ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
 
             // The lockout applies only when the target's PushCount is exactly 8 and the target's
             // goal is the door tile; any other case ends here after the chat line.
-            if (TargetUser.PushCount != 8 || TargetUser.GoalX != Room.GetGameMap().Model.DoorX || TargetUser.GoalY != Room.GetGameMap().Model.DoorY)
+            if (TargetUser.PushCount != 8 || TargetUser.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA != Room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().KKOMMDPEPINJCFEHGBIAECLMDOPEBACGFPAL().GGHANPMNGEOJJAHOJCKJIPLGMFKGKHABHMNI || TargetUser.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD != Room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().KKOMMDPEPINJCFEHGBIAECLMDOPEBACGFPAL().FJEEPPOGBLMNIPBMHEJAHGJJHOLFLDJNENOL)
             {
                 return;
             }
 
             // 604800 seconds is 7 × 24 × 3600, one week from now in Unix seconds.
             int Expire = (int)QuantumEnvironment.GetUnixTimestamp() + 604800;
-            Session.SendNotification("¡Felicidades! Te hemos deshabilitado el comando push y pull por una semana. Good job.");
+            Session.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("¡Felicidades! Te hemos deshabilitado el comando push y pull por una semana. Good job.");
             // The same expiry is set on both push and pull, so both commands are blocked until the
             // same moment.
-            Session.GetHabbo().GetCooldowns().Set(":push", Expire);
-            Session.GetHabbo().GetCooldowns().Set(":pull", Expire);
+            Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().SetCommandBan(":push", Expire);
+            Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().SetCommandBan(":pull", Expire);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PushCommand()
         {
-            Initializer.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }
