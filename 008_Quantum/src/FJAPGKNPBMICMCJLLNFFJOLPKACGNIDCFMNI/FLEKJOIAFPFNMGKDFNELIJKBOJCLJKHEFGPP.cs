@@ -28,7 +28,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         /// <summary>The height a user lies or sits at, and items stack from (stack_height).</summary>
         public double OIJECIGMGMCIKGCLFHDIBAAKJIOANFMMBCJA;
 
-        /// <summary>Both must be set for the item to let another be stacked on it or a user onto its tile (can_stack, is_walkable).</summary>
+        /// <summary>Both must be set for the item to let a user onto its tile (is_walkable; the map walks it) or another be stacked on it (can_stack; the room items place on it).</summary>
         public bool LJLCAPHCFKMGMBLAFKEKGBCKJIDININAKFIJ;
         public bool CLJAFDJEFBFPMGMELPPCDFGHKHGDGKIJKMBC;
 
