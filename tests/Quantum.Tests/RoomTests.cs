@@ -70,7 +70,7 @@ namespace Quantum.Tests
         /// The game as the start makes it (the furniture read after the test's own is in), the room
         /// loaded by the room manager, and, given a body, its owner logged in and entered.
         /// </summary>
-        private static void InRoom(string name, bool enter, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN> body)
+        private static void InRoom(string name, bool enter, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN, GameTestClient> body)
         {
             TestDatabase();
             (int roomId, int itemId, int userId) ids;
@@ -89,7 +89,7 @@ namespace Quantum.Tests
                 LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(ids.itemId);
                 if (!enter)
                 {
-                    body(room, item, null);
+                    body(room, item, null, null);
                     return;
                 }
 
@@ -104,8 +104,10 @@ namespace Quantum.Tests
                             Thread.Sleep(100);
                         JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids.userId);
                         Assert.NotNull(session);
+                        // The release the client's release message gives (its handler waits in P3's list).
+                        session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB = QuantumEnvironment.GetPacketManager().KDJEEJLFEDECMLCHBPJDNPHMHPPLNKFDJEFM(ClientRevision.PRODUCTION_201611291003_338511768);
                         Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
-                        body(room, item, session);
+                        body(room, item, session, client);
                     }
                 }
                 finally
@@ -138,7 +140,7 @@ namespace Quantum.Tests
         [Fact]
         public void ARoomLoadsFromItsRowsWithItsItemsOnTheMap()
         {
-            InRoom("p2roomload", false, (room, item, session) =>
+            InRoom("p2roomload", false, (room, item, session, client) =>
             {
                 Assert.Equal("p2roomload", room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
                 Assert.NotNull(item);
@@ -150,20 +152,38 @@ namespace Quantum.Tests
         [Fact]
         public void AnEnteredUserWalksToItsTargetByTheRoomsCycle()
         {
-            InRoom("p2roomwalk", true, (room, item, session) =>
+            InRoom("p2roomwalk", true, (room, item, session, client) =>
             {
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                 user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(0, 0, 0);
                 List<Point> tiles = Walk(user, 4, 3);
                 Assert.Equal(new Point(4, 3), tiles.Last());
                 Assert.True(tiles.Count > 2);
+
+                // The room's status updates tell the client where the user stands.
+                var seen = new List<Point>();
+                while (!seen.Contains(new Point(4, 3)))
+                {
+                    GameTestClient.Packet packet = client.Receive();
+                    if (packet.Header != 1006)
+                        continue;
+                    for (int count = packet.ReadInt(); count > 0; count--)
+                    {
+                        packet.ReadInt();
+                        seen.Add(new Point(packet.ReadInt(), packet.ReadInt()));
+                        packet.ReadString();
+                        packet.ReadInt();
+                        packet.ReadInt();
+                        packet.ReadString();
+                    }
+                }
             });
         }
 
         [Fact]
         public void AWalkGoesAroundTilesAnItemOrTheModelBlocks()
         {
-            InRoom("p2roomblock", true, (room, item, session) =>
+            InRoom("p2roomblock", true, (room, item, session, client) =>
             {
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                 user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(0, 0, 0);
@@ -181,7 +201,7 @@ namespace Quantum.Tests
         [Fact]
         public void UsingASwitchFlipsItsStateAndSavesIt()
         {
-            InRoom("p2roomuse", true, (room, item, session) =>
+            InRoom("p2roomuse", true, (room, item, session, client) =>
             {
                 item.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(session, item, 0, true);
                 Assert.Equal("1", item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
