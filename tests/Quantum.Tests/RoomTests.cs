@@ -199,6 +199,21 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void AUserWhoseClientDisconnectsLeavesTheRoom()
+        {
+            InRoom("p2roomleave", true, (room, item, session, client) =>
+            {
+                HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN users = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+                int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                Assert.NotNull(users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
+                client.Dispose();
+                for (int i = 0; i < 100 && users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId) != null; i++)
+                    Thread.Sleep(50);
+                Assert.Null(users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
+            });
+        }
+
+        [Fact]
         public void UsingASwitchFlipsItsStateAndSavesIt()
         {
             InRoom("p2roomuse", true, (room, item, session, client) =>

@@ -30,6 +30,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
+                // A member that no longer belongs to the room (its client gone, its user in
+                // another room) is taken out of it.
+                if (!HKMODDJFCMHNINGHKEKAMBICNFABEAIPBIPF(user))
+                {
+                    OCKCHIJMGBFDIOMBNAIIEJPGCNPFDPMMNBPF(user);
+                    continue;
+                }
+
                 // A bot's or pet's behaviour takes its tick, the avatar's idle time grows (a walk
                 // or a wake starts it over), then the avatar takes its walking turn.
                 user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF?.FHBKLEIODOODJINAEGCMNGOFLLAANBCLFOEF();
