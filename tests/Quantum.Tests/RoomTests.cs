@@ -68,7 +68,7 @@ namespace Quantum.Tests
 
         /// <summary>
         /// The game as the start makes it (the furniture read after the test's own is in), the room
-        /// loaded by the room manager, and, given a body, its owner logged in and entered.
+        /// loaded by the room manager, and, to enter, its owner logged in, the room asked for and entered.
         /// </summary>
         private static void InRoom(string name, bool enter, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN, GameTestClient> body)
         {
@@ -106,6 +106,9 @@ namespace Quantum.Tests
                         Assert.NotNull(session);
                         // The release the client's release message gives (its handler waits in P3's list).
                         session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB = QuantumEnvironment.GetPacketManager().KDJEEJLFEDECMLCHBPJDNPHMHPPLNKFDJEFM(ClientRevision.PRODUCTION_201611291003_338511768);
+                        // The room asked for becomes the user's current room, which the entry then joins.
+                        session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(ids.roomId, "");
+                        Assert.Same(room, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC());
                         Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
                         body(room, item, session, client);
                     }
