@@ -48,6 +48,8 @@ namespace Quantum.Tests
             int furniId = Scalar(db, "SELECT `id` FROM `furniture` WHERE `item_name` = 'p2_test_switch'");
             db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) VALUES (" + userId + ", " + roomId + ", " + furniId + ", '0', 1, 0)");
             int itemId = Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
+            int bottleId = Scalar(db, "SELECT `id` FROM `furniture` WHERE `item_name` = 'p2_test_bottle'");
+            db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) VALUES (" + userId + ", " + roomId + ", " + bottleId + ", '-1', 4, 0)");
             return (roomId, itemId, userId);
         }
 
@@ -76,8 +78,9 @@ namespace Quantum.Tests
             (int roomId, int itemId, int userId) ids;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = 'p2_test_switch'");
+                db.RunQuery("DELETE FROM `furniture` WHERE `item_name` IN ('p2_test_switch', 'p2_test_bottle')");
                 db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `type`, `is_walkable`, `interaction_modes_count`) VALUES ('p2_test_switch', 'p2_test_switch', 's', '0', 2)");
+                db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `type`, `is_walkable`, `interaction_type`) VALUES ('p2_test_bottle', 'p2_test_bottle', 's', '1', 'BOTTLE_FLIP_STATE')");
                 ids = Rows(db, name);
             }
             EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
@@ -213,6 +216,19 @@ namespace Quantum.Tests
                 for (int i = 0; i < 100 && users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId) != null; i++)
                     Thread.Sleep(50);
                 Assert.Null(users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
+            });
+        }
+
+        [Fact]
+        public void AnItemAskingForAnUpdateIsRunByTheRoomsItemTick()
+        {
+            InRoom("p2roomtick", false, (room, item, session, client) =>
+            {
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF bottle = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(4, 0).Single();
+                bottle.KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(true);
+                for (int i = 0; i < 40 && bottle.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "-1"; i++)
+                    Thread.Sleep(50);
+                Assert.Contains(bottle.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, new[] { "1", "2", "3", "4", "5", "6" });
             });
         }
 

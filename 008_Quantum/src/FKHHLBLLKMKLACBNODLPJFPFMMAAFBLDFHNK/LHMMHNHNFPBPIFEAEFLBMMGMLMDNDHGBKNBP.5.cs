@@ -202,10 +202,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)roomUsers).ENPDEGGAEJDKDLOGNMGMAKMEMMOEBAPKNMFG();
         }
 
+        /// <summary>
+        /// The room items' tick: the items queued for an update (an item's update request) run.
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void azo(object roomItems)
         {
-            ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)roomItems).ABPPPHDOEDNODODBCJIPIEONHNJPPOCPIINK();
+            ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)roomItems).FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
