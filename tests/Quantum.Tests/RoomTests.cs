@@ -20,7 +20,8 @@ namespace Quantum.Tests
     /// <summary>
     /// A room loaded from its rows with its items, a logged-in user entering it through the room
     /// user manager, walking on its map by the room's own cycle, and an item's interaction saved.
-    /// Map (x across, y down; 'x' no tile): the switch stands at (1,0), the model has no (1,1).
+    /// Map (x across, y down; 'x' no tile): a switch stands at (1,0), a (walkable) bottle at (4,0),
+    /// the model has no (1,1).
     /// </summary>
     [Collection("RoomTests")]
     public class RoomTests
@@ -33,7 +34,7 @@ namespace Quantum.Tests
             return db.GetInteger();
         }
 
-        /// <summary>The test room's rows (a new room each time), with one switch furniture on (1,0).</summary>
+        /// <summary>The test room's rows (a new room each time) and its two items.</summary>
         private static (int roomId, int itemId, int userId) Rows(IQueryAdapter db, string name)
         {
             db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
