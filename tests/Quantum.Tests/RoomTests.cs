@@ -23,7 +23,6 @@ namespace Quantum.Tests
     /// Map (x across, y down; 'x' no tile): a switch stands at (1,0), a (walkable) bottle at (4,0),
     /// the model has no (1,1).
     /// </summary>
-    [Collection("RoomTests")]
     public class RoomTests
     {
         private const string Heightmap = "00000\r0x000\r00000\r00000";
