@@ -145,6 +145,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         HLGBOEPAIGLMHPICAEPDIGFEOPCMBHFHOILE = 2204,
         EFKBICAIIPKFLGFPIGLCNGKDDAILKADFBLOL = 2205,
         IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL = 2206,
+        // The composers the room chat handler (EFLFFH…, P4's chat path) sends that no file
+        // declared: the flood mute's seconds and the user's mute time left; from 2601 (P4's).
+        JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO = 2601,
+        MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO = 2602,
         // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
         // written from its callers: the goal progress, a catalog page's opening, a campaign's time
         // left and its countdown, an activated effect, a television's video and its playlist, a
