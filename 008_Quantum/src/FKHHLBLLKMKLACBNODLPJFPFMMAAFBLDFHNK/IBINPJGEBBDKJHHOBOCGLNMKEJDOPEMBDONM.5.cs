@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -201,14 +202,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         /// <summary>
-        /// Unloads every loaded room, as the server shuts down.
+        /// Unloads the loaded rooms nobody is in, as the periodic clean-up (its only caller) asks.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void IHKGIFPHDNFKELFHBKIJDMGDGNJOKABEGLPA()
         {
-            foreach (LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room in KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values)
+            foreach (LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room in KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.ToList())
             {
-                LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, true, false, null);
+                if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE == 0)
+                    LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, true, false, null);
             }
         }
 

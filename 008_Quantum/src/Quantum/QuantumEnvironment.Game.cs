@@ -10,11 +10,15 @@ namespace Quantum
     public partial class QuantumEnvironment
     {
         private static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game _game;
+        private static AEPLBLPBMJLHHIBAFFAKACENEJBOJCPAMMOL.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB _cleanup;
 
         static partial void InitializeGame()
         {
             _game = new PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO();
             _game.StartGameLoop();
+            // The periodic clean-up (kept users, idle rooms, dead clients), every 90 minutes.
+            _cleanup = new AEPLBLPBMJLHHIBAFFAKACENEJBOJCPAMMOL.NOCLCNLMBOOCPNDADCCJFBDFMPMLBKGELLGB();
+            _cleanup.INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
