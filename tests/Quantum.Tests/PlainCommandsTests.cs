@@ -57,7 +57,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 for (int i = 0; i < 2; i++)
                 {
@@ -127,7 +127,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void TheRoomMuteCommandsMuteAndUnmuteTheRoomAndTellEveryoneInIt()
+        public void TheStaffCommandsMuteAndUnmuteTheRoomTellingEveryoneInItAndAlertTheStaff()
         {
             InRoom("p11mute", (room, sessions, clients, users) =>
             {
@@ -137,6 +137,12 @@ namespace Quantum.Tests
                 Say(sessions[0], ":unroommute");
                 Assert.False(room.RoomMuted);
                 Assert.Equal("¡La sala ha sido desmuteada!", Whisper(clients[1]));
+                Say(sessions[0], ":staff_alert hola a todos");
+                GameTestClient.Packet alert;
+                do
+                    alert = clients[0].Receive();
+                while (alert.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM);
+                Assert.Equal("Alerta Administrativa:\r\rhola a todos\r\n- p11mute0", alert.ReadString());
             });
         }
 

@@ -36,6 +36,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG.LHLBLBEDCLHFHMBDGEBIIHKJJPENCNPKCGDM());
             Register(new Quantum.Game.Commands.Staff.RoomMuteCommand());
             Register(new Quantum.Game.Commands.Staff.RoomUnmuteCommand());
+            Register(new Quantum.Game.Commands.Staff.StaffAlertCommand());
             Register(new Neon.Game.Commands.Handlers.Moderator.AllAroundMeCommand());
             Register(new Neon.Game.Commands.Handlers.Moderator.AllEyesOnMeCommand());
             Register(new Neon.Game.Commands.Handlers.Moderator.CoordsCommand());

@@ -1,8 +1,7 @@
-using Plus;
-using Plus.Communication.Packets.Outgoing.Moderation;
-using Plus.HabboHotel.GameClients;
-using Plus.HabboHotel.Rooms;
-using Quantum.Game.Commands.Core;
+using NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH;
+using Quantum.Commands;
+using BroadcastMessageAlertComposer = KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Game.Commands.Staff
 {
@@ -34,27 +33,27 @@ namespace Quantum.Game.Commands.Staff
             // A length of 1 holds only the command word, so there is no message to send.
             if (parameters.Length == 1)
             {
-                session.SendWhisper("¿y el mensaje?", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¿y el mensaje?", 1);
                 return;
             }
-            message = CommandManager.MergeParams(parameters, 1);
+            message = EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA.BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(parameters, 1);
 
             // Create Alert Message
-            BroadcastMessageAlertComposer alert = new BroadcastMessageAlertComposer("Alerta Administrativa:\r\r" + message + "\r\n- " + session.GetHabbo().GetUsername());
-            foreach (GameClient client in PlusEnvironment.GetGame().GetClientManager().GetClients())
+            BroadcastMessageAlertComposer alert = new BroadcastMessageAlertComposer("Alerta Administrativa:\r\r" + message + "\r\n- " + session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+            foreach (GameClient client in QuantumEnvironment.GetGame().GetClientManager().HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN())
             {
                 // Only ranks above 5 receive the alert; clients still without a loaded Habbo are
                 // skipped to avoid null access.
-                if (client.GetHabbo() == null || client.GetHabbo().GetRank() <= 5)
+                if (client.GetHabbo() == null || client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI <= 5)
                 {
                     continue;
                 }
 
                 // Each recipient's own setting picks the form: a signed whisper line, or the
                 // shared pop-up packet built once before the loop.
-                if (client.GetHabbo().StaffAlertsAsWhisper())
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().StaffAlertsAsWhisper())
                 {
-                    client.SendWhisper("[" + session.GetHabbo().GetUsername() + "]: " + message, 34);
+                    client.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("[" + session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + "]: " + message, 34);
                 }
                 else
                 {
