@@ -46,7 +46,8 @@ namespace Quantum.Tests
         }
 
         /// <summary>
-        /// The owner and the other player logged in and in the room, the commands from rank 5 in
+        /// The owner and the other player logged in (after their client's release, which the room's
+        /// sends to everyone in it need) and in the room, the commands from rank 5 in
         /// permissions_commands; the body gets the room, the sessions, their clients and avatars.
         /// </summary>
         private static void InRoom(string name, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[], GameTestClient[], BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[]> body)
@@ -57,7 +58,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 for (int i = 0; i < 2; i++)
                 {
@@ -83,6 +84,7 @@ namespace Quantum.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     clients[i] = new GameTestClient(Port);
+                    clients[i].Send(3021, false, "PRODUCTION-201611291003-338511768");
                     clients[i].Send(4001, name + i);
                     INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO manager = QuantumEnvironment.GetClientManager();
                     for (int t = 0; t < 50 && manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]) == null; t++)
@@ -166,10 +168,16 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void TheReloadCommandUnloadsTheRoomAndSendsEveryoneInItBackIn()
+        public void TheRoomCommandsPlayASpecialActionAndReloadTheRoomSendingEveryoneInItBackIn()
         {
             InRoom("p11reload", (room, sessions, clients, users) =>
             {
+                Say(sessions[0], ":roomspecial 2");
+                GameTestClient.Packet action;
+                do
+                    action = clients[1].Receive();
+                while (action.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.RoomSpecialActionComposer);
+                Assert.Equal(2, action.ReadInt());
                 Say(sessions[0], ":reload");
                 Assert.False(QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(room.RoomId, out _));
                 GameTestClient.Packet packet;

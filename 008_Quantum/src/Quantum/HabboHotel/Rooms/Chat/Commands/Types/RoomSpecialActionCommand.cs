@@ -1,9 +1,8 @@
 namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 {
 	using Quantum.Communication.Packets.Outgoing.Rooms.Engine;
-	using Quantum.HabboHotel.GameClients;
-	using Quantum.HabboHotel.Rooms;
-	using Quantum.Utilities;
+	using Quantum.Commands;
+	using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 	internal class RoomSpecialActionCommand : IChatCommand
 	{
@@ -14,13 +13,13 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 		{
 			int actionId;
 			// Without room rights the command returns silently, before any parameter checks.
-			if (!Room.CheckRights(Session, true, false))
+			if (!Room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(Session, true, false))
 				return;
 			// Params[0] is the command word, so a length of 1 means no action id was given.
-			if (Params.Length == 1) { Session.SendWhisper("Parametros faltantes", 1); return; }
+			if (Params.Length == 1) { Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Parametros faltantes", 1); return; }
 			// Accepts only 0 to 3; for example 4 or -1 are rejected, as is any non-numeric text.
-			if (!int.TryParse(Params[1], out actionId) || actionId <= -1 || actionId >= 4) { Session.SendWhisper("Por favor introduce un valor válido", 1); return; }
-			Room.SendPacket(new RoomSpecialActionComposer(actionId), false);
+			if (!int.TryParse(Params[1], out actionId) || actionId <= -1 || actionId >= 4) { Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Por favor introduce un valor válido", 1); return; }
+			Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new RoomSpecialActionComposer(actionId), false);
 		}
 		public RoomSpecialActionCommand()
 		{
