@@ -156,6 +156,37 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void AnEnteringUserStandsOnTheModelsDoorFacingItsDirection()
+        {
+            InRoom("p2roomdoor", true, (room, item, session, client) =>
+            {
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                Assert.Equal(new Point(0, 0), new Point(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
+                Assert.Equal(2, user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+            });
+        }
+
+        [Fact]
+        public void TheIdleUnloadUnloadsTheRoomsNobodyIsInAndKeepsTheOthers()
+        {
+            InRoom("p2roomidle", true, (room, item, session, client) =>
+            {
+                IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)QuantumEnvironment.GetGame()).DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                int emptyId;
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p2roomidle empty', " + session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + ", 'p2_test')");
+                    emptyId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = 'p2roomidle empty'");
+                }
+                Assert.NotNull(rooms.MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(emptyId, true));
+
+                rooms.IHKGIFPHDNFKELFHBKIJDMGDGNJOKABEGLPA();
+                Assert.False(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(emptyId, out _));
+                Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(room.RoomId, out _));
+            });
+        }
+
+        [Fact]
         public void AnEnteredUserWalksToItsTargetByTheRoomsCycle()
         {
             InRoom("p2roomwalk", true, (room, item, session, client) =>

@@ -323,7 +323,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI removedUser;
             // TryRemove does not throw when the key is missing, so removing a user that is already
             // gone is harmless.
-            this.NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryRemove(roomUser.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH, out removedUser);
+            if (this.NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryRemove(roomUser.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH, out removedUser) && !GetTileState(roomUser))
+            {
+                this.HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE--;
+            }
             this.LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(roomUser);
             // Any failure in HasTile is ignored, because the user has already been removed by this
             // point.
