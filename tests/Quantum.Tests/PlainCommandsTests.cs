@@ -58,7 +58,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial", "openpage" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 for (int i = 0; i < 2; i++)
                 {
@@ -129,8 +129,13 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void TheStaffCommandsMuteAndUnmuteTheRoomTellingEveryoneInItAndAlertTheStaff()
+        public void TheStaffCommandsMuteAndUnmuteTheRoomAlertTheStaffAndOpenAPlayersCatalogPage()
         {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `catalog_pages` WHERE `page_link` = 'p11_page'");
+                db.RunQuery("INSERT INTO `catalog_pages` (`caption`, `page_link`, `min_rank`, `page_strings_1`, `page_strings_2`) VALUES ('P11 Page', 'p11_page', 1, '', '')");
+            }
             InRoom("p11mute", (room, sessions, clients, users) =>
             {
                 Say(sessions[0], ":roommute too loud");
@@ -145,6 +150,13 @@ namespace Quantum.Tests
                     alert = clients[0].Receive();
                 while (alert.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM);
                 Assert.Equal("Alerta Administrativa:\r\rhola a todos\r\n- p11mute0", alert.ReadString());
+                Say(sessions[0], ":openpage p11mute1 p11 page");
+                Assert.Equal("Le has abierto el cátalogo a p11mute1 la página: P11 Page", Whisper(clients[0]));
+                GameTestClient.Packet link;
+                do
+                    link = clients[1].Receive();
+                while (link.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.OpenLinkComposer);
+                Assert.Equal("catalog/open/p11_page", link.ReadString());
             });
         }
 

@@ -149,9 +149,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // declared: the flood mute's seconds and the user's mute time left; from 2601 (P4's).
         JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO = 2601,
         MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO = 2602,
-        // The composer the room special action command sends that no file declared; from 2650,
-        // clear of P4's others.
+        // The composers the plain chat commands send that no file declared (the room special
+        // action, the open page command's link); from 2650, clear of P4's others.
         RoomSpecialActionComposer = 2650,
+        OpenLinkComposer = 2651,
         // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
         // written from its callers: the goal progress, a catalog page's opening, a campaign's time
         // left and its countdown, an activated effect, a television's video and its playlist, a

@@ -44,6 +44,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.HabboHotel.Rooms.Chat.Commands.Types.RoomSpecialActionCommand());
             Register(new Quantum.HabboHotel.Rooms.Chat.Commands.User.PushCommand());
             Register(new Quantum.IO.Command.Commands.PullCommand());
+            Register(new StaffCommands.OpenPageCommand());
         }
 
         /// <summary>

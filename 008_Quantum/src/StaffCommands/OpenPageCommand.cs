@@ -1,11 +1,11 @@
 using System;
 using System.Linq;
-using Catalog;
-using Commands;
-using GameClients;
-using Outgoing.Notifications;
-using Rooms;
-using Server;
+using LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI;
+using NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH;
+using Quantum;
+using Quantum.Commands;
+using Quantum.Communication.Packets.Outgoing.Notifications;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace StaffCommands
 {
@@ -35,26 +35,26 @@ namespace StaffCommands
             // the page name.
             if (parameters.Length <= 2)
             {
-                session.SendWhisper(string.Concat("Parametros inválidos: :openpage ", Parameters), 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(string.Concat("Parametros inválidos: :openpage ", Parameters), 1);
                 return;
             }
 
-            GameClient target = QuantumEnvironment.GetGame().GetClientManager().GetClientByUsername(parameters[1]);
+            GameClient target = QuantumEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(parameters[1]);
 
             if (target == null)
             {
-                session.SendWhisper("¡Oops! Probablemente el usuario no se encuentre en linea.", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Oops! Probablemente el usuario no se encuentre en linea.", 1);
                 return;
             }
 
             // Words from index 2 onward are joined so page names with spaces can match.
-            string pageName = CommandManager.MergeParams(parameters, 2);
+            string pageName = EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA.BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(parameters, 2);
 
             foreach (CatalogPage page in QuantumEnvironment.GetGame().GetCatalog().GetPages(target))
             {
                 // Pages that are disabled or above the target's rank are never opened, even when
                 // the caption matches.
-                if (!page.Enabled || page.MinimumRank > target.GetHabbo().Rank)
+                if (!page.GetEnabled() || page.GetMinimumRank() > target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI)
                 {
                     continue;
                 }
@@ -65,15 +65,15 @@ namespace StaffCommands
                     continue;
                 }
 
-                session.SendWhisper(string.Concat(new string[]
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(string.Concat(new string[]
                 {
-                    "Le has abierto el cátalogo a ", target.GetHabbo().Username, " la página: ", page.Caption
+                    "Le has abierto el cátalogo a ", target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), " la página: ", page.Caption
                 }), 1);
-                target.SendPacket(new OpenLinkComposer(string.Format("catalog/open/{0}", page.PageLink)));
+                target.SendPacket(new OpenLinkComposer(string.Format("catalog/open/{0}", page.GetPageLink())));
                 return;
             }
 
-            session.SendWhisper("Página no encontrada", 1);
+            session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Página no encontrada", 1);
         }
     }
 }
