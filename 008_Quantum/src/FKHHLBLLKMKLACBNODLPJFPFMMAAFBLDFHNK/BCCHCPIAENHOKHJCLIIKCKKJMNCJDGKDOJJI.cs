@@ -49,7 +49,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = Convert.ToString(row["tags"]).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = Convert.ToInt32(row["group_id"]);
             LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = Convert.ToInt32(row["allow_walkthrough"]);
-            Enum.TryParse(Convert.ToString(row["state"]), true, out state);
+            state = Quantum.Util.RoomStates.GetState(Convert.ToString(row["state"]));
             if (row.Table.Columns.Contains("promotion_start") && row["promotion_start"] != DBNull.Value)
             {
                 promotion = new RoomPromotion(Convert.ToDouble(row["promotion_start"]), Convert.ToDouble(row["promotion_expire"]), Convert.ToString(row["promotion_description"]));

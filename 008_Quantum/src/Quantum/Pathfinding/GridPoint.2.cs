@@ -2,7 +2,7 @@ using System.Drawing;
 
 namespace Quantum.Pathfinding
 {
-  public struct GridPoint
+  public partial struct GridPoint
   {
     public static GridPoint Zero;
     private int x;

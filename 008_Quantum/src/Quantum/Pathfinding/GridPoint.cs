@@ -2,11 +2,9 @@ using System.Runtime.CompilerServices;
 
 namespace Quantum.Pathfinding
 {
-    public partial class GridPoint
+    public partial struct GridPoint
     {
         private byte _value;
-        private int _y;
-        private int _x;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GridPoint(int posX, int posY, byte pointValue)
         {
@@ -33,35 +31,6 @@ namespace Quantum.Pathfinding
             private set
             {
                 _value = value;
-            }
-        }
-        /// <summary>
-        /// Coordinates take any int, including negatives, because no range is checked here.
-        /// </summary>
-        public int y
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return _y;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            private set
-            {
-                _y = value;
-            }
-        }
-        public int x
-        {
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            get
-            {
-                return _x;
-            }
-            [MethodImpl(MethodImplOptions.NoInlining)]
-            private set
-            {
-                _x = value;
             }
         }
     }

@@ -8,7 +8,7 @@ namespace Quantum.Sessions
 
 		FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF User { get; set; }
 
-		HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Data { get; }
+		NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Data { get; }
 
 		/// <summary>
 		/// ConcurrentDictionary lets several threads add or remove users without an outer lock.

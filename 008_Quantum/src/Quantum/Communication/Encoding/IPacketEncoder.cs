@@ -5,6 +5,6 @@ namespace Quantum.Communication.Encoding
 	/// </summary>
 	public interface IPacketEncoder
 	{
-		byte[] Encode(Quantum.Communication.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB packet);
+		byte[] Encode(JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB packet);
 	}
 }
