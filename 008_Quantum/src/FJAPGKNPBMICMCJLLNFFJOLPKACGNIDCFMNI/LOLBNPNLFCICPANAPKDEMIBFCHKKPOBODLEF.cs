@@ -17,6 +17,10 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             // outside the enum's named members, gets the default handler.
             switch ((int)type)
             {
+                // Kind 30 is the vending machine (its item cycle hands the served visitor a drink
+                // from the definition's vending ids): the first commit's vending interactor.
+                case 30:
+                    return new Quantum.Core.InteractorVendor();
                 case 36:
                     return new FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.IPICCLKLHNDHBGGHEBLHPAONGLGBDIHJHAPD();
                 // These seven kinds share one handler type.

@@ -1,11 +1,13 @@
 using System.Drawing;
 using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Outgoing.Rooms.Engine;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Items;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Rooms.PathFinding;
-using Quantum.Utilities;
+using Quantum.Pathfinding;
+using Quantum.Runtime;
+using IFurniInteractor = FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using PathHelper = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC;
 
 namespace Quantum.Core
 {
@@ -16,42 +18,42 @@ namespace Quantum.Core
     public class InteractorVendor : IFurniInteractor
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OnPlace(GameClient session, Item item)
+        public void DMHCHKAGIPHNGPEKFPIFEEKMNGBPACGDCEOM(GameClient session, Item item)
         {
-            item.ExtraData = "0";
+            item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OnRemove(GameClient session, Item item)
+        public void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(GameClient session, Item item)
         {
             // Removal resets the state and frees a visitor held by an in-progress vend.
-            item.ExtraData = "0";
+            item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
 
-            if (item.InteractingUser <= 0)
+            if (item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL <= 0)
             {
                 return;
             }
 
-            Room room = item.GetRoom();
-            RoomUser user = room != null ? room.GetRoomUserManager().GetRoomUserByHabbo(item.InteractingUser) : null;
+            Room room = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
+            RoomUser user = room != null ? room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL) : null;
             if (user != null)
             {
-                user.CanWalk = true;
+                user.IGMIMEGCHLEGAPILHEJPNBCGGNHCBFCENAON();
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OnTrigger(GameClient session, Item item, int request, bool hasRights)
+        public void PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(GameClient session, Item item, int request, bool hasRights)
         {
             // State "1" means a vend is running; further clicks are ignored until it resets.
-            if (item.ExtraData == "1")
+            if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1")
             {
                 return;
             }
 
             // A machine with no vending ids has nothing to hand out; a nonzero InteractingUser
             // means someone else is already being served.
-            if (item.GetBaseItem().VendingIds.Count <= 0 || item.InteractingUser != 0)
+            if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().EDFALJGCINJCIHEGMGJILMFDADJDFBJMIILM.Count <= 0 || item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL != 0)
             {
                 return;
             }
@@ -61,8 +63,8 @@ namespace Quantum.Core
                 return;
             }
 
-            Room room = item.GetRoom();
-            RoomUser user = room != null ? room.GetRoomUserManager().GetRoomUserByHabbo(session.GetHabbo().GetId()) : null;
+            Room room = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
+            RoomUser user = room != null ? room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) : null;
             if (user == null)
             {
                 return;
@@ -70,44 +72,44 @@ namespace Quantum.Core
 
             // Any occupied tile can be served from, so each tile's front square is tested against
             // where the visitor stands.
-            foreach (Point tile in item.GetAffectedTiles())
+            foreach (ThreeDCoord tile in item.GetAffectedTiles())
             {
-                Point square = PathHelper.SquareInFront(tile.X, tile.Y, item.Rotation);
-                if (!square.Equals(user.GetCoordinate()))
+                Point square = PathHelper.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(tile.X, tile.Y, item.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI);
+                if (!square.Equals(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()))
                 {
                     continue;
                 }
 
-                user.ClearMovement();
+                user.FPCCFOMAALJNBDHKOJFPNJNANMPFINFIOOPN();
                 // Turns the visitor toward the tile they stand in front of before the vend packet
                 // is sent.
-                user.SetRot(Rotation.Calculate(user.X, user.Y, tile.X, tile.Y), false, true);
+                user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(Rotation.Calculate(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, tile.X, tile.Y), false, true);
 
-                item.InteractingUser = session.GetHabbo().GetId();
-                item.GetRoom().SendPacket(new UserVendingComposer(user.VirtualId, 999999999), false);
+                item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new UserVendingComposer(user.BJHACJJHLJPDOPABBLCOHNFBCBLKEAAKICFC(), 999999999), false);
 
                 // The scheduled update runs after 3 ticks, presumably to end the vend; ExtraData
                 // is set after scheduling but before the state is sent.
-                item.RequestUpdate(3, true);
-                item.ExtraData = "1";
-                item.UpdateState(false, true);
+                item.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(3, true);
+                item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "1";
+                item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
                 return;
             }
 
             // Not in front yet: walk there and remember the item so arrival can re-run the vend.
-            user.MoveTo(item.SquareInFront());
-            user.InteractingItem = item;
+            user.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(item.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME());
+            user.DAHACCAJBFMPGIOBIJOOOPNFBCGMAIBOHKPA = item;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void OnWiredTrigger(Item item)
+        public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(Item item)
         {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public InteractorVendor()
         {
-            RuntimeGuard.Check();
+            RuntimeGuard.Initialize();
         }
     }
 }
