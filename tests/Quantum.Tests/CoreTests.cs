@@ -16,7 +16,7 @@ namespace Quantum.Tests
     [Collection("RoomTests")]
     public class CoreTests
     {
-        private const int Port = 30180;
+        private const int Port = 30200;
 
         private static int Scalar(IQueryAdapter db, string query)
         {
