@@ -58,8 +58,9 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial", "openpage" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial", "openpage", "publi_alert" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
+                db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('publicity_new', 5)");
                 for (int i = 0; i < 2; i++)
                 {
                     db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + i + "'");
@@ -215,6 +216,24 @@ namespace Quantum.Tests
                 WaitFor(() => users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 1 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK);
                 Assert.Equal(1, users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
                 Assert.Equal(0, users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+            });
+        }
+
+        [Fact]
+        public void ThePublicityAlertInvitesThePlayersInRoomsToTheOpenRoom()
+        {
+            InRoom("p11publi", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":publi_alert");
+                GameTestClient.Packet alert;
+                do
+                    alert = clients[1].Receive();
+                while (alert.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM);
+                Assert.Equal("¡Necesitamos de tu ayuda!", alert.ReadString());
+                Assert.Contains("p11publi0", alert.ReadString());
+                Assert.Equal("publi_image", alert.ReadString());
+                Assert.Equal("¡Vamos allá!", alert.ReadString());
+                Assert.Equal("event:navigator/goto/" + room.RoomId, alert.ReadString());
             });
         }
     }

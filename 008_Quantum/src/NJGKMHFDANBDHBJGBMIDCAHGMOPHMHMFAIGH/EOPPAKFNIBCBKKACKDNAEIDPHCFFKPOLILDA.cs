@@ -42,6 +42,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Neon.Game.Commands.Handlers.Moderator.CoordsCommand());
             Register(new Quantum.HabboHotel.Rooms.Chat.Commands.Types.ReloadCommand());
             Register(new Quantum.HabboHotel.Rooms.Chat.Commands.Types.RoomSpecialActionCommand());
+            Register(new Quantum.HabboHotel.Rooms.Chat.Commands.Events.PublicityAlertCommand());
             Register(new Quantum.HabboHotel.Rooms.Chat.Commands.User.PushCommand());
             Register(new Quantum.IO.Command.Commands.PullCommand());
             Register(new StaffCommands.OpenPageCommand());

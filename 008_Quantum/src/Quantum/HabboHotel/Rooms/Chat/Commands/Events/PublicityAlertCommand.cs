@@ -1,6 +1,7 @@
-using Quantum.Communication.Packets.Outgoing.Rooms.Notifications;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using Quantum.Commands;
+using AlertMessageComposer = LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO.ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.HabboHotel.Rooms.Chat.Commands.Events
 {
@@ -39,48 +40,48 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Events
                 return;
             }
 
-            if (!e.GetHabbo().GetPermissions().HasRight("publicity_new"))
+            if (!e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("publicity_new"))
             {
-                e.SendWhisper("Tal parece que no puedes ejecutar este comando, por qué no es para ti.", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Tal parece que no puedes ejecutar este comando, por qué no es para ti.", 1);
                 return;
             }
 
-            if (m.Access != RoomAccess.OPEN)
+            if (m.NIIHJCPDFGMDDNILFBNDBIDOIBCIFPDBOHPN() != PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF.Open)
             {
-                e.SendWhisper("La sala no está abierta. (genius)", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala no está abierta. (genius)", 1);
                 return;
             }
 
             // Only a warning: a room of ten or fewer places still gets the alert.
-            if (m.UsersMax <= 10)
+            if (m.FMKLDCGJOALNGDDOGNPLDJBCPKKJHMFJAMFO <= 10)
             {
-                e.SendWhisper("Info: La sala tiene muy poca capacidad de personas", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Info: La sala tiene muy poca capacidad de personas", 1);
             }
 
             // The composer is built once and the same instance goes to every recipient; its button
             // opens the room by id.
-            composer = new AlertMessageComposer("publi_image", "¡Necesitamos de tu ayuda!", "<b>EDP <font color='#2d7ae3'>" + e.GetHabbo().Username + "</font></b> ha abierto una oleada de publicidad.\n\nLas oleadas de publicidad ayudan a nuestro hotel a que sea más popular.\n\n¡Asiste a ella para ganar placas, premios y conocer nuev@s compañer@s! ¿Qué esperas?\r\r", "¡Vamos allá!", "event:navigator/goto/" + m.RoomId);
+            composer = new AlertMessageComposer("¡Necesitamos de tu ayuda!", "<b>EDP <font color='#2d7ae3'>" + e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + "</font></b> ha abierto una oleada de publicidad.\n\nLas oleadas de publicidad ayudan a nuestro hotel a que sea más popular.\n\n¡Asiste a ella para ganar placas, premios y conocer nuev@s compañer@s! ¿Qué esperas?\r\r", "publi_image", "¡Vamos allá!", "event:navigator/goto/" + m.RoomId);
 
             // Skips players not yet loaded, not in a room, opted out of these alerts, or muted;
             // the issuer gets it too if they qualify.
-            foreach (GameClient client in PlusEnvironment.GetGame().GetClientManager().GetClients)
+            foreach (GameClient client in QuantumEnvironment.GetGame().GetClientManager().HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN())
             {
                 if (client.GetHabbo() == null)
                 {
                     continue;
                 }
 
-                if (!client.GetHabbo().InRoom || client.GetHabbo().IgnorePublicityAlerts)
+                if (!client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN() || client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IgnorePublicityAlerts)
                 {
                     continue;
                 }
 
-                if (client.GetHabbo().TimeMuted > 0)
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF() > 0)
                 {
                     continue;
                 }
 
-                client.SendMessage(composer);
+                client.SendPacket(composer);
             }
         }
     }

@@ -9,5 +9,11 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// rather than showing it in a window (declared nowhere); nothing sets it, so it reads false.
         /// </summary>
         public bool StaffAlertsAsWhisper() => _staffAlertsAsWhisper;
+
+        /// <summary>
+        /// Whether the user turned away the publicity alerts (PublicityAlertCommand; declared
+        /// nowhere); nothing sets it, so it reads false.
+        /// </summary>
+        public bool IgnorePublicityAlerts;
     }
 }
