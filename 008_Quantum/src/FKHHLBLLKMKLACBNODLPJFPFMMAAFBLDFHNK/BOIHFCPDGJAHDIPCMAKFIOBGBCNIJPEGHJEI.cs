@@ -108,6 +108,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             MKKOOBJJKDIKMKLLMAABMBDBHINKAPJBBDFM = -1;
             IAPBPIGMOHEMDKEJDOPMGOCCAHMPIECBJPNJ = -1;
             JPCCBHPNBBBDDJHHKBHHADHLAOEBDNJDFHCP = FHEDAENOOAEKHFKEAMBMFMOFHINBFPBJMMKN.CFNIDBJOEDIJAMCCGMHHPKAFBHCCDBDPFIDN.None;
+            // The avatar may walk (the walk request's check) until an item or a game holds it.
+            BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = true;
         }
 
         /// <summary>The client of the user this avatar stands for; null for bots and pets.</summary>

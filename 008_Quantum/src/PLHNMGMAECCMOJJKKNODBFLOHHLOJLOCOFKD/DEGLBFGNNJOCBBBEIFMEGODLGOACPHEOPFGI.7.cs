@@ -51,6 +51,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
             user._timeMuted = Convert.ToDouble(row["time_muted"]);
             user.PetId = -1;
+            // No bot controlled: its readers (the walk, the chat, the look) take -1 or below as none.
+            user.DLCLMDAMPKHAOMBFAIOAKJAHOBENGLGAFPNH = -1;
             user._loadedAt = DateTime.Now;
             user._component10 = new UserStatistics();
             user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();

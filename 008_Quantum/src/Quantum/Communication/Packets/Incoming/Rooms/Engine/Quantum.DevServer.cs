@@ -1,8 +1,9 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Users;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using RoomUserManager = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 [assembly: AssemblyVersion("4.7.2.0")]
 namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
@@ -34,8 +35,8 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
 
             // The player's own avatar must exist and be able to walk even when a bot is the one
             // that moves; otherwise the request is dropped.
-            RoomUser user = (RoomUser)GetRoomUserByHabbo(room.GetRoomUserManager(), GetHabboId(session.GetHabbo()));
-            if (user == null || !user.CanWalk)
+            RoomUser user = (RoomUser)GetRoomUserByHabbo(GetRoomUserManager(room), GetHabboId(session.GetHabbo()));
+            if (user == null || !user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK)
             {
                 return;
             }
@@ -47,32 +48,32 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
 
             // A controlled bot id of -1 or below means no bot is steered, so the player's own
             // avatar walks.
-            if (session.GetHabbo().GetControlledBotId() <= -1)
+            if (GetControlledBotId(GetHabbo(session)) <= -1)
             {
                 MoveTo(user, x, y);
                 return;
             }
 
-            RoomUser bot = ((RoomUserManager)GetRoomUserManager(room)).GetRoomUserByVirtualId(GetControlledBotId(GetHabbo(session)));
+            RoomUser bot = ((RoomUserManager)GetRoomUserManager(room)).AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(GetControlledBotId(GetHabbo(session)));
             // If the controlled bot is no longer in the room, nothing moves.
             if (bot == null)
             {
                 return;
             }
 
-            bot.MoveTo(x, y);
-            if (bot.IsBot)
+            MoveTo(bot, x, y);
+            if (bot.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK())
             {
                 // Only a real bot gets this; it tells the bot's logic to stay at the tile it was
                 // sent to.
-                bot.BotAI.OnUserSay(null, "SET_NOT_MOVE");
+                bot.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.AJHFPIGFGIECOAAOBLGPLILMNNBOGJPCDBNL(null, "SET_NOT_MOVE");
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MoveAvatarEvent()
         {
-            Quantum.Core.RuntimeQuantum.Runtime.RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,25 +85,25 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCurrentRoom(object habbo)
         {
-            return ((Habbo)habbo).GetCurrentRoom();
+            return ((Habbo)habbo).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUserManager(object room)
         {
-            return ((Room)room).GetRoomUserManager();
+            return ((Room)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetHabboId(object habbo)
         {
-            return ((Habbo)habbo).GetId();
+            return ((Habbo)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUserByHabbo(object manager, int habboId)
         {
-            return ((RoomUserManager)manager).GetRoomUserByHabbo(habboId);
+            return ((RoomUserManager)manager).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habboId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -114,13 +115,13 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetControlledBotId(object habbo)
         {
-            return ((Habbo)habbo).GetControlledBotId();
+            return ((Habbo)habbo).NBCOMMBPPMPOOAMNHCHBJBDBDBMIOAOFIDBH();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void MoveTo(object user, int x, int y)
         {
-            ((RoomUser)user).MoveTo(x, y);
+            ((RoomUser)user).FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(x, y);
         }
     }
 }

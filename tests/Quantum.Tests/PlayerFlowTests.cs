@@ -1,0 +1,148 @@
+using System.IO;
+using System.Linq;
+using System.Threading;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Core;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// A player's way through the server in real packets on the game port: the release, the login,
+    /// the room asked for and entered, a walk in it and a line said to another player there.
+    /// </summary>
+    public class PlayerFlowTests
+    {
+        private const int Port = 30190;
+
+        private static ConnectionHandling Listen()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
+            }.Select(l => "profile.test." + l));
+            var connections = new ConnectionHandling(new ConfigurationData("test", path));
+            connections.Init();
+            return connections;
+        }
+
+        private static int Scalar(IQueryAdapter db, string query)
+        {
+            db.SetQuery(query);
+            return db.GetInteger();
+        }
+
+        /// <summary>The packets the server sends until one with the header comes (5 s at most each).</summary>
+        private static GameTestClient.Packet ReceiveUntil(GameTestClient client, short header)
+        {
+            for (;;)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == header)
+                    return packet;
+            }
+        }
+
+        /// <summary>A client of a new user of the name (its ticket the name) that gave its release and logged in, and the user's id.</summary>
+        private static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, string name)
+        {
+            db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
+            db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + "'");
+            db.RunQuery("INSERT INTO `users` (`username`) VALUES ('" + name + "')");
+            int userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + "'");
+            db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", '" + name + "')");
+            var client = new GameTestClient(Port);
+            client.Send(3021, false, "PRODUCTION-201611291003-338511768");
+            client.Send(4001, name);
+            INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
+            for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
+                Thread.Sleep(100);
+            Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
+            return (client, userId);
+        }
+
+        /// <summary>The room asked for (3008) and entered (3515): the entry's room data (2521) has come.</summary>
+        private static void Enter(GameTestClient client, int roomId)
+        {
+            client.Send(3008, roomId, "");
+            client.Send(3515);
+            Assert.Equal(roomId, ReceiveUntil(client, 2521).ReadInt());
+        }
+
+        [Fact]
+        public void AnEnteredPlayerWalksToATileAndAnotherPlayerInTheRoomHearsItsLine()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient walker, int walkerId) = LoggedIn(db, "p3d_walker");
+                    GameTestClient listener = LoggedIn(db, "p3d_listener").client;
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3d_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3d_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3d walk room', " + walkerId + ", 'p3d_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + walkerId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (walker)
+                    using (listener)
+                    {
+                        Enter(walker, roomId);
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        try
+                        {
+                            int virtualId = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(walkerId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
+
+                            // The walk request (3024: x, y); the room's status updates (1006: count,
+                            // then each avatar's virtual id, x, y, z, rotations and statuses) follow
+                            // the walker until they show it at the tile.
+                            walker.Send(3024, 3, 2);
+                            bool atTarget = false;
+                            while (!atTarget)
+                            {
+                                GameTestClient.Packet status = ReceiveUntil(walker, 1006);
+                                for (int count = status.ReadInt(); count > 0; count--)
+                                {
+                                    int id = status.ReadInt();
+                                    int x = status.ReadInt(), y = status.ReadInt();
+                                    status.ReadString();
+                                    status.ReadInt();
+                                    status.ReadInt();
+                                    status.ReadString();
+                                    atTarget |= id == virtualId && x == 3 && y == 2;
+                                }
+                            }
+
+                            // A line said through the room chat (3023: the text, the bubble) reaches
+                            // the other player in the room as the chat message (2031).
+                            Enter(listener, roomId);
+                            walker.Send(3023, "hello from the corner", 0);
+                            GameTestClient.Packet chat = ReceiveUntil(listener, 2031);
+                            Assert.Equal(virtualId, chat.ReadInt());
+                            Assert.Equal("hello from the corner", chat.ReadString());
+                        }
+                        finally
+                        {
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+    }
+}
