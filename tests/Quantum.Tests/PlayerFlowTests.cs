@@ -144,5 +144,38 @@ namespace Quantum.Tests
                 connections.Destroy();
             }
         }
+
+        [Fact]
+        public void TheGameCenterListsTheConfiguredGames()
+        {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `games_config` WHERE `id` = 9301");
+                db.RunQuery("INSERT INTO `games_config` (`id`, `name`, `colour_one`, `colour_two`, `resource_path`, `string_three`) VALUES (9301, 'basejump', '68bbd2', 'ffffff', 'c_images/gamecenter_basejump/', 'p3d')");
+            }
+            TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                using (GameTestClient client = LoggedIn(db, "p3d_gamer").client)
+                {
+                    // The game list (3025) answers with every game of the game center (1005: count,
+                    // then each game's id, name, two colours, resource path and third string).
+                    client.Send(3025);
+                    GameTestClient.Packet list = ReceiveUntil(client, 1005);
+                    var games = new System.Collections.Generic.Dictionary<int, string[]>();
+                    for (int count = list.ReadInt(); count > 0; count--)
+                        games.Add(list.ReadInt(), new[] { list.ReadString(), list.ReadString(), list.ReadString(), list.ReadString(), list.ReadString() });
+                    Assert.Equal(new[] { "basejump", "68bbd2", "ffffff", "c_images/gamecenter_basejump/", "p3d" }, games[9301]);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    db.RunQuery("DELETE FROM `games_config` WHERE `id` = 9301");
+            }
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
     public sealed partial class GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI
     {
         /// <summary>
-        /// Registers the handlers of the packet layer's first share (folders A–F; and the room chat, 3023, and the walk request, 3024, a plain-named IPacketEvent) that come in after
+        /// Registers the handlers of the packet layer's first share (folders A–F; and the room chat, 3023, and two plain-named IPacketEvents: the walk request, 3024, and the game center's game list, 3025) that come in after
         /// the block. None of them has an incoming id in the code (no registration group names
         /// them), so each takes the next number of this piece's series: 3001–3499 are the server's
         /// own ids, given by no client release.
@@ -37,6 +37,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3022, new CBOJBMBPABILCGEGBGAFJNNOLLHKAPOJIGAM.OGDABKHGNKEIEELKOIOJIGEDFJGLCHEANLLE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3023, new OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC());
             AddEvent(3024, new Quantum.Communication.Packets.Incoming.Rooms.Engine.MoveAvatarEvent());
+            AddEvent(3025, new Quantum.Communication.Packets.Incoming.GameCenter.GetGameListingEvent());
         }
     }
 }

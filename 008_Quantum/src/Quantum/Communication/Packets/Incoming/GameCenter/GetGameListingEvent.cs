@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Quantum.Communication.Interfaces;
+using IServerPacket = DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.Communication.Packets.Outgoing.GameCenter;
+using GameListComposer = ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ.RecordListComposer;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Games;
+using GameData = GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP;
 
 namespace Quantum.Communication.Packets.Incoming.GameCenter
 {
@@ -21,7 +19,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		public void Parse(GameClient session, ClientPacket packet)
 		{
 			// Every known game is included, and the packet's contents are never read.
-			ICollection<GameData> games = CurrentGame().GetGameDataManager().GetGames();
+			ICollection<GameData> games = CurrentGame().GetModule19().PIIHFNPBNFLIJIGAOJBGMBACFEDCIFEIBKAF();
 			SendTo(session, new GameListComposer(games));
 		}
 
@@ -33,7 +31,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Game CurrentGame()
+		internal static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game CurrentGame()
 		{
 			return QuantumEnvironment.GetGame();
 		}
@@ -47,7 +45,16 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeModule()
 		{
-			ModuleInitializer.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AttachInstance(object instance)
+		{
 		}
 	}
 }
