@@ -207,6 +207,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return front;
         }
 
+        /// <summary>The same tile under the name the furni click web event asks for it by (as an item's).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Point EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME()
+        {
+            return NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE();
+        }
+
         /// <summary>Places the avatar at once, clearing the pending step.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(int x, int y, double z)

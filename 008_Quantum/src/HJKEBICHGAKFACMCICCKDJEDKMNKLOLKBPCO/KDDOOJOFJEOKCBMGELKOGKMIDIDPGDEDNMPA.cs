@@ -20,13 +20,14 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
         /// <summary>
         /// The web events under the numbers a message's MEVENT gives. No file numbers them: these
         /// numbers are the server's own, one per event class in the order of the class names
-        /// (AEEIHN… 1, KAMDND… 7 and NKLJCM… 10 come in under theirs when they compile).
+        /// (KAMDND… 7 and NKLJCM… 10 come in under theirs when they compile).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA()
         {
             _connections = new ConcurrentDictionary<IWebSocketConnection, byte>();
             _events = new ConcurrentDictionary<int, BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO>();
+            _events.TryAdd(1, new AEEIHNEIFOKAAPABIOLGLEBMOFHFHCLPNFFH());
             _events.TryAdd(2, new DEADDOIPFCBKDBMMBAAHNBILAJDMADMJDNHG());
             _events.TryAdd(3, new FBBCNHPCCDJHGMNPGBDDMIAMNBIGBIIBHNOM());
             _events.TryAdd(4, new HBPGMMLAPMILPAEBIEFLDJAGLDCKMDHFEJNA());
