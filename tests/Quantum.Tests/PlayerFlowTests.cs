@@ -146,6 +146,51 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TwoPlayersAskingForAndEnteringAnUnloadedRoomAtOnceBothBecomeItsUsers()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, "p2c_owner");
+                    (GameTestClient guest, int guestId) = LoggedIn(db, "p2c_guest");
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p2c_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p2c_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p2c room', " + ownerId + ", 'p2c_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (owner)
+                    using (guest)
+                    {
+                        foreach (GameTestClient client in new[] { owner, guest })
+                        {
+                            client.Send(3008, roomId, "");
+                            client.Send(3515);
+                        }
+                        Assert.Equal(roomId, ReceiveUntil(owner, 2521).ReadInt());
+                        Assert.Equal(roomId, ReceiveUntil(guest, 2521).ReadInt());
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        try
+                        {
+                            Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId));
+                            Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(guestId));
+                        }
+                        finally
+                        {
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void TheGameCenterListsTheConfiguredGames()
         {
             using (IQueryAdapter db = TestDatabase().GetQueryReactor())

@@ -100,7 +100,7 @@ public partial class HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN
         SetUserValue(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), 0);
         // A failed add is treated as a failed entry, and the method stops before any placement or
         // broadcast.
-        if (!NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryAdd(MNLGAHJMFBABOCHLHJNCEGKLGGPHGDDIINHF, user))
+        if (!NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG.TryAdd(user.BKCENFLOBNFLCNHGOMKALJAMBICHPFOJCBGH, user))
         {
             return false;
         }
