@@ -55,6 +55,15 @@ namespace CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO
         }
 
         /// <summary>
+        /// The categories of the given type (the list requests' lists, PHECDP….ELCIJI…).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ICollection<NavigatorCategory> GetCategoriesOfType(NEGGLADIJFLDAIDAJJEHIOKLMMMCMFDHJGOF type)
+        {
+            return _categories.Where(c => c.GetCategoryType() == type).ToList();
+        }
+
+        /// <summary>
         /// The top-level views.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

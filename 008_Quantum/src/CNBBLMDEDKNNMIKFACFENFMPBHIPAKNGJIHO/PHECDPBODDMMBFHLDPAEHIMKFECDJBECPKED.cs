@@ -7,12 +7,25 @@ using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
 namespace CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO
 {
     /// <summary>
-    /// The navigator's room lists (declared nowhere; written from its caller, the search result
+    /// The navigator's room lists (declared nowhere; written from its callers: the search result
     /// MPCEPH….FEJODL…, which hands it the composer, one of its categories, the search text, the
-    /// session and how many rooms to list, after the category's own fields).
+    /// session and how many rooms to list, after the category's own fields; and the list
+    /// requests DDHHBK…, which hand it a category type, the session, the text and that limit).
     /// </summary>
     public static class PHECDPBODDMMBFHLDPAEHIMKFECDJBECPKED
     {
+        /// <summary>
+        /// Sends the session the search result over the categories of that type, each with at
+        /// most limit of its rooms; with text, the rooms that hold it. The result is named
+        /// hotel_view, as the search request names a result that is no view's own.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void ELCIJIFGKPIIMBPGFFODCLJKBNHGHGAPCLKG(NEGGLADIJFLDAIDAJJEHIOKLMMMCMFDHJGOF kind, KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string search, int limit)
+        {
+            ICollection<NavigatorCategory> categories = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().GetCategoriesOfType(kind);
+            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE.FEJODLIPKLHLOHMOAJIDANLHCFOIFDDHONMO("hotel_view", search, categories, session, 1, limit));
+        }
+
         /// <summary>
         /// Writes a category's rooms: their count, then each room's record. With search text, the
         /// loaded rooms whose caption, owner's name or a tag holds it; without, the rooms of the
