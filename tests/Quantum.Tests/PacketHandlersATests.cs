@@ -255,6 +255,57 @@ namespace Quantum.Tests
             }
         }
 
+        [Fact]
+        public void ANavigatorListAnswersWithTheRoomsOfItsCategories()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    int userId = LogIn(client, "p3elister");
+                    int categoryId, roomId;
+                    using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    {
+                        db.RunQuery("DELETE FROM `navigator_categories` WHERE `category_type` = '9'");
+                        db.RunQuery("INSERT INTO `navigator_categories` (`category`, `category_identifier`, `public_name`, `category_type`) VALUES ('p3e_view', 'p3e_objects', 'P3e Objects', '9')");
+                        db.SetQuery("SELECT `id` FROM `navigator_categories` WHERE `category_identifier` = 'p3e_objects'");
+                        categoryId = db.GetInteger();
+                        db.SetQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `category`) VALUES ('p3e room', @owner, @category)");
+                        db.AddParameter("owner", userId);
+                        db.AddParameter("category", categoryId);
+                        db.RunQuery();
+                        db.SetQuery("SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = @owner");
+                        db.AddParameter("owner", userId);
+                        roomId = db.GetInteger();
+                    }
+                    game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
+                    game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(roomId);
+
+                    client.Send(3027);
+                    GameTestClient.Packet result = Next(client, (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CDFKCKBEJBOBHGKJGAOANMDNDPKAECPLHFOI);
+                    Assert.Equal("hotel_view", result.ReadString());
+                    Assert.Equal("", result.ReadString());
+                    Assert.Equal(1, result.ReadInt());
+                    Assert.Equal("p3e_objects", result.ReadString());
+                    Assert.Equal("P3e Objects", result.ReadString());
+                    result.ReadInt();
+                    result.ReadBoolean();
+                    result.ReadInt();
+                    Assert.Equal(1, result.ReadInt());
+                    Assert.Equal(roomId, result.ReadInt());
+                    Assert.Equal("p3e room", result.ReadString());
+                    Assert.Equal(userId, result.ReadInt());
+                    Assert.Equal("p3elister", result.ReadString());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
         /// <summary>One page of the catalog index with its children; gives its link.</summary>
         private static string ReadPage(GameTestClient.Packet index)
         {
