@@ -156,7 +156,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
         // written from its callers: the goal progress, a catalog page's opening, a campaign's time
         // left and its countdown, an activated effect, a television's video and its playlist, a
-        // page of the inventory's furniture, a stack tool's height, a wired box's save; from 2400.
+        // page of the inventory's furniture, a stack tool's height, a wired box's save, the room entry
+        // data's opening and its door; from 2400.
         HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP = 2400,
         GOJFHHCNCOFHDAPAJHBNLDECHFBODLOKOMNK = 2401,
         EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN = 2402,
@@ -167,6 +168,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID = 2407,
         EMICDFJMACEKFCIBLPNLEBJIAFECIJPNCDOG = 2408,
         DMKAAOBHPLKDDFEOGJACKINPANCADDIDNDBD = 2409,
+        HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO = 2410,
+        EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC = 2411,
     }
 
     /// <summary>

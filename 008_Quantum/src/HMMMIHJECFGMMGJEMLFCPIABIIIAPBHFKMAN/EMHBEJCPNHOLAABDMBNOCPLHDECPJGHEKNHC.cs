@@ -10,6 +10,17 @@ namespace HMMMIHJECFGMMGJEMLFCPIABIIIAPBHFKMAN
     /// </summary>
     internal class EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>
+        /// The room's door, sent first by the entry data (written from its caller,
+        /// GetRoomEntryDataEvent, which gives it the room model's door x, y and direction).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC(int x, int y, int direction) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC)
+        {
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(x);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(y);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(direction);
+        }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()

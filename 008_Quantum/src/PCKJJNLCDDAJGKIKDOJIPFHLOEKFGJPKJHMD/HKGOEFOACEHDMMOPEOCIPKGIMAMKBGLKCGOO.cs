@@ -10,6 +10,15 @@ namespace PCKJJNLCDDAJGKIKDOJIPFHLOEKFGJPKJHMD
 	internal class HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		/// <summary>
+		/// The entry data's opening (written from its caller, GetRoomEntryDataEvent, which gives it
+		/// nothing): its header alone.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO() : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO)
+		{
+		}
+
+		/// <summary>
 		/// Calls the base-class method and has no other effect.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
