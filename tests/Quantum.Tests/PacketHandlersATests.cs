@@ -306,6 +306,55 @@ namespace Quantum.Tests
             }
         }
 
+        [Fact]
+        public void TheRoomEntryDataOpensAndGivesTheModelsDoor()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen();
+            try
+            {
+                using (var client = new GameTestClient(Port))
+                {
+                    client.Send(3021, false, "PRODUCTION-201611291003-338511768");
+                    int userId = LogIn(client, "p3eenterer");
+                    int roomId;
+                    using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    {
+                        db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3e_model'");
+                        db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3e_model', 1, 2, 0, 4, '0000\r0000\r0000\r0000')");
+                        db.SetQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3e entry room', @owner, 'p3e_model')");
+                        db.AddParameter("owner", userId);
+                        db.RunQuery();
+                        db.SetQuery("SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = @owner");
+                        db.AddParameter("owner", userId);
+                        roomId = db.GetInteger();
+                    }
+                    client.Send(3008, roomId, "");
+                    client.Send(3515);
+                    Assert.Equal(roomId, Next(client, 2521).ReadInt());
+                    try
+                    {
+                        client.Send(3033);
+                        Next(client, (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO);
+                        GameTestClient.Packet door = Next(client, (short)DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC);
+                        Assert.Equal(1, door.ReadInt());
+                        Assert.Equal(2, door.ReadInt());
+                        Assert.Equal(4, door.ReadInt());
+                    }
+                    finally
+                    {
+                        var rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                        if (rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room))
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
         /// <summary>One page of the catalog index with its children; gives its link.</summary>
         private static string ReadPage(GameTestClient.Packet index)
         {
