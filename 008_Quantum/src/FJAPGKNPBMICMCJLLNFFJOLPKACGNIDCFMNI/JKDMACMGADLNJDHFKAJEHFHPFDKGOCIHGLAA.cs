@@ -47,5 +47,15 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             }
             return new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(id, roomId, definition.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, extraData, 0, 0, 0, 0, userId, 0, 0, 0, "", 0, null);
         }
+
+        /// <summary>
+        /// The new item of the furniture in the user's inventory (the camera's purchase handler
+        /// AIKKPI…); the text and three numbers after the extra data (empty and zeros from its callers) go unused.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF FLPOFHDKAOOOCMAAKLLINCPLBENMLPPJOEAB(FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP definition, PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo, string extraData, string text, int first, int second, int third)
+        {
+            return JKGMEHPCAOHLNIJJNPBPDFCFBENDFCMEKMHE(definition, 0, habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), extraData);
+        }
     }
 }

@@ -5,7 +5,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
     public sealed partial class GEACHLKEELBDDKDAMAAGHMHKFJPBINGIGHMI
     {
         /// <summary>
-        /// Registers the handlers of the packet layer's first share (folders A–F; and the room chat, 3023, and two plain-named IPacketEvents: the walk request, 3024, and the game center's game list, 3025; the navigator's lists by category type, 3026–3032; the room entry data, 3033) that come in after
+        /// Registers the handlers of the packet layer's first share (folders A–F; and the room chat, 3023, and two plain-named IPacketEvents: the walk request, 3024, and the game center's game list, 3025; the navigator's lists by category type, 3026–3032; the room entry data, 3033; the camera's photo purchase, 3034) that come in after
         /// the block. None of them has an incoming id in the code (no registration group names
         /// them), so each takes the next number of this piece's series: 3001–3499 are the server's
         /// own ids, given by no client release.
@@ -46,6 +46,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3031, new DDHHBKEAGNJDNPLBGLBAKKBGCJFINJMMHGHL.NHHELBOLLHOAMMJJMLKDGAFAPFOCIIGFMOFK());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3032, new DDHHBKEAGNJDNPLBGLBAKKBGCJFINJMMHGHL.NOJELILLJKBFILFBLFHBIDIKLLLNMGKLFHDD());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3033, new BEPEKFJGICHENHOAEOJMPDFOPPDCNCOAODOB.GetRoomEntryDataEvent());
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3034, new EJDFKFNNOIDPHNOCKJAPPNIOGDAPDHDIAHJH.AIKKPIKLOAFCBJNMLOKKDDGJIBOFAPMCFDHH());
         }
     }
 }
