@@ -35,12 +35,6 @@ namespace Quantum.Tests
             public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI User;
         }
 
-        private static int Scalar(IQueryAdapter db, string query)
-        {
-            db.SetQuery(query);
-            return db.GetInteger();
-        }
-
         private static int Furniture(IQueryAdapter db, string name, string interaction, int wiredType, bool walkable)
         {
             db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
@@ -72,21 +66,6 @@ namespace Quantum.Tests
             return id;
         }
 
-        private static ConnectionHandling Listen()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
         /// <summary>
         /// The rows (the room's owner of rank 7, the other players of the ranks given; the room's
         /// items from <paramref name="items"/>), the game as the start makes it (commands from rank 5
@@ -113,7 +92,7 @@ namespace Quantum.Tests
             EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
             LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
             Assert.NotNull(room);
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 foreach (Player player in players)

@@ -18,12 +18,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30200;
 
-        private static int Scalar(IQueryAdapter db, string query)
-        {
-            db.SetQuery(query);
-            return db.GetInteger();
-        }
-
         [Fact]
         public void ARoomsStoredStateIsReadThroughRoomStates()
         {

@@ -20,21 +20,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30140;
 
-        private static ConnectionHandling Listen()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
         private static int Scalar(string sql, params object[] values)
         {
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -91,7 +76,7 @@ namespace Quantum.Tests
             game.GetModerationManager().HGENBFGMJGAIHGOCMOHHOADBBJCFMILNEGPN(null, 1, 2, userId, message, new List<Tuple<int, string>> { Tuple.Create(userId, "hello") });
             int ticketId = Scalar("SELECT `id` FROM `moderation_tickets` WHERE `message` = @p0 AND `status` = 'open' AND `chats` = @p1", message, userId + ": hello");
 
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var user = new GameTestClient(Port))
@@ -123,7 +108,7 @@ namespace Quantum.Tests
             int userId = User(name, 1);
             EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
 
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))

@@ -15,21 +15,6 @@ namespace Quantum.Tests
 {
     public class LoginTests
     {
-        private static ConnectionHandling Listen(int port)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
         [Fact]
         public void ALoginTicketLogsItsUserInAndAnUnknownOneIsDisconnected()
         {

@@ -19,21 +19,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30110;
 
-        private static ConnectionHandling Listen()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
         [Fact]
         public void TheNavigatorsStartSendsItsTopLevelViewsAndSettings()
         {
@@ -46,7 +31,7 @@ namespace Quantum.Tests
             game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
             string[] views = game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().JOAPMNDPACILPOLDFLHDMBNFGKDPMJMCFBMA().Select(v => v.GetName()).ToArray();
 
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))
@@ -113,7 +98,7 @@ namespace Quantum.Tests
         public void APetNameIsCheckedForLengthAndLetters()
         {
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))
@@ -156,7 +141,7 @@ namespace Quantum.Tests
                 furnitureId = db.GetInteger();
             }
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))
@@ -197,7 +182,7 @@ namespace Quantum.Tests
         public void AKnownClientReleaseIsTakenAndAnUnknownOneDisconnects()
         {
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var known = new GameTestClient(Port))
@@ -226,7 +211,7 @@ namespace Quantum.Tests
                 db.RunQuery("INSERT INTO `catalog_pages` (`parent_id`, `caption`, `page_link`, `min_rank`, `page_strings_1`, `page_strings_2`) VALUES (-1, 'P3a Page', 'p3a_page', 0, '', '')");
             }
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))
@@ -259,7 +244,7 @@ namespace Quantum.Tests
         public void ANavigatorListAnswersWithTheRoomsOfItsCategories()
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))
@@ -310,7 +295,7 @@ namespace Quantum.Tests
         public void TheRoomEntryDataOpensAndGivesTheModelsDoor()
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (var client = new GameTestClient(Port))

@@ -19,21 +19,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30120;
 
-        private static ConnectionHandling Listen()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
         /// <summary>A users row (the values given) with a login ticket; returns its id.</summary>
         private static int User(IQueryAdapter db, string name, string columns = "", string values = "")
         {
@@ -72,7 +57,7 @@ namespace Quantum.Tests
         public void ThePurseSendsTheCreditsThenTheOtherBalances()
         {
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -100,7 +85,7 @@ namespace Quantum.Tests
         public void AReportRaisesAnOpenTicketWithItsChatLines()
         {
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -140,7 +125,7 @@ namespace Quantum.Tests
         public void APrivateMessageReachesAnOnlineFriend()
         {
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -168,7 +153,7 @@ namespace Quantum.Tests
         public void FollowingAFriendInNoRoomIsRefusedWithItsReason()
         {
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -196,7 +181,7 @@ namespace Quantum.Tests
             using (IQueryAdapter setup = TestDatabase().GetQueryReactor())
                 setup.RunQuery("INSERT IGNORE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('guidetool', 7)");
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())

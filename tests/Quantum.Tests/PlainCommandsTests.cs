@@ -24,27 +24,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30180;
 
-        private static int Scalar(IQueryAdapter db, string query)
-        {
-            db.SetQuery(query);
-            return db.GetInteger();
-        }
-
-        private static ConnectionHandling Listen()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
         /// <summary>
         /// The owner and the other player logged in (after their client's release, which the room's
         /// sends to everyone in it need) and in the room, the commands from rank 5 in
@@ -79,7 +58,7 @@ namespace Quantum.Tests
             var sessions = new JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[2];
             var clients = new GameTestClient[2];
             var users = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[2];
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 for (int i = 0; i < 2; i++)

@@ -21,56 +21,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30190;
 
-        private static ConnectionHandling Listen()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
-        private static int Scalar(IQueryAdapter db, string query)
-        {
-            db.SetQuery(query);
-            return db.GetInteger();
-        }
-
-        /// <summary>The packets the server sends until one with the header comes (5 s at most each).</summary>
-        private static GameTestClient.Packet ReceiveUntil(GameTestClient client, short header)
-        {
-            for (;;)
-            {
-                GameTestClient.Packet packet = client.Receive();
-                if (packet.Header == header)
-                    return packet;
-            }
-        }
-
-        /// <summary>A client of a new user of the name (its ticket the name) that gave its release and logged in, and the user's id.</summary>
-        private static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, string name)
-        {
-            db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
-            db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + "'");
-            db.RunQuery("INSERT INTO `users` (`username`) VALUES ('" + name + "')");
-            int userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + "'");
-            db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", '" + name + "')");
-            var client = new GameTestClient(Port);
-            client.Send(3021, false, "PRODUCTION-201611291003-338511768");
-            client.Send(4001, name);
-            INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
-            for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
-                Thread.Sleep(100);
-            Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
-            return (client, userId);
-        }
-
         /// <summary>The room asked for (3008) and entered (3515): the entry's room data (2521) has come.</summary>
         private static void Enter(GameTestClient client, int roomId)
         {
@@ -83,13 +33,13 @@ namespace Quantum.Tests
         public void AnEnteredPlayerWalksToATileAndAnotherPlayerInTheRoomHearsItsLine()
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
-                    (GameTestClient walker, int walkerId) = LoggedIn(db, "p3d_walker");
-                    GameTestClient listener = LoggedIn(db, "p3d_listener").client;
+                    (GameTestClient walker, int walkerId) = LoggedIn(db, Port, "p3d_walker");
+                    GameTestClient listener = LoggedIn(db, Port, "p3d_listener").client;
                     db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3d_model'");
                     db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3d_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
                     db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3d walk room', " + walkerId + ", 'p3d_model')");
@@ -149,13 +99,13 @@ namespace Quantum.Tests
         public void TwoPlayersAskingForAndEnteringAnUnloadedRoomAtOnceBothBecomeItsUsers()
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
-                    (GameTestClient owner, int ownerId) = LoggedIn(db, "p2c_owner");
-                    (GameTestClient guest, int guestId) = LoggedIn(db, "p2c_guest");
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "p2c_owner");
+                    (GameTestClient guest, int guestId) = LoggedIn(db, Port, "p2c_guest");
                     db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p2c_model'");
                     db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p2c_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
                     db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p2c room', " + ownerId + ", 'p2c_model')");
@@ -199,11 +149,11 @@ namespace Quantum.Tests
                 db.RunQuery("INSERT INTO `games_config` (`id`, `name`, `colour_one`, `colour_two`, `resource_path`, `string_three`) VALUES (9301, 'basejump', '68bbd2', 'ffffff', 'c_images/gamecenter_basejump/', 'p3d')");
             }
             TestGame();
-            ConnectionHandling connections = Listen();
+            ConnectionHandling connections = Listen(Port);
             try
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                using (GameTestClient client = LoggedIn(db, "p3d_gamer").client)
+                using (GameTestClient client = LoggedIn(db, Port, "p3d_gamer").client)
                 {
                     // The game list (3025) answers with every game of the game center (1005: count,
                     // then each game's id, name, two colours, resource path and third string).

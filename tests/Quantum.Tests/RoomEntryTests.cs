@@ -22,55 +22,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30160;
 
-        private static ConnectionHandling Listen(int port)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
-        }
-
-        private static int Scalar(IQueryAdapter db, string query)
-        {
-            db.SetQuery(query);
-            return db.GetInteger();
-        }
-
-        /// <summary>The packets the server sends until one with the header comes (5 s at most each).</summary>
-        private static GameTestClient.Packet ReceiveUntil(GameTestClient client, short header)
-        {
-            for (;;)
-            {
-                GameTestClient.Packet packet = client.Receive();
-                if (packet.Header == header)
-                    return packet;
-            }
-        }
-
-        /// <summary>A logged-in client for a new user of the name (its ticket the name), and its id.</summary>
-        private static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, string name)
-        {
-            db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
-            db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + "'");
-            db.RunQuery("INSERT INTO `users` (`username`) VALUES ('" + name + "')");
-            int userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + "'");
-            db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", '" + name + "')");
-            var client = new GameTestClient(Port);
-            client.Send(4001, name);
-            INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
-            for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
-                Thread.Sleep(100);
-            Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
-            return (client, userId);
-        }
-
         [Fact]
         public void ANavigatorSearchAnswersWithTheLoadedRoomWhoseCaptionHoldsTheText()
         {
@@ -83,7 +34,7 @@ namespace Quantum.Tests
                     db.RunQuery("DELETE FROM `navigator_categories` WHERE `category_identifier` = 'p3c_search'");
                     db.RunQuery("INSERT INTO `navigator_categories` (`category`, `category_identifier`, `public_name`) VALUES ('query', 'p3c_search', 'p3c search')");
                     game.BLAMEJOCADEFEEOBBNMCBOMIEOIDFECNLJFN().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
-                    (GameTestClient client, int userId) = LoggedIn(db, "p3c_nav");
+                    (GameTestClient client, int userId) = LoggedIn(db, Port, "p3c_nav");
                     db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
                     db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
                     db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c findable room', " + userId + ", 'p3c_model')");
@@ -138,7 +89,7 @@ namespace Quantum.Tests
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
-                    (GameTestClient client, int userId) = LoggedIn(db, "p3c_filter");
+                    (GameTestClient client, int userId) = LoggedIn(db, Port, "p3c_filter");
                     db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
                     db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
                     db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c filter room', " + userId + ", 'p3c_model')");
@@ -172,8 +123,8 @@ namespace Quantum.Tests
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
-                    (GameTestClient owner, int ownerId) = LoggedIn(db, "p3c_owner");
-                    (GameTestClient visitor, int visitorId) = LoggedIn(db, "p3c_visitor");
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "p3c_owner");
+                    (GameTestClient visitor, int visitorId) = LoggedIn(db, Port, "p3c_visitor");
                     db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3c_model'");
                     db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3c_model', 0, 0, 0, 2, '000\r000\r000')");
                     db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3c visited room', " + ownerId + ", 'p3c_model')");

@@ -27,12 +27,6 @@ namespace Quantum.Tests
     {
         private const string Heightmap = "00000\r0x000\r00000\r00000";
 
-        private static int Scalar(IQueryAdapter db, string query)
-        {
-            db.SetQuery(query);
-            return db.GetInteger();
-        }
-
         /// <summary>The test room's rows (a new room each time) and its two items.</summary>
         private static (int roomId, int itemId, int userId) Rows(IQueryAdapter db, string name)
         {
@@ -51,21 +45,6 @@ namespace Quantum.Tests
             int bottleId = Scalar(db, "SELECT `id` FROM `furniture` WHERE `item_name` = 'p2_test_bottle'");
             db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) VALUES (" + userId + ", " + roomId + ", " + bottleId + ", '-1', 4, 0)");
             return (roomId, itemId, userId);
-        }
-
-        private static ConnectionHandling Listen(int port)
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllLines(path, new[]
-            {
-                "game.connection.conlimit=10", "game.connection.conperip=5",
-                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
-            }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
         }
 
         /// <summary>
