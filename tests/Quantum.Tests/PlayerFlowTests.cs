@@ -141,6 +141,65 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheRoomOwnerMutesAVisitorWhoseLinesAreThenRefusedWhileAVisitorCannotMuteTheOwner()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "p3m_owner");
+                    (GameTestClient visitor, int visitorId) = LoggedIn(db, Port, "p3m_visitor");
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3m_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3m_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3m room', " + ownerId + ", 'p3m_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (owner)
+                    using (visitor)
+                    {
+                        Enter(owner, roomId);
+                        Enter(visitor, roomId);
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        try
+                        {
+                            // The user actions (219: the target's user id, an unread int, then 1-3 an
+                            // action or above 3 a mute's minutes): a visitor's mute of the owner is
+                            // dropped, so the owner's next line still reaches the visitor (2031).
+                            visitor.Send(219, ownerId, 0, 5);
+                            visitor.Send(3023, "no mute for you", 0);
+                            ReceiveUntil(visitor, 2031);
+                            owner.Send(3023, "still talking", 0);
+                            GameTestClient.Packet line;
+                            do line = ReceiveUntil(visitor, 2031); while (line.ReadInt() != room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                            Assert.Equal("still talking", line.ReadString());
+
+                            // The owner's mute of the visitor is told to it (a whisper, 2033), and
+                            // its next line is refused with another.
+                            owner.Send(219, visitorId, 0, 5);
+                            GameTestClient.Packet notice = ReceiveUntil(visitor, 2033);
+                            notice.ReadInt();
+                            Assert.Equal("Te han silenciado de la sala por 5 minutos.", notice.ReadString());
+                            visitor.Send(3023, "can you hear me", 0);
+                            notice = ReceiveUntil(visitor, 2033);
+                            notice.ReadInt();
+                            Assert.Equal("Ups, ¡la sala está muteada!", notice.ReadString());
+                        }
+                        finally
+                        {
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void TheGameCenterListsTheConfiguredGames()
         {
             using (IQueryAdapter db = TestDatabase().GetQueryReactor())

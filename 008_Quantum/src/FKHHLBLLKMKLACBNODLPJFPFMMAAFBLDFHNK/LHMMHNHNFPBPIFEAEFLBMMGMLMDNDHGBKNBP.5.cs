@@ -264,6 +264,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public bool RoomMuted;
 
         /// <summary>
+        /// Who may mute a user in this room (handler 219): 0 the owner, 1 also those with rights;
+        /// nothing in the code changes it, so it stays 0.
+        /// </summary>
+        public int LDAJGNNDANMJDPMIILCBGEDDJAHAIMGDIOFK;
+
+        /// <summary>
         /// Whether the session's user may not chat in this room: a room mute of the user still
         /// running (one that has ended is dropped here), the user's own mute, or the room muted
         /// for a user without rights in it.

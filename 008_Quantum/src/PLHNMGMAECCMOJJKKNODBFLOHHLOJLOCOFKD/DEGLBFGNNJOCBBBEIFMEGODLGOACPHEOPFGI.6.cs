@@ -51,6 +51,27 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         private double _timeMuted;
 
         /// <summary>
+        /// Until when (unix seconds) the user's kiss, slap and hug are refused (KLPHLH…'s handler
+        /// 219 sets it 10 seconds ahead after each).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public double AAFHLPENFBCDBPDGGKBFEOFFJHKHLGMMHFFI() => _actionCooldown;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void BHLPFKKABALILKDBFLLOFLBFBAFPKPPPAEFC(double until) => _actionCooldown = until;
+
+        private double _actionCooldown;
+
+        /// <summary>The user the user last kissed, slapped or hugged (handler 219).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int HFKENDCHEFHMDKKCDPGPGGBPLLKBECLCDNAA() => _lastActionTarget;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void DNDFKOOGONDLJAKGLDMPFPMKLJBMBBJFPLDJ(int userId) => _lastActionTarget = userId;
+
+        private int _lastActionTarget;
+
+        /// <summary>
         /// The bubble the user's lines take whatever the client picks; 0 lets the client's (checked)
         /// choice through. Nothing in the code gives a user one, so it stays 0.
         /// </summary>
