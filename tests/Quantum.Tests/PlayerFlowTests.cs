@@ -200,6 +200,52 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void APlayerWhoLeavesTheRoomGetsTheLeavePacketAndIsNoLongerItsUser()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient stayer, int stayerId) = LoggedIn(db, Port, "p5x_stayer");
+                    (GameTestClient leaver, int leaverId) = LoggedIn(db, Port, "p5x_leaver");
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p5x_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p5x_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p5x room', " + stayerId + ", 'p5x_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + stayerId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (stayer)
+                    using (leaver)
+                    {
+                        Enter(stayer, roomId);
+                        Enter(leaver, roomId);
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        try
+                        {
+                            // Leaving the room (4009) answers with the leave packet (2042), then
+                            // the room lets the user go and keeps its other user.
+                            leaver.Send(4009);
+                            ReceiveUntil(leaver, 2042);
+                            for (int i = 0; i < 50 && room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(leaverId) != null; i++)
+                                Thread.Sleep(100);
+                            Assert.Null(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(leaverId));
+                            Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(stayerId));
+                        }
+                        finally
+                        {
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
         public void TheGameCenterListsTheConfiguredGames()
         {
             using (IQueryAdapter db = TestDatabase().GetQueryReactor())

@@ -1,6 +1,5 @@
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms
 {
@@ -11,7 +10,8 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
     {
         public void Parse(GameClient session, ClientPacket packet)
         {
-            QuantumEnvironment.GetGame().GetRoomSessionManager().LeaveRoom(session);
+            // The room the user is in lets it go through its room user manager, with the leave packet.
+            session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()?.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()?.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DOODHJEALMLHICOELBHDBLCNKEIJENLLNLFJ(session, true);
         }
     }
 }
