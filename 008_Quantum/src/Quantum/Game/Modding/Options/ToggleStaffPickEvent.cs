@@ -1,10 +1,9 @@
+using Quantum.Communication;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.Communication.Packets.Outgoing.Rooms.Session;
 using Quantum.Core;
-using Quantum.Game.GameClients;
-using Quantum.Game.Navigator;
-using Quantum.Game.Rooms;
+using CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Game.Modding.Options
 {
@@ -12,34 +11,34 @@ namespace Quantum.Game.Modding.Options
     {
         public ToggleStaffPickEvent()
         {
-            RuntimeInitializer.Initialize();
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         }
 
         public void Parse(GameClient src, ClientPacket dataRouter)
         {
-            if (!Plus.GetGame().GetRoomManager().TryGetRoom(dataRouter.PopInt(), out Room room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(dataRouter.PopInt(), out Room room))
             {
                 return;
             }
 
             dataRouter.PopBoolean();
 
-            if (!Plus.GetSettingsManager().TryGetValue("staffpickrooms_category", out int allowedCategory))
+            if (!QuantumEnvironment.GetSettingsManager().TryGetInt("staffpickrooms_category", out int allowedCategory))
                 return;
 
-            if (!Plus.GetGame().GetNavigator().TryGetCategory(allowedCategory, out NavigatorCategory category))
+            if (!QuantumEnvironment.GetGame().GetNavigator().TryGetCategory(allowedCategory, out NavigatorCategory category))
                 return;
 
-            if (category.GetRequiredRank() > src.GetHabbo().GetRank())
+            if (category.GetRequiredRank() > src.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GKKCMMPAAMDLGJBJNLJHJPCAOHGHEFNGGGLD())
             {
-                src.SendNotification("No tienes permiso para hacer eso.");
+                src.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("No tienes permiso para hacer eso.");
                 return;
             }
 
-            room.Category = room.Category == allowedCategory ? 36 : allowedCategory;
+            room.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO = room.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO == allowedCategory ? 36 : allowedCategory;
 
-            Plus.GetGame().GetRoomManager().SaveRoom(room);
-            room.SendPacket(new GetGuestRoomResultComposer(src, room, true, false), false);
+            QuantumEnvironment.GetGame().GetRoomManager().DNAFGHMNMBFMGMABEPHFFCKGKACHPPABFOFG(room);
+            room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.HAKHFONINKMOCEADLFDDCMLNMBLGJGECMOLF(room), false);
         }
     }
 }
