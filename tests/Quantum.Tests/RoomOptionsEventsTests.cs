@@ -1,0 +1,71 @@
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The room options of P5 that came into the build, in real packets on the game port.
+    /// </summary>
+    public class RoomOptionsEventsTests
+    {
+        private const int Port = 30220;
+
+        [Fact]
+        public void TheStaffPickToggleMovesTheRoomIntoTheStaffPickCategoryAndBackAndTheRoomGetsItsData()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "p5e_owner");
+                    db.RunQuery("DELETE FROM `navigator_categories` WHERE `id` = 4020");
+                    db.RunQuery("INSERT INTO `navigator_categories` (`id`, `category`, `category_identifier`, `public_name`, `required_rank`) VALUES (4020, 'p5e', 'p5e_staffpicks', 'p5e staff picks', 1)");
+                    QuantumEnvironment.GetSettingsManager()["staffpickrooms_category"] = "4020";
+                    game.GetNavigator().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p5e_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p5e_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p5e room', " + ownerId + ", 'p5e_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (owner)
+                    {
+                        owner.Send(3008, roomId, "");
+                        owner.Send(3515);
+                        Assert.Equal(roomId, ReceiveUntil(owner, 2521).ReadInt());
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        try
+                        {
+                            // The toggle (4020) puts the room in the configured staff pick
+                            // category, which the rooms' kept data now shows, and sends the room
+                            // its data (2521); a second toggle puts it back in category 36.
+                            owner.Send(4020, roomId, true);
+                            Assert.Equal(roomId, ReceiveUntil(owner, 2521).ReadInt());
+                            Assert.Equal(4020, room.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
+                            Assert.Equal(4020, rooms.JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(roomId).MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
+
+                            owner.Send(4020, roomId, true);
+                            Assert.Equal(roomId, ReceiveUntil(owner, 2521).ReadInt());
+                            Assert.Equal(36, room.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
+                        }
+                        finally
+                        {
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                            db.RunQuery("DELETE FROM `navigator_categories` WHERE `id` = 4020");
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+    }
+}
