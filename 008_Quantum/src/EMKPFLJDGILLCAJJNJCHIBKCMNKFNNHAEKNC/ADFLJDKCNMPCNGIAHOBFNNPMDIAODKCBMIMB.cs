@@ -31,5 +31,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
         GameAction,
         GameFull,
         PHOTO_PURCHASE,
+        // A furniture used in a room, with its furniture id (the use handler, UseItemEvent).
+        ExploreFindItem,
     }
 }

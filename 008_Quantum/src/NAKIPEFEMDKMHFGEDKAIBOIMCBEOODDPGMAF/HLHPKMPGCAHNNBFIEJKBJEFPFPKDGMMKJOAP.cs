@@ -64,6 +64,9 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         MONSTERPLANT,
         // The random add-on the wired component's random pick (EDCIOA…) looks for stacked with a
         // trigger; no box here returns it, so each trigger runs all its effects.
-        AddonRandomEffect
+        AddonRandomEffect,
+        // The kind the item use handler (UseItemEvent) fires with the user and the item used; no
+        // box here returns it.
+        TriggerStateChanges
     }
 }

@@ -1,6 +1,5 @@
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Actions
 {
@@ -11,7 +10,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Actions
             // Returns before the int is read, so a session without a Habbo sets no home room.
             if (session.GetHabbo() == null)
                 return;
-            session.GetHabbo().SetHomeRoom(packet.PopInt());
+            session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(packet.PopInt());
         }
     }
 }

@@ -1,5 +1,4 @@
 using Quantum.Communication.Packets;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Music
 {
@@ -9,24 +8,24 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Music
         {
             var @int = packet.PopInt();
             packet.PopInt();
-            var room = session.GetHabbo().GetRoom();
+            var room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (room == null)
             {
                 return;
             }
 
-            if (!room.CheckRights(session))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session))
             {
                 return;
             }
 
-            var item = session.GetHabbo().GetInventoryComponent().GetItem(@int);
+            var item = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(@int);
             if (item == null)
             {
                 return;
             }
 
-            room.GetTraxManager().AddDisc(item, session);
+            room.IKEJGEPPMEGDEKLEEKPKPLLJLIJEHHJMANGE().AddSong(item, session);
         }
     }
 }

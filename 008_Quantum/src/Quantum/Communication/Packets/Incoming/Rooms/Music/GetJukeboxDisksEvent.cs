@@ -1,6 +1,5 @@
 using Quantum.Communication.Packets;
-using Quantum.Communication.Packets.Outgoing.Rooms.Music;
-using Quantum.HabboHotel.GameClients;
+using LoadJukeboxUserMusicItemsComposer = DFMAKMMNOIINLDODDKDAAOANFJLCJHJCAGEE.CMLHNKHMKCIDDKLGAFMOOBGHBMEBPOKOPFNG;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Music
 {
@@ -8,9 +7,9 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Music
     {
         public void Parse(GameClient session, ClientPacket packet)
         {
-            if (session.GetHabbo().GetRoom() != null)
+            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != null)
             {
-                session.SendPacket(new LoadJukeboxUserMusicItemsComposer(session.GetHabbo().GetRoom()));
+                session.SendPacket(new LoadJukeboxUserMusicItemsComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC(), session));
             }
         }
     }

@@ -1,6 +1,5 @@
 using Quantum.Communication.Packets;
-using Quantum.Communication.Packets.Outgoing.Rooms.Music;
-using Quantum.HabboHotel.GameClients;
+using SetJukeboxPlayListComposer = DFMAKMMNOIINLDODDKDAAOANFJLCJHJCAGEE.JKGEIBOEJIDNKJCMOOJGGNAJGLPIBDFECDNA;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Music
 {
@@ -8,13 +7,13 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Music
     {
         public void Parse(GameClient session, ClientPacket packet)
         {
-            var room = session.GetHabbo().GetRoom();
+            var room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (room == null)
             {
                 return;
             }
 
-            var traxManager = room.GetTraxManager();
+            var traxManager = room.IKEJGEPPMEGDEKLEEKPKPLLJLIJEHHJMANGE();
             if (traxManager == null)
             {
                 return;
