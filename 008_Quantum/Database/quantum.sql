@@ -538,8 +538,9 @@ CREATE TABLE IF NOT EXISTS `moderation_tickets` (
   `reported_id` INT NOT NULL DEFAULT 0,
   `message` TEXT NOT NULL,
   `chats` TEXT NOT NULL,
-  `status` ENUM('open','picked') NOT NULL DEFAULT 'open',
+  `status` ENUM('open','picked','closed') NOT NULL DEFAULT 'open',
   `moderator_id` INT NOT NULL DEFAULT 0,
+  `result` INT NOT NULL DEFAULT 0,
   `timestamp` DOUBLE NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -60,5 +60,21 @@ namespace CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ
                 dbClient.RunQuery();
             }
         }
+
+        /// <summary>
+        /// The session's moderator closes a ticket it picked, with the result it gives.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void CloseTicket(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, int ticketId, int result)
+        {
+            using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("UPDATE `moderation_tickets` SET `status` = 'closed', `result` = @result WHERE `id` = @id AND `status` = 'picked' AND `moderator_id` = @moderator");
+                dbClient.AddParameter("result", result);
+                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("id", ticketId);
+                dbClient.RunQuery();
+            }
+        }
     }
 }

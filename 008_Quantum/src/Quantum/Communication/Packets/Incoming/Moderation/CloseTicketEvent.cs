@@ -1,11 +1,7 @@
 using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Core;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Moderation;
-using Quantum.HabboHotel.Users;
 using Quantum.HabboHotel.Users.Permissions;
-using Quantum.Messages;
 
 namespace Quantum.Communication.Packets.Incoming.Moderation
 {
@@ -30,7 +26,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             {
                 return;
             }
-            if (!HasRight(GetHabbo(session).GetPermissions(), "mod_tool"))
+            if (!HasRight(GetHabbo(session).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK(), "mod_tool"))
             {
                 return;
             }
@@ -49,9 +45,9 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Habbo GetHabbo(GameClient session)
+        internal static PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI GetHabbo(GameClient session)
         {
-            return session.GetHabbo();
+            return session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,7 +57,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void CloseTicket(ModerationManager manager, GameClient session, int ticketId, int result)
+        internal static void CloseTicket(CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ.AHIEBEOCNMFNIMFBLFKMEEGHNHGJPAKLNGDC manager, GameClient session, int ticketId, int result)
         {
             manager.CloseTicket(session, ticketId, result);
         }
