@@ -24,6 +24,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4032, new Quantum.Communication.Packets.Incoming.Rooms.Music.AddDiscToPlayListEvent());
             AddEvent(4033, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxDisksEvent());
             AddEvent(4034, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxPlayListEvent());
+            AddEvent(4010, new Quantum.Communication.Packets.Incoming.Moderation.CloseTicketEvent());
 
             // Two of P5's handlers are the packet manager's own kind and go in as its handlers do.
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4006, new Quantum.communication.packets.incoming.moderation.ModPerformRoomActionFromIssueEvent());
