@@ -19,8 +19,8 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4005, new Quantum.Communication.Packets.Incoming.Rooms.Actions.NoOpPacketEvent());
             AddEvent(4008, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideToolOnDutyUpdateEvent());
             AddEvent(4009, new Quantum.Communication.Packets.Incoming.Rooms.ExitRoomEvent());
-            AddEvent(4020, new Quantum.Game.Modding.Options.ToggleStaffPickEvent());
             AddEvent(4010, new Quantum.Communication.Packets.Incoming.Moderation.CloseTicketEvent());
+            AddEvent(4020, new Quantum.Game.Modding.Options.ToggleStaffPickEvent());
             AddEvent(4030, new Quantum.Communication.Packets.Incoming.Handlers.UseItemEvent());
             AddEvent(4031, new Quantum.Communication.Packets.Incoming.Rooms.Actions.SetHomeRoomEvent());
             AddEvent(4032, new Quantum.Communication.Packets.Incoming.Rooms.Music.AddDiscToPlayListEvent());
