@@ -69,6 +69,25 @@ namespace GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM
             return name != null && _games.TryGetValue(name, out HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP game) ? game : null;
         }
 
+        /// <summary>
+        /// The game with the id, if there is one (the game center's leaderboard requests name a
+        /// game by its id).
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool TryGetGame(int id, out HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP game)
+        {
+            foreach (HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP candidate in _games.Values)
+            {
+                if (candidate.GetId() == id)
+                {
+                    game = candidate;
+                    return true;
+                }
+            }
+            game = null;
+            return false;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ICollection<HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP> PIIHFNPBNFLIJIGAOJBGMBACFEDCIFEIBKAF()
         {

@@ -3,10 +3,10 @@ using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Games;
-using Quantum.HabboHotel.Games.Leaderboards;
+using GameData = GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP;
+using GameDataManager = GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.IDGAOKAHIGFIEAFCDOEHLBJBCFGCLPBJILBH;
+using LeaderboardManager = DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF.LMDJHCADBONDIGNIDHJLBBAGIOIDACIPJFOH;
+using Leaderboard = DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF.GameScoreboard;
 
 namespace Quantum.Communication.Packets.Incoming.GameCenter
 {
@@ -35,21 +35,21 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 
 			GameData game;
 			// An unknown game id ends the request with no reply.
-			if (!CurrentGame().GetGameDataManager().TryGetGame(gameId, out game))
+			if (!CurrentGame().GetModule19().TryGetGame(gameId, out game))
 			{
 				return;
 			}
 
 			Leaderboard leaderboard = null;
-			// Type 0 selects the all-time leaderboard and type 1 the weekly one; any other type
-			// leaves it null and nothing is sent.
+			// Type 0 selects this week's ranking and type 1 last week's (the rankings hold only
+			// those two); any other type leaves it null and nothing is sent.
 			if (type == 0)
 			{
-				leaderboard = LeaderboardManagerOf(GameDataManagerOf(CurrentGame())).GetLeaderboard(GameNameOf(game));
+				leaderboard = LeaderboardManagerOf(GameDataManagerOf(CurrentGame())).AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(GameNameOf(game));
 			}
 			else if (type == 1)
 			{
-				leaderboard = CurrentGame().GetGameDataManager().GetLeaderboardManager().GetWeeklyLeaderboard(game.GetName());
+				leaderboard = CurrentGame().GetModule19().DMAFAFHOFOBBDMMENPFNONEDIJNLNBGFIDCM().KENDLOIOCDKLCDMLPFBGINNBCPANDLKOJFCG(game.GetName());
 			}
 
 			if (leaderboard == null)
@@ -60,7 +60,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 			ServerPacket response = new ServerPacket(ServerPacketHeader.GameLeaderboardMessageComposer);
 			// The type is passed both to the serializer and to the entry query, so the reply
 			// reports the same board that was read.
-			leaderboard.Serialize(response, type, gameId, leaderboard.GetEntries(limit, type, offset, session.GetHabbo().GetId()));
+			leaderboard.Serialize(response, type, gameId, leaderboard.GetTop(limit, offset, type, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()));
 			session.SendPacket(response);
 		}
 
@@ -78,21 +78,21 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static Game CurrentGame()
+		internal static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game CurrentGame()
 		{
 			return QuantumEnvironment.GetGame();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static GameDataManager GameDataManagerOf(Game game)
+		internal static GameDataManager GameDataManagerOf(EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game)
 		{
-			return game.GetGameDataManager();
+			return game.GetModule19();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static LeaderboardManager LeaderboardManagerOf(GameDataManager manager)
 		{
-			return manager.GetLeaderboardManager();
+			return manager.DMAFAFHOFOBBDMMENPFNONEDIJNLNBGFIDCM();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,7 +104,16 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeModule()
 		{
-			ModuleInitializer.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AttachInstance(object instance)
+		{
 		}
 	}
 }

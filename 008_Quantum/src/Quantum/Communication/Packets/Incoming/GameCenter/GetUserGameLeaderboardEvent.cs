@@ -3,10 +3,9 @@ using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing;
 using Quantum.Core;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Games;
-using Quantum.HabboHotel.Games.Leaderboards;
-using Quantum.HabboHotel.Users;
+using GameData = GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP;
+using Leaderboard = DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF.GameScoreboard;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Communication.Packets.Incoming.GameCenter
 {
@@ -29,21 +28,21 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 			int scope = packet.PopInt();
 
 			GameData game;
-			if (!QuantumEnvironment.GetGame().GetGameDataManager().TryGetGame(gameId, out game))
+			if (!QuantumEnvironment.GetGame().GetModule19().TryGetGame(gameId, out game))
 			{
 				return;
 			}
 
-			// Only the all-time leaderboard is used here, so type 0 is serialized below.
-			Leaderboard leaderboard = QuantumEnvironment.GetGame().GetGameDataManager().GetLeaderboardManager().GetLeaderboard(game.GetName());
+			// Only this week's ranking is used here, so type 0 is serialized below.
+			Leaderboard leaderboard = QuantumEnvironment.GetGame().GetModule19().DMAFAFHOFOBBDMMENPFNONEDIJNLNBGFIDCM().AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG(game.GetName());
 			if (leaderboard == null)
 			{
 				return;
 			}
 
 			ServerPacket response = new ServerPacket(ServerPacketHeader.GameUserLeaderboardMessageComposer);
-			// The final true is passed to GetEntriesForUser together with the current Habbo.
-			leaderboard.Serialize(response, 0, gameId, leaderboard.GetEntriesForUser(scope, HabboOf(session), true));
+			// The final true (friends only) is passed to GetNearby together with the current Habbo.
+			leaderboard.Serialize(response, 0, gameId, leaderboard.GetNearby(scope, HabboOf(session), true));
 			session.SendPacket(response);
 		}
 
@@ -56,7 +55,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static Habbo HabboOf(GameClient session)
 		{
-			return session.GetHabbo();
+			return session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,7 +67,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static void InitializeModule()
 		{
-			ModuleInitializer.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 		}
 	}
 }

@@ -1,8 +1,6 @@
 namespace Quantum.Communication.Packets.Incoming.Handlers
 {
-    using Quantum.HabboHotel.GameClients;
-    using Quantum.Communication.Packets.Outgoing;
-    using Quantum.Communication.Packets.Messages;
+    using Quantum.Communication.Packets.Outgoing.Misc;
 
     public class RequestAcknowledgeEvent : IPacketEvent
     {
@@ -11,7 +9,7 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
         /// </summary>
         public void Parse(GameClient e, ClientPacket m)
         {
-            e.SendPacket(new AcknowledgeComposer());
+            e.SendPacket(new ActionAcknowledgedComposer());
         }
     }
 }

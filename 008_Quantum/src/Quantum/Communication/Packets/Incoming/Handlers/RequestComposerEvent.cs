@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using Quantum.Core;
-using Quantum.Messages;
-using Quantum.Communication.Packets.Outgoing;
-using Quantum.HabboHotel.GameClients;
+using Quantum.Communication.Packets.Outgoing.Misc;
 
 namespace Quantum.Communication.Packets.Incoming.Handlers
 {
@@ -15,13 +13,13 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
         public void Parse(GameClient session, ClientPacket packet)
         {
             // The packet body is never read, so any payload is ignored.
-            session.SendPacket(new ResponseComposer());
+            session.SendPacket(new RequestCompletedComposer());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RequestComposerEvent()
         {
-            ModuleQuantum.Runtime.RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }
