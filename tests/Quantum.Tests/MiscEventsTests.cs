@@ -1,0 +1,116 @@
+using DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF;
+using Quantum.Communication;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// P5's plain-named handlers that came in beside the game's own: the game center's leaderboards
+    /// and the two bare replies, each driven in real packets on the game port.
+    /// </summary>
+    public class MiscEventsTests
+    {
+        private const int Port = 30240;
+
+        /// <summary>A game center game (snowwar) under the id 4040, with no week of its own yet.</summary>
+        private static void AddGame()
+        {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("DELETE FROM `games_config` WHERE `id` = 4040");
+                db.RunQuery("INSERT INTO `games_config` (`id`, `name`) VALUES (4040, 'snowwar')");
+            }
+        }
+
+        private static void RemoveGame()
+        {
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                db.RunQuery("DELETE FROM `games_config` WHERE `id` = 4040");
+        }
+
+        [Fact]
+        public void TheLeaderboardListsThisWeeksTopAndTheUserLeaderboardOnlyTheUserAndFriends()
+        {
+            AddGame();
+            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient client, int userId) = LoggedIn(db, Port, "p5m_player");
+                    db.RunQuery("DELETE FROM `users` WHERE `username` = 'p5m_rival'");
+                    db.RunQuery("INSERT INTO `users` (`username`) VALUES ('p5m_rival')");
+                    int rivalId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = 'p5m_rival'");
+                    GameScoreboard week = game.GetModule19().DMAFAFHOFOBBDMMENPFNONEDIJNLNBGFIDCM().AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG("snowwar");
+                    week.AddScore(userId, 50);
+                    week.AddScore(rivalId, 80);
+                    using (client)
+                    {
+                        // The leaderboard (4040: game id, type 0 this week, two unread ints, offset,
+                        // limit) answers 2011: year, week, 1, the type, 10, the count, then each
+                        // entry's user id, score, rank, name, look and gender; then 10 and the game id.
+                        client.Send(4040, 4040, 0, 0, 0, 0, 10);
+                        GameTestClient.Packet board = ReceiveUntil(client, 2011);
+                        Assert.Equal(week.Owner.KBGGKFKNLGDKJCLHAHHNJPLBJCJIGHEGBHPO, board.ReadInt());
+                        Assert.Equal(week.Owner.OOFLNJBDBGLJPAIANAPFOLKGJNEGOHFPBMBD, board.ReadInt());
+                        Assert.Equal(1, board.ReadInt());
+                        Assert.Equal(0, board.ReadInt());
+                        Assert.Equal(10, board.ReadInt());
+                        Assert.Equal(2, board.ReadInt());
+                        Assert.Equal(new object[] { rivalId, 80, 1, "p5m_rival" }, new object[] { board.ReadInt(), board.ReadInt(), board.ReadInt(), board.ReadString() });
+                        board.ReadString();
+                        board.ReadString();
+                        Assert.Equal(new object[] { userId, 50, 2, "p5m_player" }, new object[] { board.ReadInt(), board.ReadInt(), board.ReadInt(), board.ReadString() });
+                        board.ReadString();
+                        board.ReadString();
+                        Assert.Equal(10, board.ReadInt());
+                        Assert.Equal(4040, board.ReadInt());
+
+                        // The user leaderboard (4041: game id, range) answers 2012 with the window
+                        // among the user's friends: the rival, no friend, is left out and the user
+                        // ranks first there.
+                        client.Send(4041, 4040, 5);
+                        GameTestClient.Packet near = ReceiveUntil(client, 2012);
+                        for (int i = 0; i < 5; i++)
+                            near.ReadInt();
+                        Assert.Equal(1, near.ReadInt());
+                        Assert.Equal(new object[] { userId, 50, 1 }, new object[] { near.ReadInt(), near.ReadInt(), near.ReadInt() });
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+                RemoveGame();
+            }
+        }
+
+        [Fact]
+        public void TheBareRequestsGetTheirEmptyReplies()
+        {
+            TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                using (GameTestClient client = LoggedIn(db, Port, "p5m_asker").client)
+                {
+                    // The acknowledgement request (4042) gets the empty acknowledgement (2001), the
+                    // other request (4043) the empty completion notice (2023).
+                    client.Send(4042);
+                    Assert.Equal(0, ReceiveUntil(client, 2001).Remaining);
+                    client.Send(4043);
+                    Assert.Equal(0, ReceiveUntil(client, 2023).Remaining);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+    }
+}
