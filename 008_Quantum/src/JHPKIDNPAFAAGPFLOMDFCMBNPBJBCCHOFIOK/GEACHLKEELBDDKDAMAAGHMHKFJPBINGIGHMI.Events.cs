@@ -19,16 +19,16 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4005, new Quantum.Communication.Packets.Incoming.Rooms.Actions.NoOpPacketEvent());
             AddEvent(4008, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideToolOnDutyUpdateEvent());
             AddEvent(4009, new Quantum.Communication.Packets.Incoming.Rooms.ExitRoomEvent());
-            AddEvent(4040, new Quantum.Communication.Packets.Incoming.GameCenter.GetGameLeaderboardEvent());
-            AddEvent(4041, new Quantum.Communication.Packets.Incoming.GameCenter.GetUserGameLeaderboardEvent());
-            AddEvent(4042, new Quantum.Communication.Packets.Incoming.Handlers.RequestAcknowledgeEvent());
-            AddEvent(4043, new Quantum.Communication.Packets.Incoming.Handlers.RequestComposerEvent());
             AddEvent(4010, new Quantum.Communication.Packets.Incoming.Moderation.CloseTicketEvent());
             AddEvent(4030, new Quantum.Communication.Packets.Incoming.Handlers.UseItemEvent());
             AddEvent(4031, new Quantum.Communication.Packets.Incoming.Rooms.Actions.SetHomeRoomEvent());
             AddEvent(4032, new Quantum.Communication.Packets.Incoming.Rooms.Music.AddDiscToPlayListEvent());
             AddEvent(4033, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxDisksEvent());
             AddEvent(4034, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxPlayListEvent());
+            AddEvent(4040, new Quantum.Communication.Packets.Incoming.GameCenter.GetGameLeaderboardEvent());
+            AddEvent(4041, new Quantum.Communication.Packets.Incoming.GameCenter.GetUserGameLeaderboardEvent());
+            AddEvent(4042, new Quantum.Communication.Packets.Incoming.Handlers.RequestAcknowledgeEvent());
+            AddEvent(4043, new Quantum.Communication.Packets.Incoming.Handlers.RequestComposerEvent());
 
             // Two of P5's handlers are the packet manager's own kind and go in as its handlers do.
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4006, new Quantum.communication.packets.incoming.moderation.ModPerformRoomActionFromIssueEvent());
