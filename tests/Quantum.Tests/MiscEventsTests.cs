@@ -32,7 +32,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void TheLeaderboardListsThisWeeksTopAndTheUserLeaderboardOnlyTheUserAndFriends()
+        public void TheLeaderboardListsThisOrLastWeeksTopAndTheUserLeaderboardOnlyTheUserAndFriends()
         {
             AddGame();
             EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
@@ -69,6 +69,17 @@ namespace Quantum.Tests
                         board.ReadString();
                         Assert.Equal(10, board.ReadInt());
                         Assert.Equal(4040, board.ReadInt());
+
+                        // Type 1 answers with last week's ranking, read from user_scores when asked.
+                        System.DateTime lastWeek = System.DateTime.Today.AddDays(-((7 + (System.DateTime.Today.DayOfWeek - System.DayOfWeek.Monday)) % 7)).AddHours(-1.0);
+                        int lastWeekNumber = System.Globalization.CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(lastWeek, System.Globalization.CalendarWeekRule.FirstFourDayWeek, System.DayOfWeek.Monday);
+                        db.RunQuery("DELETE FROM `user_scores` WHERE `game` = 'snowwar' AND `userid` = " + userId);
+                        db.RunQuery("INSERT INTO `user_scores` (`userid`, `week`, `year`, `game`, `score`) VALUES (" + userId + ", " + lastWeekNumber + ", " + lastWeek.Year + ", 'snowwar', 30)");
+                        client.Send(4040, 4040, 1, 0, 0, 0, 10);
+                        board = ReceiveUntil(client, 2011);
+                        Assert.Equal(new[] { lastWeek.Year, lastWeekNumber, 1, 1, 10, 1 }, new[] { board.ReadInt(), board.ReadInt(), board.ReadInt(), board.ReadInt(), board.ReadInt(), board.ReadInt() });
+                        Assert.Equal(new[] { userId, 30, 1 }, new[] { board.ReadInt(), board.ReadInt(), board.ReadInt() });
+                        db.RunQuery("DELETE FROM `user_scores` WHERE `game` = 'snowwar' AND `userid` = " + userId);
 
                         // The user leaderboard (4041: game id, range) answers 2012 with the window
                         // among the user's friends: the rival, no friend, is left out and the user
