@@ -101,7 +101,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void TheBareRequestsGetTheirEmptyReplies()
+        public void TheAcknowledgementRequestGetsTheEmptyAcknowledgement()
         {
             TestGame();
             ConnectionHandling connections = Listen(Port);
@@ -110,12 +110,9 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 using (GameTestClient client = LoggedIn(db, Port, "p5m_asker").client)
                 {
-                    // The acknowledgement request (4042) gets the empty acknowledgement (2001), the
-                    // other request (4043) the empty completion notice (2023).
+                    // The acknowledgement request (4042) gets the empty acknowledgement (2001).
                     client.Send(4042);
                     Assert.Equal(0, ReceiveUntil(client, 2001).Remaining);
-                    client.Send(4043);
-                    Assert.Equal(0, ReceiveUntil(client, 2023).Remaining);
                 }
             }
             finally

@@ -1,6 +1,8 @@
 using System.Runtime.CompilerServices;
 using Quantum.Core;
-using Quantum.Communication.Packets.Outgoing.Misc;
+using Quantum.Messages;
+using Quantum.Communication.Packets.Outgoing;
+using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.Handlers
 {
@@ -13,13 +15,13 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
         public void Parse(GameClient session, ClientPacket packet)
         {
             // The packet body is never read, so any payload is ignored.
-            session.SendPacket(new RequestCompletedComposer());
+            session.SendPacket(new ResponseComposer());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RequestComposerEvent()
         {
-            Quantum.Runtime.RuntimeGuard.Initialize();
+            ModuleQuantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }
