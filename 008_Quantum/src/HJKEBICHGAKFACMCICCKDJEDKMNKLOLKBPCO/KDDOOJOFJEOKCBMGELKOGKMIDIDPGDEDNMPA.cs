@@ -33,6 +33,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(4, new HBPGMMLAPMILPAEBIEFLDJAGLDCKMDHFEJNA());
             _events.TryAdd(5, new JGJAJNHKOIBIGOAADMOLKBONGMMIDBECGPDH());
             _events.TryAdd(6, new JHGFIIDGJCICACLDCFNILLAKDJPPCHMLJBNB());
+            _events.TryAdd(7, new Quantum.Communication.WebSockets.Events.KeyboardWalkEvent());
             _events.TryAdd(8, new KHOEHIBBNGJKPPHGAKHEKEFFHLDHMMLNILDB());
             _events.TryAdd(9, new MBMPJKDDENFIKAHKICOFFOOLEGJKLONPOKAE());
             _events.TryAdd(11, new OFMPEJJPHEKICLAICHKKEIFLOHGBKMFMLCPJ());

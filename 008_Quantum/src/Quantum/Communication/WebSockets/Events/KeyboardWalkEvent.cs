@@ -1,17 +1,17 @@
 namespace Quantum.Communication.WebSockets.Events
 {
-    internal partial class KeyboardWalkEvent : Quantum.Communication.WebSockets.IWebEvent
+    internal partial class KeyboardWalkEvent : HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
     {
         /// <summary>
         /// Moves the user's avatar one tile in the direction given by the payload, after passing
         /// every gate below in order.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void Execute(Quantum.HabboHotel.GameClients.GameClient session, string data, Fleck.IWebSocketConnection socket)
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(GameClient session, string data, Fleck.IWebSocketConnection socket)
         {
             int direction;
-            Quantum.HabboHotel.Rooms.RoomUser user;
-            Quantum.HabboHotel.Activities.Activity activity;
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user;
+            FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA activity;
 
             if (!IsValidConnection(GetWebSocketManager(Quantum.QuantumEnvironment.GetGame()), socket))
             {
@@ -32,18 +32,18 @@ namespace Quantum.Communication.WebSockets.Events
 
             // Users in an activity may walk only while it is started, unless they have free
             // movement; an activity id that cannot be found does not block the move.
-            if (!session.GetHabbo().HasFreeMovement() && GetActivityId(session.GetHabbo()) > 0)
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().HasFreeMovement() && GetActivityId(session.GetHabbo()) > 0)
             {
-                if (((Quantum.HabboHotel.Activities.ActivityManager)GetActivityManager(GetGame())).TryGetActivity(GetActivityId(GetHabbo(session)), out activity))
+                if (((FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.PKAEFNHCFFNGABJBJFHJDFAFIMMIPDAHMBLD)GetActivityManager(GetGame())).OKJPKHNLBCBEIOAKHILMOOPJKAFCDKOHEOPH(GetActivityId(GetHabbo(session)), out activity))
                 {
-                    if (activity.State != Quantum.HabboHotel.Activities.ActivityState.Started)
+                    if (activity.State != FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.OOCHMCIIHBCMIADLBFCAOPCHIPOOFOEKAHBK.Running)
                     {
                         return;
                     }
                 }
             }
 
-            if (((Quantum.HabboHotel.Users.Habbo)GetHabbo(session)).GetRoom() == null)
+            if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() == null)
             {
                 return;
             }
@@ -52,36 +52,36 @@ namespace Quantum.Communication.WebSockets.Events
 
             // The room user is looked up by id because being in a room does not guarantee a room
             // user exists yet.
-            user = ((Quantum.HabboHotel.Users.Habbo)GetHabbo(session)).GetRoom().GetRoomUserManager().GetRoomUserByHabbo(((Quantum.HabboHotel.Users.Habbo)GetHabbo(session)).GetId());
+            user = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 
             if (user == null)
             {
                 return;
             }
 
-            if (!user.CanWalk)
+            if (!user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK)
             {
                 return;
             }
 
-            if (user.Frozen)
+            if (user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG)
             {
                 return;
             }
 
             // While a step is in progress the target is taken from the tile being stepped onto, so
             // a quick key press continues from there instead of the tile being left.
-            if (!user.SetStep)
+            if (!user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL)
             {
-                user.MoveTo(GetAdjacentPoint(user.X, user.Y, direction));
+                user.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(GetAdjacentPoint(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, direction));
             }
             else
             {
-                user.MoveTo(CalculateAdjacentPoint(user.SetX, user.SetY, direction));
+                user.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(CalculateAdjacentPoint(user.KAADDNPDGHOPBCGDAKICGEJKMGINMLOFKECB, user.EGJDGAFNFMFLIBHFPBEHAMBMMKHPEGGFJFBC, direction));
             }
 
             // Set after the move request so that movement started here is marked as key-driven.
-            user.WalkingByKeys = true;
+            user.IOLPIFHFIOMGNKBDAOJGAHIHGCMIDLOHABIL = true;
         }
 
         /// <summary>
@@ -135,19 +135,19 @@ namespace Quantum.Communication.WebSockets.Events
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetWebSocketManager(object game)
         {
-            return ((Quantum.HabboHotel.Game)game).GetWebSocketManager();
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)game).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsValidConnection(object manager, object socket)
         {
-            return ((Quantum.Communication.WebSockets.WebSocketManager)manager).IsValidConnection((Fleck.IWebSocketConnection)socket);
+            return ((HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA)manager).EGGBPDEPKCAPEJALJMJJBFACMNACEKGJOHFN((Fleck.IWebSocketConnection)socket);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetActivityId(object habbo)
         {
-                return ((Quantum.HabboHotel.Users.Habbo)habbo).GetActivityId();
+                return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).FPJCOOOKOBNMLFIBEJEJPFADDKOOHNAOPBMC();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -159,13 +159,13 @@ namespace Quantum.Communication.WebSockets.Events
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetActivityManager(object game)
         {
-            return ((Quantum.HabboHotel.Game)game).GetActivityManager();
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)game).KNLCOANJFPMJEJKDEOMJHGFPADIELCLOBEEB();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetHabbo(object session)
         {
-            return ((Quantum.HabboHotel.GameClients.GameClient)session).GetHabbo();
+            return ((GameClient)session).GetHabbo();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -177,7 +177,15 @@ namespace Quantum.Communication.WebSockets.Events
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void RunStartup()
         {
-            Quantum.Core.RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void tn(object instance)
+        {
         }
     }
 }
