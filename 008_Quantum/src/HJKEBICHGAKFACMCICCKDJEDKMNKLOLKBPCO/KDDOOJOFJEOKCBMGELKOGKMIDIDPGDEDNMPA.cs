@@ -36,6 +36,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(7, new Quantum.Communication.WebSockets.Events.KeyboardWalkEvent());
             _events.TryAdd(8, new KHOEHIBBNGJKPPHGAKHEKEFFHLDHMMLNILDB());
             _events.TryAdd(9, new MBMPJKDDENFIKAHKICOFFOOLEGJKLONPOKAE());
+            _events.TryAdd(10, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
             _events.TryAdd(11, new OFMPEJJPHEKICLAICHKKEIFLOHGBKMFMLCPJ());
             _events.TryAdd(12, new OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC());
         }
