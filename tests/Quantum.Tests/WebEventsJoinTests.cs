@@ -16,8 +16,8 @@ using static Quantum.Tests.TestEnvironment;
 namespace Quantum.Tests
 {
     /// <summary>
-    /// The plain web events module 31 holds beside the build's own: the keyboard walk (7) and the
-    /// developer-tools report (10), sent as text on a logged-in user's WebSocket.
+    /// The web events module 31 holds beyond the first ten: the web client switch (7), the keyboard
+    /// walk (10) and the developer-tools report (13), sent as text on a logged-in user's WebSocket.
     /// </summary>
     public class WebEventsJoinTests
     {
@@ -34,6 +34,19 @@ namespace Quantum.Tests
                 read += n;
             }
             return data;
+        }
+
+        /// <summary>The next whole server frame's payload.</summary>
+        private static string ReadFrame(Stream stream)
+        {
+            byte[] head = ReadExactly(stream, 2);
+            int length = head[1];
+            if (length == 126)
+            {
+                byte[] extended = ReadExactly(stream, 2);
+                length = (extended[0] << 8) | extended[1];
+            }
+            return Encoding.UTF8.GetString(ReadExactly(stream, length));
         }
 
         /// <summary>A masked client frame of the given kind (0x81 text, 0x82 binary).</summary>
@@ -92,7 +105,12 @@ namespace Quantum.Tests
         private static (NetworkStream stream, int userId) WebLoggedIn(TcpClient client, IQueryAdapter db, string name)
         {
             int userId = NewUser(db, name, 1);
+            return (WebLoggedIn(client, name, userId), userId);
+        }
 
+        /// <summary>A WebSocket on which the user of the ticket logged in.</summary>
+        private static NetworkStream WebLoggedIn(TcpClient client, string ticket, int userId)
+        {
             NetworkStream stream = client.GetStream();
             client.ReceiveTimeout = 5000;
             byte[] request = Encoding.ASCII.GetBytes(
@@ -105,9 +123,51 @@ namespace Quantum.Tests
                 response += (char)ReadExactly(stream, 1)[0];
             Assert.StartsWith("HTTP/1.1 101", response);
 
-            SendFrame(stream, 0x82, GameTestClient.Frame(4001, name));
+            SendFrame(stream, 0x82, GameTestClient.Frame(4001, ticket));
             WaitForLogin(userId);
-            return (stream, userId);
+            return stream;
+        }
+
+        [Fact]
+        public void WithItsWebClientOnAUserEnteringItsHomeRoomIsToldOnItsWebSocket()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = ListenWithWebSockets();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                using (var client = new TcpClient("127.0.0.1", WebPort))
+                {
+                    int userId = NewUser(db, "fweb_homer", 1);
+                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'fweb_model'");
+                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('fweb_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('fweb home', " + userId + ", 'fweb_model')");
+                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + userId);
+                    db.RunQuery("UPDATE `users` SET `home_room` = " + roomId + " WHERE `id` = " + userId);
+                    NetworkStream stream = WebLoggedIn(client, "fweb_homer", userId);
+
+                    // The web client switched on ("1"), the room entry sends "66|" for the home room.
+                    SendWebEvent(stream, 7, "1");
+                    SendFrame(stream, 0x82, GameTestClient.Frame(3008, roomId, ""));
+                    SendFrame(stream, 0x82, GameTestClient.Frame(3515));
+                    try
+                    {
+                        while (ReadFrame(stream) != "66|")
+                        {
+                        }
+                    }
+                    finally
+                    {
+                        IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                        if (rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room))
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
         }
 
         [Fact]
@@ -144,7 +204,7 @@ namespace Quantum.Tests
                         Assert.Equal((0, 0), (user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
 
                         // Direction 2 is x + 1: the avatar steps from the door (0, 0) to (1, 0).
-                        SendWebEvent(stream, 7, "2");
+                        SendWebEvent(stream, 10, "2");
                         for (int i = 0; i < 50 && user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK != 1; i++)
                             Thread.Sleep(100);
                         Assert.Equal((1, 0), (user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
@@ -181,7 +241,7 @@ namespace Quantum.Tests
                         WaitForLogin(staffId);
                         NetworkStream stream = WebLoggedIn(client, db, "fweb_peeker").stream;
 
-                        SendWebEvent(stream, 10, "1");
+                        SendWebEvent(stream, 13, "1");
                         GameTestClient.Packet bubble = ReceiveUntil(staff, 2054);
                         Assert.Equal("icon_banned", bubble.ReadString());
                         Assert.Equal("Aviso de seguridad: fweb_peeker ha presionado F12", bubble.ReadString());

@@ -31,5 +31,12 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
             }
         }
 
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void sr(KAMDNDKJHCHAECNJKFFHDBDDOCCJMOIFONLD instance)
+        {
+        }
     }
 }

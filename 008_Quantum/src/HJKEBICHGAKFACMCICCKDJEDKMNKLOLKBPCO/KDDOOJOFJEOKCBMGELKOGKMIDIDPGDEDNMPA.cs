@@ -20,7 +20,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
         /// <summary>
         /// The web events under the numbers a message's MEVENT gives. No file numbers them: these
         /// numbers are the server's own, one per event class in the order of the class names
-        /// (KAMDND… 7 and NKLJCM… 10 come in under theirs when they compile).
+        /// (NKLJCM…, out, would have had 10), then the plain-named ones under the free numbers.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA()
@@ -33,12 +33,13 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(4, new HBPGMMLAPMILPAEBIEFLDJAGLDCKMDHFEJNA());
             _events.TryAdd(5, new JGJAJNHKOIBIGOAADMOLKBONGMMIDBECGPDH());
             _events.TryAdd(6, new JHGFIIDGJCICACLDCFNILLAKDJPPCHMLJBNB());
-            _events.TryAdd(7, new Quantum.Communication.WebSockets.Events.KeyboardWalkEvent());
+            _events.TryAdd(7, new KAMDNDKJHCHAECNJKFFHDBDDOCCJMOIFONLD());
             _events.TryAdd(8, new KHOEHIBBNGJKPPHGAKHEKEFFHLDHMMLNILDB());
             _events.TryAdd(9, new MBMPJKDDENFIKAHKICOFFOOLEGJKLONPOKAE());
-            _events.TryAdd(10, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
+            _events.TryAdd(10, new Quantum.Communication.WebSockets.Events.KeyboardWalkEvent());
             _events.TryAdd(11, new OFMPEJJPHEKICLAICHKKEIFLOHGBKMFMLCPJ());
             _events.TryAdd(12, new OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC());
+            _events.TryAdd(13, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
         }
 
         /// <summary>

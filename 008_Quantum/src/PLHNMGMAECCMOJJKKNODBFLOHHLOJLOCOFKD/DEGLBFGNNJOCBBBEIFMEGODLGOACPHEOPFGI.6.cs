@@ -176,11 +176,16 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         public void CLFPPFPGIKCGCHJJAPMNLHDKKCPJHHKHLIAK(int e) => _queuedRoomId = e;
 
         /// <summary>
-        /// The flag that keeps the user out of the first-visit flow, the mystery box and the
-        /// visit update on leaving a room; nothing sets it, so it reads false.
+        /// Whether the user's web client is on (the room entry's IsWebClientEnabled): it keeps the
+        /// user out of the first-visit flow, the mystery box and the visit update on leaving a
+        /// room, and lets the room entry send its web messages. The web event KAMDND… sets it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool HAIJKAFFFGBAOPPLPCCFFEOLMFCJFHKEAALN() => _flag35;
+
+        /// <summary>Turns the user's web client on or off (the web event KAMDND…).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void FNPMPMALKEAPFKLBCFIHIONACPIPKBFLNBJO(bool e) => _flag35 = e;
 
         /// <summary>Marks the first-visit flow as completed.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
