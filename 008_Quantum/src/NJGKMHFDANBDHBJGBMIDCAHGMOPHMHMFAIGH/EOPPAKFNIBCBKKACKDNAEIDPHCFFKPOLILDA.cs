@@ -46,6 +46,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.HabboHotel.Rooms.Chat.Commands.User.PushCommand());
             Register(new Quantum.IO.Command.Commands.PullCommand());
             Register(new StaffCommands.OpenPageCommand());
+            Register(new Commands.Administrator.RoomEventAlertCommand());
         }
 
         /// <summary>

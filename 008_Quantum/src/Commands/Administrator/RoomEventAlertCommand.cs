@@ -1,15 +1,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Clients;
-using Commands;
-using Core;
-using Games;
-using Packets;
-using Packets.Outgoing;
-using Protection;
-using Rooms;
-using Users;
+using Quantum.Commands;
+using Quantum.Runtime;
+using Game = EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game;
+using GameClientManager = KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using ServerEnvironment = Quantum.QuantumEnvironment;
+using WhisperComposer = NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH;
 
 namespace Commands.Administrator
 {
@@ -42,10 +41,10 @@ namespace Commands.Administrator
 				return;
 			}
 
-			WhisperComposer message = new WhisperComposer(-1, (string)Format((object)"¡Hay un nuevo evento de sala! Se trata de <b>{0}</b>", Trim((object)room.Name)), 0, 33);
-			WhisperComposer link = new WhisperComposer(-1, string.Concat((object)"<a href='event:navigator/goto/", (object)room.Id, (object)"'><b>¡Haz clic aquí para ir a la sala!</b></a>"), 0, 33);
+			WhisperComposer message = new WhisperComposer(-1, (string)Format((object)"¡Hay un nuevo evento de sala! Se trata de <b>{0}</b>", Trim((object)room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH)), 0, 33);
+			WhisperComposer link = new WhisperComposer(-1, string.Concat((object)"<a href='event:navigator/goto/", (object)room.RoomId, (object)"'><b>¡Haz clic aquí para ir a la sala!</b></a>"), 0, 33);
 
-			IEnumerator<GameClient> enumerator = ((GameClientManager)GetClientManager((object)ServerEnvironment.GetGame())).GetClients().GetEnumerator();
+			IEnumerator<GameClient> enumerator = ((GameClientManager)GetClientManager((object)ServerEnvironment.GetGame())).HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN().GetEnumerator();
 			try
 			{
 				while (MoveNext((object)enumerator))
@@ -61,7 +60,7 @@ namespace Commands.Administrator
 						continue;
 					}
 
-					if (session.GetHabbo().IsIgnoringEvents())
+					if (((Habbo)GetHabbo((object)client)).IsIgnoringEvents())
 					{
 						continue;
 					}
