@@ -170,6 +170,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         DMKAAOBHPLKDDFEOGJACKINPANCADDIDNDBD = 2409,
         HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO = 2410,
         EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC = 2411,
+        // The room mute toggle's reply (P6's plain events), under the number of its event, 4050.
+        RoomMuteSettingsComposer = 4050,
     }
 
     /// <summary>

@@ -29,6 +29,9 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4040, new Quantum.Communication.Packets.Incoming.GameCenter.GetGameLeaderboardEvent());
             AddEvent(4041, new Quantum.Communication.Packets.Incoming.GameCenter.GetUserGameLeaderboardEvent());
             AddEvent(4042, new Quantum.Communication.Packets.Incoming.Handlers.RequestAcknowledgeEvent());
+            AddEvent(4050, new Plus.Networking.GameServer.Packets.Users.MuteRoomEvent());
+            AddEvent(4051, new Quantum.Habbon.Instancing.ShoutEvent());
+            AddEvent(4052, new Quantum.Habbon.Instancing.StartTypingEvent());
 
             // Two of P5's handlers are the packet manager's own kind and go in as its handlers do.
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4006, new Quantum.communication.packets.incoming.moderation.ModPerformRoomActionFromIssueEvent());

@@ -1,8 +1,8 @@
-using Quantum.Habbon.Clients;
-using Quantum.Habbon.Messages;
-using Quantum.Habbon.Messages.Outgoing.Rooms;
-using Quantum.Habbon.Rooms;
-using Quantum.Habbon.Rooms.Chat;
+using Quantum.Communication;
+using ChatHandler = OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using UserTypingComposer = NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN;
 
 namespace Quantum.Habbon.Instancing
 {
@@ -20,7 +20,15 @@ namespace Quantum.Habbon.Instancing
         {
             // The true flag is passed unchanged to the shared chat handler; what it selects is
             // decided there, so keep it in step with the other chat events.
-            ChatHandler.Handle(Session, Packet, true);
+            ChatHandler.CGJOIOMNJPGCFHDKOPECLDDDJLBCOLECGMMO(Session, Packet, true);
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state, so it needs
+        /// nothing from it.
+        /// </summary>
+        internal static void Initialize(object instance)
+        {
         }
     }
 
@@ -34,31 +42,31 @@ namespace Quantum.Habbon.Instancing
             if (Session.GetHabbo() == null)
                 return;
 
-            Room Room = Session.GetHabbo().GetCurrentRoom();
+            Room Room = Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (Room == null)
                 return;
 
-            RoomUser User = Room.GetRoomUserManager().GetRoomUserByUsername(Session.GetHabbo().GetUsername());
+            RoomUser User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
             if (User == null)
                 return;
 
             // A controlled bot id of -1 or lower means no bot is controlled, so the player's own
             // avatar is marked as typing instead.
-            if (Session.GetHabbo().GetControlledBotId() <= -1)
+            if (Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NBCOMMBPPMPOOAMNHCHBJBDBDBMIOAOFIDBH() <= -1)
             {
-                User.IsTyping = true;
-                Room.SendPacket(new UserTypingComposer(User.VirtualId, true), false);
+                User.JACEHNDKLIJMADCMGOMNLPMLPLIGCBLEDLDH = true;
+                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new UserTypingComposer(User.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, true), false);
                 return;
             }
 
-            RoomUser Bot = Room.GetRoomUserManager().GetRoomUserByVirtualId(Session.GetHabbo().GetControlledBotId());
+            RoomUser Bot = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NBCOMMBPPMPOOAMNHCHBJBDBDBMIOAOFIDBH());
             // The id must belong to a bot in this room; a missing user or a non-bot avatar ends
             // the event without telling the room.
-            if (Bot == null || !Bot.IsBot)
+            if (Bot == null || !Bot.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM)
                 return;
 
-            Bot.IsTyping = true;
-            Room.SendPacket(new UserTypingComposer(Bot.VirtualId, true), false);
+            Bot.JACEHNDKLIJMADCMGOMNLPMLPLIGCBLEDLDH = true;
+            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new UserTypingComposer(Bot.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, true), false);
         }
     }
 }

@@ -1,8 +1,7 @@
-using Plus.HabboHotel.GameClients;
-using Plus.HabboHotel.Rooms;
-using Plus.HabboHotel.Users;
-using Plus.Networking.GameServer.Incoming;
 using Plus.Networking.GameServer.Outgoing;
+using Quantum.Communication;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 using System.Runtime.CompilerServices;
 
 namespace Plus.Networking.GameServer.Packets.Users
@@ -23,37 +22,37 @@ namespace Plus.Networking.GameServer.Packets.Users
         public void Parse(GameClient session, ClientPacket packet)
         {
             // A sender who is not in a room has nothing to mute, so the packet is ignored.
-            if (!session.GetHabbo().InRoom())
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
             {
                 return;
             }
 
-            Room room = session.GetHabbo().GetCurrentRoom();
+            Room room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             // Senders who fail this rights check are dropped silently, with no reply.
-            if (room != null && room.CheckRights(session, true, false))
+            if (room != null && room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false))
             {
                 // The flag is flipped, not set. Two packets in a row leave the room as it was.
                 room.RoomMuted = !room.RoomMuted;
-                foreach (RoomUser user in room.GetRoomUserManager().GetUserList())
+                foreach (RoomUser user in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                 {
                     // Entries without a connected client, or null entries, are skipped instead of
                     // being whispered to.
-                    if (user == null || user.GetClient() == null)
+                    if (user == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
                     {
                         continue;
                     }
                     if (room.RoomMuted)
                     {
-                        user.GetClient().SendWhisper("¡La sala ha sido muteada!", 34);
+                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido muteada!", 34);
                     }
                     else
                     {
-                        user.GetClient().SendWhisper("¡La sala ha sido desmuteada!", 34);
+                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido desmuteada!", 34);
                     }
                 }
                 // This is sent once to the whole room after the loop, so it carries the same state
                 // the whispers announced.
-                room.SendPacket(new RoomMuteSettingsComposer(room.RoomMuted), false);
+                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new RoomMuteSettingsComposer(room.RoomMuted), false);
             }
         }
 
@@ -66,7 +65,7 @@ namespace Plus.Networking.GameServer.Packets.Users
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetClientOf(object user)
         {
-            return ((RoomUser)user).GetClient();
+            return ((RoomUser)user).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +83,7 @@ namespace Plus.Networking.GameServer.Packets.Users
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            global::Plus.Runtime.RuntimeInitializer.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }
