@@ -1,5 +1,11 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using Quantum.Core;
 using Quantum;
 using Quantum.Communication;
 using Quantum.Database.Interfaces;
@@ -12,11 +18,12 @@ namespace Quantum.Tests
     /// <summary>
     /// The plain events of other emulators' layers that the build joined: the room mute toggle
     /// (4050), the shout (4051) and the start of typing (4052), sent by a room's owner while a
-    /// visitor is in the room.
+    /// visitor is in the room; and the online count (web event 14) asked on a user's WebSocket.
     /// </summary>
     public class OtherEventsTests
     {
         private const int Port = 30270;
+        private const int WebPort = 30271;
 
         private static void Enter(GameTestClient client, int roomId)
         {
@@ -114,6 +121,93 @@ namespace Quantum.Tests
                 Assert.Equal(virtualId, typing.ReadInt());
                 Assert.Equal(1, typing.ReadInt());
             });
+        }
+
+        private static byte[] ReadExactly(Stream stream, int count)
+        {
+            byte[] data = new byte[count];
+            for (int read = 0; read < count;)
+            {
+                int n = stream.Read(data, read, count - read);
+                Assert.True(n > 0, "connection closed");
+                read += n;
+            }
+            return data;
+        }
+
+        /// <summary>A masked client frame of the given kind (0x81 text, 0x82 binary).</summary>
+        private static void SendFrame(Stream stream, byte kind, byte[] payload)
+        {
+            byte[] mask = { 1, 2, 3, 4 };
+            byte[] frame = new byte[] { kind, (byte)(0x80 | payload.Length) }.Concat(mask)
+                .Concat(payload.Select((b, i) => (byte)(b ^ mask[i % 4]))).ToArray();
+            stream.Write(frame, 0, frame.Length);
+        }
+
+        [Fact]
+        public void TheOnlineCountIsSentOnTheWebSocketWithItsFloor()
+        {
+            TestGame();
+            string path = Path.GetTempFileName();
+            File.WriteAllLines(path, new[]
+            {
+                "game.connection.conlimit=10", "game.connection.conperip=5",
+                "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + Port,
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + WebPort, "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=true",
+                "ws.tcp.html5.proxybycloudflare=false", "ws.tcp.html5.origin=localhost"
+            }.Select(l => "profile.test." + l));
+            var config = new ConfigurationData("test", path);
+            SetEnvironment("_configuration", config);
+            var connections = new ConnectionHandling(config);
+            connections.Init();
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                using (var client = new TcpClient("127.0.0.1", WebPort))
+                {
+                    db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = 'p6o_counter'");
+                    db.RunQuery("DELETE FROM `users` WHERE `username` = 'p6o_counter'");
+                    db.RunQuery("INSERT INTO `users` (`username`) VALUES ('p6o_counter')");
+                    int userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = 'p6o_counter'");
+                    db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", 'p6o_counter')");
+
+                    NetworkStream stream = client.GetStream();
+                    client.ReceiveTimeout = 5000;
+                    byte[] request = Encoding.ASCII.GetBytes(
+                        "GET / HTTP/1.1\r\nHost: 127.0.0.1:" + WebPort + "\r\nUpgrade: websocket\r\nConnection: Upgrade\r\n" +
+                        "Sec-WebSocket-Key: dGhlIHNhbXBsZSBub25jZQ==\r\nSec-WebSocket-Version: 13\r\n" +
+                        "Origin: http://localhost\r\nCache-Control: no-cache\r\nUser-Agent: test\r\n\r\n");
+                    stream.Write(request, 0, request.Length);
+                    string response = "";
+                    while (!response.EndsWith("\r\n\r\n"))
+                        response += (char)ReadExactly(stream, 1)[0];
+                    SendFrame(stream, 0x82, GameTestClient.Frame(4001, "p6o_counter"));
+                    for (int i = 0; i < 50 && QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
+                        Thread.Sleep(100);
+
+                    // The count asked (web event 14) is answered "2|" and the clients connected;
+                    // under the floor online_counter_lowerlimit it is 0.
+                    Func<string> ask = () =>
+                    {
+                        SendFrame(stream, 0x81, Encoding.UTF8.GetBytes("{\"MEVENT\":14,\"MDATA\":\"\"}"));
+                        for (;;)
+                        {
+                            byte[] head = ReadExactly(stream, 2);
+                            string text = Encoding.UTF8.GetString(ReadExactly(stream, head[1]));
+                            if (text.StartsWith("2|"))
+                                return text;
+                        }
+                    };
+                    Assert.Equal("2|" + QuantumEnvironment.GetClientManager().GetConnectionCount(), ask());
+                    QuantumEnvironment.GetSettings()["online_counter_lowerlimit"] = "1000";
+                    Assert.Equal("2|0", ask());
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
         }
     }
 }

@@ -40,6 +40,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(11, new OFMPEJJPHEKICLAICHKKEIFLOHGBKMFMLCPJ());
             _events.TryAdd(12, new OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC());
             _events.TryAdd(13, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
+            _events.TryAdd(14, new VelraNia.Communication.Packets.Incoming.User.GetOnlineCountEvent());
         }
 
         /// <summary>
