@@ -56,6 +56,8 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         BotSpawn,
         EffectGiveReward,
         EffectGiveRewardPoints,
+        // The badge box (WiredEffects.GiveBadgeBox) returns it; the factory builds that box under
+        // this number.
         EffectGiveUserBadge,
         EffectSetFurniBranding,
         PET,

@@ -1,26 +1,31 @@
 using System;
 using System.Collections.Concurrent;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace WiredEffects
 {
-    internal partial class GiveBadgeBox : Wired.IWiredItem
+    internal partial class GiveBadgeBox : BoxBase
     {
-        public Rooms.Room Instance { get; set; }
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
 
-        public Items.Item Item { get; set; }
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
 
-        public Wired.WiredBoxType Type
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type
         {
-            get { return Wired.WiredBoxType.EffectGiveUserBadge; }
+            get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveUserBadge; }
         }
 
-        public ConcurrentDictionary<int, Items.Item> SetItems { get; set; }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-        public string StringData { get; set; }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
         public bool IsTrigger
         {
-            get { return false; }
+            get { return KLJBOOEIMOAHBMBPEINIKCHJLKBGGLOPCNAK(); }
         }
 
         public bool IsEffect
@@ -28,22 +33,24 @@ namespace WiredEffects
             get { return true; }
         }
 
-        public bool BoolData { get; set; }
+        public override bool AJEHGLPKBDKDNHBJLKKOIEGBPCDAJOAFFCHD() { return IsEffect; }
 
-        public string ItemsData { get; set; }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
+
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public GiveBadgeBox(Rooms.Room instance, Items.Item item)
+        public GiveBadgeBox(Room instance, Item item)
+            : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveUserBadge)
         {
             InitializeRuntime();
-            RegisterInstance(this);
             Instance = instance;
             Item = item;
-            SetItems = new ConcurrentDictionary<int, Items.Item>();
+            SetItems = new ConcurrentDictionary<int, Item>();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void HandleSave(Incoming.ClientPacket packet)
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             ReadInt(packet);
             string data = (string)ReadString(packet);
@@ -51,25 +58,25 @@ namespace WiredEffects
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             if (Params == null || Params.Length == 0)
             {
                 return false;
             }
 
-            Users.Habbo player = (Users.Habbo)Params[0];
+            Habbo player = Params[0] as Habbo;
             if (player == null)
             {
                 return false;
             }
 
-            if (player.GetClient() == null)
+            if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
             {
                 return false;
             }
 
-            Rooms.RoomUser user = ((Rooms.RoomUserManager)GetRoomUserManager(GetCurrentRoom(player))).GetRoomUserByHabbo(player.Id);
+            RoomUser user = ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomUserManager(GetCurrentRoom(player))).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (user == null)
             {
                 return false;
@@ -80,80 +87,74 @@ namespace WiredEffects
                 return false;
             }
 
-            if (((Badges.BadgeManager)GetBadgeManager(Main.QuantumEnvironment.GetGame())).IsRestricted(StringData))
+            if (IsRestricted(StringData))
             {
-                ((Moderation.ModerationManager)GetModerationManager(Main.QuantumEnvironment.GetGame())).LogAction(player, " Wired con placa " + Params[1]);
+                ((IJFDGJKBLBIJJIHLMHMCNGHFLKPNDPCKAAEN.IKHCCDJEEEJCAMHACCHFLOGNKADDGKJBBEDN)GetModerationManager(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC())).HNIFMFNLMCNOPGFDIMPKPHLDLJNNIKALGEKK(player, " Wired con placa " + Params[1]);
                 return false;
             }
 
-            if (((Inventory.BadgeComponent)GetBadgeComponent(player)).HasBadge(StringData))
+            if (((Quantum.Users.Badges.BadgeComponent)GetBadgeComponent(player)).HasBadge(StringData))
             {
-                SendPacket(player.GetClient(), new Composers.WhisperComposer(user.VirtualId, "Ups, Alparecer ya tienes esa placa.", 0, 1));
+                SendPacket(player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "Ups, Alparecer ya tienes esa placa.", 0, 1));
                 return true;
             }
 
-            player.GetBadgeComponent().GiveBadge(StringData, true, (GameClients.GameClient)GetClient(player), true);
+            player.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().GiveBadge(StringData, true, (GameClient)GetClient(player), true);
             return true;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            Protection.RuntimeHelper.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ReadInt(object packet)
         {
-            return ((Incoming.ClientPacket)packet).PopInt();
+            return ((ClientPacket)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReadString(object packet)
         {
-            return ((Incoming.ClientPacket)packet).PopString();
+            return ((ClientPacket)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetCurrentRoom(object habbo)
         {
-            return ((Users.Habbo)habbo).CurrentRoom;
+            return ((Habbo)habbo).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoomUserManager(object room)
         {
-            return ((Rooms.Room)room).GetRoomUserManager();
-        }
-
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetBadgeManager(object game)
-        {
-            return ((Core.Game)game).GetBadgeManager();
+            return ((Room)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetModerationManager(object game)
         {
-            return ((Core.Game)game).GetModerationManager();
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)game).GLEHOLBCOKMNCPBHFKDEEJEEBHGKHNEOFJIJ();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetBadgeComponent(object habbo)
         {
-            return ((Users.Habbo)habbo).GetBadgeComponent();
+            return ((Habbo)habbo).FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetClient(object habbo)
         {
-            return ((Users.Habbo)habbo).GetClient();
+            return ((Habbo)habbo).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SendPacket(object client, object packet)
         {
-            ((GameClients.GameClient)client).SendPacket((Outgoing.ServerPacket)packet);
+            ((GameClient)client).SendPacket((ServerPacket)packet);
         }
     }
 }
