@@ -25,7 +25,7 @@ namespace WiredEffects
 
         public bool IsTrigger
         {
-            get { return KLJBOOEIMOAHBMBPEINIKCHJLKBGGLOPCNAK(); }
+            get { return false; }
         }
 
         public bool IsEffect
@@ -65,7 +65,7 @@ namespace WiredEffects
                 return false;
             }
 
-            Habbo player = Params[0] as Habbo;
+            Habbo player = (Habbo)Params[0];
             if (player == null)
             {
                 return false;
