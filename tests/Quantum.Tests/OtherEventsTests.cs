@@ -110,7 +110,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void StartingToTypeShowsTheTypingBubbleToTheRoom()
+        public void StartingAndEndingTypingShowAndDropTheTypingBubbleInTheRoom()
         {
             InRoom("p6t", (owner, visitor, room, virtualId) =>
             {
@@ -120,6 +120,12 @@ namespace Quantum.Tests
                 GameTestClient.Packet typing = ReceiveUntil(visitor, 2034);
                 Assert.Equal(virtualId, typing.ReadInt());
                 Assert.Equal(1, typing.ReadInt());
+
+                // Its end (3509) finds the owner's own avatar by name and tells the room (0).
+                owner.Send(3509);
+                typing = ReceiveUntil(visitor, 2034);
+                Assert.Equal(virtualId, typing.ReadInt());
+                Assert.Equal(0, typing.ReadInt());
             });
         }
 
