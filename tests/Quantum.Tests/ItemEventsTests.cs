@@ -35,16 +35,11 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     (GameTestClient client, int userId) = LoggedIn(db, Port, name);
-                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p5e_model'");
-                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p5e_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + userId + ", 'p5e_model')");
-                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + userId);
+                    int roomId = OwnRoom(db, userId, "p5e");
                     items(db, userId, roomId);
                     using (client)
                     {
-                        client.Send(3008, roomId, "");
-                        client.Send(3515);
-                        Assert.Equal(roomId, ReceiveUntil(client, 2521).ReadInt());
+                        Enter(client, roomId);
                         Assert.True(game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
                         try
                         {

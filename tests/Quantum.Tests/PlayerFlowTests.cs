@@ -21,14 +21,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30190;
 
-        /// <summary>The room asked for (3008) and entered (3515): the entry's room data (2521) has come.</summary>
-        private static void Enter(GameTestClient client, int roomId)
-        {
-            client.Send(3008, roomId, "");
-            client.Send(3515);
-            Assert.Equal(roomId, ReceiveUntil(client, 2521).ReadInt());
-        }
-
         [Fact]
         public void AnEnteredPlayerWalksToATileAndAnotherPlayerInTheRoomHearsItsLine()
         {
@@ -40,10 +32,7 @@ namespace Quantum.Tests
                 {
                     (GameTestClient walker, int walkerId) = LoggedIn(db, Port, "p3d_walker");
                     GameTestClient listener = LoggedIn(db, Port, "p3d_listener").client;
-                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3d_model'");
-                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3d_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3d walk room', " + walkerId + ", 'p3d_model')");
-                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + walkerId);
+                    int roomId = OwnRoom(db, walkerId, "p3d");
                     IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                     using (walker)
                     using (listener)
@@ -52,7 +41,7 @@ namespace Quantum.Tests
                         Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
                         try
                         {
-                            int virtualId = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(walkerId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
+                            int virtualId = VirtualId(room, walkerId);
 
                             // The walk request (3024: x, y); the room's status updates (1006: count,
                             // then each avatar's virtual id, x, y, z, rotations and statuses) follow
@@ -106,10 +95,7 @@ namespace Quantum.Tests
                 {
                     (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "p2c_owner");
                     (GameTestClient guest, int guestId) = LoggedIn(db, Port, "p2c_guest");
-                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p2c_model'");
-                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p2c_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p2c room', " + ownerId + ", 'p2c_model')");
-                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+                    int roomId = OwnRoom(db, ownerId, "p2c");
                     IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                     using (owner)
                     using (guest)
@@ -143,106 +129,46 @@ namespace Quantum.Tests
         [Fact]
         public void TheRoomOwnerMutesAVisitorWhoseLinesAreThenRefusedWhileAVisitorCannotMuteTheOwner()
         {
-            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen(Port);
-            try
+            InRoom(Port, "p3m", (owner, ownerId, visitor, visitorId, room) =>
             {
-                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                {
-                    (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "p3m_owner");
-                    (GameTestClient visitor, int visitorId) = LoggedIn(db, Port, "p3m_visitor");
-                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p3m_model'");
-                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p3m_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p3m room', " + ownerId + ", 'p3m_model')");
-                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
-                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
-                    using (owner)
-                    using (visitor)
-                    {
-                        Enter(owner, roomId);
-                        Enter(visitor, roomId);
-                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
-                        try
-                        {
-                            // The user actions (219: the target's user id, an unread int, then 1-3 an
-                            // action or above 3 a mute's minutes): a visitor's mute of the owner is
-                            // dropped, so the owner's next line still reaches the visitor (2031).
-                            visitor.Send(219, ownerId, 0, 5);
-                            visitor.Send(3023, "no mute for you", 0);
-                            ReceiveUntil(visitor, 2031);
-                            owner.Send(3023, "still talking", 0);
-                            GameTestClient.Packet line;
-                            do line = ReceiveUntil(visitor, 2031); while (line.ReadInt() != room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-                            Assert.Equal("still talking", line.ReadString());
+                // The user actions (219: the target's user id, an unread int, then 1-3 an action or
+                // above 3 a mute's minutes): a visitor's mute of the owner is dropped, so the
+                // owner's next line still reaches the visitor (2031).
+                visitor.Send(219, ownerId, 0, 5);
+                visitor.Send(3023, "no mute for you", 0);
+                ReceiveUntil(visitor, 2031);
+                owner.Send(3023, "still talking", 0);
+                GameTestClient.Packet line;
+                do line = ReceiveUntil(visitor, 2031); while (line.ReadInt() != VirtualId(room, ownerId));
+                Assert.Equal("still talking", line.ReadString());
 
-                            // The owner's mute of the visitor is told to it (a whisper, 2033), and
-                            // its next line is refused with another.
-                            owner.Send(219, visitorId, 0, 5);
-                            GameTestClient.Packet notice = ReceiveUntil(visitor, 2033);
-                            notice.ReadInt();
-                            Assert.Equal("Te han silenciado de la sala por 5 minutos.", notice.ReadString());
-                            visitor.Send(3023, "can you hear me", 0);
-                            notice = ReceiveUntil(visitor, 2033);
-                            notice.ReadInt();
-                            Assert.Equal("Ups, ¡la sala está muteada!", notice.ReadString());
-                        }
-                        finally
-                        {
-                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
-                        }
-                    }
-                }
-            }
-            finally
-            {
-                connections.Destroy();
-            }
+                // The owner's mute of the visitor is told to it (a whisper, 2033), and its next line
+                // is refused with another.
+                owner.Send(219, visitorId, 0, 5);
+                GameTestClient.Packet notice = ReceiveUntil(visitor, 2033);
+                notice.ReadInt();
+                Assert.Equal("Te han silenciado de la sala por 5 minutos.", notice.ReadString());
+                visitor.Send(3023, "can you hear me", 0);
+                notice = ReceiveUntil(visitor, 2033);
+                notice.ReadInt();
+                Assert.Equal("Ups, ¡la sala está muteada!", notice.ReadString());
+            });
         }
 
         [Fact]
         public void APlayerWhoLeavesTheRoomGetsTheLeavePacketAndIsNoLongerItsUser()
         {
-            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen(Port);
-            try
+            InRoom(Port, "p5x", (stayer, stayerId, leaver, leaverId, room) =>
             {
-                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                {
-                    (GameTestClient stayer, int stayerId) = LoggedIn(db, Port, "p5x_stayer");
-                    (GameTestClient leaver, int leaverId) = LoggedIn(db, Port, "p5x_leaver");
-                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p5x_model'");
-                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p5x_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p5x room', " + stayerId + ", 'p5x_model')");
-                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + stayerId);
-                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
-                    using (stayer)
-                    using (leaver)
-                    {
-                        Enter(stayer, roomId);
-                        Enter(leaver, roomId);
-                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
-                        try
-                        {
-                            // Leaving the room (4009) answers with the leave packet (2042), then
-                            // the room lets the user go and keeps its other user.
-                            leaver.Send(4009);
-                            ReceiveUntil(leaver, 2042);
-                            for (int i = 0; i < 50 && room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(leaverId) != null; i++)
-                                Thread.Sleep(100);
-                            Assert.Null(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(leaverId));
-                            Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(stayerId));
-                        }
-                        finally
-                        {
-                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
-                        }
-                    }
-                }
-            }
-            finally
-            {
-                connections.Destroy();
-            }
+                // Leaving the room (4009) answers with the leave packet (2042), then the room lets
+                // the user go and keeps its other user.
+                leaver.Send(4009);
+                ReceiveUntil(leaver, 2042);
+                for (int i = 0; i < 50 && room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(leaverId) != null; i++)
+                    Thread.Sleep(100);
+                Assert.Null(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(leaverId));
+                Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(stayerId));
+            });
         }
 
         [Fact]

@@ -32,16 +32,11 @@ namespace Quantum.Tests
                     db.RunQuery("INSERT INTO `navigator_categories` (`id`, `category`, `category_identifier`, `public_name`, `required_rank`) VALUES (4020, 'p5e', 'p5e_staffpicks', 'p5e staff picks', " + requiredRank + ")");
                     QuantumEnvironment.GetSettingsManager()["staffpickrooms_category"] = "4020";
                     game.GetNavigator().HOAHNFIJNOECGCALIAJKOJJAKLCLJHOMPPHE();
-                    db.RunQuery("DELETE FROM `room_models` WHERE `id` = 'p5e_model'");
-                    db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p5e_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p5e room', " + ownerId + ", 'p5e_model')");
-                    int roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+                    int roomId = OwnRoom(db, ownerId, "p5e");
                     IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                     using (owner)
                     {
-                        owner.Send(3008, roomId, "");
-                        owner.Send(3515);
-                        Assert.Equal(roomId, ReceiveUntil(owner, 2521).ReadInt());
+                        Enter(owner, roomId);
                         Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
                         try
                         {

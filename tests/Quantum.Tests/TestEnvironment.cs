@@ -1,3 +1,5 @@
+using System;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using Xunit;
 using Quantum.Database.Interfaces;
@@ -61,17 +63,36 @@ namespace Quantum.Tests
         /// <summary>The game's TCP listener on 127.0.0.1 at the port (its WebSocket one above it, off).</summary>
         internal static ConnectionHandling Listen(int port)
         {
+            var connections = new ConnectionHandling(ListenerSettings(port, port + 1, false));
+            connections.Init();
+            return connections;
+        }
+
+        /// <summary>
+        /// The game's listeners on 127.0.0.1 with its WebSocket one on at the second port, their
+        /// settings also the environment's (the WebSocket attach reads them there).
+        /// </summary>
+        internal static ConnectionHandling ListenWithWebSockets(int port, int webPort)
+        {
+            ConfigurationData config = ListenerSettings(port, webPort, true);
+            SetEnvironment("_configuration", config);
+            var connections = new ConnectionHandling(config);
+            connections.Init();
+            return connections;
+        }
+
+        private static ConfigurationData ListenerSettings(int port, int webPort, bool webSockets)
+        {
             string path = Path.GetTempFileName();
             File.WriteAllLines(path, new[]
             {
                 "game.connection.conlimit=10", "game.connection.conperip=5",
                 "game.tcp.bindip=127.0.0.1", "game.tcp.port=" + port,
-                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (port + 1), "ws.tcp.secure=false",
-                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
+                "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + webPort, "ws.tcp.secure=false",
+                "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=" + (webSockets ? "true" : "false"),
+                "ws.tcp.html5.proxybycloudflare=false", "ws.tcp.html5.origin=localhost"
             }.Select(l => "profile.test." + l));
-            var connections = new ConnectionHandling(new ConfigurationData("test", path));
-            connections.Init();
-            return connections;
+            return new ConfigurationData("test", path);
         }
 
         internal static int Scalar(IQueryAdapter db, string query)
@@ -91,22 +112,96 @@ namespace Quantum.Tests
             }
         }
 
-        /// <summary>A client of a new user of the name (its ticket the name) that gave its release and logged in on the port, and the user's id.</summary>
-        internal static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, int port, string name)
+        /// <summary>A new user of the name and rank, its login ticket the name; its id.</summary>
+        internal static int NewUser(IQueryAdapter db, string name, int rank = 1)
         {
             db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
             db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + "'");
-            db.RunQuery("INSERT INTO `users` (`username`) VALUES ('" + name + "')");
+            db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('" + name + "', " + rank + ")");
             int userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + "'");
             db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", '" + name + "')");
-            var client = new GameTestClient(port);
-            client.Send(3021, false, "PRODUCTION-201611291003-338511768");
-            client.Send(4001, name);
+            return userId;
+        }
+
+        /// <summary>Waits (5 s at most) until the user's client has logged in.</summary>
+        internal static void WaitForLogin(int userId)
+        {
             INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
             for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
                 Thread.Sleep(100);
             Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
+        }
+
+        /// <summary>A client of a new user of the name (its ticket the name) that gave its release and logged in on the port, and the user's id.</summary>
+        internal static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, int port, string name)
+        {
+            int userId = NewUser(db, name);
+            var client = new GameTestClient(port);
+            client.Send(3021, false, "PRODUCTION-201611291003-338511768");
+            client.Send(4001, name);
+            WaitForLogin(userId);
             return (client, userId);
+        }
+
+        /// <summary>A room of the owner on a 4×4 model with its door at (0, 0), both named by the prefix; its id.</summary>
+        internal static int OwnRoom(IQueryAdapter db, int ownerId, string prefix)
+        {
+            db.RunQuery("DELETE FROM `room_models` WHERE `id` = '" + prefix + "_model'");
+            db.RunQuery("INSERT INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('" + prefix + "_model', 0, 0, 0, 2, '0000\r0000\r0000\r0000')");
+            db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + prefix + " room', " + ownerId + ", '" + prefix + "_model')");
+            return Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
+        }
+
+        /// <summary>The room asked for (3008) and entered (3515): the entry's room data (2521) has come.</summary>
+        internal static void Enter(GameTestClient client, int roomId)
+        {
+            client.Send(3008, roomId, "");
+            client.Send(3515);
+            Assert.Equal(roomId, ReceiveUntil(client, 2521).ReadInt());
+        }
+
+        /// <summary>The virtual id the room shows the user's avatar under.</summary>
+        internal static int VirtualId(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, int userId) =>
+            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
+
+        /// <summary>
+        /// Logs in an owner and a visitor on the port (names from the prefix), makes the owner's
+        /// room, enters both and runs the check with the owner's client and id, the visitor's and
+        /// the loaded room; the room is unloaded and the listener closed after.
+        /// </summary>
+        internal static void InRoom(int port, string prefix, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check)
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = Listen(port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, port, prefix + "_owner");
+                    (GameTestClient visitor, int visitorId) = LoggedIn(db, port, prefix + "_visitor");
+                    int roomId = OwnRoom(db, ownerId, prefix);
+                    IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                    using (owner)
+                    using (visitor)
+                    {
+                        Enter(owner, roomId);
+                        Enter(visitor, roomId);
+                        Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                        try
+                        {
+                            check(owner, ownerId, visitor, visitorId, room);
+                        }
+                        finally
+                        {
+                            rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
         }
 
         internal static void SetEnvironment(string field, object value)
