@@ -42,9 +42,7 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     (GameTestClient client, int userId) = LoggedIn(db, Port, "p5m_player");
-                    db.RunQuery("DELETE FROM `users` WHERE `username` = 'p5m_rival'");
-                    db.RunQuery("INSERT INTO `users` (`username`) VALUES ('p5m_rival')");
-                    int rivalId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = 'p5m_rival'");
+                    int rivalId = NewUser(db, "p5m_rival");
                     GameScoreboard week = game.GetModule19().DMAFAFHOFOBBDMMENPFNONEDIJNLNBGFIDCM().AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG("snowwar");
                     week.AddScore(userId, 50);
                     week.AddScore(rivalId, 80);

@@ -30,17 +30,12 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     int ticketId = Scalar(db, "SELECT `id` FROM `moderation_tickets` WHERE `message` = '" + message + "'");
-                    db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = 'e-mod-moderator'");
-                    db.RunQuery("DELETE FROM `users` WHERE `username` = 'e-mod-moderator'");
-                    db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('e-mod-moderator', 5)");
-                    int modId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = 'e-mod-moderator'");
-                    db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + modId + ", 'e-mod-moderator')");
+                    int modId = NewUser(db, "e-mod-moderator", 5);
                     using (var moderator = new GameTestClient(Port))
                     {
                         moderator.Send(3021, false, "PRODUCTION-201611291003-338511768");
                         moderator.Send(4001, "e-mod-moderator");
-                        for (int i = 0; i < 50 && QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(modId) == null; i++)
-                            Thread.Sleep(100);
+                        WaitForLogin(modId);
 
                         // After its pick (4006), the moderator's close (4010: result, an unread int,
                         // the ticket id) closes the ticket with that result.

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
 using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
@@ -51,11 +50,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
-                db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + "'");
-                db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('" + name + "', 7)");
-                userId = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + "'");
-                db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + userId + ", '" + name + "')");
+                userId = NewUser(db, name, 7);
                 db.RunQuery("DELETE FROM `user_badges` WHERE `user_id` = " + userId);
                 db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
                 db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + userId + ", 'p4_test')");
@@ -76,11 +71,8 @@ namespace Quantum.Tests
             {
                 client = new GameTestClient(Port);
                 client.Send(4001, name);
-                INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = QuantumEnvironment.GetClientManager();
-                for (int i = 0; i < 50 && clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId) == null; i++)
-                    Thread.Sleep(100);
-                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
-                Assert.NotNull(session);
+                WaitForLogin(userId);
+                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
                 Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
                 body(userId, room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId), client);
             }

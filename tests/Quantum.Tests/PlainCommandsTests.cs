@@ -37,7 +37,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial", "openpage", "publi_alert" })
+                foreach (string command in new[] { "roommute", "unroommute", "allaroundme", "alleyesonme", "coords", "reload", "push", "pull", "staff_alert", "roomspecial", "openpage", "publi_alert", "event_alert" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('publicity_new', 5)");
                 for (int i = 0; i < 2; i++)
@@ -213,6 +213,17 @@ namespace Quantum.Tests
                 Assert.Equal("publi_image", alert.ReadString());
                 Assert.Equal("¡Vamos allá!", alert.ReadString());
                 Assert.Equal("event:navigator/goto/" + room.RoomId, alert.ReadString());
+            });
+        }
+
+        [Fact]
+        public void TheRoomEventAlertWhispersThePlayersTheRoomsNameAndALinkToIt()
+        {
+            InRoom("p11event", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":event_alert");
+                Assert.Equal("¡Hay un nuevo evento de sala! Se trata de <b>p11event</b>", Whisper(clients[1]));
+                Assert.Equal("<a href='event:navigator/goto/" + room.RoomId + "'><b>¡Haz clic aquí para ir a la sala!</b></a>", Whisper(clients[1]));
             });
         }
     }
