@@ -2,28 +2,22 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 {
     public partial class DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI
     {
-        private bool _alertsTurnedOff;
-
-        private bool _ignoringEvents;
-
-        private int _alertMuteTime;
-
         /// <summary>
         /// Whether the user takes the hotel's alerts (RoomEventAlertCommand; declared nowhere);
-        /// nothing turns them off, so it reads true.
+        /// nothing turns them off, so every user does.
         /// </summary>
-        public bool AllowsAlerts() => !_alertsTurnedOff;
+        public bool AllowsAlerts() => true;
 
         /// <summary>
         /// Whether the user turned away the event alerts (RoomEventAlertCommand; declared nowhere);
-        /// nothing sets it, so it reads false.
+        /// nothing sets it, so no user has.
         /// </summary>
-        public bool IsIgnoringEvents() => _ignoringEvents;
+        public bool IsIgnoringEvents() => false;
 
         /// <summary>
         /// The seconds the user's alerts are muted for (RoomEventAlertCommand; declared nowhere);
-        /// above 0 the alerts pass it by. Nothing sets it, so it reads 0.
+        /// above 0 the alerts pass it by. Nothing mutes them, so it is 0.
         /// </summary>
-        public int GetAlertMuteTime() => _alertMuteTime;
+        public int GetAlertMuteTime() => 0;
     }
 }

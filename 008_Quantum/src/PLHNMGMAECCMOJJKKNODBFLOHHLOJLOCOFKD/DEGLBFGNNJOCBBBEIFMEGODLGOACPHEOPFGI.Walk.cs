@@ -6,12 +6,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
     {
         /// <summary>
         /// Whether the user may walk by keys while in a game that is not running (the keyboard walk
-        /// web event KeyboardWalkEvent reads it, declared nowhere). Nothing grants it, so it reads
-        /// false.
+        /// web event KeyboardWalkEvent reads it, declared nowhere). Nothing grants it, so no user may.
         /// </summary>
-        private bool freeMovement;
-
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public bool HasFreeMovement() => this.freeMovement;
+        public bool HasFreeMovement() => false;
     }
 }
