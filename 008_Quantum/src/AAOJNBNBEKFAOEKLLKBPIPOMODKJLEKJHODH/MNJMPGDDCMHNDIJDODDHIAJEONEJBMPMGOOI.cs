@@ -7,7 +7,7 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
     /// other, or a request to breed two plants (their item ids kept with it). The room keeps its
     /// open ones and finds one by the id of the user who opened it.
     /// </summary>
-    public class MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI
+    public partial class MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI
     {
         /// <summary>The user who opened the exchange; the room finds it by this id.</summary>
         public int KPPMPJOPAHJHMIKLNNOADMNOIBNHIBEGIAGA;

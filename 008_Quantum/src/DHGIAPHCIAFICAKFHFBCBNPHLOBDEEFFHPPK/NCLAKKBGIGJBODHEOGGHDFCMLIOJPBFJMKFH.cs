@@ -170,6 +170,23 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         DMKAAOBHPLKDDFEOGJACKINPANCADDIDNDBD = 2409,
         HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO = 2410,
         EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC = 2411,
+        // The replies the Replies group's handlers send that no file declared, each written from its
+        // callers: a quest for a user, the landing view's articles, a community goal's promotion,
+        // a goal as a user asks for it, whether the user took part in it, a landing view request's
+        // answer, the user's own data and perks, a pet's update, the messenger's opening, a new
+        // inventory item's notice, a breeding's outcome; from 2420.
+        IJPIGBIKMPGANIELMPEDBKNLONLOBEOAFIKD = 2420,
+        NOGOJLJKOLMOPJCDGOKKKEAEEOAFILCBCFOG = 2421,
+        LFCAMLLDPIPJIJDDCOKIBMHBBHFMKIIGOPDH = 2422,
+        MGDHOCKEGBDBPABPDIHBDIKDMHMHGFDJGIPP = 2423,
+        HMEMACNOBKBJMFGJDKFCPPEHHOIIJOOPBNFJ = 2424,
+        IFKMPCHBLPGKPCJLEOIOOEOIFEOGKAHLIFPG = 2425,
+        LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO = 2426,
+        MKJIJMMNFKILBCAOMHBLLCMOMCBHHDGCAFJI = 2427,
+        KEAHFIKMJNIOFCAKFOMGOEFLGHIIMGOEMHHJ = 2428,
+        FPACDAENIBKLNMEJHDPLIKOIEOMEKAJDCMDH = 2429,
+        EAEDLDFMIJBCFEMIKFBEMNIOBKLJKDFMPADE = 2430,
+        JOBFNLCEMCJBIHJBLBINJMOIKNCADLGKINIE = 2431,
         // The room mute toggle's reply (P6's plain events), under the number of its event, 4050.
         RoomMuteSettingsComposer = 4050,
     }

@@ -17,10 +17,13 @@ namespace KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE
     {
         private List<DJKMGKBHGLIOOMLKFLCHIIPMFFMPGDHPKIPD> _entries;
 
+        private readonly List<HIIBNHDJOHHFDMCAJIAHJDMHKDHBHPHLPOGL.ProfileRecord> _articles;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ODEPJFEHCJGPGBLLHGJDGABOEMOBLJCNAAOO()
         {
             _entries = new List<DJKMGKBHGLIOOMLKFLCHIIPMFFMPGDHPKIPD>();
+            _articles = new List<HIIBNHDJOHHFDMCAJIAHJDMHKDHBHPHLPOGL.ProfileRecord>();
         }
 
         /// <summary>
@@ -103,6 +106,24 @@ namespace KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE
         public FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID EMHODMNNKAENMAALEHGKNDFKLNMGLAGHKHDB()
         {
             return LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE("AchiviementsPromo") as FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID;
+        }
+
+        /// <summary>
+        /// The community goal the diamonds promotion shows (keyed "DiamondsPromo"), or null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID MEMICBCBEANOPLHOIAEEIIEOOOHDBDLANOFM()
+        {
+            return LBACIAJLLOHCDHBLPJBAOGHBMLEJAFDCAEKE("DiamondsPromo") as FLHJJAIBBDBPLLPBLEPFNDPFKJJKGMHOPGID;
+        }
+
+        /// <summary>
+        /// The view's articles (the records AKPIJJ…'s OEOJGA… sends); nothing here fills them.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ICollection<HIIBNHDJOHHFDMCAJIAHJDMHKDHBHPHLPOGL.ProfileRecord> HCFHAGPKAFFNDLENAEEMEECDFMIMNOPKGHCH()
+        {
+            return _articles;
         }
 
         /// <summary>

@@ -155,7 +155,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             int seedBaseId;
             // The seed's base item id comes only from the "mp_breedseedid" setting. If it is
             // missing, the handler throws instead of handing out seeds.
-            if (!((AJEBGOMMLNDJMILGLODFEHIHMHPKAPDPOHCG.NMALNLOKOJHCKBEJKLAFJHFCCFNKKHMKBMMJ)GetSettings()).NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("mp_breedseedid", out seedBaseId))
+            if (!((Quantum.Core.ServerSettings)GetSettings()).NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("mp_breedseedid", out seedBaseId))
             {
                 throw new InvalidOperationException("Rob is noob and forgot to place item ID configuration, report this.");
             }
