@@ -14,6 +14,8 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   ('rewardtimer_pixels_amount', '20'),
   ('rewardtimer_minutes', '30'),
   ('tutorial_sethomeroomid', ''),
+  -- the messenger's opening reads the staff group's id (empty: no staff group)
+  ('staffgroup_id', ''),
   -- the room chat handler drops every line (commands too) unless chat is enabled
   ('chat_enabled', '1');
 
