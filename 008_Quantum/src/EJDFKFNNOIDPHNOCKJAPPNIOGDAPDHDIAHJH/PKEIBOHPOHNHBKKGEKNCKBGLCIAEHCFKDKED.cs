@@ -45,7 +45,7 @@ namespace EJDFKFNNOIDPHNOCKJAPPNIOGDAPDHDIAHJH
 
             // Only the room's owner gets past this point, and only if the player's own check also
             // returns false.
-            if (room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != GetHabboId(GetHabbo(session)) || ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).NBDJLJLANMKDMOLKGDBHLGGLPBNPDMKBBLGI())
+            if (room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != GetHabboId(GetHabbo(session)) || ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(session)).NBDJLJLANMKDMOLKGDBHLGGLPBNPDMKBBLGI)
             {
                 return;
             }
@@ -100,7 +100,12 @@ namespace EJDFKFNNOIDPHNOCKJAPPNIOGDAPDHDIAHJH
         internal static object GetRoomUserByHabbo(object roomUsers, int habboId) => ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)roomUsers).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habboId);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool CheckRequest(object session, object value) => ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)value);
+        internal static bool CheckRequest(object session, object value)
+        {
+            // The send returns nothing: the request went out when the session has a WebSocket.
+            ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)value);
+            return ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() != null;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFlag(object habbo, bool value) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).NJJEMGEKIDCJBAPLJLBPGFDCLFNEKAKFENHJ(value);

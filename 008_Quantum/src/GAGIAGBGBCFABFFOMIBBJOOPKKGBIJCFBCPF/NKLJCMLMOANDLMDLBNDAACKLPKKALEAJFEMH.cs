@@ -50,5 +50,13 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
     {
       JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
     }
+
+    /// <summary>
+    /// The per-instance hook the constructor calls; the handler holds no state of its own.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    static void ts(NKLJCMLMOANDLMDLBNDAACKLPKKALEAJFEMH instance)
+    {
+    }
   }
 }

@@ -95,6 +95,15 @@ namespace GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM
         }
 
         /// <summary>
+        /// How many games the game center holds (the web event NKLJCM… answers it after "27|").
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int KLNBADFAPMFOMAKHNKONFOKMAFCEOGGBAPKO()
+        {
+            return _games.Count;
+        }
+
+        /// <summary>
         /// The weekly rewards of the game's ranking position, if it has any.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

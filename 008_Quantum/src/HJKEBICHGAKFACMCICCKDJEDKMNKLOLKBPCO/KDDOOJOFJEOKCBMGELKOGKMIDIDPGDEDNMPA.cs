@@ -20,7 +20,8 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
         /// <summary>
         /// The web events under the numbers a message's MEVENT gives. No file numbers them: these
         /// numbers are the server's own, one per event class in the order of the class names
-        /// (NKLJCM…, out, would have had 10), then the plain-named ones under the free numbers.
+        /// (NKLJCM…, which came in later, skipped: 10), then the plain-named ones under the free
+        /// numbers, then NKLJCM… (15).
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA()
@@ -41,6 +42,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(12, new OGJMAALBJCNCHNJOKOKODKHOEGNEBPJLIELC());
             _events.TryAdd(13, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
             _events.TryAdd(14, new VelraNia.Communication.Packets.Incoming.User.GetOnlineCountEvent());
+            _events.TryAdd(15, new NKLJCMLMOANDLMDLBNDAACKLPKKALEAJFEMH());
         }
 
         /// <summary>

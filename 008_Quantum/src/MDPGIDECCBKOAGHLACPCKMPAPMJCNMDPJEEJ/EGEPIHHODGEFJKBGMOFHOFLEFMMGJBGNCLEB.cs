@@ -8,6 +8,19 @@ namespace MDPGIDECCBKOAGHLACPCKMPAPMJCNMDPJEEJ
 	/// </summary>
 	public class EGEPIHHODGEFJKBGMOFHOFLEFMMGJBGNCLEB : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>
+		/// The camera's three prices (written from its caller, PKEIBO…, which gives the camera
+		/// module's credits, duckets and publishing duckets in that order); header 2470 (no file
+		/// gives the real one).
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public EGEPIHHODGEFJKBGMOFHOFLEFMMGJBGNCLEB(int credits, int duckets, int publishDuckets) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2470)
+		{
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(credits);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(duckets);
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(publishDuckets);
+		}
+
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool AlwaysTrue()
 		{
