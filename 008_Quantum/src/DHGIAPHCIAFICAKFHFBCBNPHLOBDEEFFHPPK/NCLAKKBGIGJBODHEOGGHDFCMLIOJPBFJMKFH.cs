@@ -172,6 +172,9 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC = 2411,
         // The room mute toggle's reply (P6's plain events), under the number of its event, 4050.
         RoomMuteSettingsComposer = 4050,
+        // The group purchase's reply (AJPCJG…, which the group purchase handler sends with no
+        // values), from 2350.
+        AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF = 2350,
     }
 
     /// <summary>

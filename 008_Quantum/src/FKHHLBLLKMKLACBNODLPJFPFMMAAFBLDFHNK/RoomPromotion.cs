@@ -6,7 +6,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
     /// A room's event promotion (a row of room_promotions): the Unix times it runs between, and its
     /// description.
     /// </summary>
-    public class RoomPromotion
+    public partial class RoomPromotion
     {
         private readonly double timestampStarted;
         private readonly double timestampExpire;

@@ -29,7 +29,7 @@ namespace LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI
                     int offerId = Convert.ToInt32(row["offer_id"]);
                     if (!items.ContainsKey(pageId))
                         items[pageId] = new Dictionary<int, LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP>();
-                    items[pageId][id] = new LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP(Convert.ToInt32(row["item_id"]), offerId);
+                    items[pageId][id] = new LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP(Convert.ToInt32(row["item_id"]), offerId) { Id = id };
                     if (offerId != -1 && !itemOffers.ContainsKey(offerId))
                         itemOffers[offerId] = pageId;
                 }

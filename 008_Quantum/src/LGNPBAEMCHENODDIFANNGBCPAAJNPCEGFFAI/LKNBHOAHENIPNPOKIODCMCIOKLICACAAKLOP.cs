@@ -6,7 +6,7 @@ namespace LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI
     /// A catalog item, one catalog_items row: the furniture it sells and the offer id its page
     /// lists it under, as the page reads them.
     /// </summary>
-    public class LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP
+    public partial class LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP
     {
         private readonly int _itemId;
         public int OfferId;

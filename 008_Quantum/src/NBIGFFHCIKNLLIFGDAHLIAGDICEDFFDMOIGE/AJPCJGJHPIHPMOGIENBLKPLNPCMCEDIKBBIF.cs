@@ -11,6 +11,12 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 	/// </summary>
 	public class AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
+		/// <summary>The group purchase's reply: its caller passes nothing, so it carries only its header.</summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF() : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF)
+		{
+		}
+
 		/// <summary>
 		/// Calls the base-class method JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO and has no other
 		/// effect.

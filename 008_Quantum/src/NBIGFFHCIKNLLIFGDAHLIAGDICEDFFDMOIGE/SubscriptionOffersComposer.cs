@@ -15,8 +15,8 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
             EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offers.Count);
             foreach (LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP offer in offers)
             {
-                ALFKEDMBICLMFNBEFFGJPKFNEMGIEAABOCAL subscription = offer.CFMPLFABLAIADLGPEJEHBKFMBFHMJDAIILLE();
-                int durationSeconds = subscription.MKBOEILNFFFDMKMCIOBCGILEGPPNLCODJHEJ();
+                Quantum.Catalog.SubscriptionOffer subscription = offer.CFMPLFABLAIADLGPEJEHBKFMBFHMJDAIILLE();
+                int durationSeconds = subscription.LengthInSeconds;
 
                 // The expiry uses local server time, so the date sent depends on the server's time
                 // zone. Near midnight the day can roll over.
@@ -25,7 +25,7 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
                 int totalSeconds = durationSeconds;
 
                 EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offer.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(subscription.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(subscription.Name);
                 AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
 
                 EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offer.BAFBMMLCJJONEEIENIKNMNDKDBGIALGECNBN());
