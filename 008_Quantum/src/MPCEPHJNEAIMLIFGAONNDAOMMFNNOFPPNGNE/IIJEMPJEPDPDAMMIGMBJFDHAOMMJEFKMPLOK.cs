@@ -21,7 +21,7 @@ namespace MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE
 			{
 				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.GetId());
 				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.GetPublicName());
-				// True when progression is at or below maxProgression. For example, 5 with a max
+				// True when the required rank is at or below maxProgression. For example, 5 with a max
 				// of 5 gives true, and 6 gives false.
 				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(current.GetRequiredRank() <= maxProgression);
 				// Constant filler (false, two empty strings, false). It must stay, because the
