@@ -12,18 +12,18 @@ namespace MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE
 	internal class IIJEMPJEPDPDAMMIGMBJFDHAOMMJEFKMPLOK : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public IIJEMPJEPDPDAMMIGMBJFDHAOMMJEFKMPLOK(ICollection<AAAKBOAHCCMMPAODJLMIIGBJKOFFFNFLEEPN> competition, int maxProgression)
+		public IIJEMPJEPDPDAMMIGMBJFDHAOMMJEFKMPLOK(ICollection<NavigatorCategory> competition, int maxProgression)
 			: base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ONNFCKOHMIIOINPLPDHCOKHPJDFFNFIKOKAA)
 		{
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(competition.Count);
-			foreach (AAAKBOAHCCMMPAODJLMIIGBJKOFFFNFLEEPN current in competition)
+			foreach (NavigatorCategory current in competition)
 			{
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.FMINIOHNKOELCDDMAECKMHGFMOLJEPHIONNG());
-				// True when progression is at or below maxProgression. For example, 5 with a max
+				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.GetId());
+				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.GetPublicName());
+				// True when the required rank is at or below maxProgression. For example, 5 with a max
 				// of 5 gives true, and 6 gives false.
-				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(current.JKPNIHNNGDIOIBFBDENDFJGBNIKCNPMFALMC() <= maxProgression);
+				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(current.GetRequiredRank() <= maxProgression);
 				// Constant filler (false, two empty strings, false). It must stay, because the
 				// reader reads every field by position.
 				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
