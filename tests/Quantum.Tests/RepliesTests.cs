@@ -76,7 +76,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void ALandingRequestForAnOpenPromotedCommunityGoalAnswersWithTheGoalTheUserAndItsPart()
+        public void ALandingRequestForAnOpenPromotedCommunityGoalAnswersWithTheGoalTheUserAndItsPartAndForAnUnknownKeyOnlyWithTheKey()
         {
             const string key = "replies_goal";
             LoggedInClient("replies_landing", (client, userId, game) =>
@@ -90,9 +90,14 @@ namespace Quantum.Tests
                 }
                 game.LKPFHPNGFANHOKAAKDHMHHKIGLCCFFOGPCOF().IONANMLOHFHBGABAOIFEIIPFLDJHPIKMACNG();
 
+                client.Send(3193, "first,replies_none");
                 client.Send(3193, "first," + key);
 
-                GameTestClient.Packet answer = ReceiveUntil(client, 2425);
+                GameTestClient.Packet unknown = ReceiveUntil(client, 2425);
+                unknown.ReadString();
+                Assert.Equal("replies_none", unknown.ReadString());
+                GameTestClient.Packet answer = client.Receive();
+                Assert.Equal(2425, answer.Header);
                 Assert.Equal("first," + key, answer.ReadString());
                 Assert.Equal(key, answer.ReadString());
                 GameTestClient.Packet goal = ReceiveUntil(client, 2423);
@@ -179,7 +184,7 @@ namespace Quantum.Tests
         }
 
         [Fact]
-        public void BreedingTwoOwnPlantsGivesTheOwnerASeedAndUsesBothPlants()
+        public void BreedingTwoOwnGrownPlantsGivesTheOwnerASeedAndUsesBothAndAGrowingOneCannotBreed()
         {
             InRoom(Port, "replies_plants", (owner, ownerId, visitor, visitorId, room) =>
             {
@@ -189,7 +194,9 @@ namespace Quantum.Tests
                 QuantumEnvironment.GetSettingsManager().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("mp_breedseedid", seedBase.ToString());
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI first = Deploy(room, 934011, ownerId, 16, "std");
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI second = Deploy(room, 934012, ownerId, 16, "std");
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI growing = Deploy(room, 934013, ownerId, 16, "");
 
+                owner.Send(3197, 0, 934013, 934011);
                 owner.Send(3197, 0, 934011, 934012);
 
                 GameTestClient.Packet outcome = ReceiveUntil(owner, 2431);
@@ -204,6 +211,7 @@ namespace Quantum.Tests
                     Assert.Equal(ownerId, Scalar(db, "SELECT `user_id` FROM `items` WHERE `id` = " + seedId + " AND `base_item` = " + seedBase));
                 Assert.True(first.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB);
                 Assert.True(second.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB);
+                Assert.False(growing.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB);
             });
         }
     }
