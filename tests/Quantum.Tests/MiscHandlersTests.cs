@@ -94,6 +94,8 @@ namespace Quantum.Tests
                             Assert.False(user.NBDJLJLANMKDMOLKGDBHLGGLPBNPDMKBBLGI);
                             socket.Send(3241);
                             Assert.Equal("5|" + user.Look, socket.ReadTextStartingWith("5|"));
+                            for (int i = 0; i < 20 && !user.NBDJLJLANMKDMOLKGDBHLGGLPBNPDMKBBLGI; i++)
+                                Thread.Sleep(50);
                             Assert.True(user.NBDJLJLANMKDMOLKGDBHLGGLPBNPDMKBBLGI);
                         }
                         finally
