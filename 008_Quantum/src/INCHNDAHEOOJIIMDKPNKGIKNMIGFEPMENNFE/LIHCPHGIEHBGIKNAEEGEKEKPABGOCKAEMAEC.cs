@@ -79,5 +79,13 @@ namespace INCHNDAHEOOJIIMDKPNKGIKNMIGFEPMENNFE
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			exf(this);
 		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state of its own.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void exf(object instance)
+		{
+		}
 	}
 }

@@ -7,7 +7,7 @@ namespace IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK
     /// A pet placed in a room: its ids, owner, type, energy, saddle and riding, plant growth and
     /// breeding, and where its record stands against the database.
     /// </summary>
-    public class GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP
+    public partial class GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP
     {
         public int NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL;
         public int FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG;

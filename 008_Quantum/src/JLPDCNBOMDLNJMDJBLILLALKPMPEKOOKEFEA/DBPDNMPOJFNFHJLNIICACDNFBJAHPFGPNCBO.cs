@@ -8,7 +8,7 @@ namespace JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA
     /// The help tickets (the game's module 32): the guides on duty and the open tickets between a
     /// user and a guide, in memory.
     /// </summary>
-    public class DBPDNMPOJFNFHJLNIICACDNFBJAHPFGPNCBO
+    public partial class DBPDNMPOJFNFHJLNIICACDNFBJAHPFGPNCBO
     {
         private readonly Dictionary<int, PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI> _guides = new Dictionary<int, PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI>();
         private readonly List<DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI> _tickets = new List<DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI>();

@@ -74,5 +74,14 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetOwnerClient (object item ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )item ).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int GetCurrentRoomId (object habbo ){return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD .DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI )habbo ).BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA ();}}
+        internal static int GetCurrentRoomId (object habbo ){return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD .DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI )habbo ).BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA ();}
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state of its own.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        static void gxn(object instance)
+        {
+        }
+}
 }
