@@ -9,6 +9,16 @@ namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
 	public class IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		/// <summary>
+		/// The key exchange's answer (written from its caller, the key handler NINGMF…, which gives it
+		/// the server's public key as signed hex): that key.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND(string publicKey) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND)
+		{
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(publicKey);
+		}
+
+		/// <summary>
 		/// Always returns true.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,6 +9,17 @@ namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
 	public class PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		/// <summary>
+		/// The key exchange's parameters (written from its caller, the init handler OOCGAK…, which
+		/// gives it the server's signed prime and signed generator, as hex): the two in that order.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN(string signedPrime, string signedGenerator) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN)
+		{
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(signedPrime);
+			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(signedGenerator);
+		}
+
+		/// <summary>
 		/// Always returns true.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -4,6 +4,7 @@ using JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 using System.Runtime.CompilerServices;
+using OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ = Quantum.Communication.Encryption.EncryptionHandler;
 
 namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
 {
@@ -19,7 +20,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         {
             // A cipher already in place means a repeated exchange, and a missing release means the
             // release step never ran; both are refused.
-            if (session.JKBAPCIHJKBMEBOODLIPLEPAHJOAMCCOHLPN != null || session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB == null)
+            if (session.RC4Client != null || session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB == null)
             {
                 session.PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(-1);
                 return;
@@ -34,7 +35,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
                 return;
             // The shared value comes from the client's key string combined with a value supplied
             // by the session.
-            BigInteger sharedKey = crypto.HJCPNNIPNLPKMIGDMLCPEDIHLBGFCOKGMDPL(publicKey, session.OIKBHHCJIHPJBAEAJPMEJAPPOLBIJEGJABPD());
+            BigInteger sharedKey = crypto.CalculateSharedKey(publicKey, session.GetConnection());
 
             // A shared value of zero would give a key with no secret part, so it is treated as a
             // bad key and the session is dropped.
@@ -46,7 +47,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
 
             // The cipher is set before the reply is sent, so the session state already shows the
             // exchange as done when the reply goes out.
-            session.JKBAPCIHJKBMEBOODLIPLEPAHJOAMCCOHLPN = new GMACBPIBDPJLIIKNHJMHKKBBNHLLFDNAPIEH((byte[])ToByteArray((object)sharedKey));
+            session.RC4Client = new ARC4((byte[])ToByteArray((object)sharedKey));
             // The reply carries the server's public key string, requested with the flag false.
             session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND((string)GetPublicKeyString((object)crypto, false)));
         }
@@ -90,7 +91,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetPublicKeyString(object crypto, bool flag)
         {
-            return ((OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ)crypto).HCECOPNBPALPHEKHKIPFOPNIOEGHHFACPJGE(flag);
+            return ((OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ)crypto).GetPublicKey(flag);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

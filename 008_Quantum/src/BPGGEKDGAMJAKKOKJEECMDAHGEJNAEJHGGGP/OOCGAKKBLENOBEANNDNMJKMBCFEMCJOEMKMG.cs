@@ -4,6 +4,7 @@ using JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK;
 using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
 using OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA;
 using System.Runtime.CompilerServices;
+using OPNHMEJNJIFEPCKONDMIJLGOOLOIGHDJPLPJ = Quantum.Communication.Encryption.EncryptionHandler;
 
 namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
 {
@@ -19,7 +20,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         {
             // The handler proceeds only when the session has this object and a release, and has no
             // cipher yet; otherwise the session is dropped with code -1.
-            if (session.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM() == null || session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB == null || session.JKBAPCIHJKBMEBOODLIPLEPAHJOAMCCOHLPN != null)
+            if (session.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM() == null || session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB == null || session.RC4Client != null)
             {
                 session.PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(-1);
                 return;
@@ -33,7 +34,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
                 return;
 
             // The two values are passed in this order as the composer's arguments.
-            NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH composer = new PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN(crypto.KAPFICIBMIMMENBHEFNHIBGBHJLIGGBDKGIN(), crypto.MEHGPFONPAJBDDMDAKDIMPKCGEBIOKBEDNAG());
+            NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH composer = new PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN(crypto.GetSignedPrime(), crypto.GetSignedGenerator());
             session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(composer);
         }
 

@@ -153,6 +153,10 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // action, the open page command's link); from 2650, clear of P4's others.
         RoomSpecialActionComposer = 2650,
         OpenLinkComposer = 2651,
+        // The handshake's key exchange replies (P3, written from their callers): the signed prime
+        // and generator, and the server's signed public key; from 2900.
+        PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN = 2900,
+        IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND = 2901,
         // The replies of the packet layer's first share (P3, folders A–F) that no file declared, each
         // written from its callers: the goal progress, a catalog page's opening, a campaign's time
         // left and its countdown, an activated effect, a television's video and its playlist, a

@@ -7,7 +7,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
     /// (the packet manager's KDJEEJ… gives one per release): which release it is, and its number,
     /// by which rooms group their users to encode a packet once per release.
     /// </summary>
-    public class BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB
+    public partial class BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB
     {
         public readonly int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
 

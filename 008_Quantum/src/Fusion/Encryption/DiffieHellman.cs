@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 
 namespace Fusion.Encryption
 {
-    public class DiffieHellman
+    public partial class DiffieHellman
     {
         public readonly int BitLength;
         private readonly Random _random;

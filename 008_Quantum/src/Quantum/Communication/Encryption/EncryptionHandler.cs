@@ -2,11 +2,11 @@ namespace Quantum.Communication.Encryption
 {
     using System;
     using System.Runtime.CompilerServices;
-    public class EncryptionHandler
+    public partial class EncryptionHandler
     {
         private Quantum.Encryption.Keys.RsaKey _rsa;
 
-        private Quantum.Encryption.Crypto.DiffieHellman _diffieHellman;
+        private Fusion.Encryption.DiffieHellman _diffieHellman;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void VerifyKeys()
@@ -102,13 +102,13 @@ namespace Quantum.Communication.Encryption
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetPrime(object diffieHellman)
         {
-            return ((Quantum.Encryption.Crypto.DiffieHellman)diffieHellman).GetPrime();
+            return ((Fusion.Encryption.DiffieHellman)diffieHellman).GetPrime();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGenerator(object diffieHellman)
         {
-            return ((Quantum.Encryption.Crypto.DiffieHellman)diffieHellman).GetGenerator();
+            return ((Fusion.Encryption.DiffieHellman)diffieHellman).GetGenerator();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -132,7 +132,7 @@ namespace Quantum.Communication.Encryption
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CalculateWithDiffieHellman(object diffieHellman, object publicKey)
         {
-            return ((Quantum.Encryption.Crypto.DiffieHellman)diffieHellman).CalculateSharedKey((BigInteger)publicKey);
+            return ((Fusion.Encryption.DiffieHellman)diffieHellman).CalculateSharedKey((BigInteger)publicKey);
         }
     }
 }
