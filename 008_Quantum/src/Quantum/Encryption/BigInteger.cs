@@ -29,7 +29,8 @@ public class BigInteger
         System.Numerics.BigInteger result = System.Numerics.BigInteger.Zero;
         for (int i = negative ? 1 : 0; i < value.Length; i++)
         {
-            int digit = Convert.ToInt32(value.Substring(i, 1), 36);
+            char c = char.ToLowerInvariant(value[i]);
+            int digit = c >= '0' && c <= '9' ? c - '0' : c >= 'a' && c <= 'z' ? c - 'a' + 10 : 36;
             if (digit >= radix)
                 throw new FormatException("Invalid digit '" + value[i] + "' for radix " + radix + ".");
             result = result * radix + digit;
