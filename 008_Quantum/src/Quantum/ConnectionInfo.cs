@@ -46,8 +46,8 @@ namespace Quantum.Communication
         }
 
         /// <summary>
-        /// Whether the connection must be encrypted before a login ticket is taken: none must, as
-        /// this server's handshake sets up no encryption (its key exchange ships nowhere).
+        /// Whether the connection must be encrypted before a login ticket is taken: none must; the
+        /// handshake's key exchange is offered, and nothing says a connection must take it first.
         /// </summary>
         public bool RequiresEncryption()
         {
