@@ -345,6 +345,22 @@ CREATE TABLE IF NOT EXISTS `items` (
   KEY `user_id` (`user_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- the rentals of a room's rentable spaces (the room's GHOFCO…): no file gives a rental's length,
+-- so it is the setting below, as its price is
+CREATE TABLE IF NOT EXISTS `room_rentable_spaces` (
+  `id` INT NOT NULL AUTO_INCREMENT,
+  `room_id` INT NOT NULL,
+  `item_id` INT NOT NULL,
+  `user_id` INT NOT NULL,
+  `timestamp_expire` DOUBLE NOT NULL DEFAULT 0,
+  PRIMARY KEY (`id`),
+  KEY `room_id` (`room_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
+  ('rentablespaces_costcredits', '10'),
+  ('rentablespaces_minutes', '60');
+
 CREATE TABLE IF NOT EXISTS `items_changes` (
   `id` INT NOT NULL AUTO_INCREMENT,
   `user_id` INT NOT NULL,
