@@ -156,6 +156,20 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheRoomsCycleEndsARentalWhoseTimeIsUp()
+        {
+            InRoomWithSpace("ri_expire", (db, owner, visitor, visitorId, spaceId, chairId, room) =>
+            {
+                QuantumEnvironment.GetSettingsManager().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("rentablespaces_minutes", "0");
+                Rent(visitor, visitorId, spaceId);
+                for (int i = 0; i < 50 && room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(spaceId) != null; i++)
+                    Thread.Sleep(100);
+                Assert.Null(room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(spaceId));
+                Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM `room_rentable_spaces` WHERE `item_id` = " + spaceId));
+            });
+        }
+
+        [Fact]
         public void ARenterWithoutRightsMovesAnItemOnlyIntoTheirSpace()
         {
             InRoomWithSpace("ri_renter", (db, owner, visitor, visitorId, spaceId, chairId, room) =>
