@@ -17,6 +17,34 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
     /// </summary>
     internal class JBLDPIOIPFNOKAPPOMCKADPCEPALJMKCAJMM : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>
+        /// A group's information for the session's user (written from its callers, which give it the
+        /// group, the session and a flag): the group's id, type, name, description and badge, its
+        /// room's id and name, its owner's id and name, whether the user is a member and an admin,
+        /// the group's two numbers, then the flag.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public JBLDPIOIPFNOKAPPOMCKADPCEPALJMKCAJMM(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group, KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, bool flag) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2320)
+        {
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM((int)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hrz(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsa(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsb(group));
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsc(group));
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI room = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()).DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH(), hsc(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(room == null ? string.Empty : room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsd(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hsd(group)));
+            int userId = hse(hsg(session));
+            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(group.ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(userId));
+            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(hsi(group, userId));
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsf(group));
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsh(group));
+            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(flag);
+        }
+
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.NIEAHCGNPNPNOBBLIKLCBOMFNPNLOICFOOOA AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object target)
@@ -179,6 +207,32 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
     /// </summary>
     internal class PHECFDAJECCMHCHMIDCMMNKJLFEGCPLKMHML : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>
+        /// A group's management details for its owner (written from its caller, which gives it the
+        /// group): its id, name, description, room and two colours, then its badge's parts as the
+        /// badge code holds them (the groups' LMPOOG…: a letter, the part's id and colour in two
+        /// digits each, its position): their count, then each part's id, colour and position.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public PHECFDAJECCMHCHMIDCMMNKJLFEGCPLKMHML(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2321)
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsj(group));
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsk(group));
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.RoomId);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.GCCPDEOFDAEFNIPIOJDDPHKPOIKFELFKNGAC());
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsl(group));
+            string[] parts = (string[])AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hso(group), "b", string.Empty), "s", "|"), new[] { '|' });
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(parts.Length);
+            foreach (string part in parts)
+            {
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 0, 2)));
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 2, 2)));
+                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 4, hsn(part) - 4)));
+            }
+        }
+
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() 
@@ -261,6 +315,18 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
     /// </summary>
     internal class OCCEDDABPKGBEAPNOGINLCFCMLIFDPGIOEOI : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>
+        /// A group bought (written from its caller, which gives it the room and the new group's id):
+        /// the two ids in that order.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public OCCEDDABPKGBEAPNOGINLCFCMLIFDPGIOEOI(int roomId, int groupId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2322)
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(roomId);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(groupId);
+        }
+
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() 
@@ -298,6 +364,17 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
     }
     internal class DEBHHOCHJMIAMLNJOINFNJAILKNPLJCJPCBE : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>
+        /// A user's favourite group changed (written from its callers, which give it the user's id):
+        /// the id.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public DEBHHOCHJMIAMLNJOINFNJAILKNPLJCJPCBE(int userId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2323)
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
+        }
+
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() 
@@ -319,6 +396,21 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
     }
     internal class GOAJCPEBJCOFOCIIDIMBBPMJNIOGPOIIJFNF : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
+        /// <summary>
+        /// The group badge a room shows over a user (written from its callers, which give it the
+        /// user's id, the group or null to clear it, and the avatar's number in the room): the user's
+        /// id, the group's id and badge (0 and empty with no group), the avatar's number.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public GOAJCPEBJCOFOCIIDIMBBPMJNIOGPOIIJFNF(int userId, MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group, int virtualId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2324)
+        {
+            AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group == null ? 0 : group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group == null ? string.Empty : group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+        }
+
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL() 

@@ -3,8 +3,8 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
     partial class NHPBDJLGMINDMHEOCFALEJDFNMDPLGFAIDPD : JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.ADPBHINLAEJDGJBDBCBCFEONNLDAFPHHAOHA
     {
         /// <summary>
-        /// Lets only a group's owner make a member an administrator, then updates that member's
-        /// rights in the group's room.
+        /// Lets only a group's owner take a member's administrator rights, then updates that
+        /// member's rights in the group's room.
         /// </summary>
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {

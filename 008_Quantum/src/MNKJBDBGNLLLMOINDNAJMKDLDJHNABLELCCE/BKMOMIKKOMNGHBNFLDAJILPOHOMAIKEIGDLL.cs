@@ -21,32 +21,35 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
         /// <summary>
         /// The first badge colours, by id.
         /// </summary>
-        public readonly Dictionary<int, GroupColour> ILHNPPCMLNKNNNBKBIGGMFNFPABFCFHKAKAF;
+        public readonly Dictionary<int, HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC> ILHNPPCMLNKNNNBKBIGGMFNFPABFCFHKAKAF;
 
         /// <summary>
         /// The second badge colours, by id.
         /// </summary>
-        public readonly Dictionary<int, GroupColour> HJJOIGEHNPAJLAOOFAEJCKOJGBFGABNIFEKE;
+        public readonly Dictionary<int, OAOPOFDAGAGIHFPHDPPKJFHILMJFMANOHMME> HJJOIGEHNPAJLAOOFAEJCKOJGBFGABNIFEKE;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BKMOMIKKOMNGHBNFLDAJILPOHOMAIKEIGDLL()
         {
             _groups = new ConcurrentDictionary<int, HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM>();
-            ILHNPPCMLNKNNNBKBIGGMFNFPABFCFHKAKAF = new Dictionary<int, GroupColour>();
-            HJJOIGEHNPAJLAOOFAEJCKOJGBFGABNIFEKE = new Dictionary<int, GroupColour>();
+            ILHNPPCMLNKNNNBKBIGGMFNFPABFCFHKAKAF = new Dictionary<int, HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC>();
+            HJJOIGEHNPAJLAOOFAEJCKOJGBFGABNIFEKE = new Dictionary<int, OAOPOFDAGAGIHFPHDPPKJFHILMJFMANOHMME>();
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("SELECT `id`, `kind`, `colour` FROM `group_colours`");
                 foreach (DataRow row in dbClient.GetTable().Rows)
                 {
-                    GroupColour colour = new GroupColour { BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH = Convert.ToString(row["colour"]) };
-                    (Convert.ToInt32(row["kind"]) == 1 ? ILHNPPCMLNKNNNBKBIGGMFNFPABFCFHKAKAF : HJJOIGEHNPAJLAOOFAEJCKOJGBFGABNIFEKE)[Convert.ToInt32(row["id"])] = colour;
+                    int id = Convert.ToInt32(row["id"]);
+                    if (Convert.ToInt32(row["kind"]) == 1)
+                        ILHNPPCMLNKNNNBKBIGGMFNFPABFCFHKAKAF[id] = new HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC { LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = id, BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH = Convert.ToString(row["colour"]) };
+                    else
+                        HJJOIGEHNPAJLAOOFAEJCKOJGBFGABNIFEKE[id] = new OAOPOFDAGAGIHFPHDPPKJFHILMJFMANOHMME { LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = id, BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH = Convert.ToString(row["colour"]) };
                 }
 
                 dbClient.SetQuery("SELECT * FROM `groups`");
                 foreach (DataRow row in dbClient.GetTable().Rows)
                 {
-                    HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = new HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(Convert.ToInt32(row["id"]), Convert.ToString(row["name"]), Convert.ToString(row["badge"]),
+                    HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = new HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(Convert.ToInt32(row["id"]), Convert.ToString(row["name"]), Convert.ToString(row["description"]), Convert.ToString(row["badge"]),
                         Convert.ToInt32(row["owner_id"]), Convert.ToInt32(row["room_id"]), Convert.ToInt32(row["colour1"]), Convert.ToInt32(row["colour2"]), Convert.ToInt32(row["admin_deco"]),
                         Convert.ToString(row["chat_enabled"]) == "1", Convert.ToString(row["forum_enabled"]) == "1");
                     _groups[group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()] = group;
@@ -126,19 +129,58 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
                 id = dbClient.GetInteger();
             }
 
-            HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = new HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(id, name, badge, ownerId, roomId, colour1, colour2, 0, false, false);
+            HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = new HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(id, name, description, badge, ownerId, roomId, colour1, colour2, 0, false, false);
             group.PAGDJMBNNDDAAGOOKJJAKMIPNOEKMAKPPMDH(ownerId);
-            group.HLBGGNBKGPLPJIGLAELKHCMEIPIHFMPJNMLP(ownerId);
+            group.KIDGHFFMDFGNJLLJJCKONLBFDGAPOJKOHNEM(ownerId);
             _groups[id] = group;
             return group;
         }
     }
 
     /// <summary>
-    /// A badge colour a group may take (a group_colours row): its hex value.
+    /// A first badge colour a group may take (a group_colours row of kind 1): its id and hex value.
     /// </summary>
-    public sealed class GroupColour
+    public class HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC
     {
+        public int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
         public string BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH;
+    }
+
+    /// <summary>
+    /// A second badge colour (kind 2).
+    /// </summary>
+    public sealed class OAOPOFDAGAGIHFPHDPPKJFHILMJFMANOHMME : HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC
+    {
+    }
+
+    /// <summary>
+    /// A badge part's colour, as the badge editor lists it.
+    /// </summary>
+    public sealed class BJGKBCFFNOCCHFHLLPGOFLGKFGFLKFHHIOLK : HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC
+    {
+    }
+
+    /// <summary>
+    /// A badge base as the badge editor lists it: its id and its two images.
+    /// </summary>
+    public class BKADAOFLIICLAHINDECNCFOCJPEJGEBPPPFL
+    {
+        public int LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
+        public string LMDDJJFNPOECILIJBAELJJELANNFAOOECEAI;
+        public string HFJOKPBCOJLLGIJGLNAJJEPPACECEHJAHHFN;
+    }
+
+    /// <summary>
+    /// A badge symbol, listed as a base is.
+    /// </summary>
+    public sealed class AOLLHOMCJNPKJEGCMFAJFOFBJALHLLMONOAF : BKADAOFLIICLAHINDECNCFOCJPEJGEBPPPFL
+    {
+    }
+
+    /// <summary>
+    /// A group's type. No file names its kinds.
+    /// </summary>
+    public enum NIEAHCGNPNPNOBBLIKLCBOMFNPNLOICFOOOA
+    {
     }
 }

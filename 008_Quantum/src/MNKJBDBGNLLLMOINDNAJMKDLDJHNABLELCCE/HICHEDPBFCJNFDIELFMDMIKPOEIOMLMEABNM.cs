@@ -7,7 +7,7 @@ using Quantum.Database.Interfaces;
 namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
 {
     /// <summary>
-    /// A group (its groups row): its name, badge, owner, room and colours, its members (admins
+    /// A group (its groups row): its name, description, badge, owner, room and colours, its members (admins
     /// among them) from group_memberships and the users asking to join from group_requests. The
     /// membership changes are written as they're made.
     /// </summary>
@@ -15,6 +15,7 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
     {
         private readonly int _id;
         private readonly string _name;
+        private readonly string _description;
         private readonly string _badge;
         private readonly int _ownerId;
         private readonly int _colour1;
@@ -34,10 +35,11 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
         public readonly List<int> NKFIFEIEOFFGFIAOBIHBBFIPMCBNHABKABJD;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(int id, string name, string badge, int ownerId, int roomId, int colour1, int colour2, int adminDeco, bool chatEnabled, bool forumEnabled)
+        public HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(int id, string name, string description, string badge, int ownerId, int roomId, int colour1, int colour2, int adminDeco, bool chatEnabled, bool forumEnabled)
         {
             _id = id;
             _name = name;
+            _description = description;
             _badge = badge;
             _ownerId = ownerId;
             RoomId = roomId;
@@ -59,7 +61,26 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
         public string LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH() => _name;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public string GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID() => _description;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public string BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO() => _badge;
+
+        /// <summary>
+        /// The group's type: no column holds it and nothing sets it, so every group has the first.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public NIEAHCGNPNPNOBBLIKLCBOMFNPNLOICFOOOA FNPBONJDKFJHIFHMECCFEKHAHINAHFEBBIJP() => default(NIEAHCGNPNPNOBBLIKLCBOMFNPNLOICFOOOA);
+
+        /// <summary>
+        /// Two numbers the group information writes; nothing tells what they count, no column
+        /// holds them and nothing sets them.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int MDHGCJLOCMAMEAKMJBDCLOAIDKJONMBICMPI() => 0;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public int MPJFOMPKMLGMPEKAHECKECOCEMJMFOIODPCG() => 0;
 
         /// <summary>
         /// The owner's user id.
@@ -183,7 +204,7 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
         /// Makes a member an admin.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void HLBGGNBKGPLPJIGLAELKHCMEIPIHFMPJNMLP(int userId)
+        public void KIDGHFFMDFGNJLLJJCKONLBFDGAPOJKOHNEM(int userId)
         {
             lock (_members)
             {
@@ -192,6 +213,20 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
                 _admins.Add(userId);
             }
             Run("UPDATE `group_memberships` SET `rank` = 1 WHERE `group_id` = @group AND `user_id` = @user", userId);
+        }
+
+        /// <summary>
+        /// Takes an admin's rights away; it stays a member.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void HLBGGNBKGPLPJIGLAELKHCMEIPIHFMPJNMLP(int userId)
+        {
+            lock (_members)
+            {
+                if (!_admins.Remove(userId))
+                    return;
+            }
+            Run("UPDATE `group_memberships` SET `rank` = 0 WHERE `group_id` = @group AND `user_id` = @user", userId);
         }
 
         /// <summary>
