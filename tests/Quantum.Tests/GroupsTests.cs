@@ -219,6 +219,34 @@ namespace Quantum.Tests
             });
         }
 
+        [Fact]
+        public void AGroupIsBoughtForTheOwnersRoomOnceAndNotForAMissingRoom()
+        {
+            WithGroup("grbuy", (owner, member, ownerId, memberId, askerId, groupId) =>
+            {
+                int roomId;
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    roomId = OwnRoom(db, ownerId, "grbuy2");
+
+                owner.Send(3132, "bought", "new", 2147483000, 1, 2, 3, 1, 1, 3);
+                Assert.Equal("Sala inexistente o no está abierta, por favor abre la sala.", ReceiveUntil(owner, 2101).ReadString());
+
+                owner.Send(3132, "bought", "new", roomId, 1, 2, 6, 1, 1, 3, 2, 3, 4);
+                GameTestClient.Packet bought = ReceiveUntil(owner, 2322);
+                Assert.Equal(roomId, bought.ReadInt());
+                int boughtId = bought.ReadInt();
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    Assert.Equal(boughtId, Scalar(db, "SELECT `id` FROM `groups` WHERE `room_id` = " + roomId + " AND `name` = 'bought' AND `badge` = 'b01013s02034'"));
+                    Assert.Equal(1, Rank(boughtId, ownerId));
+                }
+
+                owner.Send(3132, "again", "new", roomId, 1, 2, 3, 1, 1, 3);
+                owner.Send(3124, boughtId, false);
+                Assert.Equal(2320, ReceiveUntilEither(owner, 2322, 2320).Header);
+            });
+        }
+
         /// <summary>The first packet with either header.</summary>
         private static GameTestClient.Packet ReceiveUntilEither(GameTestClient client, short first, short second)
         {

@@ -12,6 +12,14 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
         }
     }
 
+    partial class FHJCKOHBIIENLEBKDKFPJNBECJIBJMDHBIDI
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void fpz(object instance)
+        {
+        }
+    }
+
     partial class HKOPKDBIHFJDAHMOCFEOAEAHJKAOPOIKOMAH
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
