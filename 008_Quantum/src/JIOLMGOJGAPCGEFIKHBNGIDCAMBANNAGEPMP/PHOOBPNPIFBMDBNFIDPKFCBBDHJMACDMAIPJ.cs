@@ -5,11 +5,12 @@ using DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK;
 namespace JIOLMGOJGAPCGEFIKHBNGIDCAMBANNAGEPMP
 {
     /// <summary>
-    /// Group badges (declared nowhere; written from its caller, INCHND…'s LIHCPH…, which hands over
-    /// the favourite groups of a room's users as group id and badge): the count, then each id and
-    /// badge.
+    /// Group badges and a group's details (declared nowhere, its namespace with it; written from its
+    /// callers). INCHND…'s LIHCPH… hands over the favourite groups of a room's users as group id and
+    /// badge: the count, then each id and badge. The favourite's handlers give it the group: its id,
+    /// name, badge, owner's id and room's id.
     /// </summary>
-    internal partial class PHOOBPNPIFBMDBNFIDPKFCBBDHJMACDMAIPJ : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
+    public partial class PHOOBPNPIFBMDBNFIDPKFCBBDHJMACDMAIPJ : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PHOOBPNPIFBMDBNFIDPKFCBBDHJMACDMAIPJ(Dictionary<int, string> badges) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2451)
@@ -20,6 +21,16 @@ namespace JIOLMGOJGAPCGEFIKHBNGIDCAMBANNAGEPMP
                 EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(badge.Key);
                 GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(badge.Value);
             }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PHOOBPNPIFBMDBNFIDPKFCBBDHJMACDMAIPJ(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2328)
+        {
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
+            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK());
+            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.RoomId);
         }
     }
 }
