@@ -15,7 +15,9 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   ('rewardtimer_minutes', '30'),
   ('tutorial_sethomeroomid', ''),
   -- the room chat handler drops every line (commands too) unless chat is enabled
-  ('chat_enabled', '1');
+  ('chat_enabled', '1'),
+  -- the trade opening refuses every trade unless trading is enabled
+  ('trading_enabled', '1');
 
 CREATE TABLE IF NOT EXISTS `server_texts` (
   `key` VARCHAR(100) NOT NULL,

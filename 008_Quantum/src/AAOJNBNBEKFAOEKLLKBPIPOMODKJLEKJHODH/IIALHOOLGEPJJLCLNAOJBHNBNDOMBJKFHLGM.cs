@@ -11,7 +11,7 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
   /// Keeps only the user id and room id, and looks up the room presence and connection each time
   /// they are asked for.
   /// </summary>
-  public class IIALHOOLGEPJJLCLNAOJBHNBNDOMBJKFHLGM
+  public partial class IIALHOOLGEPJJLCLNAOJBHNBNDOMBJKFHLGM
   {
     public int CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP;
     private readonly int roomId;
