@@ -145,10 +145,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             }
         }
         /// <summary>
-        /// Returns false only for a temporary session that also has
-        /// IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF unset. When notify is true, that blocked visitor
+        /// Whether the user is a temporary session kept from the action (one with
+        /// IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF set); when notify is true, that blocked visitor
         /// also gets the "create an account" message, but only if the connection object is not
-        /// null.
+        /// null. Other users are not kept from it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool BBKKDOHINNDBLDBLMFPDHJCGLIAGKAOAKLLL(bool notify)
@@ -168,7 +168,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                     }
                 }
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// Appends one line to the recent-chat buffer and returns every buffered line joined with
