@@ -16,23 +16,23 @@ namespace Quantum.Tests
 
         /// <summary>
         /// Trading on, the trade chair, and the right that lets a client trade beside another of its
-        /// address (both test clients are on 127.0.0.1) at rank 9.
+        /// address (both test clients are on 127.0.0.1) at rank 12 (no other test's users reach it).
         /// </summary>
         private static void Setup()
         {
             using (IQueryAdapter db = TestDatabase().GetQueryReactor())
             {
                 db.RunQuery("REPLACE INTO `server_settings` (`variable`, `value`) VALUES ('trading_enabled', '1')");
-                db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('fuse_dev', 9)");
+                db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('fuse_dev', 12)");
                 db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`) SELECT 'trade_chair', 'trade_chair' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM `furniture` WHERE `item_name` = 'trade_chair')");
             }
         }
 
-        /// <summary>The owner's rank 9 with its rights read again, and a trade chair in its inventory (read by 3017); the item's id.</summary>
+        /// <summary>The owner's rank 12 with its rights read again, and a trade chair in its inventory (read by 3017); the item's id.</summary>
         private static int OwnerWithChair(IQueryAdapter db, GameTestClient owner, int ownerId)
         {
             var habbo = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ownerId).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
-            habbo.PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI = 9;
+            habbo.PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI = 12;
             habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().Init(habbo);
             db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`) SELECT " + ownerId + ", 0, `id`, '' FROM `furniture` WHERE `item_name` = 'trade_chair'");
             int itemId = Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `user_id` = " + ownerId);
