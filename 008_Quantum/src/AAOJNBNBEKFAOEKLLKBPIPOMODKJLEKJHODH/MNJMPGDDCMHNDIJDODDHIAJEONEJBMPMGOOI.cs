@@ -16,7 +16,7 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
     /// holding the items offered and whether the user accepted; a trade is accepted by both, then
     /// confirmed by both, and the items then change owner.
     /// </summary>
-    public partial class MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI
+    public class MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI
     {
         /// <summary>The user who opened the exchange.</summary>
         public int KPPMPJOPAHJHMIKLNNOADMNOIBNHIBEGIAGA;
