@@ -33,5 +33,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
         PHOTO_PURCHASE,
         // A furniture used in a room, with its furniture id (the use handler, UseItemEvent).
         ExploreFindItem,
+        // A link the client opened (the open link event, OpenLinkEvent).
+        OpenLink,
     }
 }

@@ -84,6 +84,14 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3214, new KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN.MDOHDNHHHHKKHOMMIGGFGBGJLLEMNLNMDDMD());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
+
+            // EventsOne: the guide session's typing, chat line and recommendation (on module 32's help ticket), the links, the event tracker (4101-4106).
+            AddEvent(4101, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideSessionIsTypingEvent());
+            AddEvent(4102, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideSessionMessageEvent());
+            AddEvent(4103, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideRecommendHelperEvent());
+            AddEvent(4104, new Quantum.Communication.Packets.Incoming.Links.OpenLinkEvent());
+            AddEvent(4105, new Quantum.Communication.Packets.Incoming.Links.OpenLinkWithValuesEvent());
+            AddEvent(4106, new Quantum.Communication.Packets.Incoming.Misc.EventTrackerEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)

@@ -1,6 +1,6 @@
 using Quantum.Communication.Packets;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Quests;
+using Quantum.Communication.Packets.Outgoing.Notifications;
+using QuestType = EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB;
 
 
 namespace Quantum.Communication.Packets.Incoming.Links
@@ -10,8 +10,9 @@ namespace Quantum.Communication.Packets.Incoming.Links
         public void Parse(GameClient session, ClientPacket packet)
         {
             var url = packet.PopString();
-            QuantumEnvironment.GetGame().GetLinkManager().OpenLink(url, session);
-            QuantumEnvironment.GetGame().GetQuestManager().ProgressUserQuest(session, QuestType.OpenLink, 0, "");
+            // The link manager is declared nowhere: the link is opened for the session with the open link packet.
+            session.SendPacket(new OpenLinkComposer(url));
+            QuantumEnvironment.GetGame().GetQuestManager().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(session, QuestType.OpenLink, 0, "");
         }
     }
 }

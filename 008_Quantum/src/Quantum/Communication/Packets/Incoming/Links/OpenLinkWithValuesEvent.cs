@@ -1,6 +1,7 @@
 using System.Collections.Generic;
+using System.Linq;
 using Quantum.Communication.Packets;
-using Quantum.HabboHotel.GameClients;
+using Quantum.Communication.Packets.Outgoing.Notifications;
 
 
 namespace Quantum.Communication.Packets.Incoming.Links
@@ -21,7 +22,9 @@ namespace Quantum.Communication.Packets.Incoming.Links
                 values.Add(packet.PopInt());
             }
             var array = values.ToArray();
-            QuantumEnvironment.GetGame().GetLinkManager().OpenLinkWithValues(text, session, array);
+            // The link manager is declared nowhere: the link is opened for the session with the
+            // open link packet, the values following its text as the link's path segments.
+            session.SendPacket(new OpenLinkComposer(string.Join("/", new[] { text }.Concat(array.Select(v => v.ToString())))));
         }
     }
 }

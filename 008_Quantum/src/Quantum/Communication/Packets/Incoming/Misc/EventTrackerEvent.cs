@@ -3,9 +3,9 @@ namespace Quantum.Communication.Packets.Incoming.Misc
     using Quantum.Core;
     using Quantum.Communication.Packets;
     using Quantum.Communication.Packets.Incoming;
-    using Quantum.HabboHotel.GameClients;
-    using Quantum.HabboHotel.Rooms;
-    using Quantum.HabboHotel.Users;
+    using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+    using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+    using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
     using System.Runtime.CompilerServices;
 
     internal partial class EventTrackerEvent : IPacketEvent
@@ -15,6 +15,15 @@ namespace Quantum.Communication.Packets.Incoming.Misc
         {
             Quantum.Runtime.RuntimeGuard.Initialize();
             InitializeHandler(this);
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state, so it needs
+        /// nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeHandler(object instance)
+        {
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -43,25 +52,25 @@ namespace Quantum.Communication.Packets.Incoming.Misc
                     return;
                 }
 
-                Room room = session.GetHabbo().GetCurrentRoom();
+                Room room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
                 if (room == null)
                 {
                     return;
                 }
 
-                RoomUser user = room.GetRoomUserManager().GetRoomUserByHabbo(session.GetHabbo().GetId());
+                RoomUser user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                 if (user == null)
                 {
                     return;
                 }
 
                 // A whisper target id of zero means no target is set, so nothing is added.
-                if (session.GetHabbo().GetWhisperTargetId() == 0)
+                if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetWhisperTargetId() == 0)
                 {
                     return;
                 }
 
-                Habbo target = QuantumEnvironment.GetHabboById(session.GetHabbo().GetWhisperTargetId());
+                Habbo target = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JMDBCDBCIFCLNGLJGGLEHHENDKAKPLNJCPHG(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetWhisperTargetId());
                 if (target == null)
                 {
                     return;
@@ -69,7 +78,7 @@ namespace Quantum.Communication.Packets.Incoming.Misc
 
                 // The target must be a user in the sender's current room. A target found by id but
                 // standing elsewhere is ignored.
-                RoomUser targetUser = room.GetRoomUserManager().GetRoomUserByHabbo(target.GetId());
+                RoomUser targetUser = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(target.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                 if (targetUser == null)
                 {
                     return;
@@ -77,7 +86,7 @@ namespace Quantum.Communication.Packets.Incoming.Misc
 
                 // This is reached only when the room, the sender's room user, the target and the
                 // target's room user all exist.
-                room.AddToWhisperGroup(session, user, targetUser);
+                room.OCDPKDIDCEPGMGAHIJMEPCLGGHFHNIDENJIJ(session, user, targetUser);
             }
             catch
             {

@@ -4,7 +4,6 @@ using Quantum.Core;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Help.Helpers;
-using Quantum.HabboHotel.GameClients;
 
 
 namespace Quantum.Communication.Packets.Incoming.Help.Helpers
@@ -19,23 +18,23 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		{
 			bool recommend = packet.PopBoolean();
 
-            if (session.GetHabbo().GetGuideSession() != null)
+            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG != null)
             {
-                QuantumEnvironment.GetGame().GetAchievementManager().ProgressAchievement(session, "ACH_GuideFeedbackGiver", 1, false);
+                QuantumEnvironment.GetGame().GetAchievementManager().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(session, "ACH_GuideFeedbackGiver", 1, false);
 
                 if (recommend)
                 {
                     // The guide may have gone offline; the recommendation achievement is then
                     // skipped, but the session is still cleared.
-                    GameClient guide = QuantumEnvironment.GetGame().GetClientManager().GetClientByUserId(session.GetHabbo().GetGuideSession().GuideId);
+                    GameClient guide = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG.Guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                     if (guide != null)
                     {
-                        QuantumEnvironment.GetGame().GetAchievementManager().ProgressAchievement(guide, "ACH_GuideRecommendation", 1, false);
+                        QuantumEnvironment.GetGame().GetAchievementManager().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(guide, "ACH_GuideRecommendation", 1, false);
                     }
 
                     // The session is cleared only on a positive recommendation; a negative answer
                     // leaves it attached.
-                    session.GetHabbo().SetGuideSession(null);
+                    session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG = null;
                 }
             }
 
@@ -52,6 +51,14 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		internal static void EnsureRuntime()
 		{
 			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		internal static void Initialize(object instance)
+		{
 		}
 	}
 }

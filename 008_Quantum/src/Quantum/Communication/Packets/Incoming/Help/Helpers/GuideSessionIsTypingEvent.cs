@@ -4,8 +4,7 @@ using Quantum.Core;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Help.Helpers;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Helpers;
+using GuideSession = JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
 
 
 namespace Quantum.Communication.Packets.Incoming.Help.Helpers
@@ -19,12 +18,12 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		{
 			bool isTyping = packet.PopBoolean();
 			// Without an active session the status is ignored.
-			GuideSession guideSession = QuantumEnvironment.GetGame().GetGuideManager().GetSession(session.GetHabbo().GetId());
+			GuideSession guideSession = QuantumEnvironment.GetGame().GetModule32().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 			if (guideSession == null)
 			{
 				return;
 			}
-			guideSession.GetOtherClient(session.GetHabbo().GetId()).SendPacket(new GuideSessionPartnerIsTypingComposer(isTyping));
+			guideSession.APIHLIOPNGAMNHMDJCEPADPOENPHOAHKFBHF(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()).SendPacket(new GuideSessionPartnerIsTypingComposer(isTyping));
 		}
 
 		public GuideSessionIsTypingEvent()
@@ -36,6 +35,14 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		internal static void EnsureRuntime()
 		{
 			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		internal static void Initialize(object instance)
+		{
 		}
 	}
 }

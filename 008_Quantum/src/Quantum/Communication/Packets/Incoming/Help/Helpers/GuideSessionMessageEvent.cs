@@ -4,8 +4,7 @@ using Quantum.Core;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Help.Helpers;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Helpers;
+using GuideSession = JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA.DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI;
 
 
 namespace Quantum.Communication.Packets.Incoming.Help.Helpers
@@ -21,7 +20,7 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
             string message = packet.PopString();
 
             // A sender with no active session gets nothing back; the message is dropped silently.
-            GuideSession guideSession = QuantumEnvironment.GetGame().GetGuideManager().GetSession(session.GetHabbo().GetId());
+            GuideSession guideSession = QuantumEnvironment.GetGame().GetModule32().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (guideSession == null)
             {
                 return;
@@ -29,11 +28,11 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 
             // The sender receives its own message so both chat views show the same line,
             // attributed to the sender's id.
-            session.SendPacket(new GuideSessionMessageComposer(session.GetHabbo().GetId(), message));
-            guideSession.GetOtherClient(session.GetHabbo().GetId()).SendPacket(new GuideSessionMessageComposer(session.GetHabbo().GetId(), message));
+            session.SendPacket(new GuideSessionMessageComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
+            guideSession.APIHLIOPNGAMNHMDJCEPADPOENPHOAHKFBHF(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()).SendPacket(new GuideSessionMessageComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
             // Recording happens after both sends, so the log holds only messages relayed to both
             // sides.
-            guideSession.AddMessage(session.GetHabbo().GetId(), message);
+            guideSession.CECADPPNGJCPCEEEBGJCNKPJCLMCAHCJGJML().Add(System.Tuple.Create(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
 		}
 
 		public GuideSessionMessageEvent()
@@ -45,6 +44,14 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		internal static void EnsureRuntime()
 		{
 			Quantum.Runtime.RuntimeGuard.Initialize();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		internal static void Initialize(object instance)
+		{
 		}
     }
 }
