@@ -8,7 +8,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// The id of the user this user whispers to, whom a group whisper adds (the event tracker's
         /// EventTrackerEvent reads it, declared nowhere); 0 for none. Nothing sets it.
         /// </summary>
-        internal int WhisperTargetId;
+        public int WhisperTargetId;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int GetWhisperTargetId() => WhisperTargetId;
