@@ -3,9 +3,7 @@ namespace Quantum.Communication.Packets.Incoming.Groups
     using Quantum.Core;
     using Quantum.Communication.Packets;
     using Quantum.Communication.Packets.Incoming;
-    using Quantum.Communication.Packets.Outgoing.Groups;
-    using Quantum.HabboHotel.GameClients;
-    using Quantum.HabboHotel.Groups;
+    using Group = MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM;
     using System.Runtime.CompilerServices;
 
     internal class GetHabboGroupInfoEvent : IPacketEvent
@@ -21,16 +19,15 @@ namespace Quantum.Communication.Packets.Incoming.Groups
         {
             // Details go out only for the player's favourite group. With no such group, nothing is
             // sent.
-            Group group = QuantumEnvironment.GetGame().GetGroupManager().GetGroup(session.GetHabbo().GetStats().GetFavouriteGroupId());
+            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED().PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetFavouriteGroupId(), out Group group);
             if (group == null)
             {
                 return;
             }
 
-            // The user's groups are refreshed before the info is composed, so the composer runs
-            // after the refresh.
-            QuantumEnvironment.GetGame().GetGroupManager().RefreshUserGroups(session, false);
-            session.SendMessage(new GroupInfoComposer(group, session.GetHabbo()));
+            // The groups module keeps each group's members current as they change, so there is
+            // nothing of the user's groups to refresh before the info is composed.
+            session.SendPacket(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.JBLDPIOIPFNOKAPPOMCKADPCEPALJMKCAJMM(group, session, false));
         }
     }
 }
