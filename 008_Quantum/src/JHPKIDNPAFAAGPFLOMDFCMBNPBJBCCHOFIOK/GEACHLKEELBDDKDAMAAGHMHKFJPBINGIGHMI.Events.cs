@@ -92,6 +92,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4104, new Quantum.Communication.Packets.Incoming.Links.OpenLinkEvent());
             AddEvent(4105, new Quantum.Communication.Packets.Incoming.Links.OpenLinkWithValuesEvent());
             AddEvent(4106, new Quantum.Communication.Packets.Incoming.Misc.EventTrackerEvent());
+
             // Social (P5): the user's own data on request and the favourite group's information (no group names their ids).
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4270, new Quantum.Communication.Packets.Incoming.UserInfoRequestEvent());
             AddEvent(4271, new Quantum.Communication.Packets.Incoming.Groups.GetHabboGroupInfoEvent());
