@@ -152,5 +152,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         WiredClickFurni = 177,
         WiredClickTile = 178,
         slot_machine_timer = 179,
+        // EventsThree: the room timer furniture the room timer's events look for (no kind played it;
+        // 186, past every number the code casts).
+        RoomTimer = 186,
     }
 }

@@ -43,6 +43,9 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(13, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
             _events.TryAdd(14, new VelraNia.Communication.Packets.Incoming.User.GetOnlineCountEvent());
             _events.TryAdd(15, new NKLJCMLMOANDLMDLBNDAACKLPKKALEAJFEMH());
+            // EventsThree: another game's keep-alive and player action, under numbers of the group's block.
+            _events.TryAdd(4187, new Server.Communication.Packets.Incoming.KeepAliveEvent());
+            _events.TryAdd(4188, new Server.Communication.Packets.Incoming.PlayerActionEvent());
         }
 
         /// <summary>

@@ -84,6 +84,14 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3214, new KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN.MDOHDNHHHHKKHOMMIGGFGBGJLLEMNLNMDDMD());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
+
+            // EventsThree: the room timer's get, save and toggle, the room category change, the room's banned users and the room unban (no group names their ids).
+            AddEvent(4181, new Quantum.Communication.Packets.Incoming.Rooms.Furni.GetRoomTimerEvent());
+            AddEvent(4182, new Quantum.Communication.Packets.Incoming.Rooms.Furni.SaveRoomTimerEvent());
+            AddEvent(4183, new Quantum.Communication.Packets.Incoming.Rooms.Furni.ToggleRoomTimerEvent());
+            AddEvent(4184, new Quantum.Game.Modding.Options.ChangeRoomCategoryEvent());
+            AddEvent(4185, new Quantum.Game.Modding.Options.GetRoomBannedUsersEvent());
+            AddEvent(4186, new Plus.Networking.GameServer.Packets.Users.UnbanUserFromRoomEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)

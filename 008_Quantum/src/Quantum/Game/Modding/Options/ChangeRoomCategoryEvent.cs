@@ -1,9 +1,9 @@
+using Quantum.Communication;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Core;
-using Quantum.Game.GameClients;
-using Quantum.Game.Navigator;
-using Quantum.Game.Rooms;
+using CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Game.Modding.Options
 {
@@ -11,17 +11,17 @@ namespace Quantum.Game.Modding.Options
     {
         public ChangeRoomCategoryEvent()
         {
-            RuntimeInitializer.Initialize();
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         }
 
         public void Parse(GameClient src, ClientPacket dataRouter)
         {
-            if (!Plus.GetGame().GetRoomManager().TryGetRoom(dataRouter.PopInt(), out Room room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(dataRouter.PopInt(), out Room room))
             {
                 return;
             }
 
-            if (!room.CheckRights(src, true, false))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(src, true, false))
             {
                 return;
             }
@@ -32,11 +32,11 @@ namespace Quantum.Game.Modding.Options
             if (tradeSettings < 0 || tradeSettings > 2)
                 tradeSettings = 0;
 
-            if (!Plus.GetGame().GetNavigator().TryGetCategory(allowedCategory, out NavigatorCategory category))
+            if (!QuantumEnvironment.GetGame().GetNavigator().TryGetCategory(allowedCategory, out NavigatorCategory category))
             {
                 allowedCategory = 36;
             }
-            else if (category.GetCategoryType() != NavigatorCategoryType.Category || category.GetRequiredRank() > src.GetHabbo().GetRank())
+            else if (category.GetCategoryType() != 0 || category.GetRequiredRank() > src.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GKKCMMPAAMDLGJBJNLJHJPCAOHGHEFNGGGLD())
             {
                 allowedCategory = 36;
             }

@@ -1,9 +1,9 @@
+using Quantum.Communication;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Rooms.Settings;
 using Quantum.Core;
-using Quantum.Game.GameClients;
-using Quantum.Game.Rooms;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Game.Modding.Options
 {
@@ -11,24 +11,24 @@ namespace Quantum.Game.Modding.Options
     {
         public GetRoomBannedUsersEvent()
         {
-            RuntimeInitializer.Initialize();
+            JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             AttachHandler(this);
         }
 
         public void Parse(GameClient src, ClientPacket dataRouter)
         {
-            if (!src.GetHabbo().IsInRoom())
+            if (!src.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
             {
                 return;
             }
 
-            Room room = src.GetHabbo().GetCurrentRoom();
+            Room room = src.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (room == null)
             {
                 return;
             }
 
-            if (!room.CheckRights(src, true, false))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(src, true, false))
             {
                 return;
             }

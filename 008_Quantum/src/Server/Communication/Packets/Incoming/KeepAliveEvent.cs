@@ -1,16 +1,14 @@
 using Fleck;
-using Server.Clients;
-using Server.Communication;
-using Server.Utilities;
+using Quantum.Runtime;
 
 namespace Server.Communication.Packets.Incoming
 {
-    internal class KeepAliveEvent : IPacketEvent
+    internal class KeepAliveEvent : HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
     {
         /// <summary>
         /// Receiving the message is enough; no reply or state change is needed.
         /// </summary>
-        public void Parse(GameClient session, string message, IWebSocketConnection socket)
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(GameClient session, string message, IWebSocketConnection socket)
         {
         }
 

@@ -1,14 +1,12 @@
 using Fleck;
 using System;
 using System.Runtime.CompilerServices;
-using Server.Clients;
-using Server.Communication;
-using Server.Lobbies;
-using Server.Utilities;
+using Match = FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL.EDNOJLJEIBHEENKDNEDNLLPOLCPEEOHKHPJA;
+using Quantum.Runtime;
 
 namespace Server.Communication.Packets.Incoming
 {
-    internal partial class PlayerActionEvent : IPacketEvent
+    internal partial class PlayerActionEvent : HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
     {
         /// <summary>
         /// Indexed by the numeric action id the client sends, so the order of these names is part
@@ -17,7 +15,7 @@ namespace Server.Communication.Packets.Incoming
         private static readonly string[] ActionNames;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Parse(GameClient session, string message, IWebSocketConnection socket)
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(GameClient session, string message, IWebSocketConnection socket)
         {
             // The first field is the action id; the remaining fields are forwarded unchanged to
             // the match.
@@ -40,14 +38,14 @@ namespace Server.Communication.Packets.Incoming
             }
 
             Match match;
-            if (!session.GetPlayer().TryGetMatch(out match))
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NCKINFOKLLLLIEAEENCEPCACMBJGPHFJGPOP(out match))
             {
                 return;
             }
 
             // The numeric id is replaced by its name before the match sees the action, e.g. "1"
             // followed by arguments becomes "UA_KILL_PLAYER" with the same arguments.
-            match.HandleAction(session, string.Join(Convert.ToChar(5).ToString(), parts));
+            match.LOKOAAILBFPJJJBJPLLDHDGFPJJABOOAHOHH(session, string.Join(Convert.ToChar(5).ToString(), parts));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

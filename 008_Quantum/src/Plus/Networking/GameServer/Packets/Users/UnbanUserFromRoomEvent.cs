@@ -1,8 +1,7 @@
-using Plus.HabboHotel.GameClients;
-using Plus.HabboHotel.Rooms;
-using Plus.HabboHotel.Users;
-using Plus.Networking.GameServer.Incoming;
 using Plus.Networking.GameServer.Outgoing;
+using Quantum.Communication;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
@@ -24,14 +23,14 @@ namespace Plus.Networking.GameServer.Packets.Users
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Parse(GameClient session, ClientPacket packet)
         {
-            if (!session.GetHabbo().InRoom())
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
             {
                 return;
             }
 
-            Room room = session.GetHabbo().GetCurrentRoom();
+            Room room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             // A missing room or failed rights check ends the request silently.
-            if (room == null || !room.CheckRights(session, true, false))
+            if (room == null || !room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false))
             {
                 return;
             }
@@ -43,7 +42,7 @@ namespace Plus.Networking.GameServer.Packets.Users
             int roomId = packet.PopInt();
             // Ids not on the ban list are ignored, so repeated requests get no second
             // confirmation.
-            if (!room.BannedUsers().Contains(userId))
+            if (!room.GetBannedUsers().Contains(userId))
             {
                 return;
             }
@@ -62,7 +61,7 @@ namespace Plus.Networking.GameServer.Packets.Users
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetCurrentRoomOf(object habbo)
         {
-            return ((Habbo)habbo).GetCurrentRoom();
+            return ((Habbo)habbo).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,7 +91,7 @@ namespace Plus.Networking.GameServer.Packets.Users
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            global::Plus.Runtime.RuntimeInitializer.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

@@ -1,10 +1,11 @@
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Outgoing.Rooms.Furni;
-using Quantum.Game.Clients;
-using Quantum.Game.Items;
-using Quantum.Game.Rooms;
 using Quantum.Game.Rooms.Timers;
+using Quantum.Communication;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using InteractionType = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
 {
@@ -15,28 +16,28 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
     class GetRoomTimerEvent : IPacketEvent
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void HandlePacket(Client session, C2SPacket packet)
+        public void Parse(GameClient session, ClientPacket packet)
         {
-            if (!session.GetHabbo().IsInRoom())
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
                 return;
 
             Room room;
-            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(session.GetHabbo().GetCurrentRoomId(), out room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out room))
                 return;
 
-            if (!room.CheckRights(session, true, false))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false))
                 return;
 
             if (room.Timer == null)
             {
                 // The loop does not stop at the first match, so with several timer items the last
                 // one found becomes the room timer.
-                foreach (Item item in room.GetRoomItemHandler().GetFloor().ToList())
+                foreach (Item item in room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().JOOHPOBEIPNEBLJPKCNEMCGIIFPBEGJKHJOJ().ToList())
                 {
-                    if (item.GetBaseItem().InteractionType != InteractionType.RoomTimer)
+                    if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB != InteractionType.RoomTimer)
                         continue;
 
-                    room.Timer = new RoomTimer(item.Id);
+                    room.Timer = new RoomTimer(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
                 }
             }
 

@@ -1,8 +1,9 @@
 using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Outgoing.Rooms.Furni;
-using Quantum.Game.Clients;
-using Quantum.Game.Items;
-using Quantum.Game.Rooms;
+using Quantum.Communication;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using InteractionType = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
 {
@@ -13,16 +14,16 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
     class SaveRoomTimerEvent : IPacketEvent
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void HandlePacket(Client session, C2SPacket packet)
+        public void Parse(GameClient session, ClientPacket packet)
         {
-            if (!session.GetHabbo().IsInRoom())
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
                 return;
 
             Room room;
-            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(session.GetHabbo().GetCurrentRoomId(), out room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out room))
                 return;
 
-            if (!room.CheckRights(session, true, false))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false))
                 return;
 
             if (room.Timer == null)
@@ -30,11 +31,11 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
 
             // The timer keeps only an item id, so the item may have been removed or replaced
             // since; both checks stop before any packet data is read.
-            Item item = room.GetRoomItemHandler().GetItem(room.Timer.ItemId);
+            Item item = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(room.Timer.ItemId);
             if (item == null)
                 return;
 
-            if (item.GetBaseItem().InteractionType != InteractionType.RoomTimer)
+            if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB != InteractionType.RoomTimer)
                 return;
 
             // Read order must match the client packet: mode, option, text, length.
@@ -52,8 +53,8 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
             room.Timer.Configure(mode, text, length, repeat);
 
             // Extra data is taken after configuring so the stored state holds the new settings.
-            item.ExtraData = room.Timer.GetExtraData();
-            item.UpdateState();
+            item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = room.Timer.GetExtraData();
+            item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
 
             session.SendPacket(new RoomTimerComposer(room.Timer));
         }

@@ -1,7 +1,8 @@
 using System.Runtime.CompilerServices;
-using Quantum.Game.Clients;
-using Quantum.Game.Items;
-using Quantum.Game.Rooms;
+using Quantum.Communication;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using InteractionType = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
 {
@@ -12,26 +13,26 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
     class ToggleRoomTimerEvent : IPacketEvent
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void HandlePacket(Client session, C2SPacket packet)
+        public void Parse(GameClient session, ClientPacket packet)
         {
-            if (!session.GetHabbo().IsInRoom())
+            if (!session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
                 return;
 
             Room room;
-            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(session.GetHabbo().GetCurrentRoomId(), out room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out room))
                 return;
 
-            if (!room.CheckRights(session, true, false))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(session, true, false))
                 return;
 
             if (room.Timer == null)
                 return;
 
-            Item item = room.GetRoomItemHandler().GetItem(room.Timer.ItemId);
+            Item item = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(room.Timer.ItemId);
             if (item == null)
                 return;
 
-            if (item.GetBaseItem().InteractionType != InteractionType.RoomTimer)
+            if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB != InteractionType.RoomTimer)
                 return;
 
             if (room.Timer.Enabled)
@@ -40,8 +41,8 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Furni
                 room.Timer.Enable();
 
             // Extra data is refreshed after the toggle so the stored state matches it.
-            item.ExtraData = room.Timer.GetExtraData();
-            item.UpdateState();
+            item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = room.Timer.GetExtraData();
+            item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
         }
     }
 }
