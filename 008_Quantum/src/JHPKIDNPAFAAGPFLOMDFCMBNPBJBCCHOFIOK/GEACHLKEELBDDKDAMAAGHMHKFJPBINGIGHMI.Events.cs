@@ -92,6 +92,9 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4184, new Quantum.Game.Modding.Options.ChangeRoomCategoryEvent());
             AddEvent(4185, new Quantum.Game.Modding.Options.GetRoomBannedUsersEvent());
             AddEvent(4186, new Plus.Networking.GameServer.Packets.Users.UnbanUserFromRoomEvent());
+            // Social (P5): the user's own data on request and the favourite group's information (no group names their ids).
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4270, new Quantum.Communication.Packets.Incoming.UserInfoRequestEvent());
+            AddEvent(4271, new Quantum.Communication.Packets.Incoming.Groups.GetHabboGroupInfoEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)
