@@ -47,6 +47,12 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.IO.Command.Commands.PullCommand());
             Register(new StaffCommands.OpenPageCommand());
             Register(new Commands.Administrator.RoomEventAlertCommand());
+            // Commands: setz, newbox, radio status and alert, poison ban, burn
+            Register(new Quantum.Chat.Commands.General.SetZCommand());
+            Register(new Quantum.Chat.Commands.General.NewBoxCommand());
+            Register(new Quantum.Chat.Commands.General.RadioStatusCommand());
+            Register(new Quantum.commands.type.CommandRadioAlert());
+            Register(new Quantum.Communication.Packets.Outgoing.Handshake.PoisonBanCommand());
         }
 
         /// <summary>

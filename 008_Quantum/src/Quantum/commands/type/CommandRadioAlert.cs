@@ -1,5 +1,6 @@
-using Quantum.modules;
-using Quantum.util;
+using CommandManager = NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA;
+using PlusEnvironment = Quantum.QuantumEnvironment;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.commands.type
 {
@@ -21,9 +22,9 @@ namespace Quantum.commands.type
         {
             // Holding either badge is enough to run the command; anyone else gets a whisper and
             // nothing is broadcast.
-            if (!Session.GetHabbo().GetBadgeComponent().HasBadge("DJJ01") && !Session.GetHabbo().GetBadgeComponent().HasBadge("KUS0247"))
+            if (!Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().HasBadge("DJJ01") && !Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().HasBadge("KUS0247"))
             {
-                Session.SendWhisper("Tal parece que no puedes ejecutar este comando.", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Tal parece que no puedes ejecutar este comando.", 1);
                 return;
             }
             if (Session == null || Room == null)
@@ -31,21 +32,21 @@ namespace Quantum.commands.type
             // Params[0] is the command itself, so a length of 1 means no message text was given.
             if (Params.Length == 1)
             {
-                Session.SendWhisper("Por favor, escribe el mensaje.", 0);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Por favor, escribe el mensaje.", 0);
                 return;
             }
             // All parameters from index 1 onward are joined into one message.
-            string message = CommandManager.MergeParams(Params, 1);
-            foreach (GameClient client in PlusEnvironment.GetGame().GetClientManager().GetClients)
+            string message = CommandManager.BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(Params, 1);
+            foreach (GameClient client in PlusEnvironment.GetGame().GetClientManager().HNMJALFGMBIMGEMHCFLPIBLABKCKMEAEJCAN())
             {
                 if (client.GetHabbo() == null)
                     continue;
-                if (!client.GetHabbo().isWebConnected())
+                if (!client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().isWebConnected())
                     continue;
                 // Players who are in a game still get this alert; only those with an ignore-alerts
                 // value above zero are skipped.
-                if (client.GetHabbo().getIgnoreAlerts() <= 0)
-                    client.SendWebSocket("45|" + message);
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().getIgnoreAlerts() <= 0)
+                    client.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("45|" + message);
             }
         }
     }

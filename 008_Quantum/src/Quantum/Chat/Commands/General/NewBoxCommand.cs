@@ -1,7 +1,6 @@
-using Quantum.Clients;
-using Quantum.Rooms;
-using Quantum.Chat.Commands;
+using Quantum.Commands;
 using System.Data.Common;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Chat.Commands.General {
     internal class NewBoxCommand : IChatCommand {
@@ -21,7 +20,7 @@ namespace Quantum.Chat.Commands.General {
         /// Each call adds one box. No arguments are read and no whisper confirms it.
         /// </summary>
         public void Execute(GameClient session, Room room, string[] args) {
-            session.GetHabbo().GetInventoryComponent().AddMysteryBox();
+            session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FGHHDJGBIFMOPHGCHLAPNCJAAFGLPPDKNLGM().AddMysteryBox();
         }
     }
 }

@@ -1,8 +1,7 @@
-using Quantum.Clients;
-using Quantum.Rooms;
 using Quantum.Radio;
-using Quantum.Chat.Commands;
+using Quantum.Commands;
 using System.Data.Common;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Chat.Commands.General {
     internal class RadioStatusCommand : IChatCommand {
@@ -20,7 +19,7 @@ namespace Quantum.Chat.Commands.General {
 
         public void Execute(GameClient session, Room room, string[] args) {
             // Either of the two rights is enough. Without both, the user only gets a whisper.
-            if (session.GetHabbo().GetPermissions().HasRight("DJJ01") || session.GetHabbo().GetPermissions().HasRight("KUS0247")) {
+            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("DJJ01") || session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("KUS0247")) {
                 if(args.Length != 1) {
                     // The match is case-sensitive, unlike the setz command, so "Off" falls to the
                     // default branch.
@@ -33,24 +32,24 @@ namespace Quantum.Chat.Commands.General {
                         case "live":
                             // "live" and "liveme" differ only in the flag passed with the current
                             // user. Each replaces any broadcast already set.
-                            QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast = new LiveBroadcast(session.GetHabbo(), false);
+                            QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast = new LiveBroadcast(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), false);
                             break;
                         case "liveme":
-                            QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast = new LiveBroadcast(session.GetHabbo(), true);
+                            QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast = new LiveBroadcast(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), true);
                             break;
                         default:
-                            session.SendWhisper("Parámetros inválidos: :rstatus " + this.Parameters, 1);
+                            session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Parámetros inválidos: :rstatus " + this.Parameters, 1);
                             return;
                     }
                     // The message is built from the manager's state after the change, with
                     // ShowUser choosing between the two live texts.
-                    session.SendWhisper("Cambios efectuados, ahora la radio "+(QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast==null? "no está en directo": (QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast.ShowUser? "está en directo y muestra tu usuario": "está en directo")), 1);
+                    session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Cambios efectuados, ahora la radio "+(QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast==null? "no está en directo": (QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast.ShowUser? "está en directo y muestra tu usuario": "está en directo")), 1);
                 } else {
-                    session.SendWhisper("Parámetros inválidos: :rstatus " + this.Parameters, 1);
+                    session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Parámetros inválidos: :rstatus " + this.Parameters, 1);
                     return;
                 }
             } else {
-                session.SendWhisper("Tal parece que no puedes ejecutar este comando.", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Tal parece que no puedes ejecutar este comando.", 1);
                 return;
             }
         }

@@ -1,9 +1,8 @@
 using System;
 using System.Linq;
-using Quantum.Clients;
-using Quantum.Rooms;
-using Quantum.Chat.Commands;
+using Quantum.Commands;
 using System.Data.Common;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Chat.Commands.General {
     internal class SetZCommand : IChatCommand {
@@ -27,8 +26,8 @@ namespace Quantum.Chat.Commands.General {
                 // The comparison is case-insensitive, and "off" and "stop" both disable. Height
                 // keeps its last value while inactive.
                 if(command_value == "off" || command_value == "stop") {
-                    session.GetHabbo().BuildHeight.Active = false;
-                    session.SendWhisper("[setz] Desactivado", 1);
+                    session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BuildHeight.Active = false;
+                    session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("[setz] Desactivado", 1);
                     return;
                 } else {
                     double z;
@@ -39,14 +38,14 @@ namespace Quantum.Chat.Commands.General {
                             z = -12;
                         if (z > 64)
                             z = 64;
-                        session.SendWhisper(string.Concat("[setz] Establecido a: ", z), 1);
+                        session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(string.Concat("[setz] Establecido a: ", z), 1);
                         // Height is stored before Active is set, so the flag is only turned on
                         // once a valid height is in place.
-                        session.GetHabbo().BuildHeight.Height = z;
-                        session.GetHabbo().BuildHeight.Active = true;
+                        session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BuildHeight.Height = z;
+                        session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BuildHeight.Active = true;
                         return;
                     }
-                    session.SendWhisper("[setz] Altura inválida", 1);
+                    session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("[setz] Altura inválida", 1);
                     return;
                 }
             }

@@ -1,10 +1,11 @@
 using System.Linq;
 using System.Text;
-using Quantum.Communication.Packets.Outgoing.Rooms.Notifications;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Rooms.Chat.Commands;
-using Quantum.HabboHotel.Users;
+using Quantum.Commands;
+using CommandManager = NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using PlusEnvironment = Quantum.QuantumEnvironment;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomNotificationComposer = KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO;
 
 namespace Quantum.Communication.Packets.Outgoing.Handshake
 {
@@ -39,54 +40,54 @@ namespace Quantum.Communication.Packets.Outgoing.Handshake
             // from the third on, and may be empty.
             if (o.Length != 1)
             {
-                y = CommandManager.MergeParams(o, 2);
-                s = PlusEnvironment.GetHabboByUsername(o[1]);
+                y = CommandManager.BKMKLOJNLHKHFEGKKEMCKAACJEEOPDMFIFBO(o, 2);
+                s = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.LPNPILCDENAEPCAHOFLLLDDFCGPFPDNELLIL(o[1]);
             }
             else
             {
-                e.SendWhisper("Introduce el usuario", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Introduce el usuario", 1);
                 return;
             }
 
             if (s == null)
             {
-                e.SendWhisper("No se encontró ese usuario en la base de datos", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No se encontró ese usuario en la base de datos", 1);
                 return;
             }
 
             // Holders of "mod_tool" can only be banned by issuers with "mod_ban_any", and even
             // then the rank check below still applies.
-            if (s.GetPermissions().HasRight("mod_tool") && !e.GetHabbo().GetPermissions().HasRight("mod_ban_any"))
+            if (s.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool") && !e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_ban_any"))
             {
-                e.SendWhisper("Ups, no puedes banear a ese usuario", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Ups, no puedes banear a ese usuario", 1);
                 return;
             }
 
             // Equal rank is refused too, so staff cannot ban peers.
-            if (s.Rank >= e.GetHabbo().Rank)
+            if (s.PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI >= e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI)
             {
-                e.SendWhisper("Claro que si campeón", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Claro que si campeón", 1);
                 return;
             }
 
-            x = s.Username;
+            x = s.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL();
 
-            b = PlusEnvironment.GetGame().GetClientManager().GetClientByUsername(s.Username);
+            b = PlusEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(s.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
 
             // The ban acts on a live client, so an offline user is refused after the database
             // lookup succeeds.
             if (b == null)
             {
-                e.SendWhisper("El usuario no está conectado.", 1);
+                e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("El usuario no está conectado.", 1);
                 return;
             }
 
-            PlusEnvironment.GetGame().GetModerationManager().PoisonBan(e, b, y);
+            PlusEnvironment.GetGame().GetModule04().PoisonBan(e, b, y);
 
             // Staff alert passes 0 and 5 to StaffAlert.
-            PlusEnvironment.GetGame().GetClientManager().StaffAlert(new RoomNotificationComposer("icon_banned", new StringBuilder("He destruido PERMANENTEMENTE a ").Append(x).Append(" con la razón: ").Append(y).Append("\n\n- ").Append(e.GetHabbo().Username).ToString(), "BUBBLE", "", ""), 0, 5);
+            PlusEnvironment.GetGame().GetClientManager().IKODJFFAHHNFNHMPNJHAKLMIPICCHIIAFDOD(new RoomNotificationComposer("icon_banned", new StringBuilder("He destruido PERMANENTEMENTE a ").Append(x).Append(" con la razón: ").Append(y).Append("\n\n- ").Append(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL()).ToString(), "BUBBLE", "", ""), 0, 5);
 
-            e.SendWhisper("Listo, intentaremos que '" + x + "' no acceda más, almenos por un muy largo tiempo.'", 1);
+            e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Listo, intentaremos que '" + x + "' no acceda más, almenos por un muy largo tiempo.'", 1);
             return;
         }
     }
