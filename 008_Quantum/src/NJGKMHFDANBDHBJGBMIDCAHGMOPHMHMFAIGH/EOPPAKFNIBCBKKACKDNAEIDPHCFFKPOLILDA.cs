@@ -53,6 +53,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.Chat.Commands.General.RadioStatusCommand());
             Register(new Quantum.commands.type.CommandRadioAlert());
             Register(new Quantum.Communication.Packets.Outgoing.Handshake.PoisonBanCommand());
+            Register(new Quantum.Game.Inventory.Commands.BurnCommand());
         }
 
         /// <summary>

@@ -25,6 +25,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// </summary>
         public bool isWebConnected() => AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() != null;
 
+        /// <summary>
+        /// The face the user's line toward another user takes (the burn command; declared
+        /// nowhere): nothing records a user's feeling toward another, so the plain face, 0.
+        /// </summary>
+        public int GetEmotionForUser(int userId, bool action) => 0;
+
         public class BuildHeightSetting
         {
             public bool Active;

@@ -1,10 +1,11 @@
 using System;
 using System.Threading.Tasks;
-using Quantum.Communication.Packets.Outgoing.Rooms.Chat;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Rooms.Chat.Commands;
-using Quantum.HabboHotel.Rooms.Games.Teams;
+using Quantum.Commands;
+using ChatComposer = NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA;
+using PlusEnvironment = Quantum.QuantumEnvironment;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using TEAM = EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP;
 
 namespace Quantum.Game.Inventory.Commands
 {
@@ -19,80 +20,80 @@ namespace Quantum.Game.Inventory.Commands
             // Only a missing name is rejected here. Any arguments after Params[1] are ignored.
             if (Params.Length == 1)
             {
-                Session.SendWhisper("Escribe el nombre de tu victima", 0);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Escribe el nombre de tu victima", 0);
                 return;
             }
 
-            GameClient TargetClient = PlusEnvironment.GetGame().GetClientManager().GetClientByUsername(Params[1]);
+            GameClient TargetClient = PlusEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(Params[1]);
             if (TargetClient == null)
             {
-                Session.SendWhisper("¡Oops! Probablemente el usuario no se encuentre en linea.", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Oops! Probablemente el usuario no se encuentre en linea.", 1);
                 return;
             }
 
-            RoomUser TargetUser = Room.GetRoomUserManager().GetRoomUserByHabbo(TargetClient.GetHabbo().Id);
+            RoomUser TargetUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (TargetUser == null)
             {
-                Session.SendWhisper("¡Oops! El usuario no está en la sala.", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Oops! El usuario no está en la sala.", 1);
                 return;
             }
 
-            if (TargetUser.Statusses.ContainsKey("lay"))
+            if (TargetUser.CNPAHOOGHMBGOPGMMAHDJOBGKLBKHFKCEBDH.ContainsKey("lay"))
             {
-                Session.SendWhisper("Creo que debería esperar a que este levantado...", 0);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Creo que debería esperar a que este levantado...", 0);
                 return;
             }
 
-            if (TargetUser.GetClient().GetHabbo().PetId > -1)
+            if (TargetUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PetId > -1)
             {
-                Session.SendWhisper("Dile NO al maltrato animal.", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Dile NO al maltrato animal.", 1);
                 return;
             }
 
-            if (TargetUser.IsTrading || TargetUser.Team != TEAM.NONE)
+            if (TargetUser.IKFPOOOEGOEDBOLBABENOMHBMGHMOOENBIIL() || TargetUser.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL != TEAM.None)
             {
-                Session.SendWhisper("No puedes hacer eso ahora mismo con este usuario.", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No puedes hacer eso ahora mismo con este usuario.", 1);
                 return;
             }
 
-            RoomUser ThisUser = Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id);
+            RoomUser ThisUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (ThisUser == null)
                 return;
 
-            if (Session.GetHabbo().CommandCooldown > PlusEnvironment.GetUnixTimestamp())
+            if (Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().CommandCooldown > PlusEnvironment.GetUnixTimestamp())
             {
-                Session.SendWhisper("Estás haciendo acciones demasiado rápido, despacio.", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Estás haciendo acciones demasiado rápido, despacio.", 1);
                 return;
             }
 
             // Chebyshev distance: all eight surrounding tiles count as adjacent. For example,
             // (3,4) to (4,5) passes, while (3,4) to (5,4) fails.
-            if (Math.Abs(TargetUser.X - ThisUser.X) > 1 || Math.Abs(TargetUser.Y - ThisUser.Y) > 1)
+            if (Math.Abs(TargetUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK - ThisUser.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK) > 1 || Math.Abs(TargetUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ - ThisUser.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) > 1)
             {
-                Session.SendWhisper("¡Oops! " + Params[1] + " está muy lejos de ti (8).", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Oops! " + Params[1] + " está muy lejos de ti (8).", 1);
                 return;
             }
 
             // The cooldown is set only after every check passes, so rejected attempts don't start
             // a wait.
-            Session.GetHabbo().CommandCooldown = PlusEnvironment.GetUnixTimestamp() + 5;
-            TargetUser.ApplyEffect(25);
+            Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().CommandCooldown = PlusEnvironment.GetUnixTimestamp() + 5;
+            TargetUser.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(25);
 
             if (TargetUser == ThisUser)
             {
                 // Self-burn checks CurrentEffect after effect 25 was just applied to this same
                 // user, so the torch wording depends on what ApplyEffect leaves in CurrentEffect.
-                Room.SendPacket(new ChatComposer(ThisUser.VirtualId, "* " + (ThisUser.CurrentEffect == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y se prende fuego a si mismo *", 0, ThisUser.LastBubble), false);
+                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "* " + (ThisUser.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y se prende fuego a si mismo *", 0, ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
             }
             else
             {
                 // Effect 5 is applied before the chat line is built, so the ternary below always
                 // reads 5 here and picks "Usa su antorcha".
-                ThisUser.ApplyEffect(5);
-                Room.SendPacket(new ChatComposer(ThisUser.VirtualId, "* " + (ThisUser.CurrentEffect == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y prende fuego a " + Params[1] + "*", Session.GetHabbo().GetEmotionForUser(TargetUser.UserId, true), ThisUser.LastBubble), false);
+                ThisUser.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(5);
+                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "* " + (ThisUser.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y prende fuego a " + Params[1] + "*", Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetEmotionForUser(TargetUser.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP, true), ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
             }
 
-            Room.SendPacket(new ChatComposer(TargetUser.VirtualId, "*¡OH NO! ME QUEMO ¡AYUDAAA!*", 4, 22), false);
+            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(TargetUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*¡OH NO! ME QUEMO ¡AYUDAAA!*", 4, 22), false);
             ResetEffect(TargetUser);
         }
 
@@ -107,7 +108,7 @@ namespace Quantum.Game.Inventory.Commands
             // previous one's reset clears the effect early.
             await Task.Delay(7000);
             if (User != null)
-                User.ApplyEffect(0);
+                User.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
         }
         #endregion
     }
