@@ -30,7 +30,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
         /// balances, the last name change, whether a name change is allowed, its mute and its home room; its
-        /// permissions, membership, effects, badges, friends and friend requests are read for it
+        /// permissions, membership, effects, badges, friends, friend requests and mystery box are read for it
         /// (its inventory when first asked for), and the statistics, builder settings and the
         /// per-user lists start empty.
         /// </summary>
@@ -65,6 +65,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user._component5.Init(user);
             user._component6 = new POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM.AJMFBCAAAKDFNIAHFNJMGBOCBADGKAHJIHAK(user);
             user._component11 = new CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE(user);
+            user._component8 = new FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI(user);
             user.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK = new JLGNGJEFPIOLDJBJKEAABFPDCFGPEOKHOGPN();
             user.HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC = new List<string>();
             user.PGADEFEJJMIOCDCLJDLGIKFNEANDOPJHMJJL = new List<int>();

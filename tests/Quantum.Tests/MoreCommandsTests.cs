@@ -1,0 +1,191 @@
+using System;
+using System.Linq;
+using System.Threading;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The plain chat commands of the Commands group (setz, newbox, radio status and alert, poison
+    /// ban, burn), said in a room through the room chat handler. The room: a 6x3 floor, door (0,0)
+    /// facing east; its owner (rank 7, badge DJJ01) and a player of rank 1 log in over TCP and enter it.
+    /// </summary>
+    [Collection("RoomTests")]
+    public class MoreCommandsTests
+    {
+        private const int Port = 30400;
+
+        private static void InRoom(string name, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[], GameTestClient[], BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[]> body)
+        {
+            TestDatabase();
+            int[] ranks = { 7, 1 };
+            int[] ids = new int[2];
+            int roomId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn" })
+                    db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
+                foreach (string command in new[] { "radio_status", "radio_alert" })
+                    db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 1)");
+                db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('DJJ01', 7)");
+                db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('mod_tool', 5)");
+                db.RunQuery("INSERT IGNORE INTO `furniture` (`id`, `item_name`, `public_name`) VALUES (4797, 'mystery_box', 'mystery_box')");
+                for (int i = 0; i < 2; i++)
+                {
+                    db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + i + "'");
+                    db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + i + "'");
+                    db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('" + name + i + "', " + ranks[i] + ")");
+                    ids[i] = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + i + "'");
+                    db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + ids[i] + ", '" + name + i + "')");
+                }
+                db.RunQuery("INSERT INTO `user_badges` (`user_id`, `badge_id`) VALUES (" + ids[0] + ", 'DJJ01')");
+                db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
+                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + ids[0] + ", 'p4_test')");
+                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = '" + name + "'");
+            }
+            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+            Assert.NotNull(room);
+            var sessions = new JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[2];
+            var clients = new GameTestClient[2];
+            var users = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[2];
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    clients[i] = new GameTestClient(Port);
+                    clients[i].Send(3021, false, "PRODUCTION-201611291003-338511768");
+                    clients[i].Send(4001, name + i);
+                    INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO manager = QuantumEnvironment.GetClientManager();
+                    for (int t = 0; t < 50 && manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]) == null; t++)
+                        Thread.Sleep(100);
+                    sessions[i] = manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
+                    Assert.NotNull(sessions[i]);
+                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(sessions[i]));
+                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
+                }
+                body(room, sessions, clients, users);
+            }
+            finally
+            {
+                foreach (GameTestClient client in clients)
+                    client?.Dispose();
+                connections.Destroy();
+                game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+            }
+        }
+
+        private static void Say(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message) =>
+            OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC.CGJOIOMNJPGCFHDKOPECLDDDJLBCOLECGMMO(session,
+                new OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM(0, GameTestClient.Frame(0, message, 0).Skip(4).ToArray()), false);
+
+        private static string Whisper(GameTestClient client)
+        {
+            while (true)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
+                {
+                    packet.ReadInt();
+                    return packet.ReadString();
+                }
+            }
+        }
+
+        private static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI Habbo(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session) => session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+
+        [Fact]
+        public void SetzClampsAndKeepsTheBuildHeightAndNewboxPutsABoxInTheInventory()
+        {
+            InRoom("p12setz", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":setz 100");
+                Assert.Equal("[setz] Establecido a: 64", Whisper(clients[0]));
+                Assert.True(Habbo(sessions[0]).BuildHeight.Active);
+                Assert.Equal(64d, Habbo(sessions[0]).BuildHeight.Height);
+                Say(sessions[0], ":setz OFF");
+                Assert.Equal("[setz] Desactivado", Whisper(clients[0]));
+                Assert.False(Habbo(sessions[0]).BuildHeight.Active);
+                Say(sessions[0], ":setz alto");
+                Assert.Equal("[setz] Altura inválida", Whisper(clients[0]));
+
+                int userId = Habbo(sessions[0]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                Say(sessions[0], ":restricted_newbox");
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `items` WHERE `user_id` = " + userId + " AND `base_item` = 4797"));
+            });
+        }
+
+        [Fact]
+        public void TheRadioGoesLiveForARightsHolderAndItsAlertsAndStatusRefuseTheOthers()
+        {
+            InRoom("p12radio", (room, sessions, clients, users) =>
+            {
+                Say(sessions[1], ":radio_status live");
+                Assert.Equal("Tal parece que no puedes ejecutar este comando.", Whisper(clients[1]));
+                Say(sessions[1], ":radio_alert hola");
+                Assert.Equal("Tal parece que no puedes ejecutar este comando.", Whisper(clients[1]));
+
+                Say(sessions[0], ":radio_status liveme");
+                Assert.Equal("Cambios efectuados, ahora la radio está en directo y muestra tu usuario", Whisper(clients[0]));
+                Assert.Same(Habbo(sessions[0]), QuantumEnvironment.GetGame().GetRadioManager().LiveBroadcast.User);
+                Say(sessions[0], ":radio_status off");
+                Assert.Equal("Cambios efectuados, ahora la radio no está en directo", Whisper(clients[0]));
+                Say(sessions[0], ":radio_alert");
+                Assert.Equal("Por favor, escribe el mensaje.", Whisper(clients[0]));
+            });
+        }
+
+        [Fact]
+        public void ThePoisonBanBansAndDropsAPlayerAndRefusesAModerator()
+        {
+            InRoom("p12poi", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":poi p12poi0 yo");
+                Assert.Equal("Ups, no puedes banear a ese usuario", Whisper(clients[0]));
+
+                Say(sessions[0], ":poi p12poi1 spam");
+                Assert.Equal("Listo, intentaremos que 'p12poi1' no acceda más, almenos por un muy largo tiempo.'", Whisper(clients[0]));
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `bans` WHERE `bantype` = 'user' AND `value` = 'p12poi1' AND `reason` = 'spam' AND `added_by` = 'p12poi0'"));
+                Assert.True(sessions[1].BJMLHBEPBPFAHLLKFBNDLOMLEHAHNIHLNKBF);
+            });
+        }
+
+        [Fact]
+        public void BurnSetsANeighbourOnFireOnceInItsCooldownAndRefusesOneFarOff()
+        {
+            InRoom("p12burn", (room, sessions, clients, users) =>
+            {
+                users[1].FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(4, 2);
+                for (int i = 0; i < 100 && !(users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 4 && users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == 2 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK); i++)
+                    Thread.Sleep(50);
+                Say(sessions[0], ":restricted_burn p12burn1");
+                Assert.Equal("¡Oops! p12burn1 está muy lejos de ti (8).", Whisper(clients[0]));
+
+                users[1].FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(1, 1);
+                for (int i = 0; i < 100 && !(users[1].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 1 && users[1].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ == 1 && !users[1].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK); i++)
+                    Thread.Sleep(50);
+                Say(sessions[0], ":restricted_burn p12burn1");
+                GameTestClient.Packet chat;
+                do
+                    chat = clients[1].Receive();
+                while (chat.Header != (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA || chat.ReadInt() != users[1].MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                Assert.Equal("*¡OH NO! ME QUEMO ¡AYUDAAA!*", chat.ReadString());
+                Assert.Equal(25, users[1].JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC());
+
+                Say(sessions[0], ":restricted_burn p12burn1");
+                Assert.Equal("Estás haciendo acciones demasiado rápido, despacio.", Whisper(clients[0]));
+            });
+        }
+    }
+}
