@@ -31,7 +31,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn" })
+                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn", "cloneroom" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 foreach (string command in new[] { "radio_status", "radio_alert" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 1)");
@@ -150,6 +150,8 @@ namespace Quantum.Tests
         {
             InRoom("p12poi", (room, sessions, clients, users) =>
             {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    db.RunQuery("DELETE FROM `bans` WHERE `value` = 'p12poi1'");
                 Say(sessions[0], ":poi p12poi0 yo");
                 Assert.Equal("Ups, no puedes banear a ese usuario", Whisper(clients[0]));
 
@@ -185,6 +187,30 @@ namespace Quantum.Tests
 
                 Say(sessions[0], ":restricted_burn p12burn1");
                 Assert.Equal("Estás haciendo acciones demasiado rápido, despacio.", Whisper(clients[0]));
+            });
+        }
+    
+        [Fact]
+        public void CloneroomCopiesTheRoomAndItsFurnitureToTheNamedUser()
+        {
+            InRoom("p12clone", (room, sessions, clients, users) =>
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) VALUES (" + Habbo(sessions[0]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + ", " + room.RoomId + ", 4797, '', 2, 1)");
+                Say(sessions[0], ":cloneroom nadie");
+                Assert.Equal("Target is null", Whisper(clients[0]));
+
+                Say(sessions[0], ":cloneroom p12clone1");
+                Assert.StartsWith("Clone done, took ", Whisper(clients[0]));
+                string answer = Whisper(clients[0]);
+                Assert.StartsWith("New room id is ", answer);
+                int cloneId = int.Parse(answer.Substring("New room id is ".Length));
+                int playerId = Habbo(sessions[1]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `rooms` WHERE `id` = " + cloneId + " AND `owner_id` = " + playerId + " AND `caption` = 'p12clone' AND `model_name` = 'p4_test'"));
+                    Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `items` WHERE `room_id` = " + cloneId + " AND `user_id` = " + playerId + " AND `base_item` = 4797 AND `x` = 2 AND `y` = 1"));
+                }
             });
         }
     }

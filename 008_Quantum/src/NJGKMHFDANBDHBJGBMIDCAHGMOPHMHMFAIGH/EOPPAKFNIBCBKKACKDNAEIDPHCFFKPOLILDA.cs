@@ -47,13 +47,14 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.IO.Command.Commands.PullCommand());
             Register(new StaffCommands.OpenPageCommand());
             Register(new Commands.Administrator.RoomEventAlertCommand());
-            // Commands: setz, newbox, radio status and alert, poison ban, burn
+            // Commands: setz, newbox, radio status and alert, poison ban, burn, cloneroom
             Register(new Quantum.Chat.Commands.General.SetZCommand());
             Register(new Quantum.Chat.Commands.General.NewBoxCommand());
             Register(new Quantum.Chat.Commands.General.RadioStatusCommand());
             Register(new Quantum.commands.type.CommandRadioAlert());
             Register(new Quantum.Communication.Packets.Outgoing.Handshake.PoisonBanCommand());
             Register(new Quantum.Game.Inventory.Commands.BurnCommand());
+            Register(new Mango.Habbo.Commands.Self.CloneCommand());
         }
 
         /// <summary>

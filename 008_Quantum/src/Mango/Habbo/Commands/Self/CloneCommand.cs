@@ -1,6 +1,8 @@
 using System;
-using Mango.Habbo.GameClients;
-using Mango.Habbo.Rooms;
+using Quantum.Commands;
+using MangoEnvironment = Quantum.QuantumEnvironment;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomData = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI;
 
 namespace Mango.Habbo.Commands.Self
 {
@@ -23,12 +25,12 @@ namespace Mango.Habbo.Commands.Self
 
         public void Execute(GameClient session, Room room, string[] parameters)
         {
-            GameClient target = MangoEnvironment.GetGame().GetClientManager().GetClientByUsername(parameters[1]);
+            GameClient target = MangoEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(parameters[1]);
             // A user with no loaded Habbo counts as absent, so offline or half-connected names
             // stop here before any copy.
             if (target == null || target.GetHabbo() == null)
             {
-                session.SendWhisper("Target is null", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Target is null", 1);
                 return;
             }
 
@@ -39,8 +41,8 @@ namespace Mango.Habbo.Commands.Self
             RoomData clonedRoom = MangoEnvironment.GetGame().GetRoomManager().CloneRoom(target, room.RoomId);
             TimeSpan elapsed = DateTime.Now - start;
 
-            session.SendWhisper("Clone done, took " + elapsed.TotalMilliseconds + "ms to complete", 0);
-            session.SendWhisper("New room id is " + clonedRoom.RoomId, 1);
+            session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Clone done, took " + elapsed.TotalMilliseconds + "ms to complete", 0);
+            session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("New room id is " + clonedRoom.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, 1);
         }
     }
 }
