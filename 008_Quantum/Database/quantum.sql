@@ -147,6 +147,7 @@ CREATE TABLE IF NOT EXISTS `users` (
   `time_muted` INT NOT NULL DEFAULT 0,
   `last_change` INT NOT NULL DEFAULT 0,
   `changename` ENUM('0','1') NOT NULL DEFAULT '0',
+  `account_created` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`),
   UNIQUE KEY `username` (`username`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

@@ -16,7 +16,7 @@ namespace Quantum.Tests
     /// <summary>
     /// The plain chat commands of the Commands group (setz, newbox, radio status and alert, poison
     /// ban, burn), said in a room through the room chat handler. The room: a 6x3 floor, door (0,0)
-    /// facing east; its owner (rank 7, badge DJJ01) and a player of rank 1 log in over TCP and enter it.
+    /// facing east; its owner (rank 7, badge DJJ01, account of long ago) and a player of rank 1 (account made now) log in over TCP and enter it.
     /// </summary>
     [Collection("RoomTests")]
     public class MoreCommandsTests
@@ -31,7 +31,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn", "cloneroom" })
+                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn", "cloneroom", "usernew" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 foreach (string command in new[] { "radio_status", "radio_alert" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 1)");
@@ -42,7 +42,7 @@ namespace Quantum.Tests
                 {
                     db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + i + "'");
                     db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + i + "'");
-                    db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('" + name + i + "', " + ranks[i] + ")");
+                    db.RunQuery("INSERT INTO `users` (`username`, `rank`, `account_created`) VALUES ('" + name + i + "', " + ranks[i] + ", " + (i == 1 ? "UNIX_TIMESTAMP()" : "0") + ")");
                     ids[i] = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + i + "'");
                     db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + ids[i] + ", '" + name + i + "')");
                 }
@@ -211,6 +211,19 @@ namespace Quantum.Tests
                     Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `rooms` WHERE `id` = " + cloneId + " AND `owner_id` = " + playerId + " AND `caption` = 'p12clone' AND `model_name` = 'p4_test'"));
                     Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `items` WHERE `room_id` = " + cloneId + " AND `user_id` = " + playerId + " AND `base_item` = 4797 AND `x` = 2 AND `y` = 1"));
                 }
+            });
+        }
+    
+        [Fact]
+        public void UsernewListsTheRoomsUsersWhoseAccountsAreUnderADayOld()
+        {
+            InRoom("p12new", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":usernew");
+                GameTestClient.Packet list = ReceiveUntil(clients[0], (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.NewUsersComposer);
+                Assert.Equal(1, list.ReadInt());
+                Assert.Equal(Habbo(sessions[1]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), list.ReadInt());
+                Assert.Equal("p12new1", list.ReadString());
             });
         }
     }

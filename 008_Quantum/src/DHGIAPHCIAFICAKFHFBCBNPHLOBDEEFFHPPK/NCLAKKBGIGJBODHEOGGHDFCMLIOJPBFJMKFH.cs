@@ -196,6 +196,9 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // The group purchase's reply (AJPCJG…, which the group purchase handler sends with no
         // values), from 2350.
         AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF = 2350,
+        // The Commands group's plain chat commands' reply that no file declared (the usernew
+        // command's new users), from 2530.
+        NewUsersComposer = 2530,
     }
 
     /// <summary>

@@ -47,7 +47,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.IO.Command.Commands.PullCommand());
             Register(new StaffCommands.OpenPageCommand());
             Register(new Commands.Administrator.RoomEventAlertCommand());
-            // Commands: setz, newbox, radio status and alert, poison ban, burn, cloneroom
+            // Commands: setz, newbox, radio status and alert, poison ban, burn, cloneroom, usernew
             Register(new Quantum.Chat.Commands.General.SetZCommand());
             Register(new Quantum.Chat.Commands.General.NewBoxCommand());
             Register(new Quantum.Chat.Commands.General.RadioStatusCommand());
@@ -55,6 +55,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.Communication.Packets.Outgoing.Handshake.PoisonBanCommand());
             Register(new Quantum.Game.Inventory.Commands.BurnCommand());
             Register(new Mango.Habbo.Commands.Self.CloneCommand());
+            Register(new StaffCommands.UserNewCommand());
         }
 
         /// <summary>

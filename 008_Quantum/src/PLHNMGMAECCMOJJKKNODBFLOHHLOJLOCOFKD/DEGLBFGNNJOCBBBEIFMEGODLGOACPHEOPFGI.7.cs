@@ -29,7 +29,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
-        /// balances, the last name change, whether a name change is allowed, its mute and its home room; its
+        /// balances, the last name change, whether a name change is allowed, its mute, its home room and account date; its
         /// permissions, membership, effects, badges, friends, friend requests and mystery box are read for it
         /// (its inventory when first asked for), and the statistics, builder settings and the
         /// per-user lists start empty.
@@ -51,6 +51,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.AHNCIMLIAILBIPHJEBJHJKLBEFDEOGPLCNIC = Convert.ToString(row["changename"]) == "1";
             user._timeMuted = Convert.ToDouble(row["time_muted"]);
             user.MJBFHMLMMLPLKNGOGNNAGLFEBDFJJLDCMILK = Convert.ToInt32(row["home_room"]);
+            user.AccountCreated = Convert.ToDouble(row["account_created"]);
             user.PetId = -1;
             // No bot controlled: its readers (the walk, the chat, the look) take -1 or below as none.
             user.DLCLMDAMPKHAOMBFAIOAKJAHOBENGLGAFPNH = -1;

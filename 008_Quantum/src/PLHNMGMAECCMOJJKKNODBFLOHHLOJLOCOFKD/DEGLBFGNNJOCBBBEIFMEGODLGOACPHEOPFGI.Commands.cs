@@ -15,6 +15,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         public double CommandCooldown;
 
         /// <summary>
+        /// When the account was made, in Unix seconds (the usernew command; declared nowhere), from
+        /// the users row's account_created.
+        /// </summary>
+        public double AccountCreated;
+
+        /// <summary>
         /// The alerts the user turned away (the radio alert; declared nowhere): nothing sets it, so 0.
         /// </summary>
         public int getIgnoreAlerts() => 0;

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Commands;
-using GameClients;
 using Outgoing.Users;
-using Rooms;
-using Server;
-using Users;
+using Quantum;
+using Quantum.Commands;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace StaffCommands
 {
@@ -34,18 +34,18 @@ namespace StaffCommands
         {
             List<Habbo> newUsers = new List<Habbo>();
 
-            foreach (RoomUser roomUser in room.GetRoomUserManager().GetUserList())
+            foreach (RoomUser roomUser in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 // Users without a client are skipped, since the account details are read through
                 // the client.
-                if (roomUser.GetClient() == null)
+                if (roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
                 {
                     continue;
                 }
 
-                if (Convert.ToInt32(Math.Ceiling((QuantumEnvironment.GetUnixTimestamp() - Convert.ToDouble(roomUser.GetClient().GetHabbo().AccountCreated)))) < 24 * 60 * 60)
+                if (Convert.ToInt32(Math.Ceiling((QuantumEnvironment.GetUnixTimestamp() - Convert.ToDouble(roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AccountCreated)))) < 24 * 60 * 60)
                 {
-                    newUsers.Add(roomUser.GetClient().GetHabbo());
+                    newUsers.Add(roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
                 }
             }
 
