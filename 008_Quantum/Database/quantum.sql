@@ -557,6 +557,7 @@ CREATE TABLE IF NOT EXISTS `moderation_tickets` (
   `type` INT NOT NULL DEFAULT 0,
   `reported_id` INT NOT NULL DEFAULT 0,
   `message` TEXT NOT NULL,
+  `room_id` INT NOT NULL DEFAULT 0,
   `chats` TEXT NOT NULL,
   `status` ENUM('open','picked','closed') NOT NULL DEFAULT 'open',
   `moderator_id` INT NOT NULL DEFAULT 0,

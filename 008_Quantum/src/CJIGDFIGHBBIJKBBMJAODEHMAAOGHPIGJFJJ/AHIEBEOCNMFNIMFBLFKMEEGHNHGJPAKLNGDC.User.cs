@@ -11,20 +11,22 @@ namespace CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ
     {
         /// <summary>
         /// Raises a ticket: who sent it (0 for the system, when no session is given), its
-        /// category and type, the reported user, the message and the chat lines it carries (each
-        /// "user id: text"); it waits, open, for a moderator.
+        /// category and type, the reported user, the message, the room its sender is in (0 when
+        /// none) and the chat lines it carries (each "user id: text"); it waits, open, for a
+        /// moderator.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void HGENBFGMJGAIHGOCMOHHOADBBJCFMILNEGPN(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, int categoryId, int type, int reportedId, string message, List<Tuple<int, string>> chats)
         {
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                dbClient.SetQuery("INSERT INTO `moderation_tickets` (`sender_id`, `category_id`, `type`, `reported_id`, `message`, `chats`, `status`, `moderator_id`, `timestamp`) VALUES (@sender, @category, @type, @reported, @message, @chats, 'open', 0, @now)");
+                dbClient.SetQuery("INSERT INTO `moderation_tickets` (`sender_id`, `category_id`, `type`, `reported_id`, `message`, `room_id`, `chats`, `status`, `moderator_id`, `timestamp`) VALUES (@sender, @category, @type, @reported, @message, @room, @chats, 'open', 0, @now)");
                 dbClient.AddParameter("sender", session != null && session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null ? session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() : 0);
                 dbClient.AddParameter("category", categoryId);
                 dbClient.AddParameter("type", type);
                 dbClient.AddParameter("reported", reportedId);
                 dbClient.AddParameter("message", message);
+                dbClient.AddParameter("room", session?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()?.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()?.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO ?? 0);
                 dbClient.AddParameter("chats", string.Join("\n", chats.Select(chat => chat.Item1 + ": " + chat.Item2)));
                 dbClient.AddParameter("now", QuantumEnvironment.GetUnixTimestamp());
                 dbClient.RunQuery();

@@ -196,6 +196,13 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // The group purchase's reply (AJPCJG…, which the group purchase handler sends with no
         // values), from 2350.
         AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF = 2350,
+        // The replies of the plain events of EventsTwo that no file declared, each written from its
+        // caller: the bare reply to a request, a room's chat log, a room's information and a
+        // ticket's chat log for staff; from 2570.
+        ResponseComposer = 2570,
+        ModeratorRoomChatlogComposer = 2571,
+        ModeratorRoomInfoComposer = 2572,
+        ModeratorTicketChatlogComposer = 2573,
     }
 
     /// <summary>

@@ -33,5 +33,13 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
         PHOTO_PURCHASE,
         // A furniture used in a room, with its furniture id (the use handler, UseItemEvent).
         ExploreFindItem,
+        // An avatar's action and sign in a room, the wave, and an action several avatars play at
+        // once (the action and sign events, ActionEvent and ApplySignEvent).
+        TrackedAction,
+        SocialWave,
+        TrackedSign,
+        AvatarSign,
+        AvatarAction,
+        GroupAction,
     }
 }

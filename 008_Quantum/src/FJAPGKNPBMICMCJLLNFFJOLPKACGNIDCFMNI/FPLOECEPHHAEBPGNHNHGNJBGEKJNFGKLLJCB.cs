@@ -152,5 +152,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         WiredClickFurni = 177,
         WiredClickTile = 178,
         slot_machine_timer = 179,
+        // The furniture a sign held up in the room sets off (the sign event, ApplySignEvent), past
+        // the numbers cast bare.
+        SignTrigger = 186,
     }
 }

@@ -84,6 +84,16 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3214, new KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN.MDOHDNHHHHKKHOMMIGGFGBGJLLEMNLNMDDMD());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
+
+            // EventsTwo: staff's room chat log, room information and ticket chat log, the cancel of an interaction, an avatar's action and sign, a client's logged message, the bare request (ids given nowhere: 4141-4148).
+            AddEvent(4141, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomChatlogEvent());
+            AddEvent(4142, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomInfoEvent());
+            AddEvent(4143, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorTicketChatlogsEvent());
+            AddEvent(4144, new Quantum.Communication.Packets.Incoming.Rooms.Actions.CancelInteractionEvent());
+            AddEvent(4145, new Quantum.Communication.Packets.Incoming.Rooms.Avatar.ActionEvent());
+            AddEvent(4146, new Quantum.Communication.Packets.Incoming.Rooms.Avatar.ApplySignEvent());
+            AddEvent(4147, new Quantum.Communication.Packets.Incoming.Handlers.LogClientMessageEvent());
+            AddEvent(4148, new Quantum.Communication.Packets.Incoming.Handlers.RequestComposerEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)

@@ -4,25 +4,27 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
     public class LogClientMessageEvent : Quantum.Communication.IPacketEvent
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Parse(Quantum.Game.Clients.GameClient session, Quantum.Communication.Packets.Incoming.ClientPacket packet)
+        public void Parse(GameClient session, ClientPacket packet)
         {
-            if (session.GetPlayer() != null)
+            if (session.GetHabbo() != null)
             {
                 string message = (string)PopString(packet);
-                Quantum.Game.Logs.LogManager.Log(Quantum.Game.Logs.LogType.ClientMessage, session, message, 24);
+                // The line goes to the chat manager's log queue, which writes it to logs_client_staff
+                // with the user, the room it is in and its machine id.
+                QuantumEnvironment.GetGame().GetChatManager().CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF().AddStaffLog(new KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL.IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), session.MachineId, QuantumEnvironment.GetUnixTimestamp()));
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LogClientMessageEvent()
         {
-            Quantum.Core.Startup.EnsureInitialized();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object PopString(object packet)
         {
-            return ((Quantum.Communication.Packets.Incoming.ClientPacket)packet).PopString();
+            return ((ClientPacket)packet).PopString();
         }
     }
 }

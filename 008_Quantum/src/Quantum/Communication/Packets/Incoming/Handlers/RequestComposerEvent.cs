@@ -1,8 +1,6 @@
 using System.Runtime.CompilerServices;
 using Quantum.Core;
-using Quantum.Messages;
 using Quantum.Communication.Packets.Outgoing;
-using Quantum.HabboHotel.GameClients;
 
 namespace Quantum.Communication.Packets.Incoming.Handlers
 {
@@ -21,7 +19,7 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
         [MethodImpl(MethodImplOptions.NoInlining)]
         public RequestComposerEvent()
         {
-            ModuleQuantum.Runtime.RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

@@ -2,12 +2,9 @@ using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Moderation;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Users;
 using Quantum.HabboHotel.Users.Permissions;
-using Quantum.Messages;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Communication.Packets.Incoming.Moderation
 {
@@ -27,7 +24,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             {
                 return;
             }
-            if (!HasRight(GetHabbo(session).GetPermissions(), "mod_see_whispers"))
+            if (!HasRight(GetHabbo(session).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK(), "mod_see_whispers"))
             {
                 return;
             }
@@ -36,7 +33,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             Room room;
             // Only rooms currently held by the room manager are found; any other id ends the
             // request with no reply.
-            if (!GetGame().GetRoomManager().TryGetRoom(PopInt(packet), out room))
+            if (!GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(PopInt(packet), out room))
             {
                 return;
             }
@@ -48,7 +45,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             }
             catch
             {
-                session.SendNotification("Overflow :/");
+                session.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Overflow :/");
             }
         }
 
@@ -61,7 +58,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Habbo GetHabbo(GameClient session)
         {
-            return session.GetHabbo();
+            return session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,7 +74,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Game GetGame()
+        internal static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game GetGame()
         {
             return QuantumEnvironment.GetGame();
         }

@@ -2,12 +2,13 @@ using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Moderation;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Users;
 using Quantum.HabboHotel.Users.Permissions;
-using Quantum.Messages;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomData = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI;
+using RoomManager = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using RoomUserManager = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN;
 
 namespace Quantum.Communication.Packets.Incoming.Moderation
 {
@@ -35,11 +36,11 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             Room room;
             // The lookup result is not checked. A room that isn't loaded leaves room null, and the
             // owner is then reported as absent.
-            GetRoomManager(QuantumEnvironment.GetGame()).TryGetRoom(roomId, out room);
+            GetRoomManager(QuantumEnvironment.GetGame()).FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out room);
             // The owner counts as present only if a user in the loaded room matches the stored
             // owner name. For example, an owner elsewhere in the hotel while the room stays loaded
             // is reported absent.
-            session.SendPacket(new ModeratorRoomInfoComposer(data, room != null && GetRoomUserByHabbo(room.GetRoomUserManager(), data.OwnerName) != null));
+            session.SendPacket(new ModeratorRoomInfoComposer(data, room != null && GetRoomUserByHabbo(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), data.KIJLFFMOCJGBJMNIFHNGEMINOKJHGOMKODDC) != null));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,16 +50,25 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             InitializeHandler(this);
         }
 
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state, so it needs
+        /// nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeHandler(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Habbo GetHabbo(GameClient session)
         {
-            return session.GetHabbo();
+            return session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PermissionComponent GetPermissions(Habbo habbo)
         {
-            return habbo.GetPermissions();
+            return habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -68,7 +78,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static RoomManager GetRoomManager(Game game)
+        internal static RoomManager GetRoomManager(EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game)
         {
             return game.GetRoomManager();
         }
@@ -76,13 +86,13 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RoomData GenerateRoomData(RoomManager manager, int roomId)
         {
-            return manager.GenerateRoomData(roomId);
+            return manager.JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(roomId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RoomUser GetRoomUserByHabbo(RoomUserManager manager, string username)
         {
-            return manager.GetRoomUserByHabbo(username);
+            return manager.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(username);
         }
     }
 }

@@ -2,13 +2,9 @@ using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Moderation;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.GameClients;
 using Quantum.HabboHotel.Moderation;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Users;
 using Quantum.HabboHotel.Users.Permissions;
-using Quantum.Messages;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Communication.Packets.Incoming.Moderation
 {
@@ -45,7 +41,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             }
             // Room data comes from the ticket's stored room id, so a room that is not loaded still
             // resolves, and the result is passed on without a null check.
-            RoomData data = GetGame().GetRoomManager().GenerateRoomData(ticket.RoomId);
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI data = GetGame().GetRoomManager().JPFBJELEKIGMNNIFBGLJEFNMPCOEOLCLLGIF(ticket.RoomId);
             // The ticket's own timestamp is passed, not the current time, so the log is placed at
             // the moment of the report.
             session.SendPacket(new ModeratorTicketChatlogComposer(ticket, data, ticket.Timestamp));
@@ -58,16 +54,25 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             InitializeHandler(this);
         }
 
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state, so it needs
+        /// nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeHandler(object instance)
+        {
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Habbo GetHabbo(GameClient session)
         {
-            return session.GetHabbo();
+            return session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static PermissionComponent GetPermissions(Habbo habbo)
         {
-            return habbo.GetPermissions();
+            return habbo.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -77,7 +82,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Game GetGame()
+        internal static EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game GetGame()
         {
             return QuantumEnvironment.GetGame();
         }
@@ -89,7 +94,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static ModerationTicket GetTicket(ModerationManager manager, int ticketId)
+        internal static ModerationTicket GetTicket(CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ.AHIEBEOCNMFNIMFBLFKMEEGHNHGJPAKLNGDC manager, int ticketId)
         {
             return manager.GetTicket(ticketId);
         }

@@ -1,8 +1,9 @@
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Items;
 using Quantum.HabboHotel.Rooms;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using InteractionType = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 using Quantum.HabboHotel.Users.Components;
 using Quantum.Utilities;
 
@@ -19,30 +20,30 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Actions
                 return;
             // Reads past the leading int, which is never used.
             packet.PopInt();
-            Room room = session.GetHabbo().GetCurrentRoom();
+            Room room = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (room == null)
                 return;
             // Stops when the player is no longer in the room, so no teleport is touched.
-            if (room.GetRoomUserManager().GetRoomUserByHabbo(session.GetHabbo().GetId()) == null)
+            if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
                 return;
-            foreach (Item item in room.GetRoomItemHandler().GetFurniObjects(InteractionType.TELEPORT))
+            foreach (Item item in room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().HAKMELLNCNOLDCPJAPOKICJDPKJKELAINDII(InteractionType.Teleport))
             {
                 // Stops at the first match, so at most one teleport is freed per packet.
-                if (item.InteractingUser == session.GetHabbo().GetId())
+                if (item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
                 {
-                    item.InteractingUser = 0;
+                    item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                     break;
                 }
                 // A match here also resets ExtraData and pushes a state update, which a match on
                 // InteractingUser does not.
-                if (item.InteractingUser2 != session.GetHabbo().GetId())
+                if (item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO != session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
                     continue;
-                item.InteractingUser2 = 0;
-                item.ExtraData = ExtraDataHelper.Apply(item.ExtraData, ExtraDataHelper.ChangeType.Reset);
-                item.UpdateState(false, true);
+                item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
+                item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = ExtraDataHelper.Apply(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, ExtraDataHelper.ChangeType.Reset);
+                item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
                 break;
             }
-            InteractionTracker tracker = session.GetHabbo().GetInteractionTracker();
+            InteractionTracker tracker = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetInteractionTracker();
             if (tracker == null)
                 return;
             tracker.Reset();

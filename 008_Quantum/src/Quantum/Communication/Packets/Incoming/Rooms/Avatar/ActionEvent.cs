@@ -1,18 +1,19 @@
 using System;
-using Quantum.Communication.Messages;
 using Quantum.Communication.Packets.Incoming;
-using Quantum.Communication.Packets.Outgoing.Rooms.Avatar;
 using Quantum.Core;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Quests;
 using Quantum.HabboHotel.Rooms;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using QuestType = EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB;
+using ActionComposer = PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP.KKEDFMHGOOKAAKGHOHGFFOOLLIAACNDLFPNP;
+using SleepComposer = PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP.FLCINODBLGBHNILINOODLCFMBGPDMIPNPOLO;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
 {
     /// <summary>
     /// Handles an avatar action (wave, idle, ...) performed by a client in a room.
     /// </summary>
-    public class ActionEvent : PacketEvent
+    public class ActionEvent : IPacketEvent
     {
         /// <summary>
         /// Plays the requested action for the client's room user and notifies the room.
@@ -25,7 +26,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
             Room Room;
             RoomUser User;
 
-            if (!Session.GetHabbo().InRoom)
+            if (!Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
             {
                 return;
             }
@@ -39,12 +40,12 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 return;
             }
 
-            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(Session.GetHabbo().CurrentRoomId, out Room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out Room))
             {
                 return;
             }
 
-            User = Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id);
+            User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 
             if (User == null)
             {
@@ -53,39 +54,39 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
 
             // Bots and users on a team skip the action entirely, as do frozen users below; none of
             // them are dancing-reset, unidled or broadcast.
-            if (User.IsBot || (int)User.Team != 0)
+            if (User.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || (int)User.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL != 0)
             {
                 return;
             }
 
-            if ((int)User.FreezeState != 0)
+            if (User.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG)
             {
                 return;
             }
 
             // Starting any action ends a dance, so the dance state and the gesture never show
             // together.
-            if (User.DanceId > 0)
+            if (User.ELAILNGMMNIDKCKFEALKPGMCLNDGJAIENHLO > 0)
             {
-                User.DanceId = 0;
+                User.ELAILNGMMNIDKCKFEALKPGMCLNDGJAIENHLO = 0;
             }
 
-            if (Room.GetRoomUserManager().HasListeners(User, 3))
+            if (Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HasListeners(User, 3))
             {
-                QuantumEnvironment.GetGame().GetQuestManager().ProgressUserQuest(Session, QuestType.TrackedAction, Id, "");
+                QuantumEnvironment.GetGame().GetQuestManager().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(Session, QuestType.TrackedAction, Id, "");
             }
 
-            User.UnIdle();
+            User.DHAEOLINKGGMIKCHKKCLFNJEFOMLINBHPEAG();
 
             // Recorded before counting recent actions below, so this user's own action is part of
             // Count.
             User.RegisterAction((AvatarAction)Id);
 
-            Room.SendPacket(new ActionComposer(User.VirtualId, Id), false);
+            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ActionComposer(User.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, Id), false);
 
             if (Id == 1)
             {
-                QuantumEnvironment.GetGame().GetQuestManager().ProgressUserQuest(Session, QuestType.SocialWave, 0, "");
+                QuantumEnvironment.GetGame().GetQuestManager().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(Session, QuestType.SocialWave, 0, "");
             }
             else if (Id == 5)
             {
@@ -93,16 +94,16 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 // sleep packet besides the action packet.
                 User.SleepStartedAt = DateTime.Now;
 
-                User.IsAsleep = true;
+                User.LAKOKPCKGBNAKNFNIILNPEPIIODPICOOAEHP = true;
 
-                Room.SendPacket(new SleepComposer(User, true), false);
+                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new SleepComposer(User, true), false);
             }
 
-            Room.GetRoomUserManager().TriggerEvent(User, 3, QuestType.AvatarAction, Id, "");
+            Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 3, QuestType.AvatarAction, Id, "");
 
             // Actions of the same kind in the last 5000 units; a group event needs at least two,
             // e.g. two users waving inside that window give Count 2.
-            int Count = Room.GetRoomUserManager().CountRecentActions((AvatarAction)Id, 5000);
+            int Count = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().CountRecentActions((AvatarAction)Id, 5000);
 
             if (Count < 2)
             {
@@ -110,13 +111,13 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
             }
 
             // The action id travels as a string, while the count goes as the numeric argument.
-            Room.GetRoomUserManager().TriggerEvent(User, 14, QuestType.GroupAction, Count, Id.ToString());
+            Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 14, QuestType.GroupAction, Count, Id.ToString());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ActionEvent() : base()
         {
-            RuntimeBootstrap.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }

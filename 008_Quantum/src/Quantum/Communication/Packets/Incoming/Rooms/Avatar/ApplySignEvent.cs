@@ -1,18 +1,18 @@
 using System;
-using Quantum.Communication.Messages;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Core;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Items;
-using Quantum.HabboHotel.Quests;
 using Quantum.HabboHotel.Rooms;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using QuestType = EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB;
+using InteractionType = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
 {
     /// <summary>
     /// Handles a client holding up a numbered sign in a room.
     /// </summary>
-    internal class ApplySignEvent : PacketEvent
+    internal class ApplySignEvent : IPacketEvent
     {
         /// <summary>
         /// Shows the requested sign above the client's room user and fires the related triggers.
@@ -27,23 +27,23 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
             // so any integer is stored in the status.
             Id = Packet.PopInt();
 
-            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(Session.GetHabbo().CurrentRoomId, out Room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out Room))
             {
                 return;
             }
 
-            User = Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id);
+            User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
 
             if (User == null)
             {
                 return;
             }
 
-            User.UnIdle();
+            User.DHAEOLINKGGMIKCHKKCLFNJEFOMLINBHPEAG();
 
-            User.SetStatus("sign", Convert.ToString(Id));
+            User.CNIIBLABNCGAODECBKCIGKEDGCPMPNNHGJPI("sign", Convert.ToString(Id));
 
-            User.UpdateNeeded = true;
+            User.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
 
             // The sign is due to expire 5 seconds after the current Unix timestamp.
             User.SignTime = QuantumEnvironment.GetUnixTimestamp() + 5d;
@@ -53,25 +53,25 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
             if (Id > 0 && Id < 11)
             {
                 // A room without an item handler or without such an item just skips the trigger.
-                var h = Room.GetRoomItemHandler()?.GetFirstItemByInteraction(InteractionType.SignTrigger);
+                var h = Room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO()?.PCPFICBPCGDACKGMDAGLIGKHDKMCNDLHOBME(InteractionType.SignTrigger);
                 if (h != null)
                 {
-                    h.GetInteractor().OnTrigger(Session, h, Id, false);
+                    h.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(Session, h, Id, false);
                 }
             }
 
-            if (Room.GetRoomUserManager().HasListeners(User, 3))
+            if (Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HasListeners(User, 3))
             {
-                QuantumEnvironment.GetGame().GetQuestManager().ProgressUserQuest(Session, QuestType.TrackedSign, Id, "");
+                QuantumEnvironment.GetGame().GetQuestManager().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(Session, QuestType.TrackedSign, Id, "");
             }
 
-            Room.GetRoomUserManager().TriggerEvent(User, 3, QuestType.AvatarSign, Id, "");
+            Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 3, QuestType.AvatarSign, Id, "");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ApplySignEvent() : base()
         {
-            RuntimeBootstrap.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
     }
 }
