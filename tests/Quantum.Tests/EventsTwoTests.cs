@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Threading;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The plain events of EventsTwo through the running server (its listener on 30420): staff's
+    /// room chat log (4141), room information (4142) and ticket chat log (4143), the cancel of an
+    /// interaction (4144), an avatar's action (4145) and sign (4146), a client's logged message
+    /// (4147) and the bare request (4148).
+    /// </summary>
+    public class EventsTwoTests
+    {
+        private const int Port = 30420;
+
+        [Fact]
+        public void AWaveReachesTheRoomAsTheAvatarsAction()
+        {
+            InRoom(Port, "e2a", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                // The wave (4145: 1) goes to the room as the action (2038: virtual id, 1).
+                visitor.Send(4145, 1);
+                GameTestClient.Packet action = ReceiveUntil(owner, 2038);
+                Assert.Equal(VirtualId(room, visitorId), action.ReadInt());
+                Assert.Equal(1, action.ReadInt());
+            });
+        }
+
+        [Fact]
+        public void ASignShowsAsTheAvatarsSignStatus()
+        {
+            InRoom(Port, "e2s", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId);
+                visitor.Send(4146, 7);
+                for (int i = 0; i < 50 && !user.CNPAHOOGHMBGOPGMMAHDJOBGKLBKHFKCEBDH.ContainsKey("sign"); i++)
+                    Thread.Sleep(100);
+                Assert.Equal("7", user.CNPAHOOGHMBGOPGMMAHDJOBGKLBKHFKCEBDH["sign"]);
+            });
+        }
+
+        [Fact]
+        public void TheCancelOfAnInteractionLetsTheAvatarGoFromTheItemThatHeldIt()
+        {
+            InRoom(Port, "e2c", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId);
+                user.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN = true;
+                visitor.Send(4144, 0);
+                for (int i = 0; i < 50 && user.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN; i++)
+                    Thread.Sleep(100);
+                Assert.False(user.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN);
+            });
+        }
+
+        [Fact]
+        public void AClientsMessageIsQueuedForTheStaffLogAndTheBareRequestIsAnswered()
+        {
+            InRoom(Port, "e2l", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                string text = "e2 log " + Guid.NewGuid().ToString("N");
+                owner.Send(4147, text);
+                // The bare request (4148) is answered (2570) after the message is handled.
+                owner.Send(4148);
+                ReceiveUntil(owner, 2570);
+                LogQueueManager queue = QuantumEnvironment.GetGame().GetChatManager().CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF();
+                var entries = (IList)typeof(LogQueueManager).GetField("_staffLogs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(queue);
+                IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK entry = null;
+                lock (entries)
+                    foreach (IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK e in entries)
+                        if (e.JNEBDGFEGPIDGGEOJOINFEDBGLPJKGFHMPFL() == text)
+                            entry = e;
+                Assert.NotNull(entry);
+                Assert.Equal(ownerId, entry.HBCPADCHMAELIPAMKMKJMCFGOOGKEMCIPBEE());
+                Assert.Equal(room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, entry.RoomId);
+            });
+        }
+
+        [Fact]
+        public void StaffReadARoomsChatLogAndInformationAndATicketsChatLogWhileOthersGetNoLog()
+        {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('mod_tool', 5), ('mod_see_whispers', 5), ('mod_tickets', 5)");
+            }
+            TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    int staffId = NewUser(db, "e2_staff", 5);
+                    (GameTestClient owner, int ownerId) = LoggedIn(db, Port, "e2_owner");
+                    int roomId = OwnRoom(db, ownerId, "e2m");
+                    db.RunQuery("INSERT INTO `chatlogs` (`user_id`, `room_id`, `timestamp`, `message`) VALUES (" + ownerId + ", " + roomId + ", 1700000000, 'hello staff')");
+                    db.RunQuery("INSERT INTO `moderation_tickets` (`sender_id`, `reported_id`, `message`, `room_id`, `chats`, `timestamp`) VALUES (" + ownerId + ", " + staffId + ", 'e2 ticket', " + roomId + ", '" + staffId + ": rude', 1700000100)");
+                    int ticketId = Scalar(db, "SELECT MAX(`id`) FROM `moderation_tickets` WHERE `room_id` = " + roomId);
+                    using (owner)
+                    using (var staff = new GameTestClient(Port))
+                    {
+                        staff.Send(3021, false, "PRODUCTION-201611291003-338511768");
+                        staff.Send(4001, "e2_staff");
+                        WaitForLogin(staffId);
+                        Enter(owner, roomId);
+
+                        // The room's chat log (4141: an unread int, the room id): its id, name and lines.
+                        staff.Send(4141, 0, roomId);
+                        GameTestClient.Packet log = ReceiveUntil(staff, 2571);
+                        Assert.Equal(roomId, log.ReadInt());
+                        Assert.Equal("e2m room", log.ReadString());
+                        Assert.Equal(1, log.ReadInt());
+                        Assert.Equal(1700000000, log.ReadInt());
+                        Assert.Equal(ownerId, log.ReadInt());
+                        Assert.Equal("e2_owner", log.ReadString());
+                        Assert.Equal("hello staff", log.ReadString());
+
+                        // The room's information (4142): id, name, owner, users now, the owner present.
+                        staff.Send(4142, roomId);
+                        GameTestClient.Packet info = ReceiveUntil(staff, 2572);
+                        Assert.Equal(roomId, info.ReadInt());
+                        Assert.Equal("e2m room", info.ReadString());
+                        Assert.Equal(ownerId, info.ReadInt());
+                        Assert.Equal("e2_owner", info.ReadString());
+                        info.ReadInt();
+                        Assert.True(info.ReadBoolean());
+
+                        // The ticket's chat log (4143): ticket, sender, reported, room, time, lines.
+                        staff.Send(4143, ticketId);
+                        GameTestClient.Packet ticket = ReceiveUntil(staff, 2573);
+                        Assert.Equal(ticketId, ticket.ReadInt());
+                        Assert.Equal(ownerId, ticket.ReadInt());
+                        Assert.Equal(staffId, ticket.ReadInt());
+                        Assert.Equal(roomId, ticket.ReadInt());
+                        Assert.Equal("e2m room", ticket.ReadString());
+                        Assert.Equal(1700000100, ticket.ReadInt());
+                        Assert.Equal(1, ticket.ReadInt());
+                        Assert.Equal(staffId + ": rude", ticket.ReadString());
+
+                        // A user without mod_see_whispers gets no log: the bare request's answer
+                        // (2570) comes first.
+                        owner.Send(4141, 0, roomId);
+                        owner.Send(4148);
+                        for (;;)
+                        {
+                            short header = owner.Receive().Header;
+                            Assert.NotEqual(2571, header);
+                            if (header == 2570)
+                                break;
+                        }
+                        if (QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room))
+                            QuantumEnvironment.GetGame().GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+    }
+}
