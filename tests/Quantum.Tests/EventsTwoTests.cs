@@ -17,7 +17,7 @@ namespace Quantum.Tests
     /// The plain events of EventsTwo through the running server (its listener on 30420): staff's
     /// room chat log (4141), room information (4142) and ticket chat log (4143), the cancel of an
     /// interaction (4144), an avatar's action (4145) and sign (4146), a client's logged message
-    /// (4147) and the bare request (4148).
+    /// (4147), the bare request (4148) and the jukebox songs' data (4149).
     /// </summary>
     public class EventsTwoTests
     {
@@ -83,6 +83,25 @@ namespace Quantum.Tests
                 Assert.NotNull(entry);
                 Assert.Equal(ownerId, entry.HBCPADCHMAELIPAMKMKJMCFGOOGKEMCIPBEE());
                 Assert.Equal(room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, entry.RoomId);
+            });
+        }
+
+        [Fact]
+        public void TheJukeboxSongsAskedForAreSentWithTheirLengthsAndUnknownOnesLeftOut()
+        {
+            int songId;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                db.RunQuery("INSERT INTO `jukebox_songs` (`length`) VALUES (187)");
+                songId = Scalar(db, "SELECT MAX(`id`) FROM `jukebox_songs`");
+            }
+            InRoom(Port, "e2j", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                // The song data request (4149: the count, then the ids) answers the songs found (2574).
+                owner.Send(4149, 2, songId, songId + 1000000);
+                GameTestClient.Packet songs = ReceiveUntil(owner, 2574);
+                Assert.Equal(1, songs.ReadInt());
+                Assert.Equal(187, songs.ReadInt());
             });
         }
 

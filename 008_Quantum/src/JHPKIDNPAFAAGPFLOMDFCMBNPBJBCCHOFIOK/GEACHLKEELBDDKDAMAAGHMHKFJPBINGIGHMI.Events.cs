@@ -85,7 +85,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
 
-            // EventsTwo: staff's room chat log, room information and ticket chat log, the cancel of an interaction, an avatar's action and sign, a client's logged message, the bare request (ids given nowhere: 4141-4148).
+            // EventsTwo: staff's room chat log, room information and ticket chat log, the cancel of an interaction, an avatar's action and sign, a client's logged message, the bare request, the jukebox songs' data (ids given nowhere: 4141-4149).
             AddEvent(4141, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomChatlogEvent());
             AddEvent(4142, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomInfoEvent());
             AddEvent(4143, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorTicketChatlogsEvent());
@@ -94,6 +94,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4146, new Quantum.Communication.Packets.Incoming.Rooms.Avatar.ApplySignEvent());
             AddEvent(4147, new Quantum.Communication.Packets.Incoming.Handlers.LogClientMessageEvent());
             AddEvent(4148, new Quantum.Communication.Packets.Incoming.Handlers.RequestComposerEvent());
+            AddEvent(4149, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxSongDataEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)

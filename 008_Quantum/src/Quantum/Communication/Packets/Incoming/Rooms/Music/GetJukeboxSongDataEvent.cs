@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Outgoing.Rooms.Music;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Rooms.TraxMachine;
+using TraxMusicData = JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.KOGJKAHCGICJGIFAKCAMHGMLICEBNCMENPBG;
+using TraxSoundManager = JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP.CBJAOAKAJFGJALFDBHHGFNLNPEEMJIIEJKMM;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms.Music
 {
@@ -14,14 +14,14 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Music
             var list = new List<TraxMusicData>();
             for (var i = 0; i < @int; i++)
             {
-                var item = TraxSoundManager.GetSong(packet.PopInt());
+                var item = TraxSoundManager.NNCDGHOOJJNIIINBJNNMKPBFPFFEMOBOFOEK(packet.PopInt());
                 if (item != null)
                 {
                     list.Add(item);
                 }
             }
 
-            if (session.GetHabbo().GetRoom() == null)
+            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() == null)
             {
                 return;
             }
