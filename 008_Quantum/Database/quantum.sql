@@ -584,7 +584,9 @@ CREATE TABLE IF NOT EXISTS `pet_locale` (
 INSERT IGNORE INTO `pet_locale` (`key`, `responses`) VALUES
   ('pet.respected', 'Thanks!|*wags*'),
   ('pet16.respected', 'Thanks!'),
-  ('pet.tired', 'I need a rest...|*yawns*');
+  ('pet.tired', 'I need a rest...|*yawns*'),
+  ('pet.givehanditem', 'Yummy!|*munches*'),
+  ('pet.refusehanditem', 'No, thanks.|*sniffs and turns away*');
 
 CREATE TABLE IF NOT EXISTS `catalog_pages` (
   `id` INT NOT NULL AUTO_INCREMENT,

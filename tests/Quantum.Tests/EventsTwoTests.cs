@@ -17,7 +17,8 @@ namespace Quantum.Tests
     /// The plain events of EventsTwo through the running server (its listener on 30420): staff's
     /// room chat log (4141), room information (4142) and ticket chat log (4143), the cancel of an
     /// interaction (4144), an avatar's action (4145) and sign (4146), a client's logged message
-    /// (4147), the bare request (4148) and the jukebox songs' data (4149).
+    /// (4147), the bare request (4148), the jukebox songs' data (4149), a room user's unmute (4150)
+    /// and a hand item given to a pet (4151).
     /// </summary>
     public class EventsTwoTests
     {
@@ -102,6 +103,75 @@ namespace Quantum.Tests
                 GameTestClient.Packet songs = ReceiveUntil(owner, 2574);
                 Assert.Equal(1, songs.ReadInt());
                 Assert.Equal(187, songs.ReadInt());
+            });
+        }
+
+        [Fact]
+        public void TheOwnerUnmutesAVisitorWhileTheVisitorCannotUnmuteTheOwner()
+        {
+            InRoom(Port, "e2u", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI ownerUser = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ownerId).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+                PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI visitorUser = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(visitorId).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    db.RunQuery("UPDATE `users` SET `time_muted` = 60 WHERE `id` IN (" + ownerId + ", " + visitorId + ")");
+                    ownerUser.AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(60);
+                    visitorUser.AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(60);
+
+                    // A visitor without rights unmutes no one (4150: the user id, an unread int).
+                    visitor.Send(4150, ownerId, 0);
+                    visitor.Send(4148);
+                    ReceiveUntil(visitor, 2570);
+                    Assert.Equal(60, ownerUser.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF());
+
+                    // The owner's unmute clears the visitor's mute, live and in the users row.
+                    owner.Send(4150, visitorId, 0);
+                    for (int i = 0; i < 50 && visitorUser.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF() != 0; i++)
+                        Thread.Sleep(100);
+                    Assert.Equal(0, visitorUser.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF());
+                    Assert.Equal(0, Scalar(db, "SELECT `time_muted` FROM `users` WHERE `id` = " + visitorId));
+                }
+            });
+        }
+
+        [Fact]
+        public void APetTakesItsOwnersHandItemAndRefusesAnothersItem()
+        {
+            InRoom(Port, "e2p", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                var bot = new IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.DGNPFEAGAGBJILIGAJBCBIBPOJBMLGNNGIHM
+                {
+                    LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = 934201, CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH = "e2pet", EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP = "",
+                    DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = "M", AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = "",
+                    LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG = new System.Collections.Generic.List<OGHHDEOKOAKFACPECLLBMDOKIOALOJDBOBJN.LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG>()
+                };
+                var data = new IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP
+                {
+                    NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL = 934201, FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG = ownerId, GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO = 1,
+                    KEJKCPJKBNLMAMEMDJPLCBFCCBKDHJBLBPJE = 100, PlantState = "", Look = "", OwnerName = "e2p_owner"
+                };
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI pet = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DeployBot(bot, data);
+                foreach (int userId in new[] { ownerId, visitorId })
+                {
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
+                    pet.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK;
+                    pet.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ;
+                    user.NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI = 5;
+                    user.INOPKGBIEMFKKAMIJNLGPGMGOLMBPNLEPJFN = 5;
+                }
+
+                // Another user's hand item (4151: the pet id) is refused: the pet gains nothing.
+                visitor.Send(4151, 934201);
+                visitor.Send(4148);
+                ReceiveUntil(visitor, 2570);
+                Assert.Equal(0, data.Experience);
+
+                // Its owner's is taken: the pet gains 5 experience.
+                owner.Send(4151, 934201);
+                for (int i = 0; i < 50 && data.Experience == 0; i++)
+                    Thread.Sleep(100);
+                Assert.Equal(5, data.Experience);
             });
         }
 

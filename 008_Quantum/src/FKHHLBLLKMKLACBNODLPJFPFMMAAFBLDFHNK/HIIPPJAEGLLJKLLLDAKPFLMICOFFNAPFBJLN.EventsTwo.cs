@@ -33,6 +33,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 listener(user, goal, value, data);
         }
 
+        /// <summary>The room's pet of the given pet id (among its bots and pets, by their own ids).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public bool TryGetPet(int petId, out BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI pet)
+        {
+            return KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.TryGetValue(petId, out pet) && pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI != null;
+        }
+
         /// <summary>How many of the room's avatars played the given action within the last milliseconds given.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int CountRecentActions(AvatarAction action, int milliseconds)

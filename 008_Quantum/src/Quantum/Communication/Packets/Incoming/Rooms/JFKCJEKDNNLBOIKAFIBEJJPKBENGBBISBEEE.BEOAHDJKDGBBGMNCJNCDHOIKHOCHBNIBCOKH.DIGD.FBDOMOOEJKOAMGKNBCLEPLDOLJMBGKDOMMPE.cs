@@ -2,8 +2,9 @@ using System;
 using System.Runtime.CompilerServices;
 using Quantum.Core;
 using Quantum.Database.Interfaces;
-using Quantum.HabboHotel.GameClients;
 using Quantum.HabboHotel.Rooms;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 using Quantum.Utilities;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms
@@ -17,22 +18,22 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
             // Second int is read to consume the field but its value is not used.
             Packet.PopInt();
 
-            Room room = Session.GetHabbo().GetCurrentRoom();
+            Room room = Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (room == null)
                 return;
 
-            if (!room.CheckRights(Session) && !Session.GetHabbo().GetPermissions().HasRight("ambassador"))
+            if (!room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(Session) && !Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("ambassador"))
                 return;
 
             // The mute is cleared by user id in the database, but the live mute is only cleared
             // for a user currently present in this room; an absent user returns here before any
             // update.
-            RoomUser target = room.GetRoomUserManager().GetRoomUserByHabbo(QuantumEnvironment.GetUsernameById(userId));
+            RoomUser target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(userId));
             if (target == null)
                 return;
 
             // Staff holding mod_tool cannot be unmuted this way, even by the room owner.
-            if (target.GetClient().GetHabbo().GetPermissions().HasRight("mod_tool"))
+            if (target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
                 return;
 
             IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor();
@@ -48,10 +49,10 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 
             // Resets the in-memory mute so the change applies now, not only after the next load
             // from the database.
-            target.GetClient().GetHabbo().SetTimeMuted(0d);
+            target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(0);
 
-            Session.SendWhisper("Acción realizada correctamente", 1);
-            target.GetClient().SendWhisper("Un embajador te ha desmuteado", 1);
+            Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Acción realizada correctamente", 1);
+            target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Un embajador te ha desmuteado", 1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -72,55 +73,55 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
             if (Session.GetHabbo() == null)
                 return;
 
-            if (!Session.GetHabbo().InRoom())
+            if (!Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN())
                 return;
 
             Room room = null;
-            if (!QuantumEnvironment.GetGame().GetRoomManager().TryGetRoom(Session.GetHabbo().GetCurrentRoomId(), out room))
+            if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out room))
                 return;
 
-            RoomUser user = room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().GetId());
+            RoomUser user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (user == null)
                 return;
 
             RoomUser pet = null;
-            if (!room.GetRoomUserManager().TryGetPet(Packet.PopInt(), out pet))
+            if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TryGetPet(Packet.PopInt(), out pet))
                 return;
 
             // Pet must be within two tiles on both axes; mod_tool holders skip the distance check.
-            if (!(Math.Abs(user.X - pet.X) < 3 && Math.Abs(user.Y - pet.Y) < 3))
+            if (!(Math.Abs(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK - pet.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK) < 3 && Math.Abs(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ - pet.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) < 3))
             {
-                if (!Session.GetHabbo().GetPermissions().HasRight("mod_tool"))
+                if (!Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
                     return;
             }
 
-            if (user.CarryItemId <= 0)
+            if (user.NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI <= 0)
                 return;
 
             // An item whose carry timer has run out counts as no longer carried.
-            if (user.CarryTimer <= 0)
+            if (user.INOPKGBIEMFKKAMIJNLGPGMGOLMBPNLEPJFN <= 0)
                 return;
 
             // Only the owner's pet accepts, and only while not exhausted; any other case falls
             // through to a refusal.
-            if (pet.PetData.OwnerId == user.GetClient().GetHabbo().GetId() && !pet.PetData.IsExhausted())
+            if (pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() && !pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IsExhausted())
             {
                 // Carrying item 0 clears the hand, so the item is consumed.
-                user.CarryItem(0);
+                user.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(0);
 
-                string[] speech = QuantumEnvironment.GetGame().GetChatManager().GetPetLocale().GetValue("pet.givehanditem");
+                string[] speech = QuantumEnvironment.GetGame().GetChatManager().LNMAAFNBJOJOGGJOKAAOMACFNFLFGNDCIMNF().GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG("pet.givehanditem");
                 // Upper bound is Length - 1 so the index stays within the locale array.
-                string sentence = speech[RandomNumber.GenerateRandom(0, speech.Length - 1)];
-                pet.Chat(sentence, false, 0);
+                string sentence = speech[QuantumEnvironment.GetRandomNumber(0, speech.Length - 1)];
+                pet.JIPOIMPHFFLMPHHILGHAEPNKMHFFILPBDKLG(sentence, false, 0);
 
-                pet.PetData.AddExperience(5);
-                pet.PetData.PetEnergy(true, 7);
+                pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.AddExperience(5);
+                pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.COGOACGMMECPBNHJIDAFCDJLJIIGPDJAMFDD(true, 7);
                 return;
             }
 
-            string[] refusals = QuantumEnvironment.GetGame().GetChatManager().GetPetLocale().GetValue("pet.refusehanditem");
-            string refusal = refusals[RandomNumber.GenerateRandom(0, refusals.Length - 1)];
-            pet.Chat(refusal, false, 0);
+            string[] refusals = QuantumEnvironment.GetGame().GetChatManager().LNMAAFNBJOJOGGJOKAAOMACFNFLFGNDCIMNF().GHONMMDAKILNFMPDLBBCGLPHPNHKEFKNCBDG("pet.refusehanditem");
+            string refusal = refusals[QuantumEnvironment.GetRandomNumber(0, refusals.Length - 1)];
+            pet.JIPOIMPHFFLMPHHILGHAEPNKMHFFILPBDKLG(refusal, false, 0);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -128,6 +129,15 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
         {
             Quantum.Runtime.RuntimeGuard.Initialize();
             RegisterInstance(this);
+        }
+
+        /// <summary>
+        /// The per-instance hook the constructor calls; the handler holds no state, so it needs
+        /// nothing from it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void RegisterInstance(object instance)
+        {
         }
     }
 }
