@@ -574,6 +574,13 @@ CREATE TABLE IF NOT EXISTS `wordfilter` (
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `room_slots` (
+  `room_id` INT NOT NULL,
+  `slot_id` INT NOT NULL,
+  `text` TEXT NOT NULL,
+  PRIMARY KEY (`room_id`, `slot_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `pet_locale` (
   `key` VARCHAR(100) NOT NULL,
   `responses` TEXT NOT NULL,

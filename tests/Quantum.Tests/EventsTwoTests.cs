@@ -18,7 +18,7 @@ namespace Quantum.Tests
     /// room chat log (4141), room information (4142) and ticket chat log (4143), the cancel of an
     /// interaction (4144), an avatar's action (4145) and sign (4146), a client's logged message
     /// (4147), the bare request (4148), the jukebox songs' data (4149), a room user's unmute (4150)
-    /// and a hand item given to a pet (4151).
+    /// a hand item given to a pet (4151) and a room slot's text (4152).
     /// </summary>
     public class EventsTwoTests
     {
@@ -172,6 +172,33 @@ namespace Quantum.Tests
                 for (int i = 0; i < 50 && data.Experience == 0; i++)
                     Thread.Sleep(100);
                 Assert.Equal(5, data.Experience);
+            });
+        }
+
+        [Fact]
+        public void TheOwnerSetsARoomSlotsTextForTheRoomWhileAVisitorCannot()
+        {
+            InRoom(Port, "e2t", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    db.RunQuery("INSERT INTO `room_slots` (`room_id`, `slot_id`, `text`) VALUES (" + room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO + ", 1, 'old')");
+
+                    // A visitor without rights changes nothing (4152: the slot, the text).
+                    visitor.Send(4152, 1, "visitor text");
+                    visitor.Send(4148);
+                    ReceiveUntil(visitor, 2570);
+                    Assert.Equal("old", room.GetSlotManager().GetSlot(1).Text);
+
+                    // The owner's text is saved and sent to the room (2575: slot, text, room).
+                    owner.Send(4152, 1, "owner text");
+                    GameTestClient.Packet update = ReceiveUntil(visitor, 2575);
+                    Assert.Equal(1, update.ReadInt());
+                    Assert.Equal("owner text", update.ReadString());
+                    Assert.Equal(room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, update.ReadInt());
+                    db.SetQuery("SELECT `text` FROM `room_slots` WHERE `room_id` = " + room.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                    Assert.Equal("owner text", db.GetString());
+                }
             });
         }
 

@@ -198,12 +198,14 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         AJPCJGJHPIHPMOGIENBLKPLNPCMCEDIKBBIF = 2350,
         // The replies of the plain events of EventsTwo that no file declared, each written from its
         // caller: the bare reply to a request, a room's chat log, a room's information and a
-        // ticket's chat log for staff, the jukebox songs asked about; from 2570.
+        // ticket's chat log for staff, the jukebox songs asked about, a room slot's new text; from
+        // 2570.
         ResponseComposer = 2570,
         ModeratorRoomChatlogComposer = 2571,
         ModeratorRoomInfoComposer = 2572,
         ModeratorTicketChatlogComposer = 2573,
         SetJukeboxSongMusicDataComposer = 2574,
+        RoomSlotUpdateComposer = 2575,
     }
 
     /// <summary>

@@ -85,7 +85,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
 
-            // EventsTwo: staff's room chat log, room information and ticket chat log, the cancel of an interaction, an avatar's action and sign, a client's logged message, the bare request, the jukebox songs' data, a room user's unmute, a hand item given to a pet (ids given nowhere: 4141-4151).
+            // EventsTwo: staff's room chat log, room information and ticket chat log, the cancel of an interaction, an avatar's action and sign, a client's logged message, the bare request, the jukebox songs' data, a room user's unmute, a hand item given to a pet, a room slot's text (ids given nowhere: 4141-4152).
             AddEvent(4141, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomChatlogEvent());
             AddEvent(4142, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomInfoEvent());
             AddEvent(4143, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorTicketChatlogsEvent());
@@ -97,6 +97,7 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             AddEvent(4149, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxSongDataEvent());
             AddEvent(4150, new Quantum.Communication.Packets.Incoming.Rooms.UnmuteUserEvent());
             AddEvent(4151, new Quantum.Communication.Packets.Incoming.Rooms.GiveHandItemToPetEvent());
+            AddEvent(4152, new Quantum.Communication.Packets.Incoming.Rooms.UpdateRoomSlotTextEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)

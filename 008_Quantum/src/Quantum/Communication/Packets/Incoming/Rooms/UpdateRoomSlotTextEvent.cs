@@ -1,11 +1,11 @@
 using System.Runtime.CompilerServices;
 using Quantum.Communication.Packets.Outgoing.Rooms;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.GameClients;
 using Quantum.HabboHotel.Rooms;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomManager = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM;
 using Quantum.HabboHotel.Rooms.Slots;
-using Quantum.HabboHotel.Users;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Communication.Packets.Incoming.Rooms
 {
@@ -20,7 +20,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 
 			// Checks run in order: room, then rights, then packet length. A user with no current
 			// room or without rights is dropped before any of the packet is read.
-			if (!((RoomManager)GetRoomManager(GetGame())).TryGetRoom(GetCurrentRoomId(session.GetHabbo()), out room))
+			if (!((RoomManager)GetRoomManager(GetGame())).FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(GetCurrentRoomId(session.GetHabbo()), out room))
 			{
 				return;
 			}
@@ -62,15 +62,24 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 			((RoomSlotManager)GetSlotManager(room)).SaveSlot(slot);
 			// The slot is saved before the update is sent, so clients only see text that has been
 			// stored.
-			room.SendPacket(new RoomSlotUpdateComposer(slot, room.RoomData), false);
+			room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new RoomSlotUpdateComposer(slot, room), false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public UpdateRoomSlotTextEvent()
 		{
-			// ModuleInitializer.Run must come before InitializeFields.
-			ModuleInitializer.Run();
+			// The runtime guard must come before InitializeFields.
+			Quantum.Runtime.RuntimeGuard.Initialize();
 			InitializeFields(this);
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void InitializeFields(object instance)
+		{
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -82,19 +91,19 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetRoomManager(object game)
 		{
-			return ((Game)game).GetRoomManager();
+			return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game)game).GetRoomManager();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetCurrentRoomId(object habbo)
 		{
-			return ((Habbo)habbo).CurrentRoomId();
+			return ((Habbo)habbo).BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CheckRights(object room, object session)
 		{
-			return ((Room)room).CheckRights((GameClient)session);
+			return ((Room)room).NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ((GameClient)session);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
