@@ -41,5 +41,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
         AvatarSign,
         AvatarAction,
         GroupAction,
+        // A link the client opened (the open link event, OpenLinkEvent).
+        OpenLink,
     }
 }
