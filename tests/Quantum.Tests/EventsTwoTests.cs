@@ -167,11 +167,12 @@ namespace Quantum.Tests
                 ReceiveUntil(visitor, 2570);
                 Assert.Equal(0, data.Experience);
 
-                // Its owner's is taken: the pet gains 5 experience.
+                // Its owner's is taken: the pet gains 5 experience and the owner's hand is empty.
                 owner.Send(4151, 934201);
                 for (int i = 0; i < 50 && data.Experience == 0; i++)
                     Thread.Sleep(100);
                 Assert.Equal(5, data.Experience);
+                Assert.Equal(0, room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId).NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI);
             });
         }
 

@@ -373,10 +373,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(effectId);
         }
 
-        /// <summary>Hands the avatar an item to carry, shown to the room.</summary>
+        /// <summary>Hands the avatar an item to carry (its carried item, which the hand item handlers read), shown to the room.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(int itemId)
         {
+            NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI = itemId;
             _room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP.CLJEIDOEAAJFPJPDIBJFAKBLPPMBGJMADPJB(MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, itemId), false);
         }
 
