@@ -558,6 +558,7 @@ CREATE TABLE IF NOT EXISTS `moderation_tickets` (
   `type` INT NOT NULL DEFAULT 0,
   `reported_id` INT NOT NULL DEFAULT 0,
   `message` TEXT NOT NULL,
+  `room_id` INT NOT NULL DEFAULT 0,
   `chats` TEXT NOT NULL,
   `status` ENUM('open','picked','closed') NOT NULL DEFAULT 'open',
   `moderator_id` INT NOT NULL DEFAULT 0,
@@ -574,6 +575,13 @@ CREATE TABLE IF NOT EXISTS `wordfilter` (
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+CREATE TABLE IF NOT EXISTS `room_slots` (
+  `room_id` INT NOT NULL,
+  `slot_id` INT NOT NULL,
+  `text` TEXT NOT NULL,
+  PRIMARY KEY (`room_id`, `slot_id`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
 CREATE TABLE IF NOT EXISTS `pet_locale` (
   `key` VARCHAR(100) NOT NULL,
   `responses` TEXT NOT NULL,
@@ -584,7 +592,9 @@ CREATE TABLE IF NOT EXISTS `pet_locale` (
 INSERT IGNORE INTO `pet_locale` (`key`, `responses`) VALUES
   ('pet.respected', 'Thanks!|*wags*'),
   ('pet16.respected', 'Thanks!'),
-  ('pet.tired', 'I need a rest...|*yawns*');
+  ('pet.tired', 'I need a rest...|*yawns*'),
+  ('pet.givehanditem', 'Yummy!|*munches*'),
+  ('pet.refusehanditem', 'No, thanks.|*sniffs and turns away*');
 
 CREATE TABLE IF NOT EXISTS `catalog_pages` (
   `id` INT NOT NULL AUTO_INCREMENT,

@@ -199,6 +199,16 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         // The Commands group's plain chat commands' reply that no file declared (the usernew
         // command's new users), from 2530.
         NewUsersComposer = 2530,
+        // The replies of the plain events of EventsTwo that no file declared, each written from its
+        // caller: the bare reply to a request, a room's chat log, a room's information and a
+        // ticket's chat log for staff, the jukebox songs asked about, a room slot's new text; from
+        // 2570.
+        ResponseComposer = 2570,
+        ModeratorRoomChatlogComposer = 2571,
+        ModeratorRoomInfoComposer = 2572,
+        ModeratorTicketChatlogComposer = 2573,
+        SetJukeboxSongMusicDataComposer = 2574,
+        RoomSlotUpdateComposer = 2575,
     }
 
     /// <summary>

@@ -155,5 +155,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         // EventsThree: the room timer furniture the room timer's events look for (no kind played it;
         // 186, past every number the code casts).
         RoomTimer = 186,
+        // The furniture a sign held up in the room sets off (the sign event, ApplySignEvent), past
+        // the numbers cast bare.
+        SignTrigger = 187,
     }
 }

@@ -103,6 +103,20 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             // Social (P5): the user's own data on request and the favourite group's information (no group names their ids).
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4270, new Quantum.Communication.Packets.Incoming.UserInfoRequestEvent());
             AddEvent(4271, new Quantum.Communication.Packets.Incoming.Groups.GetHabboGroupInfoEvent());
+
+            // EventsTwo: staff's room chat log, room information and ticket chat log, the cancel of an interaction, an avatar's action and sign, a client's logged message, the bare request, the jukebox songs' data, a room user's unmute, a hand item given to a pet, a room slot's text (ids given nowhere: 4141-4152).
+            AddEvent(4141, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomChatlogEvent());
+            AddEvent(4142, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorRoomInfoEvent());
+            AddEvent(4143, new Quantum.Communication.Packets.Incoming.Moderation.GetModeratorTicketChatlogsEvent());
+            AddEvent(4144, new Quantum.Communication.Packets.Incoming.Rooms.Actions.CancelInteractionEvent());
+            AddEvent(4145, new Quantum.Communication.Packets.Incoming.Rooms.Avatar.ActionEvent());
+            AddEvent(4146, new Quantum.Communication.Packets.Incoming.Rooms.Avatar.ApplySignEvent());
+            AddEvent(4147, new Quantum.Communication.Packets.Incoming.Handlers.LogClientMessageEvent());
+            AddEvent(4148, new Quantum.Communication.Packets.Incoming.Handlers.RequestComposerEvent());
+            AddEvent(4149, new Quantum.Communication.Packets.Incoming.Rooms.Music.GetJukeboxSongDataEvent());
+            AddEvent(4150, new Quantum.Communication.Packets.Incoming.Rooms.UnmuteUserEvent());
+            AddEvent(4151, new Quantum.Communication.Packets.Incoming.Rooms.GiveHandItemToPetEvent());
+            AddEvent(4152, new Quantum.Communication.Packets.Incoming.Rooms.UpdateRoomSlotTextEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)
