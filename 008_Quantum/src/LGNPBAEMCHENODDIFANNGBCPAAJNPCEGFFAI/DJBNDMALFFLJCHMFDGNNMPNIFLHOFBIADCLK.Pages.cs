@@ -18,7 +18,7 @@ namespace LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI
             // Each page's items by page id, and every offer's page (offer id to page id), which
             // the page keeps its own offers from.
             Dictionary<int, Dictionary<int, LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP>> items = new Dictionary<int, Dictionary<int, LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP>>();
-            Dictionary<int, int> itemOffers = new Dictionary<int, int>();
+            Dictionary<int, int> itemOffers = ItemOffers;
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("SELECT `id`, `page_id`, `item_id`, `offer_id` FROM `catalog_items`");

@@ -5,10 +5,10 @@ using Quantum.Communication.Packets.Outgoing;
 using Quantum.Core;
 using GameData = GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP;
 using Leaderboard = DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF.GameScoreboard;
-using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Communication.Packets.Incoming.GameCenter
 {
+    using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
     /// <summary>
     /// Answers a query for the leaderboard around one user. Unlike the other handlers, this class
     /// is not partial and its constructor does not attach the instance.

@@ -1,6 +1,7 @@
 using Quantum.Habbo;
-using Quantum.Habbo.Catalog;
-using Quantum.Habbo.Communication.Encoding.Datastream;
+using LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI;
+using Quantum.Communication;
+using CatalogItem = LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP;
 using Quantum.Habbo.Communication.Packets.Outgoing.Catalog;
 
 namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
@@ -21,24 +22,24 @@ namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
             int pageId = QuantumEnvironment.GetGame().GetCatalog().ItemOffers[offerId];
 
             CatalogPage page;
-            if (!QuantumEnvironment.GetGame().GetCatalog().TryGetPage(pageId, out page))
+            if (!QuantumEnvironment.GetGame().GetCatalog().MHGKLCPADENCHGFJGGLBNHDKEBDEKPNFJBBD(pageId, out page))
                 return;
 
-            if (!page.Enabled || !page.Visible || page.MinimumRank > Session.Habbo.Rank)
+            if (!page.GetEnabled() || !page.GetVisible() || page.GetMinimumRank() > Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI)
                 return;
 
             // The membership check applies only to rank 1 users; higher ranks see the offer
             // whatever their membership level.
-            if (page.MinimumVIP > Session.Habbo.VIPRank && Session.Habbo.Rank == 1)
+            if (page.GetMinimumVip() > Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().VIPRank && Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI == 1)
                 return;
 
             // The offer must also sit on the page it is mapped to; otherwise nothing is sent.
-            if (!page.ItemOffers.ContainsKey(offerId))
+            if (!page.GetItemOffers().ContainsKey(offerId))
                 return;
 
-            CatalogItem item = page.ItemOffers[offerId];
+            CatalogItem item = page.GetItemOffers()[offerId];
             if (item != null)
-                Session.SendMessage(new CatalogOfferComposer(item));
+                Session.SendPacket(new CatalogOfferComposer(item));
         }
     }
 }

@@ -1,7 +1,8 @@
 using System.Linq;
 using Quantum.Habbo;
-using Quantum.Habbo.Catalog;
-using Quantum.Habbo.Communication.Encoding.Datastream;
+using LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI;
+using Quantum.Communication;
+using Revision = Quantum.Communication.ClientRevision;
 using Quantum.Habbo.Communication.Packets.Outgoing.Catalog;
 
 namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
@@ -16,29 +17,29 @@ namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
             string cataMode = Packet.PopString();
 
             CatalogPage page;
-            if (!QuantumEnvironment.GetGame().GetCatalog().TryGetPage(pageId, out page))
+            if (!QuantumEnvironment.GetGame().GetCatalog().MHGKLCPADENCHGFJGGLBNHDKEBDEKPNFJBBD(pageId, out page))
                 return;
 
-            if (!page.Enabled || !page.Visible || page.MinimumRank > session.Habbo.Rank)
+            if (!page.GetEnabled() || !page.GetVisible() || page.GetMinimumRank() > session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PHCNHPFNJOCJINGLLIKBPFHPGPEOEMKMEOFI)
                 return;
 
-            if (page.MinimumVIP > session.Habbo.VIPRank)
+            if (page.GetMinimumVip() > session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().VIPRank)
                 return;
 
             // Activity is updated only after every access check has passed.
-            session.Habbo.UpdateCatalogActivity();
+            session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().UpdateCatalogActivity();
 
             // While a "selectid" action is pending, the opened page id is stored for it.
-            if (session.Habbo.PendingCatalogAction == "selectid")
-                session.Habbo.SetPendingCatalogPage(page.Id);
+            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PendingCatalogAction == "selectid")
+                session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().SetPendingCatalogPage(page.GetId());
 
             // The last argument is false only for the one named client revision, so the page is
             // encoded differently for it.
-            session.SendMessage(new CatalogPageComposer(page, cataMode, session.ClientInfo.Revision != Revision.AIR63_201604071643_880109953));
+            session.SendPacket(new CatalogPageComposer(page, cataMode, session.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB.CPJPANENBFHIPDMFOADCKDKBDFOPMCBGJFDJ != Revision.AIR63_201604071643_880109953));
 
             // Club and membership pages also need their offers sent after the page itself.
-            if (page.Template == "club_buy" || page.Template == "vip_buy")
-                session.SendMessage(new ClubOffersComposer(page.Items.Values.ToList()));
+            if (page.GetTemplate() == "club_buy" || page.GetTemplate() == "vip_buy")
+                session.SendPacket(new NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE.SubscriptionOffersComposer(page.GetItems().Values.ToList()));
         }
     #endregion Methods
         }

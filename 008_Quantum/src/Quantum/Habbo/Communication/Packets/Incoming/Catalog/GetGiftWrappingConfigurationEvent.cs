@@ -1,5 +1,5 @@
 using Quantum.Habbo;
-using Quantum.Habbo.Communication.Encoding.Datastream;
+using Quantum.Communication;
 using Quantum.Habbo.Communication.Packets.Outgoing.Catalog;
 
 namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
@@ -9,7 +9,7 @@ namespace Quantum.Habbo.Communication.Packets.Incoming.Catalog
         public void Parse(GameClient Session, ClientPacket Packet)
         {
             // Sends the gift wrapping configuration and reads nothing from the packet.
-            Session.SendMessage(new GiftWrappingConfigurationComposer());
+            Session.SendPacket(new GiftWrappingConfigurationComposer());
         }
     }
 }
