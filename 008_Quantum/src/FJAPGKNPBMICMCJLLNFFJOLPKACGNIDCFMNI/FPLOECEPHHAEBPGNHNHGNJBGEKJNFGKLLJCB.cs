@@ -152,5 +152,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         WiredClickFurni = 177,
         WiredClickTile = 178,
         slot_machine_timer = 179,
+        // CatalogEvents: the high score display (the other version's HighScore interactor); no kind played it, 186 is a number no case uses.
+        HighScore = 186,
     }
 }

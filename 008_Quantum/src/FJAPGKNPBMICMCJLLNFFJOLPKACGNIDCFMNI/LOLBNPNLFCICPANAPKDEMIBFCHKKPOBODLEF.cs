@@ -124,6 +124,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 case 183:
                 case 185:
                     return new FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.ECIKKMLLCHMCFLCIBMNIDPMOACOPOCKNNLMH();
+                // CatalogEvents: the dice (43) counts up; the ball game's click (the other version's Gate) goes to the balls, kind Football (61), the kind the map hands the ball game; the high score (186) shows its score.
+                case 43:
+                    return new Quantum.Habbo.Commands.Items.Dice();
+                case 61:
+                    return new Quantum.Habbo.Commands.Items.Gate();
+                case 186:
+                    return new Quantum.Habbo.Commands.Items.HighScore();
                 // The default gives a non-null result for any input, so callers always get a
                 // handler back.
                 default:

@@ -1,7 +1,7 @@
-using Quantum.Core.Networking;
-using Quantum.Habbo.Rooms;
-using Quantum.Habbo.Rooms.Furni;
-using Quantum.Habbo.Rooms.Furni.Interfaces;
+using IFurniInteractorType = FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Quantum.Habbo.Commands.Items
 {
@@ -12,40 +12,40 @@ namespace Quantum.Habbo.Commands.Items
     internal class Dice : IFurniInteractorType
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnPlace(GameClient Session, Item Item)
+        public void DMHCHKAGIPHNGPEKFPIFEEKMNGBPACGDCEOM(GameClient Session, Item Item)
         {
             // A newly placed item always starts from state "0".
-            Item.ExtraData = "0";
-            Item.UpdateState();
+            Item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
+            Item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnRemove(GameClient Session, Item Item) { }
+        public void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(GameClient Session, Item Item) { }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnTrigger(GameClient Session, Item Item, int Request, bool HasRights)
+        public void PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(GameClient Session, Item Item, int Request, bool HasRights)
         {
-            if (Session == null || Session.GetHabbo() == null)
+            if (Session == null || Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                 return;
 
-            Room Room = Session.GetHabbo().CurrentRoom;
+            Room Room = Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (Room == null)
                 return;
 
-            RoomUser User = Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id);
+            RoomUser User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (User == null)
                 return;
 
             // Users without rights get no response at all, not even a message.
-            if (!Room.CheckRights(Session, true, false))
+            if (!Room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(Session, true, false))
                 return;
 
-            if (Gamemap.TilesTouching(Item.GetX(), Item.GetY(), User.X, User.Y))
+            if (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.OHAFOOINMPKHPMPDJBNBBAFNLAJCHHHOIPOI(Item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), Item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), User.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, User.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ))
                 Trigger(Item);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnWiredTrigger(Item Item)
+        public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(Item Item)
         {
             Trigger(Item);
         }
@@ -56,15 +56,15 @@ namespace Quantum.Habbo.Commands.Items
             int Num;
             // When ExtraData is not a number, TryParse leaves Num at 0 and it is not incremented,
             // so the state resets to "0".
-            if (int.TryParse(Item.ExtraData, out Num))
+            if (int.TryParse(Item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, out Num))
                 Num++;
 
             // Example: "999" becomes 1000, which wraps to 0.
             if (Num > 999)
                 Num = 0;
 
-            Item.ExtraData = Num.ToString();
-            Item.UpdateState();
+            Item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = Num.ToString();
+            Item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP();
         }
     }
 }

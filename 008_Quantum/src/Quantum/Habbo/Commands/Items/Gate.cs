@@ -1,7 +1,7 @@
-using Quantum.Core.Networking;
-using Quantum.Habbo.Rooms;
-using Quantum.Habbo.Rooms.Furni;
-using Quantum.Habbo.Rooms.Furni.Interfaces;
+using IFurniInteractorType = FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Quantum.Habbo.Commands.Items
 {
@@ -12,11 +12,11 @@ namespace Quantum.Habbo.Commands.Items
     internal class Gate : IFurniInteractorType
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnPlace(GameClient Session, Item Item) { }
+        public void DMHCHKAGIPHNGPEKFPIFEEKMNGBPACGDCEOM(GameClient Session, Item Item) { }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnRemove(GameClient Session, Item Item) { }
+        public void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(GameClient Session, Item Item) { }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnTrigger(GameClient Session, Item Item, int Request, bool HasRights)
+        public void PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(GameClient Session, Item Item, int Request, bool HasRights)
         {
             if (Session == null)
                 return;
@@ -26,22 +26,22 @@ namespace Quantum.Habbo.Commands.Items
 
             // Item.GetRoom() is used here before the null check on Room further down, so a null
             // room throws at this point rather than returning.
-            RoomUser User = Item.GetRoom().GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id);
+            RoomUser User = Item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (User == null)
                 return;
 
-            Room Room = Item.GetRoom();
+            Room Room = Item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
             if (Room == null)
                 return;
 
-            var Soccer = Room.GetSoccer();
+            var Soccer = Room.MMKCELOHFDNINLJINLDEKFMIBLLEIDJBLJIM();
             if (Soccer == null)
                 return;
 
             // Session.GetHabbo() is not null-checked in this method, unlike in the other handlers.
-            Soccer.OnUserClick(User, Item);
+            Soccer.EHKCHAFHCHFHPLPAJIGBOICNMOPHIJOFCBIJ(User, Item);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnWiredTrigger(Item Item) { }
+        public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(Item Item) { }
     }
 }

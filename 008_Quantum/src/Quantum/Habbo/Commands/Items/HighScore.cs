@@ -1,7 +1,7 @@
-using Quantum.Core.Networking;
-using Quantum.Habbo.Rooms;
-using Quantum.Habbo.Rooms.Furni;
-using Quantum.Habbo.Rooms.Furni.Interfaces;
+using IFurniInteractorType = FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Quantum.Habbo.Commands.Items
 {
@@ -12,45 +12,45 @@ namespace Quantum.Habbo.Commands.Items
     internal class HighScore : IFurniInteractorType
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnPlace(GameClient Session, Item Item)
+        public void DMHCHKAGIPHNGPEKFPIFEEKMNGBPACGDCEOM(GameClient Session, Item Item)
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnRemove(GameClient Session, Item Item)
+        public void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(GameClient Session, Item Item)
         {
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnTrigger(GameClient Session, Item Item, int Request, bool HasRights)
+        public void PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(GameClient Session, Item Item, int Request, bool HasRights)
         {
-            if (Session == null || Session.GetHabbo() == null)
+            if (Session == null || Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                 return;
 
             if (Item == null)
                 return;
 
-            Room Room = Session.GetHabbo().CurrentRoom;
+            Room Room = Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (Room == null)
                 return;
 
-            if (Room.GetRoomUserManager().GetRoomUserByHabbo(Session.GetHabbo().Id) == null)
+            if (Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
                 return;
 
             // ExtraData must hold at least one comma; otherwise the user is whispered an error and
             // nothing is sent.
-            if (string.IsNullOrEmpty(Item.ExtraData) || !Item.ExtraData.Contains(","))
+            if (string.IsNullOrEmpty(Item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO) || !Item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO.Contains(","))
             {
-                Session.SendWhisper("Error: No hay extradata", 1);
+                Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Error: No hay extradata", 1);
                 return;
             }
 
             // The score is the text after the first comma, up to the next comma if there is one;
             // for example "a,120,b" gives "120". An empty second field, such as "a,", sends an
             // empty score.
-            string Score = Item.ExtraData.Split(',')[1].ToString();
+            string Score = Item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO.Split(',')[1].ToString();
             Session.SendPacket(new HighscoreComposer(Score));
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void OnWiredTrigger(Item Item)
+        public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(Item Item)
         {
         }
     }
