@@ -1,0 +1,203 @@
+using System;
+using System.Threading;
+using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using Quantum.Communication;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The Quantum.Habbo layer's catalog requests (4221-4225) and interactors (the dice, the ball
+    /// game's click, the high score) in real packets on the game port.
+    /// </summary>
+    public class CatalogEventsTests
+    {
+        private const int Port = 30440;
+
+        /// <summary>Rows the game reads when made, then a user logged in on the port.</summary>
+        private static void LoggedInWith(string name, Action<IQueryAdapter> rows, Action<IQueryAdapter, GameTestClient, int> body)
+        {
+            TestDatabase();
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                rows(db);
+            TestGame();
+            ConnectionHandling connections = Listen(Port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient client, int userId) = LoggedIn(db, Port, name);
+                    using (client)
+                        body(db, client, userId);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        /// <summary>A catalog page of the caption with one item (furniture 77) under the offer id; the page's id.</summary>
+        private static int Page(IQueryAdapter db, string caption, int minRank, int minVip, int offerId)
+        {
+            db.RunQuery("DELETE FROM `catalog_items` WHERE `offer_id` = " + offerId);
+            db.RunQuery("DELETE FROM `catalog_pages` WHERE `caption` = '" + caption + "'");
+            db.RunQuery("INSERT INTO `catalog_pages` (`caption`, `page_layout`, `min_rank`, `min_vip`, `page_strings_1`, `page_strings_2`) VALUES ('"
+                + caption + "', 'ce_layout', " + minRank + ", " + minVip + ", 'a|b', 'c')");
+            int pageId = Scalar(db, "SELECT MAX(`id`) FROM `catalog_pages` WHERE `caption` = '" + caption + "'");
+            db.RunQuery("INSERT INTO `catalog_items` (`page_id`, `item_id`, `offer_id`) VALUES (" + pageId + ", 77, " + offerId + ")");
+            return pageId;
+        }
+
+        [Fact]
+        public void APageIsSentWithItsLayoutStringsAndItemsButNotAboveTheUsersRank()
+        {
+            int open = 0, staff = 0;
+            LoggedInWith("ce_pages", db =>
+            {
+                open = Page(db, "ce_open", 1, 0, 4401);
+                staff = Page(db, "ce_staff", 5, 0, 4402);
+            }, (db, client, userId) =>
+            {
+                // The staff page is refused (nothing sent), so the first page reply is the open one's.
+                client.Send(4221, staff, 0, "NORMAL");
+                client.Send(4221, open, 0, "NORMAL");
+                GameTestClient.Packet page = ReceiveUntil(client, 2661);
+                Assert.Equal(open, page.ReadInt());
+                Assert.Equal("NORMAL", page.ReadString());
+                Assert.Equal("ce_layout", page.ReadString());
+                Assert.Equal(2, page.ReadInt());
+                Assert.Equal("a", page.ReadString());
+                Assert.Equal("b", page.ReadString());
+                Assert.Equal(1, page.ReadInt());
+                Assert.Equal("c", page.ReadString());
+                Assert.Equal(1, page.ReadInt());
+                Assert.Equal(Scalar(db, "SELECT `id` FROM `catalog_items` WHERE `offer_id` = 4401"), page.ReadInt());
+                Assert.Equal(77, page.ReadInt());
+                Assert.Equal(4401, page.ReadInt());
+                // The client's release is not the one named AIR63 release.
+                Assert.True(page.ReadBoolean());
+            });
+        }
+
+        [Fact]
+        public void AnOfferIsSentButNotFromAPageNeedingAMembershipTheUserLacks()
+        {
+            LoggedInWith("ce_offers", db =>
+            {
+                Page(db, "ce_offer", 1, 0, 4403);
+                Page(db, "ce_club", 1, 1, 4404);
+            }, (db, client, userId) =>
+            {
+                client.Send(4222, 4404);
+                client.Send(4222, 4403);
+                GameTestClient.Packet offer = ReceiveUntil(client, 2660);
+                Assert.Equal(Scalar(db, "SELECT `id` FROM `catalog_items` WHERE `offer_id` = 4403"), offer.ReadInt());
+                Assert.Equal(77, offer.ReadInt());
+                Assert.Equal(4403, offer.ReadInt());
+            });
+        }
+
+        [Fact]
+        public void TheGiftWrappingMarketplaceAndRecyclerRequestsAreAnswered()
+        {
+            LoggedInWith("ce_config", db => { }, (db, client, userId) =>
+            {
+                client.Send(4223);
+                Assert.Equal(0, ReceiveUntil(client, 2662).Remaining);
+                client.Send(4224);
+                Assert.Equal(0, ReceiveUntil(client, 2663).Remaining);
+                client.Send(4225);
+                Assert.Equal(0, ReceiveUntil(client, 2664).Remaining);
+            });
+        }
+
+        /// <summary>
+        /// A furniture of the interaction kind, one in a new room of the logged-in user at (1, 0)
+        /// beside the door with the state given, the room entered; the body gets the item's id.
+        /// </summary>
+        private static void ItemBesideTheDoor(string name, string kind, string state, Action<IQueryAdapter, GameTestClient, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, int> body)
+        {
+            LoggedInWith(name, db =>
+            {
+                db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
+                db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`) VALUES ('" + name + "', '" + name + "', '" + kind + "')");
+            }, (db, client, userId) =>
+            {
+                int roomId = OwnRoom(db, userId, name);
+                db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) SELECT " + userId + ", " + roomId + ", `id`, '" + state + "', 1, 0 FROM `furniture` WHERE `item_name` = '" + name + "'");
+                int itemId = Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
+                Enter(client, roomId);
+                var rooms = ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)QuantumEnvironment.GetGame()).DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                try
+                {
+                    body(db, client, room, itemId);
+                }
+                finally
+                {
+                    rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                }
+            });
+        }
+
+        private static string SavedState(IQueryAdapter db, int itemId, string before)
+        {
+            string state = before;
+            for (int i = 0; i < 50 && state == before; i++)
+            {
+                Thread.Sleep(100);
+                db.SetQuery("SELECT `extra_data` FROM `items` WHERE `id` = " + itemId);
+                state = db.GetString();
+            }
+            return state;
+        }
+
+        [Fact]
+        public void TheDiceCountsUpForItsOwnerButNotForAVisitor()
+        {
+            ItemBesideTheDoor("ce_dice", "Dice", "999", (db, client, room, itemId) =>
+            {
+                // A visitor (no rights) gets no response; the owner's use wraps 999 to 0 and saves it.
+                (GameTestClient visitor, int visitorId) = LoggedIn(db, Port, "ce_dice_visitor");
+                using (visitor)
+                {
+                    Enter(visitor, room.RoomId);
+                    visitor.Send(4030, itemId, 0);
+                    Assert.Equal("999", SavedState(db, itemId, "999"));
+                }
+                client.Send(4030, itemId, 0);
+                Assert.Equal("0", SavedState(db, itemId, "999"));
+            });
+        }
+
+        [Fact]
+        public void AUseOfABallKicksItThroughTheRoomsBallGame()
+        {
+            ItemBesideTheDoor("ce_ball", "Football", "0", (db, client, room, itemId) =>
+            {
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF ball = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(itemId);
+                int kicker = VirtualId(room, Scalar(db, "SELECT `id` FROM `users` WHERE `username` = 'ce_ball'"));
+                Assert.NotEqual(kicker, ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA);
+                client.Send(4030, itemId, 0);
+                for (int i = 0; i < 50 && ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA != kicker; i++)
+                    Thread.Sleep(100);
+                Assert.Equal(kicker, ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA);
+            });
+        }
+
+        [Fact]
+        public void AHighScoreShowsTheScoreAfterTheFirstComma()
+        {
+            ItemBesideTheDoor("ce_score", "HighScore", "a,120,b", (db, client, room, itemId) =>
+            {
+                client.Send(4030, itemId, 0);
+                Assert.Equal("120", ReceiveUntil(client, 2665).ReadString());
+            });
+        }
+    }
+}
