@@ -11,8 +11,9 @@ using static Quantum.Tests.TestEnvironment;
 namespace Quantum.Tests
 {
     /// <summary>
-    /// The Quantum.Habbo layer's catalog requests (4221-4225) and interactors (the dice, the ball
-    /// game's click, the high score) in real packets on the game port.
+    /// The Quantum.Habbo layer's catalog requests (4221-4225), the game center's playable games
+    /// (4226) and the interactors (the dice, the ball game's click, the high score) in real packets
+    /// on the game port.
     /// </summary>
     public class CatalogEventsTests
     {
@@ -114,6 +115,45 @@ namespace Quantum.Tests
                 client.Send(4225);
                 Assert.Equal(0, ReceiveUntil(client, 2664).Remaining);
             });
+        }
+
+        [Fact]
+        public void APlayableGameIsAnsweredWithItsPlaysStatusAndAchievementsButAnUnknownOneIsNot()
+        {
+            try
+            {
+                LoggedInWith("ce_games", db =>
+                {
+                    db.RunQuery("DELETE FROM `games_config` WHERE `id` = 4426");
+                    db.RunQuery("INSERT INTO `games_config` (`id`, `name`) VALUES (4426, 'snowwar')");
+                    db.RunQuery("DELETE FROM `achievements` WHERE `group_name` = 'ACH_CeGame'");
+                    db.RunQuery("INSERT INTO `achievements` (`id`, `group_name`, `category`, `level`, `progress_needed`) VALUES (4426, 'ACH_CeGame', 'snowwar', 1, 5)");
+                }, (db, client, userId) =>
+                {
+                    // An unknown game is dropped, so the first plays reply is the known game's.
+                    client.Send(4226, 4427);
+                    client.Send(4226, 4426);
+                    GameTestClient.Packet plays = ReceiveUntil(client, 2666);
+                    Assert.Equal(4426, plays.ReadInt());
+                    Assert.Equal(0, plays.ReadInt());
+                    Assert.Equal(4426, ReceiveUntil(client, 2667).ReadInt());
+                    GameTestClient.Packet achievements = ReceiveUntil(client, 2668);
+                    Assert.Equal(4426, achievements.ReadInt());
+                    Assert.Equal(1, achievements.ReadInt());
+                    Assert.Equal(4426, achievements.ReadInt());
+                    Assert.Equal("ACH_CeGame", achievements.ReadString());
+                    Assert.Equal(0, achievements.ReadInt());
+                    Assert.Equal(0, achievements.ReadInt());
+                });
+            }
+            finally
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    db.RunQuery("DELETE FROM `games_config` WHERE `id` = 4426");
+                    db.RunQuery("DELETE FROM `achievements` WHERE `group_name` = 'ACH_CeGame'");
+                }
+            }
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM
     /// P5's GameCenterGame, with the week its ranking was last reset (games_config.last_reset,
     /// "year/week").
     /// </summary>
-    public class HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP : Quantum.Games.GameCenterGame
+    public partial class HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP : Quantum.Games.GameCenterGame
     {
         private string _week;
 

@@ -85,12 +85,13 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
 
-            // CatalogEvents: the catalog's page, offer, gift wrapping, marketplace and recycler requests (ids given nowhere: 4221-4225).
+            // CatalogEvents: the catalog's page, offer, gift wrapping, marketplace and recycler requests and the game center's playable games (ids given nowhere: 4221-4226).
             AddEvent(4221, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetCatalogPageEvent());
             AddEvent(4222, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetCatalogOfferEvent());
             AddEvent(4223, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetGiftWrappingConfigurationEvent());
             AddEvent(4224, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetMarketplaceConfigurationEvent());
             AddEvent(4225, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetRecyclerRewardsEvent());
+            AddEvent(4226, new Quantum.Communication.Packets.Incoming.GameCenter.GetPlayableGamesEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)

@@ -3,13 +3,12 @@ using Quantum.Communication.Packets;
 using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.GameCenter;
 using Quantum.Core;
-using Quantum.HabboHotel;
-using Quantum.HabboHotel.Achievements;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Games;
 
 namespace Quantum.Communication.Packets.Incoming.GameCenter
 {
+    using GameData = GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP;
+    using AchievementManager = ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.NPFPGEFJPELKKGGBFGNGICLDDIFJJBOOAMGD;
+    using Game = EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game;
     partial class GetPlayableGamesEvent : IPacketEvent
     {
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -21,7 +20,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 			GameData game;
 			// The result of TryGetGame is ignored; the null check on the out value stands in for
 			// it.
-			QuantumEnvironment.GetGame().GetGameDataManager().TryGetGame(gameId, out game);
+			QuantumEnvironment.GetGame().GetModule19().TryGetGame(gameId, out game);
 			if (game == null)
 			{
 				return;
@@ -37,7 +36,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public GetPlayableGamesEvent()
 		{
-			ModuleInitializer.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 			AttachInstance(this);
 		}
 
@@ -45,6 +44,15 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 		internal static AchievementManager AchievementManagerOf(Game game)
 		{
 			return game.GetAchievementManager();
+		}
+
+		/// <summary>
+		/// The per-instance hook the constructor calls; the handler holds no state, so it needs
+		/// nothing from it.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		internal static void AttachInstance(object instance)
+		{
 		}
 	}
 }
