@@ -12,8 +12,8 @@ namespace Quantum.Tests
 {
     /// <summary>
     /// The Quantum.Habbo layer's catalog requests (4221-4225), the game center's playable games
-    /// (4226) and the interactors (the dice, the ball game's click, the high score) in real packets
-    /// on the game port.
+    /// (4226), the interactors (the dice, the ball game's click, the high score) and the temporary
+    /// freeze wired effect in real packets on the game port.
     /// </summary>
     public class CatalogEventsTests
     {
@@ -227,6 +227,46 @@ namespace Quantum.Tests
                 for (int i = 0; i < 50 && ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA != kicker; i++)
                     Thread.Sleep(100);
                 Assert.Equal(kicker, ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA);
+            });
+        }
+
+        [Fact]
+        public void TheTemporaryFreezeFreezesAPlayerEnteringTheRoomUnderItsEffect()
+        {
+            LoggedInWith("ce_freeze", db =>
+            {
+                foreach (var box in new[] { ("ce_enters", "185", 1), ("ce_tempfreeze", "183", 120) })
+                {
+                    db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + box.Item1 + "'");
+                    db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`) VALUES ('" + box.Item1 + "', '" + box.Item1 + "', '" + box.Item2 + "', " + box.Item3 + ")");
+                }
+            }, (db, client, userId) =>
+            {
+                // The room-entry trigger and the effect stacked on one tile; the entering player
+                // (the trigger's one value) is frozen and shows effect 12.
+                int roomId = OwnRoom(db, userId, "ce_freeze");
+                int z = 0;
+                foreach (string box in new[] { "ce_enters", "ce_tempfreeze" })
+                {
+                    db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`, `z`) SELECT " + userId + ", " + roomId + ", `id`, '0', 2, 2, " + z++ + " FROM `furniture` WHERE `item_name` = '" + box + "'");
+                    db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId) + ", '', '0', 0, '')");
+                }
+                Enter(client, roomId);
+                var rooms = ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)QuantumEnvironment.GetGame()).DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
+                Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
+                try
+                {
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
+                    for (int i = 0; i < 50 && !user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG; i++)
+                        Thread.Sleep(100);
+                    Assert.True(user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG);
+                    Assert.False(user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK);
+                    Assert.Equal(12, user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC());
+                }
+                finally
+                {
+                    rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                }
             });
         }
 

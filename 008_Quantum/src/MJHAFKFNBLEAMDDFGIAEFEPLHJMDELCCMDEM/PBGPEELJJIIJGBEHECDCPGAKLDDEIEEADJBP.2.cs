@@ -129,6 +129,8 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
 				case 84: return new CHGDOFKLFMEBEEBCBEEILLODLHLHEDOANBBA.BMMFAEKHCLLCFHEGJKICLHPEGBABJBMANBIM(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
 				// The badge box (the plain GiveBadgeBox) stands under its kind's own number.
 				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveUserBadge: return new WiredEffects.GiveBadgeBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				// CatalogEvents: the freeze-for-a-while effect (the other version's WiredEffectTempOnly) under its kind's number.
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectTempOnly: return new Quantum.Habbo.Rooms.Wired.Effects.Movement.WiredEffectTempOnly(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
 			}
 
             // Reached for zero, for the gaps and for any out-of-range value. The message

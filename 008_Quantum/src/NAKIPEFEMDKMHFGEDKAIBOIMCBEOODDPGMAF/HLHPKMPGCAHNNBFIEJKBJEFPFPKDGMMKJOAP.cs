@@ -69,6 +69,9 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         AddonRandomEffect,
         // The kind the item use handler (UseItemEvent) fires with the user and the item used; no
         // box here returns it.
-        TriggerStateChanges
+        TriggerStateChanges,
+        // CatalogEvents: the freeze-for-a-while effect (WiredEffectTempOnly) returns it; the factory
+        // builds that box under this number, which no case used.
+        EffectTempOnly = 120
     }
 }

@@ -1,24 +1,24 @@
-using Quantum.Communication.Packets.Incoming;
-using Quantum.Communication.Packets.Outgoing.Rooms.Notifications;
-using Quantum.Habbo.Items.Wired;
-using Quantum.Habbo.Rooms.Wired.Interfaces;
-using Quantum.Habbo.Users;
-using Quantum.Quantum.Habbo.Rooms.Wired.Interfaces;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
 using System.Collections;
 using System.Collections.Concurrent;
+using Interaction = NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomItem = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using User = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
-    partial class WiredEffectTempOnly : IWiredItem, IWiredEffect
+    partial class WiredEffectTempOnly : EffectBoxBase
     {
         private int _tickCount;
         private Queue _queue;
 
-        public Room Instance { get; set; }
-        public RoomItem Item { get; set; }
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+        public RoomItem Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
         public Interaction Type => Interaction.EffectTempOnly;
 
-        public ConcurrentDictionary<int, RoomItem> SetItems { get; set; }
-        public int Delay { get; set; }
+        public ConcurrentDictionary<int, RoomItem> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
+        public int Delay { get { return MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO(); } set { OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(value); } }
         public int TickCount {
             get { return _tickCount; }
             // Setting TickCount also sets Delay, keeping the two equal.
@@ -27,14 +27,14 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
                 Delay = value;
             }
         }
-        public string StringData { get; set; }
-        public bool BoolData { get; set; }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
         public bool IsTrigger => false;
         public bool IsEffect => true;
-        public string ItemsData { get; set; }
-        public bool Requested { get; set; }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
+        public bool Requested { get { return EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA(); } set { AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(value); } }
 
-        public WiredEffectTempOnly(Room instance, RoomItem item) {
+        public WiredEffectTempOnly(Room instance, RoomItem item) : base(instance, item, Interaction.EffectTempOnly) {
             InitWiredEffect(this);
             Instance = instance;
             Item = item;
@@ -44,9 +44,9 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
             _queue = new Queue();
         }
 
-        public void HandleSave(ClientPacket packet) { }
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet) { }
 
-        public bool Execute(params object[] Params) {
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params) {
             if (Params.Length != 1) {
                 return false;
             }
@@ -55,7 +55,7 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
             if (player == null) {
                 return false;
             }
-            RoomUser user = Instance.GetRoomUserManager().GetRoomUserByHabbo(GetHabboId(player));
+            RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(player));
             if (user == null) {
                 return false;
             }
@@ -66,16 +66,16 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
             }
             // An already frozen user skips the freeze steps but is still queued, so their saved
             // effect is applied on the next cycle.
-            if (!user.Frozen) {
-                user.Frozen = true;
-                user.CanWalk = false;
-                user.RemoveStatus("mv");
-                user.UpdateNeeded = true;
-                user.GetClient()?.SendMessage(new RoomNotificationComposer("wired_freeze", "¡Has sido congelado por un Wired!", "BUBBLE", "", ""));
+            if (!user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG) {
+                user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG = true;
+                user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = false;
+                user.OBIFLPBFJBJCALDLIPMPKAGGGKPPMDFBEFDB("mv");
+                user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+                user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendPacket(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("wired_freeze", "¡Has sido congelado por un Wired!", "BUBBLE", "", ""));
                 // The effect in use is saved before the freeze visual replaces it, so the next
                 // cycle can restore it.
                 user.LastEffect = GetCurrentEffect(user);
-                user.ApplyEffect(12);
+                user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(12);
             }
             _queue.Enqueue(user);
             Delay = 4;
@@ -83,7 +83,7 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
             return true;
         }
 
-        public bool ExecuteAgainsExecution() {
+        public override bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD() {
             if (Instance == null) {
                 return false;
             }
@@ -104,7 +104,7 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
                 var m = (RoomUser)IObject;
                 // Restores the saved effect, then resets it to 0 so a stale value is not
                 // reapplied.
-                m.ApplyEffect(m.LastEffect);
+                m.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(m.LastEffect);
                 m.LastEffect = 0;
             }
 
@@ -112,11 +112,11 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
         }
 
         internal static int GetHabboId(object e) {
-            return ((User)e).Id;
+            return ((User)e).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
         }
 
         internal static int GetCurrentEffect(object e) {
-            return ((RoomUser)e).CurrentEffect;
+            return ((RoomUser)e).JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC();
         }
     }
 }
