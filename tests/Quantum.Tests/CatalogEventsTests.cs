@@ -13,7 +13,8 @@ namespace Quantum.Tests
     /// <summary>
     /// The Quantum.Habbo layer's catalog requests (4221-4225), the game center's playable games
     /// (4226), the interactors (the dice, the ball game's click, the high score) and the temporary
-    /// freeze wired effect in real packets on the game port.
+    /// freeze wired effect in real packets on the game port, and the host status web event (4227) on
+    /// its WebSocket.
     /// </summary>
     public class CatalogEventsTests
     {
@@ -153,6 +154,37 @@ namespace Quantum.Tests
                     db.RunQuery("DELETE FROM `games_config` WHERE `id` = 4426");
                     db.RunQuery("DELETE FROM `achievements` WHERE `group_name` = 'ACH_CeGame'");
                 }
+            }
+        }
+
+        [Fact]
+        public void TheHostStatusTellsWhetherThereIsAHostAndNamesOnlyAPublicOne()
+        {
+            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
+            ConnectionHandling connections = ListenWithWebSockets(Port, Port + 1);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    int userId = NewUser(db, "ce_host");
+                    using (var socket = new WebSocketTestClient(Port + 1))
+                    {
+                        socket.Send(4001, "ce_host");
+                        WaitForLogin(userId);
+                        socket.SendWebEvent(4227, "");
+                        Assert.Equal("54|0,", socket.ReadTextStartingWith("54|"));
+                        game.IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost = new Quantum.HabboHotel.Users.UserProfile { IsPublic = true, Username = "ce_hoster", Look = "hd-180" };
+                        socket.SendWebEvent(4227, "");
+                        Assert.Equal("54|1,ce_hoster,hd-180", socket.ReadTextStartingWith("54|"));
+                        game.IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost.IsPublic = false;
+                        socket.SendWebEvent(4227, "");
+                        Assert.Equal("54|1,", socket.ReadTextStartingWith("54|"));
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
             }
         }
 

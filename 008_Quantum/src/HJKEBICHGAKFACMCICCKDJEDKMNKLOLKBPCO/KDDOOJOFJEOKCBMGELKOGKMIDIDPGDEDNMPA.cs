@@ -12,7 +12,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
     /// its client's socket). The web events answer only connections held here; a connection leaves
     /// when it closes. It holds the web events too, and runs the one a web-socket text message names.
     /// </summary>
-    public sealed class KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA
+    public sealed partial class KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA
     {
         private readonly ConcurrentDictionary<IWebSocketConnection, byte> _connections;
         private readonly ConcurrentDictionary<int, BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO> _events;
@@ -43,6 +43,8 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(13, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
             _events.TryAdd(14, new VelraNia.Communication.Packets.Incoming.User.GetOnlineCountEvent());
             _events.TryAdd(15, new NKLJCMLMOANDLMDLBNDAACKLPKKALEAJFEMH());
+            // CatalogEvents: the host status (numbers from that group's own block).
+            _events.TryAdd(4227, new Quantum.Communication.WebSockets.Events.HostStatusEvent());
         }
 
         /// <summary>

@@ -4,10 +4,10 @@ namespace Quantum.Communication.WebSockets.Events
     /// Answers a query about the current host with a packet of the form "54|status,details"; it
     /// changes no server state.
     /// </summary>
-    internal class HostStatusEvent : Quantum.Communication.WebSockets.IWebEvent
+    internal class HostStatusEvent : HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void Execute(Quantum.HabboHotel.GameClients.GameClient session, string data, Fleck.IWebSocketConnection socket)
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(GameClient session, string data, Fleck.IWebSocketConnection socket)
         {
             string status;
 
@@ -18,7 +18,7 @@ namespace Quantum.Communication.WebSockets.Events
             }
 
             // Status is "1" whenever a host is set, whether or not the host is public.
-            if (((Quantum.HabboHotel.Game)GetGame()).GetWebSocketManager().CurrentHost != null)
+            if (((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost != null)
             {
                 status = "1";
             }
@@ -33,32 +33,32 @@ namespace Quantum.Communication.WebSockets.Events
 
             // Name and look are sent only for a public host; a private host is reported as present
             // with no details.
-            if (AreEqual(status, "1") && Quantum.QuantumEnvironment.GetGame().GetWebSocketManager().CurrentHost.IsPublic)
+            if (AreEqual(status, "1") && ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost.IsPublic)
             {
                 // Joined with commas, so a public host gives e.g. "54|1,name,look"; a comma inside
                 // either value would shift the fields the client reads.
-                details = (string)Join(",", new string[] { Quantum.QuantumEnvironment.GetGame().GetWebSocketManager().CurrentHost.GetUsername(), (string)GetLook(((Quantum.HabboHotel.Game)GetGame()).GetWebSocketManager().CurrentHost) });
+                details = (string)Join(",", new string[] { ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost.GetUsername(), (string)GetLook(((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost) });
             }
 
-            session.SendWebPacket((string)Concat("54|", status, ",", details));
+            session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD((string)Concat("54|", status, ",", details));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public HostStatusEvent()
         {
-            Quantum.Core.RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetWebSocketManager(object game)
         {
-            return ((Quantum.HabboHotel.Game)game).GetWebSocketManager();
+            return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)game).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsValidConnection(object manager, object socket)
         {
-            return ((Quantum.Communication.WebSockets.WebSocketManager)manager).IsValidConnection((Fleck.IWebSocketConnection)socket);
+            return ((HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA)manager).EGGBPDEPKCAPEJALJMJJBFACMNACEKGJOHFN((Fleck.IWebSocketConnection)socket);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
