@@ -644,3 +644,7 @@ CREATE TABLE IF NOT EXISTS `room_chat_styles` (
   `required_right` VARCHAR(100) NOT NULL DEFAULT '',
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- The help box web event (HelperBoxEvent) answers only while this is on.
+INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
+  ('helperbox_enabled', '1');

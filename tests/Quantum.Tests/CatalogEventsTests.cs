@@ -13,8 +13,8 @@ namespace Quantum.Tests
     /// <summary>
     /// The Quantum.Habbo layer's catalog requests (4221-4225), the game center's playable games
     /// (4226), the interactors (the dice, the ball game's click, the high score) and the temporary
-    /// freeze wired effect in real packets on the game port, and the host status web event (4227) on
-    /// its WebSocket.
+    /// freeze wired effect in real packets on the game port, and the host status (4227) and help box
+    /// (4228) web events on its WebSocket.
     /// </summary>
     public class CatalogEventsTests
     {
@@ -179,6 +179,47 @@ namespace Quantum.Tests
                         game.IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().CurrentHost.IsPublic = false;
                         socket.SendWebEvent(4227, "");
                         Assert.Equal("54|1,", socket.ReadTextStartingWith("54|"));
+                    }
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
+        [Fact]
+        public void TheHelpBoxListsTheCommandsWithWhetherTheUserMayUseThemOnlyWhenItIsOn()
+        {
+            TestGame();
+            ConnectionHandling connections = ListenWithWebSockets(Port, Port + 1);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    int userId = NewUser(db, "ce_helper", 5);
+                    db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_openpage', 5)");
+                    using (var socket = new WebSocketTestClient(Port + 1))
+                    {
+                        socket.Send(4001, "ce_helper");
+                        WaitForLogin(userId);
+                        // Off: the help box sends nothing, so the host status's reply comes first.
+                        QuantumEnvironment.GetSettingsManager()["helperbox_enabled"] = "0";
+                        socket.SendWebEvent(4228, "");
+                        socket.SendWebEvent(4227, "");
+                        string text;
+                        do
+                            text = socket.ReadText();
+                        while (!text.StartsWith("29|") && !text.StartsWith("54|"));
+                        Assert.StartsWith("54|", text);
+
+                        QuantumEnvironment.GetSettingsManager()["helperbox_enabled"] = "1";
+                        socket.SendWebEvent(4228, "");
+                        string[] records = socket.ReadTextStartingWith("29|").Substring(3).Split('\t');
+                        int openPage = Array.IndexOf(records, "openpage");
+                        Assert.Equal("0", records[openPage - 1]);
+                        Assert.Equal("1", records[openPage + 2]);
+                        Assert.Contains("openpage\t%usuario% %nombredepagina%", socket.ReadTextStartingWith("47|"));
                     }
                 }
             }

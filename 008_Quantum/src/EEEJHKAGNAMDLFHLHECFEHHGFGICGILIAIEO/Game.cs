@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
 {
-    public class Game
+    public partial class Game
     {
         /// <summary>
         /// Set once in the static constructor and shared by all Game instances.

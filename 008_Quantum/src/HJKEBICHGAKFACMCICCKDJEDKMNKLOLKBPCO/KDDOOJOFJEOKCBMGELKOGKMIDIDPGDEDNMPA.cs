@@ -43,8 +43,9 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             _events.TryAdd(13, new Quantum.Communication.WebSockets.Events.DeveloperToolsEvent());
             _events.TryAdd(14, new VelraNia.Communication.Packets.Incoming.User.GetOnlineCountEvent());
             _events.TryAdd(15, new NKLJCMLMOANDLMDLBNDAACKLPKKALEAJFEMH());
-            // CatalogEvents: the host status (numbers from that group's own block).
+            // CatalogEvents: the host status and the help box (numbers from that group's own block).
             _events.TryAdd(4227, new Quantum.Communication.WebSockets.Events.HostStatusEvent());
+            _events.TryAdd(4228, new Quantum.Communication.WebSockets.Events.HelperBoxEvent());
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
     /// ":sit" typed in a room finds "command_sit". The chat manager hands every room message here
     /// first.
     /// </summary>
-    public class EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA
+    public partial class EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA
     {
         private const string NamePrefix = "command_";
 

@@ -1,20 +1,19 @@
 using System;
 using System.Collections.Generic;
 using Fleck;
-using Quantum.HabboHotel.GameClients;
 using Quantum.HabboHotel.Helpers;
 using Quantum.HabboHotel.Rooms.Chat.Commands;
 
 namespace Quantum.Communication.WebSockets.Events
 {
-    internal class HelperBoxEvent : IWebEvent
+    internal class HelperBoxEvent : HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO.BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO
     {
-        public void Execute(GameClient session, string data, IWebSocketConnection socket)
+        public void EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(GameClient session, string data, IWebSocketConnection socket)
         {
-            if (!QuantumEnvironment.GetGame().GetWebClientManager().IsConnected(socket))
+            if (!((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)QuantumEnvironment.GetGame()).IFHHBGBPFDBCHOKCLNNFFENFAFKFHOGBIFEI().EGGBPDEPKCAPEJALJMJJBFACMNACEKGJOHFN(socket))
                 return;
 
-            if (!QuantumEnvironment.GetSettingsManager().IsEnabled("helperbox_enabled"))
+            if (!QuantumEnvironment.GetSettingsManager().GetBool("helperbox_enabled"))
                 return;
 
             // Tab (char 9) separates both fields and records, so the reader splits records by
@@ -25,20 +24,20 @@ namespace Quantum.Communication.WebSockets.Events
 
             // Each record starts with a type marker: 2 for the user's topics, 0 for commands, 1
             // for all topics. The loop order sets the order sent.
-            foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetUserTopics(session.GetHabbo().Id))
+            foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetUserTopics(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
             {
                 helperData += string.Join(tab, new string[] { "2", topic.Name }) + tab;
             }
 
-            foreach (KeyValuePair<string, IChatCommand> command in QuantumEnvironment.GetGame().GetChatManager().GetCommands().GetCommandsForUser(session, true))
+            foreach (KeyValuePair<string, NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.BPNIEIJIJNDDNAGOBPHMIKACGFDLECECDJHL> command in QuantumEnvironment.GetGame().GetChatManager().JFLDMALLOBJBFMFCAGFLNDMJNGAFLGKECPCI().GetCommandsForUser(session, true))
             {
-                bool canUse = QuantumEnvironment.GetGame().GetChatManager().GetCommands().CanUse(session, command.Key);
+                bool canUse = QuantumEnvironment.GetGame().GetChatManager().JFLDMALLOBJBFMFCAGFLNDMJNGAFLGKECPCI().CanUse(session, command.Key);
 
                 // Command records have four fields: marker, name, description, then 1 or 0 for
                 // whether this session can use it.
-                helperData += string.Join(tab, new string[] { "0", command.Key, command.Value.Description, canUse ? "1" : "0" }) + tab;
+                helperData += string.Join(tab, new string[] { "0", command.Key, command.Value.GMAEFIJLJGLPKMAOGMMDBJGDMFFOGJIOLFID(), canUse ? "1" : "0" }) + tab;
                 // Pairs each command name with its parameter text.
-                commandData += string.Join(tab, new string[] { command.Key, command.Value.Parameters }) + tab;
+                commandData += string.Join(tab, new string[] { command.Key, command.Value.JLMBIKDFIKFBLCAGPAMALBKDKNOBGDIIOGFD() }) + tab;
             }
 
             foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetTopics())
@@ -50,8 +49,8 @@ namespace Quantum.Communication.WebSockets.Events
             helperData = helperData.Substring(0, helperData.Length - 1);
             commandData = commandData.Substring(0, commandData.Length - 1);
 
-            session.SendWebMessage("29|" + helperData);
-            session.SendWebMessage("47|" + commandData);
+            session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("29|" + helperData);
+            session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("47|" + commandData);
         }
     }
 }
