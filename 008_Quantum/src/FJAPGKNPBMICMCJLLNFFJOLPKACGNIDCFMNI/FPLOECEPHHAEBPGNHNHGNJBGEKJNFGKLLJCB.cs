@@ -152,7 +152,10 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         WiredClickFurni = 177,
         WiredClickTile = 178,
         slot_machine_timer = 179,
-        // CatalogEvents: the high score display (the other version's HighScore interactor); no kind played it, 186 is a number no case uses.
-        HighScore = 186,
+        // EventsThree: the room timer furniture the room timer's events look for (no kind played it;
+        // 186, past every number the code casts).
+        RoomTimer = 186,
+        // CatalogEvents: the high score display (the other version's HighScore interactor); no kind played it, 187 is a number no case uses.
+        HighScore = 187,
     }
 }
