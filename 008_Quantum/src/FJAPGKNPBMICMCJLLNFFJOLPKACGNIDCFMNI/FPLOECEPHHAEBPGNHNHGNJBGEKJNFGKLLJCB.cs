@@ -158,5 +158,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         // The furniture a sign held up in the room sets off (the sign event, ApplySignEvent), past
         // the numbers cast bare.
         SignTrigger = 187,
+        // CatalogEvents: the high score display (the other version's HighScore interactor); no kind played it, 188 is a number no case uses.
+        HighScore = 188,
     }
 }

@@ -12,7 +12,7 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
     /// its client's socket). The web events answer only connections held here; a connection leaves
     /// when it closes. It holds the web events too, and runs the one a web-socket text message names.
     /// </summary>
-    public sealed class KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA
+    public sealed partial class KDDOOJOFJEOKCBMGELKOGKMIDIDPGDEDNMPA
     {
         private readonly ConcurrentDictionary<IWebSocketConnection, byte> _connections;
         private readonly ConcurrentDictionary<int, BMOPMJPCKDBJLFNPEEHDJPMDPLEGBDHPMIFO> _events;
@@ -46,6 +46,9 @@ namespace HJKEBICHGAKFACMCICCKDJEDKMNKLOLKBPCO
             // EventsThree: another game's keep-alive and player action, under numbers of the group's block.
             _events.TryAdd(4187, new Server.Communication.Packets.Incoming.KeepAliveEvent());
             _events.TryAdd(4188, new Server.Communication.Packets.Incoming.PlayerActionEvent());
+            // CatalogEvents: the host status and the help box (numbers from that group's own block).
+            _events.TryAdd(4227, new Quantum.Communication.WebSockets.Events.HostStatusEvent());
+            _events.TryAdd(4228, new Quantum.Communication.WebSockets.Events.HelperBoxEvent());
         }
 
         /// <summary>

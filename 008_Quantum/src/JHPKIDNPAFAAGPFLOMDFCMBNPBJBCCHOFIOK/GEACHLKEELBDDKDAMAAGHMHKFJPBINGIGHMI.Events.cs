@@ -85,6 +85,13 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
 
+            // CatalogEvents: the catalog's page, offer, gift wrapping, marketplace and recycler requests and the game center's playable games (ids given nowhere: 4221-4226).
+            AddEvent(4221, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetCatalogPageEvent());
+            AddEvent(4222, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetCatalogOfferEvent());
+            AddEvent(4223, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetGiftWrappingConfigurationEvent());
+            AddEvent(4224, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetMarketplaceConfigurationEvent());
+            AddEvent(4225, new Quantum.Habbo.Communication.Packets.Incoming.Catalog.GetRecyclerRewardsEvent());
+            AddEvent(4226, new Quantum.Communication.Packets.Incoming.GameCenter.GetPlayableGamesEvent());
             // EventsOne: the guide session's typing, chat line and recommendation (on module 32's help ticket), the links, the event tracker (4101-4106).
             AddEvent(4101, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideSessionIsTypingEvent());
             AddEvent(4102, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideSessionMessageEvent());

@@ -2,13 +2,13 @@ using System.Linq;
 using System.Text;
 using Quantum.Commands;
 using CommandManager = NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH.EOPPAKFNIBCBKKACKDNAEIDPHCFFKPOLILDA;
-using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 using PlusEnvironment = Quantum.QuantumEnvironment;
 using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 using RoomNotificationComposer = KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO;
 
 namespace Quantum.Communication.Packets.Outgoing.Handshake
 {
+    using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
     /// <summary>
     /// Permanently bans a connected player of strictly lower rank, alerts staff and confirms to the
     /// issuer.
