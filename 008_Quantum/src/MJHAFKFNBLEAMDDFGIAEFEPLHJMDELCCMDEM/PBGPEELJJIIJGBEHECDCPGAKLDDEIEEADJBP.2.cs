@@ -129,6 +129,13 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
 				case 84: return new CHGDOFKLFMEBEEBCBEEILLODLHLHEDOANBBA.BMMFAEKHCLLCFHEGJKICLHPEGBABJBMANBIM(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
 				// The badge box (the plain GiveBadgeBox) stands under its kind's own number.
 				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectGiveUserBadge: return new WiredEffects.GiveBadgeBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				// MoreWired: the other versions' boxes under their kinds' numbers (120 on, which no case used).
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionTimeLessThan: return new Quantum.HabboHotel.Items.Wired.Boxes.Conditions.TimerLessThanBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectProgressUserAchievement: return new Quantum.HabboHotel.Items.Wired.Boxes.Effects.ProgressUserAchievementBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionRandomChance: return new Quantum.Items.Wired.Conditions.RandomChanceBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsGroupMember: return new Quantum.Wired.Boxes.Conditions.IsGroupMemberBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsNotGroupMember: return new Quantum.Wired.Boxes.Conditions.IsNotGroupMemberBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
+				case (int)NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsWearingBadge: return new Quantum.Wired.Conditions.IsWearingBadgeBox(AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE, item);
 			}
 
             // Reached for zero, for the gaps and for any out-of-range value. The message

@@ -69,6 +69,22 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         AddonRandomEffect,
         // The kind the item use handler (UseItemEvent) fires with the user and the item used; no
         // box here returns it.
-        TriggerStateChanges
+        TriggerStateChanges,
+
+        // MoreWired: the other versions' boxes whose kind had no member; numbers no factory case
+        // used, from 120 on (the factory builds each box under its kind's number).
+        TriggerWalkOffFurni = 120,
+        EffectTeleportToFurni = 121,
+        ConditionTimeLessThan = 122,
+        EffectProgressUserAchievement = 123,
+        EffectMatchPosition = 124,
+        ConditionRandomChance = 125,
+        ConditionIsGroupMember = 126,
+        ConditionIsNotGroupMember = 127,
+        TriggerEvent = 128,
+        ConditionFurniHasNoFurni = 129,
+        ConditionIsWearingBadge = 130,
+        EffectBotFollowsUserBox = 131,
+        EffectKickUser = 132
     }
 }

@@ -1,55 +1,32 @@
 using System.Collections.Concurrent;
-using Quantum.Communication.Packets.Incoming;
-using Quantum.Items;
-using Quantum.Rooms;
-using Quantum.Users;
 using Quantum.Users.Badges;
-using Quantum.Wired;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Wired.Conditions
 {
-    internal class IsWearingBadgeBox : IWiredItem
+    internal class IsWearingBadgeBox : BoxBase
     {
-        private Room instance;
 
-        private Item item;
 
-        private ConcurrentDictionary<int, Item> setItems;
 
-        private string stringData;
 
-        private bool boolData;
 
-        private string itemsData;
 
-        public Room Instance
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type
         {
-            get { return this.instance; }
-            set { this.instance = value; }
+            get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsWearingBadge; }
         }
 
-        public Item Item
-        {
-            get { return this.item; }
-            set { this.item = value; }
-        }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-        public WiredBoxType Type
-        {
-            get { return WiredBoxType.ConditionIsWearingBadge; }
-        }
-
-        public ConcurrentDictionary<int, Item> SetItems
-        {
-            get { return this.setItems; }
-            set { this.setItems = value; }
-        }
-
-        public string StringData
-        {
-            get { return this.stringData; }
-            set { this.stringData = value; }
-        }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
         public bool IsNegated
         {
@@ -61,23 +38,17 @@ namespace Quantum.Wired.Conditions
             get { return true; }
         }
 
-        public bool BoolData
-        {
-            get { return this.boolData; }
-            set { this.boolData = value; }
-        }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
-        public string ItemsData
-        {
-            get { return this.itemsData; }
-            set { this.itemsData = value; }
-        }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
 
-        public void HandleSave(ClientPacket packet)
+        public IsWearingBadgeBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsWearingBadge) { }
+
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             // The leading integer from the editor is read and discarded to reach the badge string.
-            packet.PopInt();
-            string badgeCode = packet.PopString();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            string badgeCode = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
             this.StringData = badgeCode;
         }
 
@@ -85,7 +56,7 @@ namespace Quantum.Wired.Conditions
         /// Params[0] must be the triggering user as a Habbo; an empty call fails rather than
         /// throwing, but any other type in that slot would make the cast throw.
         /// </summary>
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             if (Params.Length == 0)
             {
@@ -105,14 +76,14 @@ namespace Quantum.Wired.Conditions
                 return false;
             }
 
-            if (player.GetBadgeComponent() == null)
+            if (player.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE() == null)
             {
                 return false;
             }
 
             // Only badges with a slot above zero are worn; slot zero or less means owned but not
             // shown, so it cannot satisfy the condition.
-            foreach (Badge badge in player.GetBadgeComponent().GetBadges())
+            foreach (Badge badge in player.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().GetBadges())
             {
                 if (badge.Slot <= 0)
                 {

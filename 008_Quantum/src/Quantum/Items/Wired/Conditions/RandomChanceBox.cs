@@ -2,46 +2,40 @@ namespace Quantum.Items.Wired.Conditions
 {
     using System;
     using System.Collections.Concurrent;
-    using Quantum.Items.Wired;
+    using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
     using Quantum.Utilities;
-    using Quantum.Rooms;
-    using Quantum.Items;
-    using Quantum.Communication.Packets.Incoming;
+    using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+    using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
 
     /// <summary>
     /// Wired condition that passes when a random draw falls inside the saved bounds; with no saved
     /// data it always passes.
     /// </summary>
-    internal class RandomChanceBox : IWiredItem
+    internal class RandomChanceBox : BoxBase
     {
-        private Room instance;
-        private Item item;
-        private ConcurrentDictionary<int, Item> setItems;
-        private string stringData;
-        private bool boolData;
-        private string itemsData;
+        public RandomChanceBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionRandomChance) { }
 
-        public Room GetInstance() { return instance; }
-        public void SetInstance(Room e) { instance = e; }
-        public Item GetItem() { return item; }
-        public void SetItem(Item e) { item = e; }
-        public WiredBoxType GetBoxType() { return WiredBoxType.ConditionRandomChance; }
-        public ConcurrentDictionary<int, Item> GetSetItems() { return setItems; }
-        public void SetSetItems(ConcurrentDictionary<int, Item> e) { setItems = e; }
-        public string GetStringData() { return stringData; }
-        public void SetStringData(string e) { stringData = e; }
+        public Room GetInstance() { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); }
+        public void SetInstance(Room e) { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(e); }
+        public Item GetItem() { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); }
+        public void SetItem(Item e) { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(e); }
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP GetBoxType() { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionRandomChance; }
+        public ConcurrentDictionary<int, Item> GetSetItems() { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); }
+        public void SetSetItems(ConcurrentDictionary<int, Item> e) { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(e); }
+        public string GetStringData() { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); }
+        public void SetStringData(string e) { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(e); }
         public bool IsEffect() { return false; }
         public bool IsTrigger() { return false; }
-        public bool GetBoolData() { return boolData; }
-        public void SetBoolData(bool e) { boolData = e; }
-        public string GetItemsData() { return itemsData; }
-        public void SetItemsData(string e) { itemsData = e; }
+        public bool GetBoolData() { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); }
+        public void SetBoolData(bool e) { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(e); }
+        public string GetItemsData() { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); }
+        public void SetItemsData(string e) { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(e); }
 
-        public void HandleSave(ClientPacket e)
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket e)
         {
             // The leading integer is read and dropped so that the two bounds that follow are read
             // from the right position.
-            e.PopInt();
+            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             int l = ReadInt(e);
             int s = ReadInt(e);
             // Stored as "first;second". Execute splits on ';' and reads both parts, so this format
@@ -49,7 +43,7 @@ namespace Quantum.Items.Wired.Conditions
             SetStringData($"{l};{s}");
         }
 
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             if (!string.IsNullOrEmpty(GetStringData()))
             {
@@ -67,7 +61,7 @@ namespace Quantum.Items.Wired.Conditions
             return true;
         }
 
-        internal static int ReadInt(object e) { return ((ClientPacket)e).PopInt(); }
+        internal static int ReadInt(object e) { return ((ClientPacket)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO(); }
         internal static int ParseInt(object e) { return int.Parse((string)e); }
     }
 }

@@ -1,10 +1,8 @@
 using System.Collections.Concurrent;
-using Quantum.Communication;
-using Quantum.Groups;
-using Quantum.Items;
-using Quantum.Rooms;
-using Quantum.Users;
-using Quantum.Users.Permissions;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Wired.Boxes.Conditions
 {
@@ -12,49 +10,26 @@ namespace Quantum.Wired.Boxes.Conditions
     /// Condition box that passes for members of the room's group, or for anyone holding the
     /// fuse_ignorewiredgroup right.
     /// </summary>
-    internal class IsGroupMemberBox : IWiredItem
+    internal class IsGroupMemberBox : BoxBase
     {
-        private Room _instance;
         private Item _item;
-        private ConcurrentDictionary<int, Item> _setItems;
         private string _stringData;
-        private bool _boolData;
         private string _itemsData;
 
-        public Room Instance
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type
         {
-            get { return _instance; }
-            set { _instance = value; }
+            get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsGroupMember; }
         }
 
-        public Item Item
-        {
-            get { return _item; }
-            set { _item = value; }
-        }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-        public WiredBoxType Type
-        {
-            get { return WiredBoxType.ConditionIsGroupMember; }
-        }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
-        public ConcurrentDictionary<int, Item> SetItems
-        {
-            get { return _setItems; }
-            set { _setItems = value; }
-        }
-
-        public string StringData
-        {
-            get { return _stringData; }
-            set { _stringData = value; }
-        }
-
-        public bool BoolData
-        {
-            get { return _boolData; }
-            set { _boolData = value; }
-        }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
         public bool IsTrigger
         {
@@ -66,21 +41,19 @@ namespace Quantum.Wired.Boxes.Conditions
             get { return true; }
         }
 
-        public string ItemsData
-        {
-            get { return _itemsData; }
-            set { _itemsData = value; }
-        }
+        public IsGroupMemberBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsGroupMember) { }
 
-        public void Handle(ClientPacket packet)
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
+
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             // The leading int is read and discarded so the stream stays aligned; the string that
             // follows is consumed without being stored.
-            packet.PopInt();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             ReadString(packet);
         }
 
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             // The first argument must be the acting player; an empty argument list fails the
             // condition.
@@ -103,14 +76,14 @@ namespace Quantum.Wired.Boxes.Conditions
             }
 
             // Membership is tested first, so the permission lookup only happens for non-members.
-            if (IsGroupMember(GetGroup(Instance), player.Id))
+            if (IsGroupMember(GetGroup(Instance), player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
             {
                 return true;
             }
 
             // The staff bypass applies only when the room has a group and the player is outside
             // it.
-            if (((PermissionComponent)GetPermissions(player)).HasRight("fuse_ignorewiredgroup"))
+            if (((Quantum.HabboHotel.Users.Permissions.PermissionComponent)GetPermissions(player)).HasRight("fuse_ignorewiredgroup"))
             {
                 return true;
             }
@@ -120,7 +93,7 @@ namespace Quantum.Wired.Boxes.Conditions
 
         internal static object ReadString(object packet)
         {
-            return ((ClientPacket)packet).PopString();
+            return ((ClientPacket)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
         }
 
         /// <summary>
@@ -128,17 +101,17 @@ namespace Quantum.Wired.Boxes.Conditions
         /// </summary>
         internal static object GetGroup(object room)
         {
-            return ((RoomData)room).Group;
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI)room).KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA();
         }
 
         internal static bool IsGroupMember(object group, int userId)
         {
-            return ((Group)group).IsMember(userId);
+            return ((MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM)group).ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(userId);
         }
 
         internal static object GetPermissions(object player)
         {
-            return ((Habbo)player).GetPermissions();
+            return ((Habbo)player).PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK();
         }
     }
 }

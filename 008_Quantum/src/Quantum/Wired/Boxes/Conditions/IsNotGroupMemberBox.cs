@@ -1,25 +1,21 @@
 using System.Collections.Concurrent;
-using Quantum.Communication;
-using Quantum.Core;
-using Quantum.Items;
-using Quantum.Rooms;
-using Quantum.Users;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Wired.Boxes.Conditions
 {
     /// <summary>
     /// Condition box that passes only when the room has a group and the player is not in it.
     /// </summary>
-    internal class IsNotGroupMemberBox : IWiredItem
+    internal class IsNotGroupMemberBox : BoxBase
     {
-        private Room _instance;
         private Item _item;
-        private ConcurrentDictionary<int, Item> _setItems;
         private string _stringData;
-        private bool _boolData;
         private string _itemsData;
 
-        public IsNotGroupMemberBox(Room instance, Item item)
+        public IsNotGroupMemberBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsNotGroupMember)
         {
             // Runs the shared static setup before any field is assigned.
             EnsureRuntime();
@@ -29,34 +25,18 @@ namespace Quantum.Wired.Boxes.Conditions
             SetItems = new ConcurrentDictionary<int, Item>();
         }
 
-        public Room Instance
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type
         {
-            get { return _instance; }
-            set { _instance = value; }
+            get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsNotGroupMember; }
         }
 
-        public Item Item
-        {
-            get { return _item; }
-            set { _item = value; }
-        }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-        public WiredBoxType Type
-        {
-            get { return WiredBoxType.ConditionIsNotGroupMember; }
-        }
-
-        public ConcurrentDictionary<int, Item> SetItems
-        {
-            get { return _setItems; }
-            set { _setItems = value; }
-        }
-
-        public string StringData
-        {
-            get { return _stringData; }
-            set { _stringData = value; }
-        }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
         public bool IsTrigger
         {
@@ -68,26 +48,18 @@ namespace Quantum.Wired.Boxes.Conditions
             get { return true; }
         }
 
-        public bool BoolData
-        {
-            get { return _boolData; }
-            set { _boolData = value; }
-        }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
-        public string ItemsData
-        {
-            get { return _itemsData; }
-            set { _itemsData = value; }
-        }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
 
-        public void Handle(ClientPacket packet)
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             // The int and string are read only to advance the packet; neither is stored.
             ReadInt(packet);
-            packet.PopString();
+            packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
         }
 
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             if (Params.Length == 0)
             {
@@ -109,7 +81,7 @@ namespace Quantum.Wired.Boxes.Conditions
 
             // There is no permission bypass here, unlike the member check, so staff outside the
             // group still pass.
-            if (!Instance.Group.IsMember(player.Id))
+            if (!Instance.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA().ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
             {
                 return true;
             }
@@ -119,17 +91,17 @@ namespace Quantum.Wired.Boxes.Conditions
 
         internal static void EnsureRuntime()
         {
-            StaticQuantum.Runtime.RuntimeGuard.Initialize();
+            Quantum.Runtime.RuntimeGuard.Initialize();
         }
 
         internal static int ReadInt(object packet)
         {
-            return ((ClientPacket)packet).PopInt();
+            return ((ClientPacket)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
         }
 
         internal static object GetGroup(object room)
         {
-            return ((RoomData)room).Group;
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI)room).KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA();
         }
     }
 }

@@ -1,22 +1,19 @@
 using System;
 using System.Collections.Concurrent;
-using Quantum.Communication.Packets.Incoming;
-using Quantum.HabboHotel.Items;
-using Quantum.HabboHotel.Items.Wired;
-using Quantum.HabboHotel.Rooms;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
     /// <summary>
     /// This condition passes while less time than the saved limit has gone by since the room's
     /// automation timer was last reset.
     /// </summary>
-    internal class TimerLessThanBox : IWiredItem {
+    internal class TimerLessThanBox : BoxBase {
         #region PRIVATE MEMBERS
-        private Room _instance;
         private Item _item;
-        private ConcurrentDictionary < int, Item > _setItems;
         private string _stringData;
-        private bool _boolData;
         private string _itemsData;
         #endregion
 
@@ -26,61 +23,26 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
         #region PROPERTY DEFINITIONS
 
 
-        public Room Instance {
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type {
             get {
-                return this._instance;
-            }
-            set {
-                this._instance = value;
+                return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionTimeLessThan;
             }
         }
 
 
-        public Item Item {
-            get {
-                return this._item;
-            }
-            set {
-                this._item = value;
-            }
-        }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
 
-        public WiredBoxType Type {
-            get {
-                return WiredBoxType.ConditionTimeLessThan;
-            }
-        }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
 
-        public ConcurrentDictionary < int, Item > SetItems {
-            get {
-                return this._setItems;
-            }
-            set {
-                this._setItems = value;
-            }
-        }
-
-
-        public string StringData {
-            get {
-                return this._stringData;
-            }
-            set {
-                this._stringData = value;
-            }
-        }
-
-
-        public bool BoolData {
-            get {
-                return this._boolData;
-            }
-            set {
-                this._boolData = value;
-            }
-        }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
 
         public bool RequiresCycle {
@@ -97,20 +59,13 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
         }
 
 
-        public string ItemsData {
-            get {
-                return this._itemsData;
-            }
-            set {
-                this._itemsData = value;
-            }
-        }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
 
         #endregion
 
         [System.Runtime.CompilerServices.MethodImplAttribute(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public TimerLessThanBox(Room instance, Item item) {
+        public TimerLessThanBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionTimeLessThan) {
             this.Instance = instance;
             this.Item = item;
             this.SetItems = new ConcurrentDictionary < int, Item > ();
@@ -118,11 +73,11 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
 
         [System.Runtime.CompilerServices.MethodImplAttribute(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void HandleSave(ClientPacket packet) {
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet) {
             // The first integer in the packet is read and dropped so the limit is read from the
             // second one. Keep this read order.
-            packet.PopInt();
-            int time = packet.PopInt();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int time = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             this.StringData = time.ToString();
         }
 
@@ -130,7 +85,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
 
         [System.Runtime.CompilerServices.MethodImplAttribute(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public bool Execute(params object[] Params) {
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params) {
             // Until a limit has been saved, the condition never passes.
             if ( string.IsNullOrEmpty( this.StringData ) ) {
                 return false;
@@ -141,7 +96,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
             int time = int.Parse( this.StringData );
             // Elapsed time runs from the room's last timer reset, which is shared by every timer
             // condition in the room.
-            TimeSpan elapsed = DateTime.Now - this.Instance.GetWired().LastTimerReset;
+            TimeSpan elapsed = DateTime.Now - this.Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().HNLOCDOAOBNMHGPECIAEGPAHJGFBOGFIIAFL;
             // Integer division truncates before the compare, so a stored 10 gives (10 - 1) / 2 = 4
             // and the condition passes only under 4 seconds. A stored 0 or 1 gives 0, which normal
             // elapsed time never beats.

@@ -1,44 +1,35 @@
 using System;
 using System.Collections.Concurrent;
-using Quantum.Communication.Packets.Incoming;
-using Quantum.Core;
-using Quantum.Core.Settings;
-using Quantum.HabboHotel.GameClients;
-using Quantum.HabboHotel.Items;
-using Quantum.HabboHotel.Items.Wired;
-using Quantum.HabboHotel.Rooms;
-using Quantum.HabboHotel.Users;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
 {
-    internal partial class ProgressUserAchievementBox : IWiredItem
+    internal partial class ProgressUserAchievementBox : BoxBase
     {
         #region Properties
-        Room instance;
-        Item item;
-        ConcurrentDictionary<int, Item> setItems;
-        string stringData;
-        bool boolData;
         bool extraBoolData;
-        string itemsData;
 
-        public Room Instance { get { return instance; } set { instance = value; } }
-        public Item Item { get { return item; } set { item = value; } }
-        public WiredBoxType Type { get { return WiredBoxType.EffectProgressUserAchievement; } }
-        public ConcurrentDictionary<int, Item> SetItems { get { return setItems; } set { setItems = value; } }
-        public string StringData { get { return stringData; } set { stringData = value; } }
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type { get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectProgressUserAchievement; } }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
         public bool IsCompound { get { return false; } }
         public bool IsEnabled { get { return true; } }
-        public bool BoolData { get { return boolData; } set { boolData = value; } }
+        public override bool AJEHGLPKBDKDNHBJLKKOIEGBPCDAJOAFFCHD() { return true; }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
         public bool ExtraBoolData { get { return extraBoolData; } set { extraBoolData = value; } }
-        public string ItemsData { get { return itemsData; } set { itemsData = value; } }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
         #endregion
 
         #region Constructor & Initialization
-        public ProgressUserAchievementBox(Room room, Item roomItem)
+        public ProgressUserAchievementBox(Room room, Item roomItem) : base(room, roomItem, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectProgressUserAchievement)
         {
             InitializeRuntime();
-            InitializeRuntime(this);
+            InitializeRuntime();
             Instance = room;
             Item = roomItem;
             SetItems = new ConcurrentDictionary<int, Item>();
@@ -46,20 +37,20 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
         #endregion
 
         #region Methods
-        public void HandleSave(ClientPacket packet)
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             // The packet fields are read in order; the integers before and after the string are
             // consumed only to keep the read position aligned.
-            packet.PopInt();
-            string achievement = packet.PopString();
-            packet.PopInt();
-            packet.PopInt();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            string achievement = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             // Angle brackets are escaped before storing, so the saved code is compared and
             // progressed in this escaped form.
             StringData = achievement.Replace("<", "&lt;");
         }
 
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             // A call without exactly one argument, or with no saved code, counts as success and
             // does nothing.
@@ -77,15 +68,15 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
             // Without a user or an online client there is no one to credit, so the box reports
             // false.
             if (player == null) { return false; }
-            if (player.GetClient() == null) { return false; }
+            if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null) { return false; }
 
             // Only achievement codes named in the allowed-types setting may be progressed; any
             // other saved code makes the box report false.
-            if (!ContainsListEntry(QuantumEnvironment.GetSettingsManager().TryGetValue("wiredachievement_allowedtypes"), StringData))
+            if (!ContainsListEntry(QuantumEnvironment.GetSettingsManager()["wiredachievement_allowedtypes"], StringData))
             { return false; }
 
             // Each firing advances the achievement by exactly one.
-            QuantumEnvironment.GetGame().GetAchievementManager().ProgressAchievement(player.GetClient(), StringData, 1, false);
+            QuantumEnvironment.GetGame().GetAchievementManager().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), StringData, 1, false);
             return true;
         }
         #endregion
@@ -93,14 +84,14 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
         #region Helpers
         internal static bool AlwaysTrue() { return true; }
         internal static bool AlwaysFalse() { return false; }
-        internal static void InitializeRuntime() { RuntimeHooks.Initialize(); }
-        internal static object PopStringFromPacket(object packet) { return ((ClientPacket)packet).PopString(); }
-        internal static int PopIntFromPacket(object packet) { return ((ClientPacket)packet).PopInt(); }
+        internal static void InitializeRuntime() { Quantum.Runtime.RuntimeGuard.Initialize(); }
+        internal static object PopStringFromPacket(object packet) { return ((ClientPacket)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD(); }
+        internal static int PopIntFromPacket(object packet) { return ((ClientPacket)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO(); }
         internal static object ReplaceText(object text, object oldValue, object newValue) { return ((string)text).Replace((string)oldValue, (string)newValue); }
         internal static bool IsNullOrEmptyText(object text) { return string.IsNullOrEmpty((string)text); }
         internal static object GetSettingsManagerObject() { return QuantumEnvironment.GetSettingsManager(); }
         internal static object GetGameObject() { return QuantumEnvironment.GetGame(); }
-        internal static object GetClientOfHabbo(object habbo) { return ((Habbo)habbo).GetClient(); }
+        internal static object GetClientOfHabbo(object habbo) { return ((Habbo)habbo).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(); }
 
         /// <summary>
         /// True only when entry occurs in list as a whole token: the characters on both sides must
