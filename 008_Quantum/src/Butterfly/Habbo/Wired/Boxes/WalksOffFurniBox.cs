@@ -1,9 +1,9 @@
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using Butterfly.Communication.Packets.Incoming;
-using Butterfly.Habbo.Items;
-using Butterfly.Habbo.Rooms;
-using Butterfly.Habbo.Users;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using User = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Butterfly.Habbo.Wired.Boxes;
 
@@ -11,87 +11,31 @@ namespace Butterfly.Habbo.Wired.Boxes;
 /// Trigger box fired when a player and an item are passed in; checks its linked conditions, then
 /// runs one random effect or all linked effects in turn.
 /// </summary>
-internal class WalksOffFurniBox : IWiredItem
+internal class WalksOffFurniBox : BoxBase
 {
-	private Room _instance;
 
-	private Item _item;
 
-	private ConcurrentDictionary<int, Item> _setItems;
 
-	private string _stringData;
 
-	private bool _boolData;
 
-	private string _itemsData;
 
-	public Room Instance
+	public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+	public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+	public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type
 	{
 		get
 		{
-			return _instance;
-		}
-		set
-		{
-			_instance = value;
+			return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.TriggerWalkOffFurni;
 		}
 	}
 
-	public Item Item
-	{
-		get
-		{
-			return _item;
-		}
-		set
-		{
-			_item = value;
-		}
-	}
+	public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-	public WiredBoxType Type
-	{
-		get
-		{
-			return WiredBoxType.TriggerWalkOffFurni;
-		}
-	}
+	public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
-	public ConcurrentDictionary<int, Item> SetItems
-	{
-		get
-		{
-			return _setItems;
-		}
-		set
-		{
-			_setItems = value;
-		}
-	}
-
-	public string StringData
-	{
-		get
-		{
-			return _stringData;
-		}
-		set
-		{
-			_stringData = value;
-		}
-	}
-
-	public bool BoolData
-	{
-		get
-		{
-			return _boolData;
-		}
-		set
-		{
-			_boolData = value;
-		}
-	}
+	public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
 	public bool IsTrigger
 	{
@@ -101,6 +45,8 @@ internal class WalksOffFurniBox : IWiredItem
 		}
 	}
 
+	public override bool KLJBOOEIMOAHBMBPEINIKCHJLKBGGLOPCNAK() { return IsTrigger; }
+
 	public bool IsEffect
 	{
 		get
@@ -109,19 +55,9 @@ internal class WalksOffFurniBox : IWiredItem
 		}
 	}
 
-	public string ItemsData
-	{
-		get
-		{
-			return _itemsData;
-		}
-		set
-		{
-			_itemsData = value;
-		}
-	}
+	public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
 
-	public WalksOffFurniBox(Room instance, Item item)
+	public WalksOffFurniBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.TriggerWalkOffFurni)
 	{
 		Instance = instance;
 		Item = item;
@@ -132,17 +68,17 @@ internal class WalksOffFurniBox : IWiredItem
 	/// <summary>
 	/// Reads and discards an int and a string so the packet is consumed; nothing is stored.
 	/// </summary>
-	public void HandleSave(ClientPacket packet)
+	public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
 	{
-		packet.PopInt();
-		packet.PopString();
+		packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+		packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
 	}
 
-	public bool Execute(params object[] Params)
+	public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
 	{
 		// The box is flagged as fired before any argument check, so it is flagged even when it
 		// returns false.
-		Instance.GetWired().OnEvent(Item);
+		Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(Item);
 		User player = (User)Params[0];
 		if (player == null)
 		{
@@ -153,11 +89,11 @@ internal class WalksOffFurniBox : IWiredItem
 		{
 			return false;
 		}
-		foreach (IWiredItem condition in Instance.GetWired().GetConditions(this))
+		foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA condition in Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this))
 		{
 			// The first failing condition stops the run, so conditions after it are never executed
 			// or flagged.
-			if (!condition.Execute(player, item))
+			if (!condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(player, item))
 			{
 				return false;
 			}
@@ -165,23 +101,23 @@ internal class WalksOffFurniBox : IWiredItem
 			{
 				continue;
 			}
-			Instance.GetWired().OnEvent(condition.Item);
+			Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(condition.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
 		}
-		ICollection<IWiredItem> effects = Instance.GetWired().GetEffects(this);
-		IWiredItem randomEffect = Instance.GetWired().GetRandomEffect(this, effects);
+		ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
+		AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA randomEffect = Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
 		// When a random effect is chosen, only it runs and it is not flagged through OnEvent.
 		if (randomEffect != null)
 		{
-			return randomEffect.Execute(player);
+			return randomEffect.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(player);
 		}
-		foreach (IWiredItem effect in effects)
+		foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA effect in effects)
 		{
 			// A failing effect stops the loop, leaving later effects unrun and unflagged.
-			if (!effect.Execute(player))
+			if (!effect.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(player))
 			{
 				return false;
 			}
-			Instance.GetWired().OnEvent(effect.Item);
+			Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(effect.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
 		}
 		return true;
 	}

@@ -1,30 +1,29 @@
 using System.Collections;
 using System.Collections.Concurrent;
-using SydedexEmulator.Communication.Packets.Incoming;
-using SydedexEmulator.Game.Items;
-using SydedexEmulator.Game.Items.Wired;
-using SydedexEmulator.Game.Rooms;
-using SydedexEmulator.Game.Users;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace SydedexEmulator.Game.Items.Wired.Effects
 {
-    internal class KickUser : IWiredItem, IWiredCycle
+    internal class KickUser : EffectBoxBase
     {
-        public Room Instance { get; set; }
-        public Item Item { get; set; }
-        public WiredBoxType Type => WiredBoxType.EffectKickUser;
-        public ConcurrentDictionary<int, Item> SetItems { get; set; }
-        public int TickCount { get; set; }
-        public string StringData { get; set; }
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type => HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectKickUser;
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
+        public int TickCount { get { return EMBKKLGLONLGKPOLMJAPPJCHDOMMAPOMCEII(); } set { BCGJDGEJMGENEPBAHJACFLCLNDENEPFBLIHO(value); } }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
         public bool IsCondition => false;
         public bool IsEffect => true;
-        public bool BoolData { get; set; }
-        public int Delay { get; set; }
-        public bool Requested { get; set; }
-        public string ItemsData { get; set; }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
+        public int Delay { get { return MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO(); } set { OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(value); } }
+        public bool Requested { get { return EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA(); } set { AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(value); } }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
         private readonly Queue _toKick;
 
-        public KickUser(Room instance, Item item)
+        public KickUser(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectKickUser)
         {
             this.Instance = instance;
             this.Item = item;
@@ -39,14 +38,14 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
             }
         }
 
-        public void HandleSave(ClientPacket packet)
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
-            packet.PopInt();
-            string message = packet.PopString();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            string message = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
             this.StringData = message;
         }
 
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             // A call without exactly one argument is reported as success without doing anything.
             if (Params.Length != 1)
@@ -67,7 +66,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
                 return true;
             }
 
-            if (this.Instance.GetRoomUserManager().GetRoomUserByHabbo(player.Id) == null)
+            if (this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
             {
                 return false;
             }
@@ -75,11 +74,11 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
             // The exemption check is skipped entirely when the room allows staff kicks or the
             // player holds fuse_ownerpro; only then are mod_tool holders and the room owner
             // refused.
-            if (!this.Instance.GetSettings().AllowStaffKick() && !player.GetPermissions().HasRight("fuse_ownerpro"))
+            if (!this.Instance.AllowStaffKick && !player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("fuse_ownerpro"))
             {
-                if (player.GetPermissions().HasRight("mod_tool") || this.Instance.OwnerId == player.Id)
+                if (player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool") || this.Instance.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
                 {
-                    player.GetClient().SendWhisper("Wired Kick Exception: Unkickable Player", 1);
+                    player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Wired Kick Exception: Unkickable Player", 1);
                     return false;
                 }
             }
@@ -90,11 +89,11 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
             this.Requested = true;
 
             this._toKick.Enqueue(player);
-            player.GetClient().SendWhisper(this.StringData, 34);
+            player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(this.StringData, 34);
             return true;
         }
 
-        public bool OnCycle()
+        public override bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
             if (this.Instance == null)
             {
@@ -117,12 +116,12 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
                 while (this._toKick.Count > 0)
                 {
                     Habbo player = (Habbo)this._toKick.Dequeue();
-                    if (player == null || !player.InRoom || player.CurrentRoom != this.Instance)
+                    if (player == null || !player.MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN() || player.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != this.Instance)
                     {
                         continue;
                     }
 
-                    this.Instance.GetRoomUserManager().RemoveUserFromRoom(player.GetClient(), true, false);
+                    this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KGGOPOCEALDGJJILKNFHHJPGMBEHEIHEKOFE(player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), true);
                 }
             }
 
