@@ -1,0 +1,225 @@
+using System;
+using System.Linq;
+using System.Threading;
+using FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM;
+using Quantum;
+using Quantum.Communication;
+using Quantum.Database.Interfaces;
+using Xunit;
+
+using static Quantum.Tests.TestEnvironment;
+using Kind = NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP;
+
+namespace Quantum.Tests
+{
+    /// <summary>
+    /// The other versions' wired boxes joined under new kinds, fired through the room's own code:
+    /// a trigger (item kind 185) and the box under test stacked on (5,2) of a 6x3 room (door (0,0))
+    /// with, where the box needs an effect to show, the toggle (183, box 21) of the one-shot
+    /// switch (kind 36) at (4,2); the players log in over TCP and enter.
+    /// </summary>
+    [Collection("RoomTests")]
+    public class MoreWiredTests
+    {
+        private const int Port = 30450;
+
+        private static void Furniture(IQueryAdapter db, string name, string interaction, int wiredType, bool walkable = false)
+        {
+            db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
+            db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`, `is_walkable`, `interaction_modes_count`) VALUES ('"
+                + name + "', '" + name + "', '" + interaction + "', " + wiredType + ", '" + (walkable ? "1" : "0") + "', 3)");
+        }
+
+        private static int Item(IQueryAdapter db, int roomId, int ownerId, string furniture, int x, int y, double z = 0)
+        {
+            db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`, `z`) SELECT " + ownerId + ", " + roomId
+                + ", `id`, '0', " + x + ", " + y + ", " + z + " FROM `furniture` WHERE `item_name` = '" + furniture + "'");
+            return Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
+        }
+
+        private static void Wired(IQueryAdapter db, int boxId, string text, params int[] selected)
+        {
+            db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + boxId + ", '" + text + "', '0', 0, '"
+                + string.Join(";", selected) + ";')");
+        }
+
+        /// <summary>
+        /// The trigger of <paramref name="trigger"/> (saying <paramref name="words"/>), the box of
+        /// <paramref name="box"/> holding <paramref name="text"/> (interaction 182 for a condition,
+        /// 183 for an effect) and, when <paramref name="toggle"/>, the toggle of the switch; gives
+        /// the switch's id.
+        /// </summary>
+        private static int Stack(IQueryAdapter db, int roomId, int ownerId, int trigger, string words, string interaction, Kind box, string text, bool toggle)
+        {
+            Furniture(db, "mw_switch", "36", 0);
+            Furniture(db, "mw_trigger" + trigger, "185", trigger);
+            Furniture(db, "mw_box" + (int)box, interaction, (int)box);
+            Furniture(db, "mw_toggle", "183", 21);
+            int lamp = Item(db, roomId, ownerId, "mw_switch", 4, 2);
+            Wired(db, Item(db, roomId, ownerId, "mw_trigger" + trigger, 5, 2), words);
+            Wired(db, Item(db, roomId, ownerId, "mw_box" + (int)box, 5, 2, 1), text);
+            if (toggle)
+                Wired(db, Item(db, roomId, ownerId, "mw_toggle", 5, 2, 2), "", lamp);
+            return lamp;
+        }
+
+        /// <summary>
+        /// The owner (rank 7) and the visitors of <paramref name="ranks"/>, its room with what
+        /// <paramref name="items"/> puts in (given the room, the owner and the visitors' ids), the
+        /// game as the start makes it, the room loaded and the players logged in and entered.
+        /// </summary>
+        private static void InRoom(string name, int[] ranks, Func<IQueryAdapter, int, int[], int> items, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[], GameTestClient[], int> body)
+        {
+            TestDatabase();
+            int[] ids = new int[ranks.Length + 1];
+            int roomId;
+            int item;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                for (int i = 0; i < ids.Length; i++)
+                    ids[i] = NewUser(db, name + i, i == 0 ? 7 : ranks[i - 1]);
+                db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
+                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + ids[0] + ", 'p4_test')");
+                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = '" + name + "'");
+                item = items(db, roomId, ids);
+            }
+            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+            Assert.NotNull(room);
+            ConnectionHandling connections = Listen(Port);
+            GameTestClient[] clients = new GameTestClient[ids.Length];
+            try
+            {
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[] users = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[ids.Length];
+                for (int i = 0; i < ids.Length; i++)
+                {
+                    clients[i] = new GameTestClient(Port);
+                    clients[i].Send(4001, name + i);
+                    WaitForLogin(ids[i]);
+                    JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
+                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
+                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
+                }
+                body(room, users, clients, item);
+            }
+            finally
+            {
+                foreach (GameTestClient client in clients)
+                    client?.Dispose();
+                connections.Destroy();
+                game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+            }
+        }
+
+        private static string Lamp(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, int id) =>
+            room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(id).HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO;
+
+        private static void Say(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, string words) =>
+            user.LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(0, words, false);
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(50);
+        }
+
+        /// <summary>Whether a whisper of <paramref name="text"/> reaches the client (the "says" trigger whispers the line back first).</summary>
+        private static bool Whispered(GameTestClient client, string text)
+        {
+            while (true)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
+                {
+                    packet.ReadInt();
+                    if (packet.ReadString() == text)
+                        return true;
+                }
+            }
+        }
+
+        [Fact]
+        public void SteppingOffFurniFiresTheWalkOffTrigger()
+        {
+            InRoom("mwoff", new int[0], (db, roomId, ids) =>
+            {
+                Furniture(db, "mw_pad", "", 0, true);
+                Item(db, roomId, ids[0], "mw_pad", 2, 0);
+                Furniture(db, "mw_switch", "36", 0);
+                Furniture(db, "mw_walkoff", "185", (int)Kind.TriggerWalkOffFurni);
+                Furniture(db, "mw_toggle", "183", 21);
+                int lamp = Item(db, roomId, ids[0], "mw_switch", 4, 2);
+                Wired(db, Item(db, roomId, ids[0], "mw_walkoff", 5, 2), "");
+                Wired(db, Item(db, roomId, ids[0], "mw_toggle", 5, 2, 1), "", lamp);
+                return lamp;
+            }, (room, users, clients, lamp) =>
+            {
+                users[0].FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(2, 0);
+                WaitFor(() => users[0].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK == 2 && !users[0].FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK);
+                Thread.Sleep(300);
+                Assert.Equal("0", Lamp(room, lamp));
+                users[0].FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(3, 0);
+                WaitFor(() => Lamp(room, lamp) == "1");
+                Assert.Equal("1", Lamp(room, lamp));
+            });
+        }
+
+        [Fact]
+        public void TheWearingBadgeConditionStopsAPlayerNotWearingIt()
+        {
+            InRoom("mwbadge", new[] { 1 }, (db, roomId, ids) =>
+            {
+                db.RunQuery("INSERT INTO `user_badges` (`user_id`, `badge_id`, `badge_slot`) VALUES (" + ids[1] + ", 'MWB01', 1), (" + ids[0] + ", 'MWB01', 0)");
+                return Stack(db, roomId, ids[0], 2, "show it", "182", Kind.ConditionIsWearingBadge, "MWB01", true);
+            }, (room, users, clients, lamp) =>
+            {
+                Say(users[0], "show it");
+                Assert.Equal("0", Lamp(room, lamp));
+                Say(users[1], "show it");
+                Assert.Equal("1", Lamp(room, lamp));
+            });
+        }
+
+        [Fact]
+        public void TheGroupConditionsTellTheRoomsGroupMembers()
+        {
+            InRoom("mwgroup", new[] { 1 }, (db, roomId, ids) =>
+            {
+                db.RunQuery("INSERT INTO `groups` (`name`, `owner_id`, `room_id`) VALUES ('mwgroup', " + ids[0] + ", " + roomId + ")");
+                int groupId = Scalar(db, "SELECT MAX(`id`) FROM `groups` WHERE `owner_id` = " + ids[0]);
+                db.RunQuery("INSERT INTO `group_memberships` (`group_id`, `user_id`, `rank`) VALUES (" + groupId + ", " + ids[1] + ", 0)");
+                db.RunQuery("UPDATE `rooms` SET `group_id` = " + groupId + " WHERE `id` = " + roomId);
+                int lamp = Stack(db, roomId, ids[0], 2, "members", "182", Kind.ConditionIsGroupMember, "", true);
+                Furniture(db, "mw_trigger2b", "185", 2);
+                Furniture(db, "mw_notmember", "182", (int)Kind.ConditionIsNotGroupMember);
+                Wired(db, Item(db, roomId, ids[0], "mw_trigger2b", 1, 2), "others");
+                Wired(db, Item(db, roomId, ids[0], "mw_notmember", 1, 2, 1), "");
+                Wired(db, Item(db, roomId, ids[0], "mw_toggle", 1, 2, 2), "", lamp);
+                return lamp;
+            }, (room, users, clients, lamp) =>
+            {
+                Say(users[1], "others");
+                Assert.Equal("0", Lamp(room, lamp));
+                Say(users[1], "members");
+                Assert.Equal("1", Lamp(room, lamp));
+            });
+        }
+
+        [Fact]
+        public void TheKickEffectWhispersAndRemovesAVisitorButNotTheOwner()
+        {
+            InRoom("mwkick", new[] { 1 }, (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "kick me", "183", Kind.EffectKickUser, "bye", false), (room, users, clients, lamp) =>
+            {
+                Say(users[0], "kick me");
+                Assert.True(Whispered(clients[0], "Wired Kick Exception: Unkickable Player"));
+                Say(users[1], "kick me");
+                Assert.True(Whispered(clients[1], "bye"));
+                WaitFor(() => room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null);
+                Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[0].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()));
+                Assert.Null(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()));
+            });
+        }
+    }
+}
