@@ -124,6 +124,10 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 case 183:
                 case 185:
                     return new FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.ECIKKMLLCHMCFLCIBMNIDPMOACOPOCKNNLMH();
+                // MoreWired: the spinning bottle (Interactors.InteractorSpinningBottle) under the
+                // bottle kind, whose item cycle rolls the "-1" it sets to a face.
+                case (int)FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BOTTLE_FLIP_STATE:
+                    return new Interactors.InteractorSpinningBottle();
                 // The default gives a non-null result for any input, so callers always get a
                 // handler back.
                 default:

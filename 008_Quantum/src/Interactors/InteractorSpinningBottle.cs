@@ -3,45 +3,45 @@ using System.Drawing.Drawing2D;
 using System.Runtime.ExceptionServices;
 namespace Interactors
 {
-	public class InteractorSpinningBottle : IFurniInteractor
+	public class InteractorSpinningBottle : FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC
 	{
-		public void OnPlace(GameClients.GameClient session, Items.Item item)
+		public void DMHCHKAGIPHNGPEKFPIFEEKMNGBPACGDCEOM(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
 		{
 			// Placing always resets to the idle state.
-			item.ExtraData = "0";
-			item.UpdateState(true, false);
+			item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
+			item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(true, false);
 		}
 
-		public void OnRemove(GameClients.GameClient session, Items.Item item)
+		public void LHHEMCMBEIKEFMFNKLOHBOFBOMEIEIEECNHM(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
 		{
-			item.ExtraData = "0";
+			item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
 		}
 
-		public void OnTrigger(GameClients.GameClient session, Items.Item item, int request, bool hasRights)
+		public void PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item, int request, bool hasRights)
 		{
 			// "-1" marks a spin in progress, so a second use during the spin is ignored.
-			if (item.ExtraData != "-1")
+			if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO != "-1")
 			{
-				item.ExtraData = "-1";
-				item.UpdateState(false, true);
+				item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "-1";
+				item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
 				// Schedules the follow-up update that ends the spin after the timed delay.
-				item.RequestUpdate(3, true);
+				item.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(3, true);
 			}
 		}
 
-		public void OnWiredTrigger(Items.Item item)
+		public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item)
 		{
-			if (item.ExtraData != "-1")
+			if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO != "-1")
 			{
-				item.ExtraData = "-1";
-				item.UpdateState(false, true);
-				item.RequestUpdate(3, true);
+				item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "-1";
+				item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
+				item.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(3, true);
 			}
 		}
 
 		public InteractorSpinningBottle()
 		{
-			RuntimeGuard.Loader.Initialize();
+			Quantum.Runtime.RuntimeGuard.Initialize();
 		}
 	}
 }

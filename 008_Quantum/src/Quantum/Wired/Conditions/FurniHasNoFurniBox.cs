@@ -1,7 +1,6 @@
-using Quantum.Communication;
-using Quantum.Items;
-using Quantum.Rooms;
-using Quantum.Wired;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
 using System.Collections.Concurrent;
 using System.Drawing;
 using System.Linq;
@@ -9,95 +8,87 @@ using System.Runtime.CompilerServices;
 
 namespace Quantum.Wired.Conditions
 {
-	internal class FurniHasNoFurniBox : IWiredItem
+	internal class FurniHasNoFurniBox : BoxBase
 	{
-		private Room room;
-
-		private Item item;
-
-		private ConcurrentDictionary<int, Item> selectedItems;
-
-		private string stringData;
-
-		private bool boolData;
-
-		private string itemsData;
+		public FurniHasNoFurniBox(Room room, Item item) : base(room, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionFurniHasNoFurni)
+		{
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public Room GetRoom()
 		{
-			return room;
+			return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public void SetRoom(Room e)
 		{
-			room = e;
+			KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public Item GetItem()
 		{
-			return item;
+			return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public void SetItem(Item e)
 		{
-			item = e;
+			BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public WiredBoxType GetWiredType()
+		public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP GetWiredType()
 		{
-			return WiredBoxType.ConditionFurniHasNoFurni;
+			return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionFurniHasNoFurni;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public ConcurrentDictionary<int, Item> GetSelectedItems()
 		{
-			return selectedItems;
+			return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public void SetSelectedItems(ConcurrentDictionary<int, Item> e)
 		{
-			selectedItems = e;
+			FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public string GetStringData()
 		{
-			return stringData;
+			return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public void SetStringData(string e)
 		{
-			stringData = e;
+			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public bool GetBoolData()
 		{
-			return boolData;
+			return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public void SetBoolData(bool e)
 		{
-			boolData = e;
+			HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -118,40 +109,40 @@ namespace Quantum.Wired.Conditions
 		[SpecialName]
 		public string GetItemsData()
 		{
-			return itemsData;
+			return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
 		public void SetItemsData(string e)
 		{
-			itemsData = e;
+			JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void HandleSave(ClientPacket packet)
+		public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
 		{
-			packet.PopInt();
-			int mode = packet.PopInt();
-			packet.PopString();
+			packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int mode = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
 			SetBoolData(mode == 1);
 			if (GetSelectedItems().Count > 0)
 			{
 				GetSelectedItems().Clear();
 			}
-			int count = packet.PopInt();
+			int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 			for (int i = 0; i < count; i++)
 			{
-				Item selected = GetRoom().GetRoomItemHandler().GetItem(packet.PopInt());
+				Item selected = GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
 				if (selected != null)
 				{
-					GetSelectedItems().TryAdd(selected.Id, selected);
+					GetSelectedItems().TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);
 				}
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Execute(params object[] Params)
+		public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
 		{
 			if (!GetBoolData())
 			{
@@ -165,13 +156,13 @@ namespace Quantum.Wired.Conditions
 		{
 			foreach (Item selected in GetSelectedItems().Values)
 			{
-				if (selected == null || !GetRoom().GetRoomItemHandler().HasItem(selected.Id))
+				if (selected == null || !GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
 				{
 					continue;
 				}
-				foreach (Point tile in selected.GetAffectedTiles())
+				foreach (Point tile in selected.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP())
 				{
-					if (GetRoom().GetGameMap().GetItemsOnSquare(tile).Any(other => other.GetZ() > selected.GetZ()))
+					if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(tile).Any(other => other.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() > selected.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF()))
 					{
 						return false;
 					}
@@ -185,13 +176,13 @@ namespace Quantum.Wired.Conditions
 		{
 			foreach (Item selected in GetSelectedItems().Values)
 			{
-				if (selected == null || !GetRoom().GetRoomItemHandler().HasItem(selected.Id))
+				if (selected == null || !GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
 				{
 					continue;
 				}
-				foreach (Point tile in selected.GetAffectedTiles())
+				foreach (Point tile in selected.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP())
 				{
-					if (!GetRoom().GetGameMap().GetItemsOnSquare(tile).Any(other => other.GetZ() > selected.GetZ()))
+					if (!GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(tile).Any(other => other.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() > selected.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF()))
 					{
 						return true;
 					}
