@@ -19,7 +19,9 @@ INSERT IGNORE INTO `server_settings` (`variable`, `value`) VALUES
   -- the room chat handler drops every line (commands too) unless chat is enabled
   ('chat_enabled', '1'),
   -- the trade opening refuses every trade unless trading is enabled
-  ('trading_enabled', '1');
+  ('trading_enabled', '1'),
+  -- the wired achievement effect progresses only the achievement codes listed here (none)
+  ('wiredachievement_allowedtypes', '');
 
 CREATE TABLE IF NOT EXISTS `server_texts` (
   `key` VARCHAR(100) NOT NULL,

@@ -208,6 +208,47 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheAchievementEffectProgressesOnlyAnAllowedAchievement()
+        {
+            InRoom("mwach", new int[0], (db, roomId, ids) =>
+            {
+                db.RunQuery("REPLACE INTO `achievements` (`id`, `group_name`, `level`, `progress_needed`) VALUES (9451, 'ACH_MWOne', 1, 1), (9452, 'ACH_MWTwo', 1, 1)");
+                Stack(db, roomId, ids[0], 2, "one", "183", Kind.EffectProgressUserAchievement, "ACH_MWOne", false);
+                Furniture(db, "mw_trigger2b", "185", 2);
+                Wired(db, Item(db, roomId, ids[0], "mw_trigger2b", 1, 2), "two");
+                Wired(db, Item(db, roomId, ids[0], "mw_box" + (int)Kind.EffectProgressUserAchievement, 1, 2, 1), "ACH_MWTwo");
+                return ids[0];
+            }, (room, users, clients, userId) =>
+            {
+                QuantumEnvironment.GetSettingsManager()["wiredachievement_allowedtypes"] = "ACH_MWOne,ACH_MWOneMore";
+                Say(users[0], "two");
+                Say(users[0], "one");
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `user_badges` WHERE `user_id` = " + userId + " AND `badge_id` = 'ACH_MWOne1'"));
+                    Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM `user_badges` WHERE `user_id` = " + userId + " AND `badge_id` = 'ACH_MWTwo1'"));
+                }
+            });
+        }
+
+        [Fact]
+        public void UsingTheBottleSpinsItAndItsCycleLandsOnAFace()
+        {
+            InRoom("mwbottle", new int[0], (db, roomId, ids) =>
+            {
+                Furniture(db, "mw_bottle", "BOTTLE_FLIP_STATE", 0);
+                return Item(db, roomId, ids[0], "mw_bottle", 1, 1);
+            }, (room, users, clients, id) =>
+            {
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF bottle = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(id);
+                bottle.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(users[0].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), bottle, 0, true);
+                Assert.Equal("-1", bottle.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+                WaitFor(() => bottle.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO != "-1");
+                Assert.Contains(bottle.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, new[] { "1", "2", "3", "4", "5", "6" });
+            });
+        }
+
+        [Fact]
         public void TheKickEffectWhispersAndRemovesAVisitorButNotTheOwner()
         {
             InRoom("mwkick", new[] { 1 }, (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "kick me", "183", Kind.EffectKickUser, "bye", false), (room, users, clients, lamp) =>
