@@ -249,6 +249,27 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheTeleportEffectSetsThePlayerOnTheSelectedFurni()
+        {
+            InRoom("mwtele", new int[0], (db, roomId, ids) =>
+            {
+                Furniture(db, "mw_pad", "", 0, true);
+                int pad = Item(db, roomId, ids[0], "mw_pad", 3, 2);
+                Furniture(db, "mw_trigger2", "185", 2);
+                Furniture(db, "mw_teleport", "183", (int)Kind.EffectTeleportToFurni);
+                Wired(db, Item(db, roomId, ids[0], "mw_trigger2", 5, 2), "beam me");
+                Wired(db, Item(db, roomId, ids[0], "mw_teleport", 5, 2, 1), "", pad);
+                return pad;
+            }, (room, users, clients, pad) =>
+            {
+                Say(users[0], "beam me");
+                Assert.Equal(3, users[0].NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                Assert.Equal(2, users[0].JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                Assert.Equal(pad, users[0].CurrentItemId);
+            });
+        }
+
+        [Fact]
         public void TheKickEffectWhispersAndRemovesAVisitorButNotTheOwner()
         {
             InRoom("mwkick", new[] { 1 }, (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "kick me", "183", Kind.EffectKickUser, "bye", false), (room, users, clients, lamp) =>

@@ -7,12 +7,12 @@ namespace Quantum.Game.Rooms.Wired.Effects
 {
     #region Imports
 
-    using Quantum.Communication.Packets.Incoming;
-    using Quantum.Core;
-    using Quantum.Game.Items;
-    using Quantum.Game.Rooms;
-    using Quantum.Game.Users;
-    using Quantum.Utilities;
+    using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+    using Quantum.Core.Util;
+    using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+    using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+    using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+    using Player = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
     #endregion
     
@@ -20,68 +20,35 @@ namespace Quantum.Game.Rooms.Wired.Effects
     /// Wired effect that queues triggering players and moves each one to a free tile on the
     /// selected furniture, either at once or after Delay ticks.
     /// </summary>
-    internal class TeleportToFurniBox : IWiredItem, IWiredCycle
+    internal class TeleportToFurniBox : EffectBoxBase
     {
         #region Values
 
-        private Room _instance;
 
-        private Item _item;
 
-        private ConcurrentDictionary<int, Item> _setItems;
 
-        private string _stringData;
-
-        private bool _boolData;
-
-        private bool _requested;
-
-        private int _tickCount;
-
-        private string _itemsData;
 
         private Queue _queue;
 
-        private int _delay;
 
         #endregion
         
         #region Properties
 
-        public Room Instance
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type
         {
-            get { return _instance; }
-            set { _instance = value; }
+            get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectTeleportToFurni; }
         }
 
-        public Item Item
-        {
-            get { return _item; }
-            set { _item = value; }
-        }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-        public WiredBoxType Type
-        {
-            get { return WiredBoxType.EffectTeleportToFurni; }
-        }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
-        public ConcurrentDictionary<int, Item> SetItems
-        {
-            get { return _setItems; }
-            set { _setItems = value; }
-        }
-
-        public string StringData
-        {
-            get { return _stringData; }
-            set { _stringData = value; }
-        }
-
-        public bool BoolData
-        {
-            get { return _boolData; }
-            set { _boolData = value; }
-        }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
         public bool IsDisabled
         {
@@ -95,39 +62,33 @@ namespace Quantum.Game.Rooms.Wired.Effects
 
         public int Delay
         {
-            get { return _delay; }
+            get { return MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO(); }
             set
             {
-                _delay = value;
-
                 // Setting Delay also rearms the countdown, so a save restarts any pending wait.
-                TickCount = value;
+                OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(value);
             }
         }
 
         public bool Requested
         {
-            get { return _requested; }
-            set { _requested = value; }
+            get { return EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA(); }
+            set { AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(value); }
         }
 
         public int TickCount
         {
-            get { return _tickCount; }
-            set { _tickCount = value; }
+            get { return EMBKKLGLONLGKPOLMJAPPJCHDOMMAPOMCEII(); }
+            set { BCGJDGEJMGENEPBAHJACFLCLNDENEPFBLIHO(value); }
         }
 
-        public string ItemsData
-        {
-            get { return _itemsData; }
-            set { _itemsData = value; }
-        }
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
 
         #endregion
         
-        public TeleportToFurniBox(Room instance, Item item)
+        public TeleportToFurniBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectTeleportToFurni)
         {
-            Startup.EnsureLoaded();
+            Quantum.Runtime.RuntimeGuard.Initialize();
 
             Instance = instance;
             Item = item;
@@ -136,33 +97,33 @@ namespace Quantum.Game.Rooms.Wired.Effects
             TickCount = Delay;
         }
         
-        public void HandleSave(ClientPacket packet)
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             // The leading int and string in the packet are read and discarded so the reader
             // reaches the item list.
-            packet.PopInt();
-            packet.PopString();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
 
             SetItems.Clear();
             
-            int count = packet.PopInt();
+            int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             
             for (int i = 0; i < count; i++)
             {
                 // Unknown item ids are skipped, so SetItems may end up empty. TeleportUser then
                 // does nothing.
-                Item selected = Instance.GetRoomItemHandler().GetItem(packet.PopInt());
+                Item selected = Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
                 
                 if (selected == null)
                     continue;
                 
-                SetItems.TryAdd(selected.Id, selected);
+                SetItems.TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);
             }
 
-            Delay = packet.PopInt();
+            Delay = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
         }
 
-        public bool OnCycle()
+        public override bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
             if (Instance == null)
                 return false;
@@ -187,7 +148,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             return true;
         }
 
-        public bool Execute(params object[] Params)
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
             if (Params == null)
                 return false;
@@ -203,17 +164,17 @@ namespace Quantum.Game.Rooms.Wired.Effects
             if (player == null)
                 return false;
 
-            if (Instance.GetGameMap() == null)
+            if (Instance.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null)
                 return false;
 
-            if (player.IsTeleporting())
+            if (player.KLLCOINIPCMIMIKCDLEDJAFCCCHCABIAKPPH())
                 return false;
 
             // A player already waiting is not queued twice, and the timer is not restarted for
             // them.
             if (!_queue.Contains(player))
             {
-                RoomUser user = Instance.GetRoomUserManager().GetRoomUserByPlayer(player.GetId());
+                RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                 
                 if (user == null)
                     return false;
@@ -225,8 +186,8 @@ namespace Quantum.Game.Rooms.Wired.Effects
 
                 if (Delay > 0)
                 {
-                    user.StoredEffect = user.GetCurrentEffect();
-                    user.ApplyEffect(4);
+                    user.MKKOOBJJKDIKMKLLMAABMBDBHINKAPJBBDFM = user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC();
+                    user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(4);
                 }
 
                 _queue.Enqueue(player);
@@ -240,7 +201,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             if (!Requested)
                 return true;
             
-            return OnCycle();
+            return FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
         }
         
         private void TeleportUser(Player player)
@@ -248,17 +209,17 @@ namespace Quantum.Game.Rooms.Wired.Effects
             if (player == null)
                 return;
 
-            Room room = player.GetCurrentRoom();
+            Room room = player.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
 
             if (room == null)
                 return;
 
-            RoomUser user = Instance.GetRoomUserManager().GetRoomUserByPlayer(player.GetId());
+            RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             
             if (user == null)
                 return;
 
-            if (player.IsTeleporting())
+            if (player.KLLCOINIPCMIMIKCDLEDJAFCCCHCABIAKPPH())
                 return;
 
             List<Point> positions = new List<Point>(0);
@@ -270,15 +231,15 @@ namespace Quantum.Game.Rooms.Wired.Effects
                 if (item == null)
                     continue;
                 
-                if (!Instance.GetRoomItemHandler().ContainsItem(item.Id))
+                if (!Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                 {
-                    SetItems.TryRemove(item.Id, out Item removed);
+                    SetItems.TryRemove(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, out Item removed);
                     continue;
                 }
                 
                 // Tiles are collected in SetItems order, and furniture covering several tiles adds
                 // each tile, so larger pieces weigh more.
-                positions.AddRange(item.GetCoords());
+                positions.AddRange(item.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP());
             }
             
             if (positions.Count == 0)
@@ -289,12 +250,12 @@ namespace Quantum.Game.Rooms.Wired.Effects
             
             foreach (Point position in positions)
             {
-                if (room.GetGameMap().SquareHasUsers(position.X, position.Y))
+                if (room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(position.X, position.Y))
                     continue;
                 
                 // Once one free tile has been found, each later free tile stops the scan with even
                 // odds, so earlier free tiles are favoured over a uniform pick.
-                if (target != none && Randomizer.NextBool())
+                if (target != none && RandomUtil.NextBoolean())
                     break;
 
                 target = position;
@@ -305,32 +266,32 @@ namespace Quantum.Game.Rooms.Wired.Effects
                 // No free tile was found, so a tile is picked even though it is occupied. The
                 // exclusive-looking upper bound relies on Randomizer.Next; with one tile, Next(0,
                 // 0) must still give index 0.
-                target = positions[Randomizer.Next(0, positions.Count - 1)];
+                target = positions[RandomUtil.NextInclusive(0, positions.Count - 1)];
             }
 
-            room.GetGameMap().UpdateUserMovement(user.GetCoordinate(), target, user);
+            room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), target, user);
 
             // Restores the effect stored in Execute. Both sides test Delay > 0, so changing Delay
             // while players are queued can skip the restore or leave effect 4 on.
             if (Delay > 0)
             {
-                user.ApplyEffect(user.StoredEffect);
-                user.StoredEffect = 0;
+                user.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(user.MKKOOBJJKDIKMKLLMAABMBDBHINKAPJBBDFM);
+                user.MKKOOBJJKDIKMKLLMAABMBDBHINKAPJBBDFM = 0;
             }
 
             // Clears walking state so the pathfinder does not move the user back toward their old
             // goal after the jump.
-            user.IsWalking = false;
-            user.SetStep = false;
-            user.PathRecalcNeeded = false;
-            user.X = target.X;
-            user.Y = target.Y;
-            user.Z = room.GetGameMap().SqAbsoluteHeight(target.X, target.Y);
-            user.GoalX = target.X;
-            user.GoalY = target.Y;
-            user.IsSitting = false;
-            user.UpdateNeeded = true;
-            user.IdleTime = 0;
+            user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK = false;
+            user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL = false;
+            user.KFIKKNBCIOJPMPMFKCGOKEHDDNCOGDAIOOLO = false;
+            user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = target.X;
+            user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = target.Y;
+            user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(target.X, target.Y);
+            user.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA = target.X;
+            user.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD = target.Y;
+            user.PBHCAEMALMNKOOOODEFNFNABFBNKNIBNBEMH = false;
+            user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
+            user.MNFKLPMFONINPFIMHEJPBOJHAKMNKNFPNFHP = 0;
             
             #region TileCheck
 
@@ -338,12 +299,12 @@ namespace Quantum.Game.Rooms.Wired.Effects
             // item would otherwise raise a spurious walk-off and walk-on pair.
             if (user.CurrentItemId > 0)
             {
-                Item previous = room.GetRoomItemHandler().GetItem(user.CurrentItemId);
+                Item previous = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(user.CurrentItemId);
 
-                if (previous != null && !previous.GetCoords().Contains(target))
+                if (previous != null && !previous.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP().Contains(target))
                 {
                     previous.UserWalksOffFurni(user);
-                    room.GetWired().TriggerEvent(WiredBoxType.TriggerWalkOffFurni, new object[] { user.GetClient().GetPlayer(), previous, true });
+                    room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.TriggerWalkOffFurni, new object[] { user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), previous, true });
                 }
 
                 user.CurrentItemId = -1;
@@ -353,14 +314,14 @@ namespace Quantum.Game.Rooms.Wired.Effects
 
             // This runs after CurrentItemId has been reset, so a user landing on the same
             // furniture gets walk-on again but not walk-off.
-            if (room.GetGameMap().TryGetTopItem(user, target, out Item landed))
+            if (room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NDIKIKMAHJMNBLAOAPFHCODOMBHJDFFBKIAK(user, target, out Item landed))
             {
-                user.CurrentItemId = landed.Id;
+                user.CurrentItemId = landed.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
                 landed.UserWalksOnFurni(user);
-                room.GetWired().TriggerEvent(WiredBoxType.TriggerWalkOnFurni, new object[] { user.GetClient().GetPlayer(), landed, true });
+                room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.TriggerWalkOnFurni, new object[] { user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), landed, true });
             }
 
-            room.GetRoomUserManager().UpdateUserStatus(user, true, null);
+            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
         }
     }
 }
