@@ -270,6 +270,23 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheMatchPositionEffectPutsBackTheSavedState()
+        {
+            InRoom("mwmatch", new int[0], (db, roomId, ids) =>
+            {
+                int lamp = Stack(db, roomId, ids[0], 2, "restore", "183", Kind.EffectMatchPosition, "1;0;0", false);
+                int box = Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
+                db.RunQuery("UPDATE `wired_items` SET `items` = '" + lamp + ";" + lamp + ":4,2,0,0,1;' WHERE `id` = " + box);
+                return lamp;
+            }, (room, users, clients, lamp) =>
+            {
+                Assert.Equal("0", Lamp(room, lamp));
+                Say(users[0], "restore");
+                Assert.Equal("1", Lamp(room, lamp));
+            });
+        }
+
+        [Fact]
         public void TheKickEffectWhispersAndRemovesAVisitorButNotTheOwner()
         {
             InRoom("mwkick", new[] { 1 }, (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "kick me", "183", Kind.EffectKickUser, "bye", false), (room, users, clients, lamp) =>

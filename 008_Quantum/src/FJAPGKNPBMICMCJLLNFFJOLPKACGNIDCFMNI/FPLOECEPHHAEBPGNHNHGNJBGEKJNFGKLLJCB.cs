@@ -152,5 +152,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         WiredClickFurni = 177,
         WiredClickTile = 178,
         slot_machine_timer = 179,
+
+        // MoreWired: the kinds the wired match-position effect leaves alone or restarts. The
+        // vending machine is kind 30 (the interactor factory's vending interactor); no file gives
+        // the banzai and football timers a number, so they stand after the last bare one.
+        VendingMachine = 30,
+        BanzaiTimer = 186,
+        FootballTimer = 187,
     }
 }

@@ -2,10 +2,14 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using Quantum.Communication.Packets.Incoming;
-using Quantum.Communication.Packets.Outgoing.Rooms.Engine;
-using Quantum.Items;
-using Quantum.Rooms;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
+using RoomUserManager = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using InteractionType = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB;
+using ItemsStateUpdateComposer = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.KCJDDEECJLMAFDJGCDGHPLFAMNBLDNNKLDDP;
+using SlideObjectBundleComposer = DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD;
 
 namespace Quantum.Items.Wired.Boxes.Effects
 {
@@ -13,82 +17,76 @@ namespace Quantum.Items.Wired.Boxes.Effects
 	/// Wired effect that restores saved items to a stored state, rotation and position, either at
 	/// once or after a delay counted down through IWiredCycle.
 	/// </summary>
-	internal class MatchPositionBox : IWiredItem, IWiredCycle
+	internal class MatchPositionBox : EffectBoxBase
 	{
-		private int Delay;
-		private Room Instance;
-		private Item BoxItem;
-		private ConcurrentDictionary<int, Item> SetItems;
-		private string StringData;
-		private bool BoolData;
-		private bool Requested;
-		private int TickCount;
-		private string ItemsData;
+		public MatchPositionBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectMatchPosition)
+		{
+		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Room GetInstance()
 		{
-			return this.Instance;
+			return this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetInstance(Room e)
 		{
-			this.Instance = e;
+			this.KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Item GetItem()
 		{
-			return this.BoxItem;
+			return this.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetItem(Item e)
 		{
-			this.BoxItem = e;
+			this.BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public WiredBoxType GetBoxType()
+		public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP GetBoxType()
 		{
-			return WiredBoxType.EffectMatchPosition;
+			return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectMatchPosition;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public ConcurrentDictionary<int, Item> GetSetItems()
 		{
-			return this.SetItems;
+			return this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetSetItems(ConcurrentDictionary<int, Item> e)
 		{
-			this.SetItems = e;
+			this.FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetStringData()
 		{
-			return this.StringData;
+			return this.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetStringData(string e)
 		{
-			this.StringData = e;
+			this.MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool GetBoolData()
 		{
-			return this.BoolData;
+			return this.PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetBoolData(bool e)
 		{
-			this.BoolData = e;
+			this.HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -106,56 +104,55 @@ namespace Quantum.Items.Wired.Boxes.Effects
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetDelay()
 		{
-			return this.Delay;
+			return this.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetDelay(int e)
 		{
-			this.Delay = e;
 			// Changing the delay also restarts the countdown, so a newly saved delay takes effect
 			// from its full value.
-			this.SetTickCount(e);
+			this.OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool GetRequested()
 		{
-			return this.Requested;
+			return this.EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetRequested(bool e)
 		{
-			this.Requested = e;
+			this.AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public int GetTickCount()
 		{
-			return this.TickCount;
+			return this.EMBKKLGLONLGKPOLMJAPPJCHDOMMAPOMCEII();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetTickCount(int e)
 		{
-			this.TickCount = e;
+			this.BCGJDGEJMGENEPBAHJACFLCLNDENEPFBLIHO(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public string GetItemsData()
 		{
-			return this.ItemsData;
+			return this.BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void SetItemsData(string e)
 		{
-			this.ItemsData = e;
+			this.JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public void HandleSave(ClientPacket packet)
+		public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
 		{
 			// A save replaces the whole selection, never merges with the previous one.
 			if (this.GetSetItems().Count > 0)
@@ -165,34 +162,34 @@ namespace Quantum.Items.Wired.Boxes.Effects
 
 			// Fields are read in the order the packet carries them; skipping a read would shift
 			// every later value.
-			packet.PopInt();
-			int state = packet.PopInt();
-			int direction = packet.PopInt();
-			int position = packet.PopInt();
-			packet.PopString();
-			int count = packet.PopInt();
+			packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int state = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int direction = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int position = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 
 			for (int i = 0; i < count; i++)
 			{
 				// Ids that no longer resolve to a room item are dropped silently.
-				Item item = this.GetInstance().GetRoomItemHandler().GetItem(packet.PopInt());
+				Item item = this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
 				if (item == null)
 				{
 					continue;
 				}
 
-				this.GetSetItems().TryAdd(item.Id, item);
+				this.GetSetItems().TryAdd(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item);
 			}
 
 			// Each flag is 1 to restore that aspect, e.g. "1;0;1" restores state and position but
 			// not rotation.
 			this.SetStringData(state + ";" + direction + ";" + position);
-			int delay = packet.PopInt();
+			int delay = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 			this.SetDelay(delay);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool Execute(params object[] Params)
+		public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
 		{
 			if (string.IsNullOrEmpty(this.GetStringData()))
 			{
@@ -209,7 +206,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			if (this.GetDelay() <= 0)
 			{
 				this.SetRequested(true);
-				return this.OnCycle();
+				return this.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
 			}
 
 			// Further triggers while a restore is pending do not restart the countdown.
@@ -223,7 +220,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public bool OnCycle()
+		public override bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
 		{
 			if (this.GetInstance() == null)
 			{
@@ -266,7 +263,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 					continue;
 				}
 
-				Item item = this.GetInstance().GetRoomItemHandler().GetItem(int.Parse(parts[0]));
+				Item item = this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(int.Parse(parts[0]));
 				if (item == null)
 				{
 					continue;
@@ -301,7 +298,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			// updates.
 			if (updatedItems.Count > 0)
 			{
-				this.GetInstance().SendPacket(new ItemsStateUpdateComposer(updatedItems), false);
+				this.GetInstance().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ItemsStateUpdateComposer(updatedItems), false);
 			}
 
 			return true;
@@ -312,21 +309,21 @@ namespace Quantum.Items.Wired.Boxes.Effects
 		{
 			// Returns true only when the caller should include the item in the batched state
 			// update.
-			if (item.ExtraData == extraData)
+			if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == extraData)
 			{
 				return false;
 			}
 
-			switch (item.GetBaseItem().InteractionType)
+			switch (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB)
 			{
 				// These interaction types keep their own state and are never overwritten.
 				case InteractionType.Teleport:
 				case InteractionType.VendingMachine:
-				case InteractionType.Hopper:
+				case InteractionType.CostumeHopper:
 					return false;
 				case InteractionType.Dice:
 					// Dice are only reset to "0", and left alone while their data is "-1".
-					if (item.ExtraData == "-1" || extraData != "0")
+					if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "-1" || extraData != "0")
 					{
 						return false;
 					}
@@ -336,40 +333,40 @@ namespace Quantum.Items.Wired.Boxes.Effects
 				case InteractionType.FootballTimer:
 					// Timers are flagged so their next update starts from a zero counter.
 					item.UpdateNeeded = true;
-					item.UpdateCounter = 0;
+					item.FFDOLIJLPLCHPDBAIDEKILKIOODDFKFCKIFO = 0;
 					break;
 			}
 
-			item.ExtraData = extraData;
+			item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = extraData;
 
-			if (item.GetBaseItem().InteractionType == InteractionType.Gate)
+			if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB == InteractionType.Gate)
 			{
 				// The map is refreshed so tiles under the gate follow its new open or closed
 				// state.
-				this.GetInstance().GetGameMap().UpdateMapForItem(item);
+				this.GetInstance().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(item);
 				return true;
 			}
 
-			if (item.GetBaseItem().InteractionType != InteractionType.Switch)
+			if (item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB != InteractionType.DCNMNLJHEAPDMDOMAGJLNDBNABLBJCIBML)
 			{
 				return true;
 			}
 
 			// Switches push their own update here, so returning false avoids sending them twice.
-			item.UpdateState(true, true);
+			item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(true, true);
 			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool SetRotation(Item item, int rotation)
 		{
-			if (item.Rotation == rotation)
+			if (item.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == rotation)
 			{
 				return false;
 			}
 
-			item.Rotation = rotation;
-			item.UpdateState(true, true);
+			item.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI = rotation;
+			item.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(true, true);
 			return true;
 		}
 
@@ -377,30 +374,30 @@ namespace Quantum.Items.Wired.Boxes.Effects
 		private void SetPosition(Item item, int x, int y, double z, int rotation)
 		{
 			// The rotation argument is only part of this no-change check; it is not applied below.
-			if (item.GetX() == x && item.GetY() == y && item.GetZ() == z && item.Rotation == rotation)
+			if (item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() == x && item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() == y && item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF() == z && item.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI == rotation)
 			{
 				return;
 			}
 
 			// Users and the slide start point are taken before the move, while the item still sits
 			// at its old tile.
-			List<RoomUser> users = this.GetInstance().GetGameMap().GetRoomUsers(item.GetCoordinate());
-			SlideObjectBundleComposer composer = new SlideObjectBundleComposer(item.GetX(), item.GetY(), item.GetZ(), x, y, z, 0, 0, item.Id);
+			List<RoomUser> users = this.GetInstance().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+			SlideObjectBundleComposer composer = new SlideObjectBundleComposer(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF(), x, y, z, 0, 0, item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
 
-			if (this.GetInstance().GetRoomItemHandler().SetFloorItem(item, x, y, z))
+			if (this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(item, x, y, z))
 			{
 				// The slide is broadcast only if the item was actually placed.
-				this.GetInstance().SendPacket(composer, false);
+				this.GetInstance().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(composer, false);
 			}
 
 			// Users who stood on the old tile are re-placed so their height matches the changed
 			// map.
 			foreach (RoomUser user in users)
 			{
-				RoomUserManager userManager = this.GetInstance().GetRoomUserManager();
+				RoomUserManager userManager = this.GetInstance().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
 				if (userManager != null)
 				{
-					userManager.UpdateUserPosition(user, user.GetCoordinate(), null);
+					userManager.DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
 				}
 			}
 		}
