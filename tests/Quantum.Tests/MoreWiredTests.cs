@@ -287,6 +287,24 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheBotFollowEffectSetsTheBotAfterThePlayer()
+        {
+            InRoom("mwfollow", new int[0], (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "follow me", "183", Kind.EffectBotFollowsUserBox, "1;mwbot", false), (room, users, clients, lamp) =>
+            {
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DeployBot(new IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.DGNPFEAGAGBJILIGAJBCBIBPOJBMLGNNGIHM
+                {
+                    LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = 945001, CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH = "mwbot", EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP = "",
+                    DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = "M", AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = "", NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = 5, JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = 0,
+                    LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG = new System.Collections.Generic.List<OGHHDEOKOAKFACPECLLBMDOKIOALOJDBOBJN.LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG>()
+                }, null);
+                Say(users[0], "follow me");
+                Assert.Equal(users[0].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.INPIPOKLAAHDLKOCJCKABBDBACEAHNAKGKJK());
+                WaitFor(() => bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK < 2);
+                Assert.True(bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK < 2);
+            });
+        }
+
+        [Fact]
         public void TheKickEffectWhispersAndRemovesAVisitorButNotTheOwner()
         {
             InRoom("mwkick", new[] { 1 }, (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "kick me", "183", Kind.EffectKickUser, "bye", false), (room, users, clients, lamp) =>

@@ -1,47 +1,32 @@
-using Quantum.Communication.Packets.Incoming;
-using Quantum.Items;
-using Quantum.Rooms;
-using Quantum.Users;
-using Quantum.Wired;
 using System.Collections.Concurrent;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
+using Item = FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF;
+using Player = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using RoomUser = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI;
 
 namespace Quantum.Wired.Effects {
-    internal class BotFollowsUserBox : IWiredItem {
-        private Room _instance;
+    internal class BotFollowsUserBox : BoxBase {
+        public BotFollowsUserBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectBotFollowsUserBox) {
+        }
+
         private Item _item;
-        private ConcurrentDictionary<int, Item> _setItems;
         private string _stringData;
-        private bool _boolData;
         private string _itemsData;
 
-        public Room Instance {
-            get { return _instance; }
-            set { _instance = value; }
+        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+
+        public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
+
+        public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type {
+            get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectBotFollowsUserBox; }
         }
 
-        public Item Item {
-            get { return _item; }
-            set { _item = value; }
-        }
+        public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
 
-        public WiredBoxType Type {
-            get { return WiredBoxType.EffectBotFollowsUserBox; }
-        }
+        public string StringData { get { return NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(); } set { MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value); } }
 
-        public ConcurrentDictionary<int, Item> SetItems {
-            get { return _setItems; }
-            set { _setItems = value; }
-        }
-
-        public string StringData {
-            get { return _stringData; }
-            set { _stringData = value; }
-        }
-
-        public bool BoolData {
-            get { return _boolData; }
-            set { _boolData = value; }
-        }
+        public bool BoolData { get { return PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO(); } set { HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(value); } }
 
         public bool IsTrigger {
             get { return false; }
@@ -51,17 +36,16 @@ namespace Quantum.Wired.Effects {
             get { return true; }
         }
 
-        public string ItemsData {
-            get { return _itemsData; }
-            set { _itemsData = value; }
-        }
+        public override bool AJEHGLPKBDKDNHBJLKKOIEGBPCDAJOAFFCHD() { return IsEffect; }
 
-        public void HandleSave(ClientPacket packet) {
+        public string ItemsData { get { return BLCILEMKKBMJDCAGNHOPLPGAEGOFAKBFPBAC(); } set { JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(value); } }
+
+        public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet) {
             // The first integer is read only to advance the packet past it; the mode and bot name
             // follow.
-            packet.PopInt();
-            int mode = packet.PopInt();
-            string botName = packet.PopString();
+            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int mode = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            string botName = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
 
             // This effect targets a bot by name, not furniture, so any previously selected items
             // are dropped.
@@ -71,7 +55,7 @@ namespace Quantum.Wired.Effects {
             StringData = mode + ";" + botName;
         }
 
-        public bool Execute(params object[] Params) {
+        public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params) {
             if (Params == null || Params.Length == 0)
                 return false;
 
@@ -84,7 +68,7 @@ namespace Quantum.Wired.Effects {
             if (player == null)
                 return false;
 
-            RoomUser human = Instance.GetRoomUserManager().GetRoomUser(player.GetId());
+            RoomUser human = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
             if (human == null)
                 return false;
 
@@ -96,7 +80,7 @@ namespace Quantum.Wired.Effects {
 
             string botName = parts[1];
 
-            RoomUser bot = Instance.GetRoomUserManager().GetRoomUser(botName);
+            RoomUser bot = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
             if (bot == null)
                 return false;
 
@@ -107,16 +91,16 @@ namespace Quantum.Wired.Effects {
 
             if (mode == 0) {
                 // A target of 0 clears the forced follow before any walk in progress is halted.
-                bot.BotData.SetForcedUserTarget(0);
-                if (bot.IsWalking) {
-                    bot.ClearMovement();
+                bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.IJHNHGKHEDNFDLBMIELJOEOAEOALCDEOKDNB(0);
+                if (bot.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK) {
+                    bot.FPCCFOMAALJNBDHKOJFPNJNANMPFINFIOOPN();
                 }
             }
             else if (mode == 1) {
                 // The target is set before walking so the bot keeps following after reaching the
                 // visitor.
-                bot.BotData.SetForcedUserTarget(player.GetId());
-                bot.MoveToUser(human);
+                bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.IJHNHGKHEDNFDLBMIELJOEOAEOALCDEOKDNB(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                bot.NCFMCADGECNAOLMKLFOGGCNNDCPPNCELAMKH(human);
             }
 
             return true;
