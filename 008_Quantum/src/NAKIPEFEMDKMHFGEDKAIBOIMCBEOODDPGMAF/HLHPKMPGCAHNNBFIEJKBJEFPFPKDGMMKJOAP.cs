@@ -81,7 +81,6 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         ConditionRandomChance = 125,
         ConditionIsGroupMember = 126,
         ConditionIsNotGroupMember = 127,
-        TriggerEvent = 128,
         ConditionFurniHasNoFurni = 129,
         ConditionIsWearingBadge = 130,
         EffectBotFollowsUserBox = 131,
