@@ -152,12 +152,15 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         WiredClickFurni = 177,
         WiredClickTile = 178,
         slot_machine_timer = 179,
+        // EventsThree: the room timer furniture the room timer's events look for (no kind played it;
+        // 186, past every number the code casts).
+        RoomTimer = 186,
 
         // MoreWired: the kinds the wired match-position effect leaves alone or restarts. The
         // vending machine is kind 30 (the interactor factory's vending interactor); no file gives
-        // the banzai and football timers a number, so they stand after the last bare one.
+        // the banzai and football timers a number, so they stand after the room timer.
         VendingMachine = 30,
-        BanzaiTimer = 186,
-        FootballTimer = 187,
+        BanzaiTimer = 187,
+        FootballTimer = 188,
     }
 }

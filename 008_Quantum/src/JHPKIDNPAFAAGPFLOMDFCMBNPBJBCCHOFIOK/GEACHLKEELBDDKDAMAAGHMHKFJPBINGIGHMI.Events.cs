@@ -84,6 +84,25 @@ namespace JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3214, new KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN.MDOHDNHHHHKKHOMMIGGFGBGJLLEMNLNMDDMD());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3215, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.BAOLAKGMPAHKLIKBJPJCNEDKDKHJMFLAIKGE());
             ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)3216, new KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH.DEOFMCOPMEICBHNPPOLIDFDBIDGMFBFNMEHG());
+
+            // EventsOne: the guide session's typing, chat line and recommendation (on module 32's help ticket), the links, the event tracker (4101-4106).
+            AddEvent(4101, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideSessionIsTypingEvent());
+            AddEvent(4102, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideSessionMessageEvent());
+            AddEvent(4103, new Quantum.Communication.Packets.Incoming.Help.Helpers.GuideRecommendHelperEvent());
+            AddEvent(4104, new Quantum.Communication.Packets.Incoming.Links.OpenLinkEvent());
+            AddEvent(4105, new Quantum.Communication.Packets.Incoming.Links.OpenLinkWithValuesEvent());
+            AddEvent(4106, new Quantum.Communication.Packets.Incoming.Misc.EventTrackerEvent());
+
+            // EventsThree: the room timer's get, save and toggle, the room category change, the room's banned users and the room unban (no group names their ids).
+            AddEvent(4181, new Quantum.Communication.Packets.Incoming.Rooms.Furni.GetRoomTimerEvent());
+            AddEvent(4182, new Quantum.Communication.Packets.Incoming.Rooms.Furni.SaveRoomTimerEvent());
+            AddEvent(4183, new Quantum.Communication.Packets.Incoming.Rooms.Furni.ToggleRoomTimerEvent());
+            AddEvent(4184, new Quantum.Game.Modding.Options.ChangeRoomCategoryEvent());
+            AddEvent(4185, new Quantum.Game.Modding.Options.GetRoomBannedUsersEvent());
+            AddEvent(4186, new Plus.Networking.GameServer.Packets.Users.UnbanUserFromRoomEvent());
+            // Social (P5): the user's own data on request and the favourite group's information (no group names their ids).
+            ADKNHKILNDLCJLIHGHCLCJCJNHGEGNPAMPCP.Add((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.JOAIKCKKEBGGPKHAKDNFKIMCAGOCCBHEDFAH)4270, new Quantum.Communication.Packets.Incoming.UserInfoRequestEvent());
+            AddEvent(4271, new Quantum.Communication.Packets.Incoming.Groups.GetHabboGroupInfoEvent());
         }
 
         private void AddEvent(int id, IPacketEvent packetEvent)
