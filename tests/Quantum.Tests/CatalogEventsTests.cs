@@ -308,7 +308,7 @@ namespace Quantum.Tests
         {
             LoggedInWith("ce_freeze", db =>
             {
-                foreach (var box in new[] { ("ce_enters", "185", 1), ("ce_tempfreeze", "183", 120) })
+                foreach (var box in new[] { ("ce_enters", "185", 1), ("ce_tempfreeze", "183", 133) })
                 {
                     db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + box.Item1 + "'");
                     db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`) VALUES ('" + box.Item1 + "', '" + box.Item1 + "', '" + box.Item2 + "', " + box.Item3 + ")");

@@ -160,5 +160,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         SignTrigger = 187,
         // CatalogEvents: the high score display (the other version's HighScore interactor); no kind played it, 188 is a number no case uses.
         HighScore = 188,
+
+        // MoreWired: the kinds the wired match-position effect leaves alone or restarts. The
+        // vending machine is kind 30 (the interactor factory's vending interactor); no file gives
+        // the banzai and football timers a number, so they stand after the room timer, the sign trigger and the high score.
+        VendingMachine = 30,
+        BanzaiTimer = 189,
+        FootballTimer = 190,
     }
 }

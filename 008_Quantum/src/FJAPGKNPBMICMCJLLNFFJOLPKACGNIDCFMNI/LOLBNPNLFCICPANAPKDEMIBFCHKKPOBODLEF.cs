@@ -124,13 +124,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 case 183:
                 case 185:
                     return new FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ.ECIKKMLLCHMCFLCIBMNIDPMOACOPOCKNNLMH();
-                // CatalogEvents: the dice (43) counts up; the ball game's click (the other version's Gate) goes to the balls, kind Football (61), the kind the map hands the ball game; the high score (187) shows its score.
+                // CatalogEvents: the dice (43) counts up; the ball game's click (the other version's Gate) goes to the balls, kind Football (61), the kind the map hands the ball game; the high score (188) shows its score.
                 case 43:
                     return new Quantum.Habbo.Commands.Items.Dice();
                 case 61:
                     return new Quantum.Habbo.Commands.Items.Gate();
-                case 187:
+                case 188:
                     return new Quantum.Habbo.Commands.Items.HighScore();
+                // MoreWired: the spinning bottle (Interactors.InteractorSpinningBottle) under the
+                // bottle kind, whose item cycle rolls the "-1" it sets to a face.
+                case (int)FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.BOTTLE_FLIP_STATE:
+                    return new Interactors.InteractorSpinningBottle();
                 // The default gives a non-null result for any input, so callers always get a
                 // handler back.
                 default:

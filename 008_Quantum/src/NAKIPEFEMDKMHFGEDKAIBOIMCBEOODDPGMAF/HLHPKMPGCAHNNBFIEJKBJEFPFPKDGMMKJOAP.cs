@@ -70,8 +70,24 @@ namespace NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF
         // The kind the item use handler (UseItemEvent) fires with the user and the item used; no
         // box here returns it.
         TriggerStateChanges,
+
+        // MoreWired: the other versions' boxes whose kind had no member; numbers no factory case
+        // used, from 120 on (the factory builds each box under its kind's number).
+        TriggerWalkOffFurni = 120,
+        EffectTeleportToFurni = 121,
+        ConditionTimeLessThan = 122,
+        EffectProgressUserAchievement = 123,
+        EffectMatchPosition = 124,
+        ConditionRandomChance = 125,
+        ConditionIsGroupMember = 126,
+        ConditionIsNotGroupMember = 127,
+        ConditionFurniHasNoFurni = 129,
+        ConditionIsWearingBadge = 130,
+        EffectBotFollowsUserBox = 131,
+        EffectKickUser = 132,
+
         // CatalogEvents: the freeze-for-a-while effect (WiredEffectTempOnly) returns it; the factory
-        // builds that box under this number, which no case used.
-        EffectTempOnly = 120
+        // builds that box under this number, which no case used (after MoreWired's 120–132).
+        EffectTempOnly = 133
     }
 }

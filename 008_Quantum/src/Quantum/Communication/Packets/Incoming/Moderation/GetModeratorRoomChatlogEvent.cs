@@ -3,11 +3,11 @@ using Quantum.Communication.Packets.Incoming;
 using Quantum.Communication.Packets.Outgoing.Moderation;
 using Quantum.Core;
 using Quantum.HabboHotel.Users.Permissions;
-using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace Quantum.Communication.Packets.Incoming.Moderation
 {
+    using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
     /// <summary>
     /// Sends a room's chat log to staff holding "mod_see_whispers"; other senders get no reply.
     /// </summary>

@@ -4,10 +4,10 @@ using Quantum.Communication.Packets.Outgoing.Moderation;
 using Quantum.Core;
 using Quantum.HabboHotel.Moderation;
 using Quantum.HabboHotel.Users.Permissions;
-using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
 
 namespace Quantum.Communication.Packets.Incoming.Moderation
 {
+    using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
     internal partial class GetModeratorTicketChatlogsEvent : IPacketEvent
     {
         /// <summary>
