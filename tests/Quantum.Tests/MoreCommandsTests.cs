@@ -31,7 +31,7 @@ namespace Quantum.Tests
             int roomId;
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
-                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn", "cloneroom", "usernew" })
+                foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn", "cloneroom", "usernew", "profile" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
                 foreach (string command in new[] { "radio_status", "radio_alert" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 1)");
@@ -224,6 +224,18 @@ namespace Quantum.Tests
                 Assert.Equal(1, list.ReadInt());
                 Assert.Equal(Habbo(sessions[1]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), list.ReadInt());
                 Assert.Equal("p12new1", list.ReadString());
+            });
+        }
+
+        [Fact]
+        public void ProfileSendsTheNamedUsersDataAndSaysSoForAnUnknownOne()
+        {
+            InRoom("p12profile", (room, sessions, clients, users) =>
+            {
+                Say(sessions[0], ":profile p12nosuch");
+                Assert.Equal("No se encontró ese usuario en la base de datos", Whisper(clients[0]));
+                Say(sessions[0], ":profile p12profile1");
+                Assert.Equal("p12profile1", ReceiveUntil(clients[0], (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO).ReadString());
             });
         }
     }

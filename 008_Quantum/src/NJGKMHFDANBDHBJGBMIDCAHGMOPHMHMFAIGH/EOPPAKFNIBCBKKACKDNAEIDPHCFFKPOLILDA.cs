@@ -47,7 +47,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.IO.Command.Commands.PullCommand());
             Register(new StaffCommands.OpenPageCommand());
             Register(new Commands.Administrator.RoomEventAlertCommand());
-            // Commands: setz, newbox, radio status and alert, poison ban, burn, cloneroom, usernew
+            // Commands: setz, newbox, radio status and alert, poison ban, burn, cloneroom, usernew, profile
             Register(new Quantum.Chat.Commands.General.SetZCommand());
             Register(new Quantum.Chat.Commands.General.NewBoxCommand());
             Register(new Quantum.Chat.Commands.General.RadioStatusCommand());
@@ -56,6 +56,7 @@ namespace NJGKMHFDANBDHBJGBMIDCAHGMOPHMHMFAIGH
             Register(new Quantum.Game.Inventory.Commands.BurnCommand());
             Register(new Mango.Habbo.Commands.Self.CloneCommand());
             Register(new StaffCommands.UserNewCommand());
+            Register(new StaffCommands.ProfileCommand());
         }
 
         /// <summary>

@@ -1,9 +1,8 @@
-using Commands;
-using GameClients;
 using Handlers;
-using Rooms;
-using Server;
-using Users;
+using HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC;
+using Quantum.Commands;
+using Habbo = PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
+using Room = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP;
 
 namespace StaffCommands
 {
@@ -36,7 +35,7 @@ namespace StaffCommands
             // parameters[0] is the command itself, so a length of one means no user was given.
             if (parameters.Length == 1)
             {
-                session.SendWhisper("Introduce el usuario o id", 1);
+                session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Introduce el usuario o id", 1);
                 return;
             }
 
@@ -46,20 +45,20 @@ namespace StaffCommands
             // digits cannot be looked up by name.
             if (int.TryParse(parameters[1], out id))
             {
-                habbo = QuantumEnvironment.GetHabboById(id);
+                habbo = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JMDBCDBCIFCLNGLJGGLEHHENDKAKPLNJCPHG(id);
             }
             else
             {
-                habbo = QuantumEnvironment.GetHabboByUsername(parameters[1]);
+                habbo = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.LPNPILCDENAEPCAHOFLLLDDFCGPFPDNELLIL(parameters[1]);
             }
 
             if (habbo != null)
             {
-                ProfileHandler.OpenProfile(session, habbo.Id);
+                ProfileHandler.OpenProfile(session, habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
                 return;
             }
 
-            session.SendWhisper("No se encontró ese usuario en la base de datos", 1);
+            session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("No se encontró ese usuario en la base de datos", 1);
         }
     }
 }
