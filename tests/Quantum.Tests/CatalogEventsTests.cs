@@ -191,6 +191,8 @@ namespace Quantum.Tests
         [Fact]
         public void TheHelpBoxListsTheCommandsWithWhetherTheUserMayUseThemOnlyWhenItIsOn()
         {
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+                db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_openpage', 5)");
             TestGame();
             ConnectionHandling connections = ListenWithWebSockets(Port, Port + 1);
             try
@@ -198,7 +200,6 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     int userId = NewUser(db, "ce_helper", 5);
-                    db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_openpage', 5)");
                     using (var socket = new WebSocketTestClient(Port + 1))
                     {
                         socket.Send(4001, "ce_helper");
