@@ -232,6 +232,8 @@ namespace Quantum.Tests
                     for (int i = 0; i < count; i++)
                         links.Add(ReadPage(index));
                     Assert.Contains("p3a_page", links);
+                    Next(client, 2412);
+                    Next(client, 2413);
                 }
             }
             finally

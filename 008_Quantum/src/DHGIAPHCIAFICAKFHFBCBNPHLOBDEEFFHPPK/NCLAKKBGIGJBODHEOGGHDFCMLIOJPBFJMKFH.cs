@@ -174,6 +174,8 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         DMKAAOBHPLKDDFEOGJACKINPANCADDIDNDBD = 2409,
         HKGOEFOACEHDMMOPEOCIPKGIMAMKBGLKCGOO = 2410,
         EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC = 2411,
+        DEPFHHIICDPMPDEHMBIGDBKMINJKKIPHBJCB = 2412,
+        FABDCDHPPFGEPNEPKMBMJEKPINPJPHLKCIJC = 2413,
         // The replies the Replies group's handlers send that no file declared, each written from its
         // callers: a quest for a user, the landing view's articles, a community goal's promotion,
         // a goal as a user asks for it, whether the user took part in it, a landing view request's

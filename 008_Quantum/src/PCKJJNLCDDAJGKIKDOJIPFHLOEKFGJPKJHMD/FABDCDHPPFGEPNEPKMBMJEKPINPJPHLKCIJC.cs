@@ -9,6 +9,15 @@ namespace PCKJJNLCDDAJGKIKDOJIPFHLOEKFGJPKJHMD
 	internal class FABDCDHPPFGEPNEPKMBMJEKPINPJPHLKCIJC : NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH
 	{
 		/// <summary>
+		/// Sent after the catalog index (written from its caller, MDAEHI…, which gives it nothing): its
+		/// header alone.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public FABDCDHPPFGEPNEPKMBMJEKPINPJPHLKCIJC() : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.FABDCDHPPFGEPNEPKMBMJEKPINPJPHLKCIJC)
+		{
+		}
+
+		/// <summary>
 		/// Always returns true.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
