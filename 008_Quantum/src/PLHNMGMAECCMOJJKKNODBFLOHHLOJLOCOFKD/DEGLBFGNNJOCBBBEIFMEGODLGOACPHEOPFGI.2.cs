@@ -167,6 +167,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                         AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Estás en una sesión temporal, para poder hacer esto debes crear una cuenta.");
                     }
                 }
+                return true;
             }
             return false;
         }
