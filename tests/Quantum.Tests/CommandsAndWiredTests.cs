@@ -139,11 +139,6 @@ namespace Quantum.Tests
             }
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(50);
-        }
 
         [Fact]
         public void TheRoomCommandSetsTheRollerSpeed()

@@ -23,13 +23,8 @@ namespace Quantum.Tests
     {
         private const int Port = 30400;
 
-        private static void InRoom(string name, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[], GameTestClient[], BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[]> body)
-        {
-            TestDatabase();
-            int[] ranks = { 7, 1 };
-            int[] ids = new int[2];
-            int roomId;
-            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+        private static void InRoom(string name, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[], GameTestClient[], BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[]> body) =>
+            CommandRoom(Port, name, (db, ids) =>
             {
                 foreach (string command in new[] { "setz", "restricted_newbox", "poi", "restricted_burn", "cloneroom", "usernew", "profile" })
                     db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_" + command + "', 5)");
@@ -38,68 +33,9 @@ namespace Quantum.Tests
                 db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('DJJ01', 7)");
                 db.RunQuery("REPLACE INTO `permissions` (`permission`, `minimum_rank`) VALUES ('mod_tool', 5)");
                 db.RunQuery("INSERT IGNORE INTO `furniture` (`id`, `item_name`, `public_name`) VALUES (4797, 'mystery_box', 'mystery_box')");
-                for (int i = 0; i < 2; i++)
-                {
-                    db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + i + "'");
-                    db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + i + "'");
-                    db.RunQuery("INSERT INTO `users` (`username`, `rank`, `account_created`) VALUES ('" + name + i + "', " + ranks[i] + ", " + (i == 1 ? "UNIX_TIMESTAMP()" : "0") + ")");
-                    ids[i] = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + i + "'");
-                    db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + ids[i] + ", '" + name + i + "')");
-                }
+                db.RunQuery("UPDATE `users` SET `account_created` = UNIX_TIMESTAMP() WHERE `id` = " + ids[1]);
                 db.RunQuery("INSERT INTO `user_badges` (`user_id`, `badge_id`) VALUES (" + ids[0] + ", 'DJJ01')");
-                db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
-                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + ids[0] + ", 'p4_test')");
-                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = '" + name + "'");
-            }
-            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
-            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
-            Assert.NotNull(room);
-            var sessions = new JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[2];
-            var clients = new GameTestClient[2];
-            var users = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[2];
-            ConnectionHandling connections = Listen(Port);
-            try
-            {
-                for (int i = 0; i < 2; i++)
-                {
-                    clients[i] = new GameTestClient(Port);
-                    clients[i].Send(3021, false, "PRODUCTION-201611291003-338511768");
-                    clients[i].Send(4001, name + i);
-                    INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO manager = QuantumEnvironment.GetClientManager();
-                    for (int t = 0; t < 50 && manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]) == null; t++)
-                        Thread.Sleep(100);
-                    sessions[i] = manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
-                    Assert.NotNull(sessions[i]);
-                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(sessions[i]));
-                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
-                }
-                body(room, sessions, clients, users);
-            }
-            finally
-            {
-                foreach (GameTestClient client in clients)
-                    client?.Dispose();
-                connections.Destroy();
-                game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
-            }
-        }
-
-        private static void Say(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message) =>
-            OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC.CGJOIOMNJPGCFHDKOPECLDDDJLBCOLECGMMO(session,
-                new OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM(0, GameTestClient.Frame(0, message, 0).Skip(4).ToArray()), false);
-
-        private static string Whisper(GameTestClient client)
-        {
-            while (true)
-            {
-                GameTestClient.Packet packet = client.Receive();
-                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
-                {
-                    packet.ReadInt();
-                    return packet.ReadString();
-                }
-            }
-        }
+            }, body);
 
         private static DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI Habbo(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session) => session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
 

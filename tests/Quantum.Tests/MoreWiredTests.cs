@@ -119,11 +119,6 @@ namespace Quantum.Tests
         private static void Say(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user, string words) =>
             user.LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(0, words, false);
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-                Thread.Sleep(50);
-        }
 
         /// <summary>Whether a whisper of <paramref name="text"/> reaches the client (the "says" trigger whispers the line back first).</summary>
         private static bool Whispered(GameTestClient client, string text)

@@ -123,6 +123,13 @@ namespace Quantum.Tests
             return userId;
         }
 
+        /// <summary>Waits up to five seconds for the condition.</summary>
+        internal static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+                Thread.Sleep(50);
+        }
+
         /// <summary>Waits (5 s at most) until the user's client has logged in.</summary>
         internal static void WaitForLogin(int userId)
         {
@@ -207,6 +214,84 @@ namespace Quantum.Tests
         internal static void SetEnvironment(string field, object value)
         {
             typeof(QuantumEnvironment).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+        }
+    
+
+        /// <summary>
+        /// The chat command tests' room: a 6x3 floor, door (0,0) facing east, its owner (rank 7) and a
+        /// player of rank 1 logged in (after their client's release, which the room's sends to
+        /// everyone in it need) and in the room; the setup writes the rows the commands read (given
+        /// the users' ids), the body gets the room, the sessions, their clients and avatars.
+        /// </summary>
+        internal static void CommandRoom(int port, string name, Action<IQueryAdapter, int[]> setup, Action<LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP, JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[], GameTestClient[], BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[]> body)
+        {
+            TestDatabase();
+            int[] ranks = { 7, 1 };
+            int[] ids = new int[2];
+            int roomId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + i + "'");
+                    db.RunQuery("DELETE FROM `users` WHERE `username` = '" + name + i + "'");
+                    db.RunQuery("INSERT INTO `users` (`username`, `rank`) VALUES ('" + name + i + "', " + ranks[i] + ")");
+                    ids[i] = Scalar(db, "SELECT `id` FROM `users` WHERE `username` = '" + name + i + "'");
+                    db.RunQuery("INSERT INTO `user_auth_ticket` (`user_id`, `auth_ticket`) VALUES (" + ids[i] + ", '" + name + i + "')");
+                }
+                setup(db, ids);
+                db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
+                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('" + name + "', " + ids[0] + ", 'p4_test')");
+                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = '" + name + "'");
+            }
+            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+            Assert.NotNull(room);
+            var sessions = new JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN[2];
+            var clients = new GameTestClient[2];
+            var users = new BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI[2];
+            ConnectionHandling connections = Listen(port);
+            try
+            {
+                for (int i = 0; i < 2; i++)
+                {
+                    clients[i] = new GameTestClient(port);
+                    clients[i].Send(3021, false, "PRODUCTION-201611291003-338511768");
+                    clients[i].Send(4001, name + i);
+                    INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO manager = QuantumEnvironment.GetClientManager();
+                    for (int t = 0; t < 50 && manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]) == null; t++)
+                        Thread.Sleep(100);
+                    sessions[i] = manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
+                    Assert.NotNull(sessions[i]);
+                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(sessions[i]));
+                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
+                }
+                body(room, sessions, clients, users);
+            }
+            finally
+            {
+                foreach (GameTestClient client in clients)
+                    client?.Dispose();
+                connections.Destroy();
+                game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+            }
+        }
+
+        internal static void Say(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, string message) =>
+            OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG.EFLFFHJLDNDEABNABPJCJILHKMFJALKFCLIC.CGJOIOMNJPGCFHDKOPECLDDDJLBCOLECGMMO(session,
+                new OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM(0, GameTestClient.Frame(0, message, 0).Skip(4).ToArray()), false);
+
+        internal static string Whisper(GameTestClient client)
+        {
+            while (true)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
+                {
+                    packet.ReadInt();
+                    return packet.ReadString();
+                }
+            }
         }
     }
 }
