@@ -35,27 +35,6 @@ namespace Quantum.Tests
             public BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI User;
         }
 
-        private static int Furniture(IQueryAdapter db, string name, string interaction, int wiredType, bool walkable)
-        {
-            db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
-            db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`, `is_walkable`, `interaction_modes_count`) VALUES ('"
-                + name + "', '" + name + "', '" + interaction + "', " + wiredType + ", '" + (walkable ? "1" : "0") + "', 3)");
-            return Scalar(db, "SELECT `id` FROM `furniture` WHERE `item_name` = '" + name + "'");
-        }
-
-        private static int Item(IQueryAdapter db, int roomId, int ownerId, string furniture, int x, int y, double z = 0)
-        {
-            db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`, `z`) SELECT " + ownerId + ", " + roomId
-                + ", `id`, '0', " + x + ", " + y + ", " + z + " FROM `furniture` WHERE `item_name` = '" + furniture + "'");
-            return Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
-        }
-
-        private static void Wired(IQueryAdapter db, int boxId, string text, params int[] selected)
-        {
-            db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + boxId + ", '" + text + "', '0', 0, '"
-                + string.Join(";", selected) + ";')");
-        }
-
         private static int User(IQueryAdapter db, string name, int rank)
         {
             db.RunQuery("DELETE FROM `user_auth_ticket` WHERE `auth_ticket` = '" + name + "'");
@@ -234,10 +213,10 @@ namespace Quantum.Tests
             int pad = Item(db, roomId, ownerId, "p4_test_pad", 2, 0);
             int emptyPad = Item(db, roomId, ownerId, "p4_test_pad", 3, 2);
             int lamp = Item(db, roomId, ownerId, "p4_test_switch", 4, 2);
-            Wired(db, Item(db, roomId, ownerId, "p4_test_trigger" + trigger, 5, 2), words, pad);
-            Wired(db, Item(db, roomId, ownerId, "p4_test_toggle", 5, 2, 1), "", lamp);
+            WiredBox(db, Item(db, roomId, ownerId, "p4_test_trigger" + trigger, 5, 2), words, pad);
+            WiredBox(db, Item(db, roomId, ownerId, "p4_test_toggle", 5, 2, 1), "", lamp);
             if (withCondition)
-                Wired(db, Item(db, roomId, ownerId, "p4_test_hasusers", 5, 2, 2), "", emptyPad);
+                WiredBox(db, Item(db, roomId, ownerId, "p4_test_hasusers", 5, 2, 2), "", emptyPad);
             return new[] { pad, lamp };
         }
 

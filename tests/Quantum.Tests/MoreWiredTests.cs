@@ -25,26 +25,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30450;
 
-        private static void Furniture(IQueryAdapter db, string name, string interaction, int wiredType, bool walkable = false)
-        {
-            db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
-            db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`, `is_walkable`, `interaction_modes_count`) VALUES ('"
-                + name + "', '" + name + "', '" + interaction + "', " + wiredType + ", '" + (walkable ? "1" : "0") + "', 3)");
-        }
-
-        private static int Item(IQueryAdapter db, int roomId, int ownerId, string furniture, int x, int y, double z = 0)
-        {
-            db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`, `z`) SELECT " + ownerId + ", " + roomId
-                + ", `id`, '0', " + x + ", " + y + ", " + z + " FROM `furniture` WHERE `item_name` = '" + furniture + "'");
-            return Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
-        }
-
-        private static void Wired(IQueryAdapter db, int boxId, string text, params int[] selected)
-        {
-            db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + boxId + ", '" + text + "', '0', 0, '"
-                + string.Join(";", selected) + ";')");
-        }
-
         /// <summary>
         /// The trigger of <paramref name="trigger"/> (saying <paramref name="words"/>), the box of
         /// <paramref name="box"/> holding <paramref name="text"/> (interaction 182 for a condition,
@@ -58,10 +38,10 @@ namespace Quantum.Tests
             Furniture(db, "mw_box" + (int)box, interaction, (int)box);
             Furniture(db, "mw_toggle", "183", 21);
             int lamp = Item(db, roomId, ownerId, "mw_switch", 4, 2);
-            Wired(db, Item(db, roomId, ownerId, "mw_trigger" + trigger, 5, 2), words);
-            Wired(db, Item(db, roomId, ownerId, "mw_box" + (int)box, 5, 2, 1), text);
+            WiredBox(db, Item(db, roomId, ownerId, "mw_trigger" + trigger, 5, 2), words);
+            WiredBox(db, Item(db, roomId, ownerId, "mw_box" + (int)box, 5, 2, 1), text);
             if (toggle)
-                Wired(db, Item(db, roomId, ownerId, "mw_toggle", 5, 2, 2), "", lamp);
+                WiredBox(db, Item(db, roomId, ownerId, "mw_toggle", 5, 2, 2), "", lamp);
             return lamp;
         }
 
@@ -120,21 +100,6 @@ namespace Quantum.Tests
             user.LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(0, words, false);
 
 
-        /// <summary>Whether a whisper of <paramref name="text"/> reaches the client (the "says" trigger whispers the line back first).</summary>
-        private static bool Whispered(GameTestClient client, string text)
-        {
-            while (true)
-            {
-                GameTestClient.Packet packet = client.Receive();
-                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
-                {
-                    packet.ReadInt();
-                    if (packet.ReadString() == text)
-                        return true;
-                }
-            }
-        }
-
         [Fact]
         public void SteppingOffFurniFiresTheWalkOffTrigger()
         {
@@ -146,8 +111,8 @@ namespace Quantum.Tests
                 Furniture(db, "mw_walkoff", "185", (int)Kind.TriggerWalkOffFurni);
                 Furniture(db, "mw_toggle", "183", 21);
                 int lamp = Item(db, roomId, ids[0], "mw_switch", 4, 2);
-                Wired(db, Item(db, roomId, ids[0], "mw_walkoff", 5, 2), "");
-                Wired(db, Item(db, roomId, ids[0], "mw_toggle", 5, 2, 1), "", lamp);
+                WiredBox(db, Item(db, roomId, ids[0], "mw_walkoff", 5, 2), "");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_toggle", 5, 2, 1), "", lamp);
                 return lamp;
             }, (room, users, clients, lamp) =>
             {
@@ -189,9 +154,9 @@ namespace Quantum.Tests
                 int lamp = Stack(db, roomId, ids[0], 2, "members", "182", Kind.ConditionIsGroupMember, "", true);
                 Furniture(db, "mw_trigger2b", "185", 2);
                 Furniture(db, "mw_notmember", "182", (int)Kind.ConditionIsNotGroupMember);
-                Wired(db, Item(db, roomId, ids[0], "mw_trigger2b", 1, 2), "others");
-                Wired(db, Item(db, roomId, ids[0], "mw_notmember", 1, 2, 1), "");
-                Wired(db, Item(db, roomId, ids[0], "mw_toggle", 1, 2, 2), "", lamp);
+                WiredBox(db, Item(db, roomId, ids[0], "mw_trigger2b", 1, 2), "others");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_notmember", 1, 2, 1), "");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_toggle", 1, 2, 2), "", lamp);
                 return lamp;
             }, (room, users, clients, lamp) =>
             {
@@ -210,8 +175,8 @@ namespace Quantum.Tests
                 db.RunQuery("REPLACE INTO `achievements` (`id`, `group_name`, `level`, `progress_needed`) VALUES (9451, 'ACH_MWOne', 1, 1), (9452, 'ACH_MWTwo', 1, 1)");
                 Stack(db, roomId, ids[0], 2, "one", "183", Kind.EffectProgressUserAchievement, "ACH_MWOne", false);
                 Furniture(db, "mw_trigger2b", "185", 2);
-                Wired(db, Item(db, roomId, ids[0], "mw_trigger2b", 1, 2), "two");
-                Wired(db, Item(db, roomId, ids[0], "mw_box" + (int)Kind.EffectProgressUserAchievement, 1, 2, 1), "ACH_MWTwo");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_trigger2b", 1, 2), "two");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_box" + (int)Kind.EffectProgressUserAchievement, 1, 2, 1), "ACH_MWTwo");
                 return ids[0];
             }, (room, users, clients, userId) =>
             {
@@ -252,8 +217,8 @@ namespace Quantum.Tests
                 int pad = Item(db, roomId, ids[0], "mw_pad", 3, 2);
                 Furniture(db, "mw_trigger2", "185", 2);
                 Furniture(db, "mw_teleport", "183", (int)Kind.EffectTeleportToFurni);
-                Wired(db, Item(db, roomId, ids[0], "mw_trigger2", 5, 2), "beam me");
-                Wired(db, Item(db, roomId, ids[0], "mw_teleport", 5, 2, 1), "", pad);
+                WiredBox(db, Item(db, roomId, ids[0], "mw_trigger2", 5, 2), "beam me");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_teleport", 5, 2, 1), "", pad);
                 return pad;
             }, (room, users, clients, pad) =>
             {

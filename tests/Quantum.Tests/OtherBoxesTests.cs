@@ -22,13 +22,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30280;
 
-        private static void Furniture(IQueryAdapter db, string name, string interaction, int wiredType)
-        {
-            db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
-            db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`, `is_walkable`, `interaction_modes_count`) VALUES ('"
-                + name + "', '" + name + "', '" + interaction + "', " + wiredType + ", '0', 3)");
-        }
-
         private static void Box(IQueryAdapter db, int roomId, int ownerId, string furniture, double z, string text)
         {
             db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`, `z`) SELECT " + ownerId + ", " + roomId
@@ -88,21 +81,6 @@ namespace Quantum.Tests
         {
             using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 return Scalar(db, "SELECT COUNT(*) FROM `user_badges` WHERE `user_id` = " + userId + " AND `badge_id` = '" + code + "'");
-        }
-
-        /// <summary>The texts of the whispers the client gets until one holds <paramref name="text"/>.</summary>
-        private static bool Whispered(GameTestClient client, string text)
-        {
-            while (true)
-            {
-                GameTestClient.Packet packet = client.Receive();
-                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
-                {
-                    packet.ReadInt();
-                    if (packet.ReadString() == text)
-                        return true;
-                }
-            }
         }
 
         [Fact]

@@ -123,6 +123,45 @@ namespace Quantum.Tests
             return userId;
         }
 
+        /// <summary>A furniture row of the name (made anew) with its interaction and wired kind; its id.</summary>
+        internal static int Furniture(IQueryAdapter db, string name, string interaction, int wiredType, bool walkable = false)
+        {
+            db.RunQuery("DELETE FROM `furniture` WHERE `item_name` = '" + name + "'");
+            db.RunQuery("INSERT INTO `furniture` (`item_name`, `public_name`, `interaction_type`, `wired_type`, `is_walkable`, `interaction_modes_count`) VALUES ('"
+                + name + "', '" + name + "', '" + interaction + "', " + wiredType + ", '" + (walkable ? "1" : "0") + "', 3)");
+            return Scalar(db, "SELECT `id` FROM `furniture` WHERE `item_name` = '" + name + "'");
+        }
+
+        /// <summary>An item of the furniture in the room at (x, y, z), state "0"; its id.</summary>
+        internal static int Item(IQueryAdapter db, int roomId, int ownerId, string furniture, int x, int y, double z = 0)
+        {
+            db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`, `z`) SELECT " + ownerId + ", " + roomId
+                + ", `id`, '0', " + x + ", " + y + ", " + z + " FROM `furniture` WHERE `item_name` = '" + furniture + "'");
+            return Scalar(db, "SELECT MAX(`id`) FROM `items` WHERE `room_id` = " + roomId);
+        }
+
+        /// <summary>A wired box's saved settings: its text and the items it selects.</summary>
+        internal static void WiredBox(IQueryAdapter db, int boxId, string text, params int[] selected)
+        {
+            db.RunQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (" + boxId + ", '" + text + "', '0', 0, '"
+                + string.Join(";", selected) + ";')");
+        }
+
+        /// <summary>Whether a whisper of <paramref name="text"/> reaches the client (the "says" trigger whispers the line back first).</summary>
+        internal static bool Whispered(GameTestClient client, string text)
+        {
+            while (true)
+            {
+                GameTestClient.Packet packet = client.Receive();
+                if (packet.Header == (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH)
+                {
+                    packet.ReadInt();
+                    if (packet.ReadString() == text)
+                        return true;
+                }
+            }
+        }
+
         /// <summary>Waits up to five seconds for the condition.</summary>
         internal static void WaitFor(Func<bool> done)
         {
