@@ -20,28 +20,9 @@ namespace Quantum.Tests
     {
         private const int Port = 30440;
 
-        /// <summary>Rows the game reads when made, then a user logged in on the port.</summary>
-        private static void LoggedInWith(string name, Action<IQueryAdapter> rows, Action<IQueryAdapter, GameTestClient, int> body)
-        {
-            TestDatabase();
-            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                rows(db);
-            TestGame();
-            ConnectionHandling connections = Listen(Port);
-            try
-            {
-                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                {
-                    (GameTestClient client, int userId) = LoggedIn(db, Port, name);
-                    using (client)
-                        body(db, client, userId);
-                }
-            }
-            finally
-            {
-                connections.Destroy();
-            }
-        }
+        /// <summary>Rows the game reads when made, then a user logged in on this class's port.</summary>
+        private static void LoggedInWith(string name, Action<IQueryAdapter> rows, Action<IQueryAdapter, GameTestClient, int> body) =>
+            TestEnvironment.LoggedInWith(Port, name, rows, body);
 
         /// <summary>A catalog page of the caption with one item (furniture 77) under the offer id; the page's id.</summary>
         private static int Page(IQueryAdapter db, string caption, int minRank, int minVip, int offerId)

@@ -120,24 +120,8 @@ namespace Quantum.Tests
             return headers;
         }
 
-        private static void Connected(string name, Action<GameTestClient> check)
-        {
-            TestGame();
-            ConnectionHandling connections = Listen(Port);
-            try
-            {
-                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                {
-                    (GameTestClient client, int userId) = LoggedIn(db, Port, name);
-                    using (client)
-                        check(client);
-                }
-            }
-            finally
-            {
-                connections.Destroy();
-            }
-        }
+        private static void Connected(string name, Action<GameTestClient> check) =>
+            LoggedInWith(Port, name, db => { }, (db, client, userId) => check(client));
 
         /// <summary>
         /// A guide on duty (3510) and a user whose help request (3213) the guide took: both hold the

@@ -17,24 +17,8 @@ namespace Quantum.Tests
         private const int Port = 30340;
 
         /// <summary>Runs the check with a logged-in client of a new user of the name, its id and the game.</summary>
-        private static void LoggedInClient(string name, System.Action<GameTestClient, int, EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO> check)
-        {
-            var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
-            ConnectionHandling connections = Listen(Port);
-            try
-            {
-                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                {
-                    (GameTestClient client, int userId) = LoggedIn(db, Port, name);
-                    using (client)
-                        check(client, userId, game);
-                }
-            }
-            finally
-            {
-                connections.Destroy();
-            }
-        }
+        private static void LoggedInClient(string name, System.Action<GameTestClient, int, EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO> check) =>
+            LoggedInWith(Port, name, db => { }, (db, client, userId) => check(client, userId, (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)QuantumEnvironment.GetGame()));
 
         [Fact]
         public void TakingUpAQuestAnswersWithTheQuestAsItStandsForTheUserAndAnUnknownOneWithNothing()

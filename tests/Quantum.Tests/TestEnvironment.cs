@@ -162,6 +162,29 @@ namespace Quantum.Tests
             }
         }
 
+        /// <summary>Rows the game reads when made, then a new user of the name logged in on the port; the body gets the client and the user's id.</summary>
+        internal static void LoggedInWith(int port, string name, Action<IQueryAdapter> rows, Action<IQueryAdapter, GameTestClient, int> body)
+        {
+            TestDatabase();
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                rows(db);
+            TestGame();
+            ConnectionHandling connections = Listen(port);
+            try
+            {
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                {
+                    (GameTestClient client, int userId) = LoggedIn(db, port, name);
+                    using (client)
+                        body(db, client, userId);
+                }
+            }
+            finally
+            {
+                connections.Destroy();
+            }
+        }
+
         /// <summary>Waits up to five seconds for the condition.</summary>
         internal static void WaitFor(Func<bool> done)
         {
