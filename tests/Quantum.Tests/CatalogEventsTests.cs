@@ -312,7 +312,7 @@ namespace Quantum.Tests
                 try
                 {
                     BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
-                    for (int i = 0; i < 50 && !user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG; i++)
+                    for (int i = 0; i < 50 && (!user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG || user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() != 12); i++)
                         Thread.Sleep(100);
                     Assert.True(user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG);
                     Assert.False(user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK);

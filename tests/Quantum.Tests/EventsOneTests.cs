@@ -57,6 +57,8 @@ namespace Quantum.Tests
                 Assert.Equal(askerId, relayed.ReadInt());
                 Assert.Equal("thanks", relayed.ReadString());
                 List<Tuple<int, string>> lines = Game.AJJKMMGBNGPJNJJDIIOCOODHAMEMLDBFEKOG().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(askerId).CECADPPNGJCPCEEEBGJCNKPJCLMCAHCJGJML();
+                for (int i = 0; i < 50 && lines[lines.Count - 1].Item2 != "thanks"; i++)
+                    Thread.Sleep(100); // the handler keeps the line after both sends
                 Assert.Equal(Tuple.Create(askerId, "thanks"), lines[lines.Count - 1]);
             });
         }
