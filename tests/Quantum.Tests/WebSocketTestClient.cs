@@ -15,6 +15,7 @@ namespace Quantum.Tests
     {
         private readonly TcpClient _client;
         private readonly NetworkStream _stream;
+        private readonly List<byte> _packets = new List<byte>();
 
         public WebSocketTestClient(int port)
         {
@@ -39,16 +40,37 @@ namespace Quantum.Tests
             SendFrame(0x81, Encoding.UTF8.GetBytes("{\"MEVENT\":" + id + ",\"MDATA\":\"" + data + "\"}"));
 
         /// <summary>The next whole server frame's payload, as text.</summary>
-        public string ReadText()
+        public string ReadText() => Encoding.UTF8.GetString(ReadFrame(out _));
+
+        /// <summary>The next game packet of the server's binary frames (one frame may hold several); text frames are passed over.</summary>
+        public GameTestClient.Packet Receive()
+        {
+            while (_packets.Count < PacketEnd)
+            {
+                byte[] payload = ReadFrame(out int kind);
+                if (kind == 2)
+                    _packets.AddRange(payload);
+            }
+            byte[] frame = _packets.GetRange(4, PacketEnd - 4).ToArray();
+            _packets.RemoveRange(0, PacketEnd);
+            return new GameTestClient.Packet((short)((frame[0] << 8) | frame[1]), frame);
+        }
+
+        /// <summary>Where the first held packet ends (its 4-byte length read), or past any count while that is not yet whole.</summary>
+        private int PacketEnd => _packets.Count < 4 ? int.MaxValue : 4 + ((_packets[0] << 24) | (_packets[1] << 16) | (_packets[2] << 8) | _packets[3]);
+
+        /// <summary>The next whole server frame's payload and its kind (1 text, 2 binary).</summary>
+        private byte[] ReadFrame(out int kind)
         {
             byte[] head = ReadExactly(2);
+            kind = head[0] & 0x0f;
             int length = head[1];
             if (length == 126)
             {
                 byte[] extended = ReadExactly(2);
                 length = (extended[0] << 8) | extended[1];
             }
-            return Encoding.UTF8.GetString(ReadExactly(length));
+            return ReadExactly(length);
         }
 
         /// <summary>The server's text frames until one that starts with the prefix.</summary>

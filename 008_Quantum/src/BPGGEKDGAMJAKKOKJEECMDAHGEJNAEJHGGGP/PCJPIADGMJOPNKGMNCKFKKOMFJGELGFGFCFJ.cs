@@ -20,10 +20,10 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         {
             try
             {
-                // The extra flag is read only on a TCP connection (the connection type's 0). It is
-                // read to advance past it in the packet, and its value is discarded.
-                if (session.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM().Type == 0)
-                    ReadFlag((object)packet);
+                // The extra flag comes first on both the TCP and the WebSocket port (a WebSocket game
+                // client sends the same packet in a binary frame). It is read to advance past it in
+                // the packet, and its value is discarded.
+                ReadFlag((object)packet);
 
                 string release = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
 
