@@ -397,15 +397,32 @@ CREATE TABLE IF NOT EXISTS `tele_links` (
   PRIMARY KEY (`tele_one_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
+-- A room's saved bots, deployed when the room loads; a bot with a bots_petdata row is a pet.
+-- `ai` as bots_responses' `bot_ai` (generic, visitor); `chat_text` the bot's own lines, split at '|'.
 CREATE TABLE IF NOT EXISTS `bots` (
   `id` INT NOT NULL AUTO_INCREMENT,
+  `user_id` INT NOT NULL DEFAULT 0,
+  `room_id` INT NOT NULL DEFAULT 0,
+  `ai` VARCHAR(32) NOT NULL DEFAULT 'generic',
+  `name` VARCHAR(50) NOT NULL DEFAULT '',
+  `motto` VARCHAR(100) NOT NULL DEFAULT '',
   `look` VARCHAR(255) NOT NULL DEFAULT '',
   `gender` ENUM('M','F') NOT NULL DEFAULT 'M',
-  PRIMARY KEY (`id`)
+  `x` INT NOT NULL DEFAULT 0,
+  `y` INT NOT NULL DEFAULT 0,
+  `z` DOUBLE NOT NULL DEFAULT 0,
+  `rot` INT NOT NULL DEFAULT 0,
+  `walk_mode` VARCHAR(16) NOT NULL DEFAULT 'stand',
+  `chat_enabled` TINYINT(1) NOT NULL DEFAULT 0,
+  `chat_seconds` INT NOT NULL DEFAULT 7,
+  `chat_text` VARCHAR(1000) NOT NULL DEFAULT '',
+  PRIMARY KEY (`id`),
+  KEY `room_id` (`room_id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE IF NOT EXISTS `bots_petdata` (
   `id` INT NOT NULL,
+  `type` INT NOT NULL DEFAULT 0,
   `energy` INT NOT NULL DEFAULT 100,
   `experience` INT NOT NULL DEFAULT 0,
   `plant_state` VARCHAR(10) NOT NULL DEFAULT '',

@@ -134,6 +134,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             CCLEJEJIBBHJHAOBIIBHDCGALKFJBODLJPPK.BIBLILBMCLLKMDEKBAFOGGKBIDDDDPGALAKK(true);
             // The wired boxes are built from the items, so only once they are loaded.
             AMOKKOOENGNCBKCMHKGOIBGMLCAHJJENDAMK.LoadBoxes();
+            // The saved bots and pets stand on the map the items made.
+            JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG.LoadBots();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -209,6 +209,44 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             return user;
         }
 
+        /// <summary>
+        /// Deploys the room's saved bots from the bots table; a bot with a bots_petdata row is a
+        /// pet, its owner's name read from the users table. A bot's own lines are its chat_text
+        /// split at '|'.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void LoadBots()
+        {
+            DataTable table;
+            using (Quantum.Database.Interfaces.IQueryAdapter dbClient = Quantum.QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                dbClient.SetQuery("SELECT `bots`.*, `pet`.`id` AS `pet_id`, `pet`.`type`, `pet`.`energy`, `pet`.`experience`, `pet`.`plant_state`, `pet`.`breeding_done`, `users`.`username` FROM `bots` LEFT JOIN `bots_petdata` `pet` ON `pet`.`id` = `bots`.`id` LEFT JOIN `users` ON `users`.`id` = `bots`.`user_id` WHERE `bots`.`room_id` = @room");
+                dbClient.AddParameter("room", this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId);
+                table = dbClient.GetTable();
+            }
+
+            foreach (DataRow row in table.Rows)
+            {
+                Enum.TryParse(Convert.ToString(row["ai"]), true, out IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG kind);
+                var bot = new IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.DGNPFEAGAGBJILIGAJBCBIBPOJBMLGNNGIHM
+                {
+                    LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = Convert.ToInt32(row["id"]), HICMBCEJGILMHIAIJOHKNGLCNHCJFKKMOLAA = Convert.ToInt32(row["id"]), HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN = Convert.ToInt32(row["user_id"]),
+                    EALPCOOADKCGAFJONMEHJMEAJACLAAPBAIEL = kind, CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH = Convert.ToString(row["name"]), EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP = Convert.ToString(row["motto"]),
+                    DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = Convert.ToString(row["gender"]), AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = Convert.ToString(row["look"]),
+                    NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = Convert.ToInt32(row["x"]), JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = Convert.ToInt32(row["y"]), LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = Convert.ToDouble(row["z"]), OIIAFFDLOCCFKODCLLEHBIPDDOPHGCBKGFLM = Convert.ToInt32(row["rot"]),
+                    FBEFJFCPKFGKNOAMAJPJLDAAAINNCPOJDHAL = Convert.ToString(row["walk_mode"]), ONDHBEHCJJPNADDMLCLMPAKGJDKBCBFOAIBG = Convert.ToInt32(row["chat_enabled"]) == 1, CFEBCFOMKANLDFDMFFGOJBBEMHMBFPKFMEIL = Convert.ToInt32(row["chat_seconds"]),
+                    LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG = Convert.ToString(row["chat_text"]).Split(new[] { '|' }, StringSplitOptions.RemoveEmptyEntries).Select(line => new OGHHDEOKOAKFACPECLLBMDOKIOALOJDBOBJN.LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG { ILPCNFHBAFDDIADLGCACOBADOHDDPHOCJEKC = line }).ToList()
+                };
+                IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP pet = row["pet_id"] == DBNull.Value ? null : new IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP
+                {
+                    NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL = bot.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG = bot.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN, LLKBMPNDPAIKEGMGHFIJKKNBOMADIDGMIBGK = this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId,
+                    GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO = Convert.ToInt32(row["type"]), KEJKCPJKBNLMAMEMDJPLCBFCCBKDHJBLBPJE = Convert.ToInt32(row["energy"]), Experience = Convert.ToInt32(row["experience"]),
+                    PlantState = Convert.ToString(row["plant_state"]), IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB = Convert.ToInt32(row["breeding_done"]) == 1, Look = bot.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ, OwnerName = Convert.ToString(row["username"])
+                };
+                DeployBot(bot, pet);
+            }
+        }
+
         public readonly LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE;
 
         public ConcurrentDictionary<int, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> NHBBMPKELAFPBOJHPKHMLJNAJDHDIBODIMPG;
