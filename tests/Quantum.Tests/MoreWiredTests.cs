@@ -90,6 +90,8 @@ namespace Quantum.Tests
                     client?.Dispose();
                 connections.Destroy();
                 game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    db.RunQuery("DELETE FROM `bots` WHERE `room_id` = " + roomId);
             }
         }
 
@@ -249,14 +251,13 @@ namespace Quantum.Tests
         [Fact]
         public void TheBotFollowEffectSetsTheBotAfterThePlayer()
         {
-            InRoom("mwfollow", new int[0], (db, roomId, ids) => Stack(db, roomId, ids[0], 2, "follow me", "183", Kind.EffectBotFollowsUserBox, "1;mwbot", false), (room, users, clients, lamp) =>
+            InRoom("mwfollow", new int[0], (db, roomId, ids) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DeployBot(new IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.DGNPFEAGAGBJILIGAJBCBIBPOJBMLGNNGIHM
-                {
-                    LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = 945001, CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH = "mwbot", EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP = "",
-                    DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = "M", AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = "", NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = 5, JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = 0,
-                    LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG = new System.Collections.Generic.List<OGHHDEOKOAKFACPECLLBMDOKIOALOJDBOBJN.LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG>()
-                }, null);
+                db.RunQuery("REPLACE INTO `bots` (`id`, `room_id`, `name`, `x`) VALUES (945001, " + roomId + ", 'mwbot', 5)");
+                return Stack(db, roomId, ids[0], 2, "follow me", "183", Kind.EffectBotFollowsUserBox, "1;mwbot", false);
+            }, (room, users, clients, lamp) =>
+            {
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[945001];
                 Say(users[0], "follow me");
                 Assert.Equal(users[0].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.INPIPOKLAAHDLKOCJCKABBDBACEAHNAKGKJK());
                 WaitFor(() => bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK < 2);

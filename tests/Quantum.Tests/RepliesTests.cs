@@ -129,29 +129,16 @@ namespace Quantum.Tests
             });
         }
 
-        /// <summary>A pet of the owner deployed in the room; its room user.</summary>
-        private static BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI Deploy(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, int petId, int ownerId, int type, string plantState)
-        {
-            var bot = new DGNPFEAGAGBJILIGAJBCBIBPOJBMLGNNGIHM
-            {
-                LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO = petId, CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH = "pet" + petId, EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP = "",
-                DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = "M", AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = "",
-                LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG = new System.Collections.Generic.List<OGHHDEOKOAKFACPECLLBMDOKIOALOJDBOBJN.LIANBMAANDNFNEEILLGFELDDCPLGNCJGMHFG>()
-            };
-            var pet = new GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP
-            {
-                NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL = petId, FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG = ownerId, GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO = type,
-                PlantState = plantState, Look = "", OwnerName = "owner"
-            };
-            return room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DeployBot(bot, pet);
-        }
+        /// <summary>The room user of the room's pet of the id.</summary>
+        private static BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI Pet(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, int petId) =>
+            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[petId];
 
         [Fact]
         public void APlantsOwnerTogglesItsFlagForTheRoomAndAnotherUserCannot()
         {
-            InRoom(Port, "replies_pet", (owner, ownerId, visitor, visitorId, room) =>
+            InRoom(Port, "replies_pet", (db, roomId, ownerId) => SavedPet(db, roomId, 934001, ownerId, 16), (owner, ownerId, visitor, visitorId, room) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI petUser = Deploy(room, 934001, ownerId, 16, "");
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI petUser = Pet(room, 934001);
 
                 visitor.Send(3196, 934001);
                 visitor.Send(3192);
@@ -170,15 +157,20 @@ namespace Quantum.Tests
         [Fact]
         public void BreedingTwoOwnGrownPlantsGivesTheOwnerASeedAndUsesBothAndAGrowingOneCannotBreed()
         {
-            InRoom(Port, "replies_plants", (owner, ownerId, visitor, visitorId, room) =>
+            InRoom(Port, "replies_plants", (db, roomId, ownerId) =>
+            {
+                SavedPet(db, roomId, 934011, ownerId, 16, "std");
+                SavedPet(db, roomId, 934012, ownerId, 16, "std");
+                SavedPet(db, roomId, 934013, ownerId, 16);
+            }, (owner, ownerId, visitor, visitorId, room) =>
             {
                 int seedBase;
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                     seedBase = Scalar(db, "SELECT MIN(`id`) FROM `furniture`");
                 QuantumEnvironment.GetSettingsManager().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("mp_breedseedid", seedBase.ToString());
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI first = Deploy(room, 934011, ownerId, 16, "std");
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI second = Deploy(room, 934012, ownerId, 16, "std");
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI growing = Deploy(room, 934013, ownerId, 16, "");
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI first = Pet(room, 934011);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI second = Pet(room, 934012);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI growing = Pet(room, 934013);
 
                 owner.Send(3197, 0, 934013, 934011);
                 owner.Send(3197, 0, 934011, 934012);

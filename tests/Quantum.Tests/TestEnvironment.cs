@@ -221,6 +221,13 @@ namespace Quantum.Tests
             return Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `owner_id` = " + ownerId);
         }
 
+        /// <summary>A pet of the owner saved in the room (its bots and bots_petdata rows, made anew under its id), of the type and plant state.</summary>
+        internal static void SavedPet(IQueryAdapter db, int roomId, int petId, int ownerId, int type, string plantState = "")
+        {
+            db.RunQuery("REPLACE INTO `bots` (`id`, `user_id`, `room_id`, `name`) VALUES (" + petId + ", " + ownerId + ", " + roomId + ", 'pet" + petId + "')");
+            db.RunQuery("REPLACE INTO `bots_petdata` (`id`, `type`, `plant_state`) VALUES (" + petId + ", " + type + ", '" + plantState + "')");
+        }
+
         /// <summary>The room asked for (3008) and entered (3515): the entry's room data (2521) has come.</summary>
         internal static void Enter(GameTestClient client, int roomId)
         {
@@ -238,7 +245,14 @@ namespace Quantum.Tests
         /// room, enters both and runs the check with the owner's client and id, the visitor's and
         /// the loaded room; the room is unloaded and the listener closed after.
         /// </summary>
-        internal static void InRoom(int port, string prefix, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check)
+        internal static void InRoom(int port, string prefix, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check) =>
+            InRoom(port, prefix, (db, roomId, ownerId) => { }, check);
+
+        /// <summary>
+        /// As above, with the rows the room's load reads written first (given the room and its
+        /// owner); the room's saved bots and pets are deleted after.
+        /// </summary>
+        internal static void InRoom(int port, string prefix, Action<IQueryAdapter, int, int> rows, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check)
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
             ConnectionHandling connections = Listen(port);
@@ -249,6 +263,7 @@ namespace Quantum.Tests
                     (GameTestClient owner, int ownerId) = LoggedIn(db, port, prefix + "_owner");
                     (GameTestClient visitor, int visitorId) = LoggedIn(db, port, prefix + "_visitor");
                     int roomId = OwnRoom(db, ownerId, prefix);
+                    rows(db, roomId, ownerId);
                     IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                     using (owner)
                     using (visitor)
@@ -263,6 +278,8 @@ namespace Quantum.Tests
                         finally
                         {
                             rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
+                            db.RunQuery("DELETE `bots_petdata` FROM `bots_petdata` JOIN `bots` ON `bots`.`id` = `bots_petdata`.`id` WHERE `bots`.`room_id` = " + roomId);
+                            db.RunQuery("DELETE FROM `bots` WHERE `room_id` = " + roomId);
                         }
                     }
                 }
