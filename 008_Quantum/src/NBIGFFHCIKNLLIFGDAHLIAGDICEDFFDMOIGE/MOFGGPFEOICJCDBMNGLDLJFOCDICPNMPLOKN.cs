@@ -60,10 +60,10 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(IsNodeFlagged(node) ? node.GetId() : -1);
 			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.GetPageLink());
 			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.Caption);
-			// Writes the dictionary's size and then only its int keys; the values are never
-			// written.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetDictionaryCount(node.GetItems()));
-			foreach (int item in node.GetItems().Keys)
+			// Writes the page's offer ids (the keys the offer request looks up); the values are
+			// never written.
+			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetDictionaryCount(node.GetItemOffers()));
+			foreach (int item in node.GetItemOffers().Keys)
 			{
 				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item);
 			}
