@@ -150,6 +150,9 @@ CREATE TABLE IF NOT EXISTS `users` (
   `last_change` INT NOT NULL DEFAULT 0,
   `changename` ENUM('0','1') NOT NULL DEFAULT '0',
   `account_created` INT NOT NULL DEFAULT 0,
+  `respect` INT NOT NULL DEFAULT 0,
+  `daily_respect_points` INT NOT NULL DEFAULT 3,
+  `daily_pet_respect_points` INT NOT NULL DEFAULT 3,
   PRIMARY KEY (`id`),
   UNIQUE KEY `username` (`username`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;

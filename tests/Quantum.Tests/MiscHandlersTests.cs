@@ -34,6 +34,13 @@ namespace Quantum.Tests
             }
         }
 
+        /// <summary>The daily respect points the user's users row gives (the schema's default for a new user).</summary>
+        private static int RowPoints(int userId)
+        {
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                return Scalar(db, "SELECT `daily_pet_respect_points` FROM `users` WHERE `id` = " + userId);
+        }
+
         private static int Setting(IQueryAdapter db, string name) =>
             Scalar(db, "SELECT `value` FROM `server_settings` WHERE `variable` = '" + name + "'");
 
@@ -161,14 +168,14 @@ namespace Quantum.Tests
         {
             InRoom(Port, "mrespect", (owner, ownerId, visitor, visitorId, room) =>
             {
+                // The giver's daily points came with its data from its users row.
                 UserStatistics giver = UserOf(ownerId).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
-                giver.SetDailyPetRespectPoints(1);
                 owner.Send(3243, visitorId);
 
                 // The giver's avatar's animation goes to the room.
                 Assert.Equal(VirtualId(room, ownerId), ReceiveUntil(owner, 2037).ReadInt());
                 Assert.Equal(1, UserOf(visitorId).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().Respect);
-                Assert.Equal(0, giver.GetDailyPetRespectPoints());
+                Assert.Equal(RowPoints(ownerId) - 1, giver.GetDailyPetRespectPoints());
                 Assert.Equal(1, giver.GetRespectGiven());
             });
         }
@@ -179,13 +186,12 @@ namespace Quantum.Tests
             InRoom(Port, "mrespself", (owner, ownerId, visitor, visitorId, room) =>
             {
                 UserStatistics giver = UserOf(ownerId).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
-                giver.SetDailyPetRespectPoints(1);
                 owner.Send(3243, ownerId);
 
                 GameTestClient.Packet whisper = ReceiveUntil(owner, (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH);
                 whisper.ReadInt();
                 Assert.Equal("No puedes acariciarte a ti mismo aquí.", whisper.ReadString());
-                Assert.Equal(1, giver.GetDailyPetRespectPoints());
+                Assert.Equal(RowPoints(ownerId), giver.GetDailyPetRespectPoints());
             });
         }
 

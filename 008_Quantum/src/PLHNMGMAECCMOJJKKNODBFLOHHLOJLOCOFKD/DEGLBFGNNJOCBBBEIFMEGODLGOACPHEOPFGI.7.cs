@@ -29,9 +29,10 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>
         /// Builds a user from its users row: id, name, look, gender, motto, rank, the three
-        /// balances, the last name change, whether a name change is allowed, its mute, its home room and account date; its
+        /// balances, the last name change, whether a name change is allowed, its mute, its home room and account date,
+        /// its respect and daily respect points; its
         /// permissions, membership, effects, badges, friends, friend requests and mystery box are read for it
-        /// (its inventory when first asked for), and the statistics, builder settings and the
+        /// (its inventory when first asked for), and the other statistics, builder settings and the
         /// per-user lists start empty.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,6 +58,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             user.DLCLMDAMPKHAOMBFAIOAKJAHOBENGLGAFPNH = -1;
             user._loadedAt = DateTime.Now;
             user._component10 = new UserStatistics();
+            user._component10.Respect = Convert.ToInt32(row["respect"]);
+            user._component10.SetDailyRespectPoints(Convert.ToInt32(row["daily_respect_points"]));
+            user._component10.SetDailyPetRespectPoints(Convert.ToInt32(row["daily_pet_respect_points"]));
             user._component4 = new Quantum.HabboHotel.Users.Permissions.PermissionComponent();
             user._component4.Init(user);
             user._component7 = LoadMembership(user._id);
