@@ -289,6 +289,8 @@ CREATE TABLE IF NOT EXISTS `rooms` (
   `diagonal_enabled` ENUM('0','1') NOT NULL DEFAULT '1',
   `roller_speed` INT NOT NULL DEFAULT 4,
   `hide_wired` ENUM('0','1') NOT NULL DEFAULT '0',
+  `trade_settings` INT NOT NULL DEFAULT 0,
+  `created` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -350,6 +352,7 @@ CREATE TABLE IF NOT EXISTS `items` (
   `z` DOUBLE NOT NULL DEFAULT 0,
   `rot` INT NOT NULL DEFAULT 0,
   `wall_pos` VARCHAR(100) NOT NULL DEFAULT '',
+  `group_id` INT NOT NULL DEFAULT 0,
   PRIMARY KEY (`id`),
   KEY `room_id` (`room_id`),
   KEY `user_id` (`user_id`)

@@ -137,24 +137,27 @@ namespace Quantum.Tests
             {
                 Game.HEKDBCMJKIFBPOIJFENHOKFFCPHBKGGPLLGK().INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP(Game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH());
 
-                // No column gives the room's making time, so it counts as older than six days:
-                // answered 5 (2452: the competition, the room, the code), nothing entered.
+                // The room's row gives no making time (created 0), so it counts as older than six
+                // days: answered 5 (2452: the competition, the room, the code), nothing entered.
                 owner.Send(3214, "mods_comp", 3);
                 GameTestClient.Packet answer = ReceiveUntil(owner, 2452);
                 Assert.Equal("mods_comp", answer.ReadString());
                 Assert.Equal(room.RoomId, answer.ReadInt());
                 Assert.Equal(5, answer.ReadInt());
+            });
+            InRoom(Port, "mods_c", (owner, ownerId, visitor, visitorId, room) =>
+            {
+                Game.HEKDBCMJKIFBPOIJFENHOKFFCPHBKGGPLLGK().INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP(Game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH());
 
-                // A room made now is entered (code 0) and its entry written.
-                room.KMHBKGCNGAGBHGFIPODOJBMDOCLEKCKENFHF = (int)QuantumEnvironment.GetUnixTimestamp();
+                // A room whose row was made now is entered (code 0) and its entry written.
                 owner.Send(3214, "mods_comp", 3);
-                answer = ReceiveUntil(owner, 2452);
+                GameTestClient.Packet answer = ReceiveUntil(owner, 2452);
                 answer.ReadString();
                 answer.ReadInt();
                 Assert.Equal(0, answer.ReadInt());
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                     Assert.Equal(room.RoomId, Scalar(db, "SELECT `room_id` FROM `room_competitions_rooms` WHERE `competition` = 'mods_comp' AND `user_id` = " + ownerId));
-            });
+            }, (db, roomId) => db.RunQuery("UPDATE `rooms` SET `created` = UNIX_TIMESTAMP() WHERE `id` = " + roomId));
         }
 
         [Fact]

@@ -201,10 +201,10 @@ namespace Quantum.Tests
             Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
         }
 
-        /// <summary>A client of a new user of the name (its ticket the name) that gave its release and logged in on the port, and the user's id.</summary>
-        internal static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, int port, string name)
+        /// <summary>A client of a new user of the name and rank (its ticket the name) that gave its release and logged in on the port, and the user's id.</summary>
+        internal static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, int port, string name, int rank = 1)
         {
-            int userId = NewUser(db, name);
+            int userId = NewUser(db, name, rank);
             var client = new GameTestClient(port);
             client.Send(3021, false, "PRODUCTION-201611291003-338511768");
             client.Send(4001, name);
@@ -235,10 +235,11 @@ namespace Quantum.Tests
 
         /// <summary>
         /// Logs in an owner and a visitor on the port (names from the prefix), makes the owner's
-        /// room, enters both and runs the check with the owner's client and id, the visitor's and
-        /// the loaded room; the room is unloaded and the listener closed after.
+        /// room (with the rows given for it before it loads), enters both and runs the check with the
+        /// owner's client and id, the visitor's and the loaded room; the room is unloaded and the
+        /// listener closed after.
         /// </summary>
-        internal static void InRoom(int port, string prefix, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check)
+        internal static void InRoom(int port, string prefix, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check, Action<IQueryAdapter, int> roomRows = null, int visitorRank = 1)
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
             ConnectionHandling connections = Listen(port);
@@ -247,8 +248,9 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     (GameTestClient owner, int ownerId) = LoggedIn(db, port, prefix + "_owner");
-                    (GameTestClient visitor, int visitorId) = LoggedIn(db, port, prefix + "_visitor");
+                    (GameTestClient visitor, int visitorId) = LoggedIn(db, port, prefix + "_visitor", visitorRank);
                     int roomId = OwnRoom(db, ownerId, prefix);
+                    roomRows?.Invoke(db, roomId);
                     IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                     using (owner)
                     using (visitor)

@@ -3,9 +3,9 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
     public partial class LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF
     {
         /// <summary>
-        /// The group the item belongs to, which the group item request reads (below 1 none). No
-        /// column holds it and nothing sets it.
+        /// The group the item belongs to (its row's group_id), which the group item request reads
+        /// (below 1 none).
         /// </summary>
-        public int GGBIMPHEHJLBPJIIOAAKGJAAJHGMDJIAAEIK;
+        public int GGBIMPHEHJLBPJIIOAAKGJAAJHGMDJIAAEIK => GroupId;
     }
 }

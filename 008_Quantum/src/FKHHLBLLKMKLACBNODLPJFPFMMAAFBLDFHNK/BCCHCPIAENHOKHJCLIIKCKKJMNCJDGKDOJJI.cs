@@ -30,6 +30,18 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// </summary>
         public int LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO;
 
+        /// <summary>
+        /// The room's trade setting (trade_settings), which the trade opening (MCHNLF…) reads: 1
+        /// lets those with rights open trades, 0 only the owner, others anyone.
+        /// </summary>
+        public int JCKLDBEHOGHDMPOBGEFJHLBGCMAMFAPEAPEH;
+
+        /// <summary>
+        /// When the room was made (created), as a unix time: the room entry counts a room under
+        /// five minutes old as new, a competition entry takes rooms under a week old.
+        /// </summary>
+        public int KMHBKGCNGAGBHGFIPODOJBMDOCLEKCKENFHF;
+
         private PMPNEBMHGCLCJJDFBEFLAPGFCBHBDIFIHJNF state;
         private DateTime loaded;
         private MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group;
@@ -49,6 +61,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = Convert.ToString(row["tags"]).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = Convert.ToInt32(row["group_id"]);
             LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = Convert.ToInt32(row["allow_walkthrough"]);
+            JCKLDBEHOGHDMPOBGEFJHLBGCMAMFAPEAPEH = Convert.ToInt32(row["trade_settings"]);
+            KMHBKGCNGAGBHGFIPODOJBMDOCLEKCKENFHF = Convert.ToInt32(row["created"]);
             state = Quantum.Util.RoomStates.GetState(Convert.ToString(row["state"]));
             if (row.Table.Columns.Contains("promotion_start") && row["promotion_start"] != DBNull.Value)
             {
@@ -74,6 +88,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK = data.IHHHFNGHCGGFIHNBNAJDCFFIFGJIJELBHKLK;
             HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM = data.HLMFLGEHIAPDLEDPONDLAPKCKHIFEDAPOCIM;
             LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO = data.LEEFGNGMEEPBFAPPBOFNJCDJHMFOHLPFPDLO;
+            JCKLDBEHOGHDMPOBGEFJHLBGCMAMFAPEAPEH = data.JCKLDBEHOGHDMPOBGEFJHLBGCMAMFAPEAPEH;
+            KMHBKGCNGAGBHGFIPODOJBMDOCLEKCKENFHF = data.KMHBKGCNGAGBHGFIPODOJBMDOCLEKCKENFHF;
             state = data.state;
             group = data.group;
             promotion = data.promotion;

@@ -73,7 +73,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     continue;
                 }
 
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(Convert.ToInt32(row["id"]), AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId, baseItem, Convert.ToString(row["extra_data"]), Convert.ToInt32(row["x"]), Convert.ToInt32(row["y"]), Convert.ToDouble(row["z"]), Convert.ToInt32(row["rot"]), Convert.ToInt32(row["user_id"]), 0, 0, 0, Convert.ToString(row["wall_pos"]), 0, AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(Convert.ToInt32(row["id"]), AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId, baseItem, Convert.ToString(row["extra_data"]), Convert.ToInt32(row["x"]), Convert.ToInt32(row["y"]), Convert.ToDouble(row["z"]), Convert.ToInt32(row["rot"]), Convert.ToInt32(row["user_id"]), Convert.ToInt32(row["group_id"]), 0, 0, Convert.ToString(row["wall_pos"]), 0, AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE);
                 if (item.GDMCJJFOJCBJHIEDONALLCPFDDJGGIPHPANP())
                 {
                     NINABPNOGLEAAFCHMCPPPPBDMKKLCJEFEELH.TryAdd(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, item);

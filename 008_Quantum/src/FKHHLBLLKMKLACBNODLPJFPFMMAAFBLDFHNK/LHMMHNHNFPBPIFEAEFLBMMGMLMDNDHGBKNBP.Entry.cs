@@ -13,12 +13,6 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public int BPKBNJBNKOEAEGHOHGFNKFEHMOIEFPFCNLIM;
         public int LOPOFGHDBEMEJGAPNMJNHOPIFMMOKCOGIFND;
 
-        /// <summary>
-        /// When the room was made, as a unix time (the room entry counts a room under five minutes
-        /// old as new; declared nowhere). No column holds it, so it reads 0: no room counts as new.
-        /// </summary>
-        public int KMHBKGCNGAGBHGFIPODOJBMDOCLEKCKENFHF;
-
         private readonly MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.OKCBFHCMGLJEPILMCEECOBMHEPJMFHBJIIMF _wordFilter = new MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.OKCBFHCMGLJEPILMCEECOBMHEPJMFHBJIIMF();
 
         /// <summary>

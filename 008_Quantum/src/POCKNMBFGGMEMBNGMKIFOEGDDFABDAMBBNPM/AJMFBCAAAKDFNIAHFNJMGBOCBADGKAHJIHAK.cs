@@ -57,7 +57,7 @@ namespace POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM
                     continue;
                 }
 
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(Convert.ToInt32(row["id"]), 0, baseItem, Convert.ToString(row["extra_data"]), 0, 0, 0, 0, Convert.ToInt32(row["user_id"]), 0, 0, 0, Convert.ToString(row["wall_pos"]), 0, null);
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = new LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF(Convert.ToInt32(row["id"]), 0, baseItem, Convert.ToString(row["extra_data"]), 0, 0, 0, 0, Convert.ToInt32(row["user_id"]), Convert.ToInt32(row["group_id"]), 0, 0, Convert.ToString(row["wall_pos"]), 0, null);
                 IPDONLPGBJIJPKLKLDJFJOPJAJNAMOABOMNG(item);
             }
             NOIFCEDEFDKPLLCHMNCDAKAOHFBPJFGDEAMO = true;
