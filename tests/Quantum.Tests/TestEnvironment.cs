@@ -201,10 +201,10 @@ namespace Quantum.Tests
             Assert.NotNull(clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId));
         }
 
-        /// <summary>A client of a new user of the name (its ticket the name) that gave its release and logged in on the port, and the user's id.</summary>
-        internal static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, int port, string name)
+        /// <summary>A client of a new user of the name and rank (its ticket the name) that gave its release and logged in on the port, and the user's id.</summary>
+        internal static (GameTestClient client, int userId) LoggedIn(IQueryAdapter db, int port, string name, int rank = 1)
         {
-            int userId = NewUser(db, name);
+            int userId = NewUser(db, name, rank);
             var client = new GameTestClient(port);
             client.Send(3021, false, "PRODUCTION-201611291003-338511768");
             client.Send(4001, name);
@@ -250,9 +250,9 @@ namespace Quantum.Tests
 
         /// <summary>
         /// As above, with the rows the room's load reads written first (given the room and its
-        /// owner); the room's saved bots and pets are deleted after.
+        /// owner) and the visitor's rank; the room's saved bots and pets are deleted after.
         /// </summary>
-        internal static void InRoom(int port, string prefix, Action<IQueryAdapter, int, int> rows, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check)
+        internal static void InRoom(int port, string prefix, Action<IQueryAdapter, int, int> rows, Action<GameTestClient, int, GameTestClient, int, LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP> check, int visitorRank = 1)
         {
             var game = (EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)TestGame();
             ConnectionHandling connections = Listen(port);
@@ -261,7 +261,7 @@ namespace Quantum.Tests
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     (GameTestClient owner, int ownerId) = LoggedIn(db, port, prefix + "_owner");
-                    (GameTestClient visitor, int visitorId) = LoggedIn(db, port, prefix + "_visitor");
+                    (GameTestClient visitor, int visitorId) = LoggedIn(db, port, prefix + "_visitor", visitorRank);
                     int roomId = OwnRoom(db, ownerId, prefix);
                     rows(db, roomId, ownerId);
                     IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
