@@ -360,6 +360,11 @@ namespace Quantum.Transport
             }
             catch (Exception exception) { throw new TransactorCommunicationException(exception); }
 
+            // Each connection asks for level 4, the server's; the session start follows the level
+            // the server answers.
+            try { this.ServiceApiLevel = await this.ClientHubProxy.NegotiateApiLevelAsync(4); }
+            catch (Exception exception) { throw new ApiLevelNegotiationFailedException(exception); }
+
             // Set event handlers.
             ClientHubProxy.ChangesApplied += ClientHubProxy_ChangesApplied;
             // Proxy handlers are attached only after the connection started. A failed start leaves
