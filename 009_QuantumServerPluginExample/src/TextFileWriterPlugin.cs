@@ -132,6 +132,8 @@ namespace Quantum.Server.Plugin.Example
                     {
                         // For new keys the value's runtime type selects the phrase. A type with no
                         // branch throws NotSupportedException, which stops the whole audit line.
+                        // What a new entry refers to may be new in the same change set, so it is
+                        // named from newState.
                         if (kvp.Value is Attribute attribute)
                         {
                             return "created property " + attribute.Name + " (" + kvp.Key + ") as "
@@ -140,14 +142,14 @@ namespace Quantum.Server.Plugin.Example
                         else if (typeof(TEntity) == typeof(object) && kvp.Value is object attributeValue)
                         {
                             AttributeObjectCompositeKey attributeObjectKey = (AttributeObjectCompositeKey)(object)kvp.Key;
-                            Attribute firstAttribute = originalState.Attributes[
+                            Attribute firstAttribute = newState.Attributes[
                                 attributeObjectKey.AttributeId];
 
                             if (((object)attributeValue) is Guid attributeValueGuid)
                             {
                                 return "set list property " + firstAttribute.Name
                                     + " (" + attributeObjectKey.AttributeId + ")"
-                                    + " value for item " + originalState.Items[attributeObjectKey.ObjectId].Name
+                                    + " value for item " + newState.Items[attributeObjectKey.ObjectId].Name
                                     + " (" + attributeObjectKey.ObjectId + ")"
                                     + " to " + newState.EnumerationValues[attributeValueGuid].CorrelatedEntity.Name
                                     + " (" + attributeValueGuid + ")";
@@ -156,7 +158,7 @@ namespace Quantum.Server.Plugin.Example
                             {
                                 return "set property " + firstAttribute.Name
                                     + " (" + attributeObjectKey.AttributeId + ")"
-                                    + " value for item " + originalState.Items[attributeObjectKey.ObjectId].Name
+                                    + " value for item " + newState.Items[attributeObjectKey.ObjectId].Name
                                     + " (" + attributeObjectKey.ObjectId + ")"
                                     + " to \"" + attributeValueString + "\"";
                             }
@@ -168,15 +170,15 @@ namespace Quantum.Server.Plugin.Example
                         else if (kvp.Value is AttributeCorrelation<EnumerationValue> enumerationValueCorrelation)
                         {
                             return "created list value \"" + enumerationValueCorrelation.CorrelatedEntity.Name
-                                + "\" (" + kvp.Key + ") for list property " + originalState.Attributes[
+                                + "\" (" + kvp.Key + ") for list property " + newState.Attributes[
                                     enumerationValueCorrelation.AttributeId].Name
                                 + " (" + enumerationValueCorrelation.AttributeId + ")";
                         }
                         else if (kvp.Value is ItemPersonCorrelation<Interest> interestCorrelation)
                         {
-                            return "created assignment of item " + originalState.Items[interestCorrelation.ItemId].Name
+                            return "created assignment of item " + newState.Items[interestCorrelation.ItemId].Name
                                 + " (" + interestCorrelation.ItemId + ")"
-                                + " to person " + originalState.People[interestCorrelation.PersonId].Name
+                                + " to person " + newState.People[interestCorrelation.PersonId].Name
                                 + " (" + interestCorrelation.PersonId + ")";
                         }
                         else if (kvp.Value is Item item)
@@ -185,9 +187,9 @@ namespace Quantum.Server.Plugin.Example
                         }
                         else if (kvp.Value is ItemPersonCorrelation<Period> periodCorrelation)
                         {
-                            return "created time slice for person " + originalState.People[periodCorrelation.PersonId].Name
+                            return "created time slice for person " + newState.People[periodCorrelation.PersonId].Name
                                 + " (" + periodCorrelation.PersonId + ")"
-                                + " logged against item " + originalState.Items[periodCorrelation.ItemId].Name
+                                + " logged against item " + newState.Items[periodCorrelation.ItemId].Name
                                 + " (" + periodCorrelation.ItemId + ")";
                         }
                         else if (kvp.Value is Person person)
