@@ -174,8 +174,8 @@ namespace Quantum.Server {
 
             try {
                 // Logins are compared in lower case. A null team or null Login becomes an empty
-                // string, since Convert.ToString(null) returns empty.
-                var newTeamLogin = Convert.ToString(team?.Login).ToLowerInvariant();
+                // string, since Convert.ToString of a null object (not string) returns empty.
+                var newTeamLogin = Convert.ToString((object)team?.Login).ToLowerInvariant();
 
                 // The team's own id is passed so that re-posting an existing team with its current
                 // login is not counted as a clash.
