@@ -120,7 +120,7 @@ namespace Quantum.Server
                 async context =>
                 {
                     return await context.ApiAccessGrants
-                        .Where(aag => aag.ApiAccessGrantId == apiAccessGrantId)
+                        .Where(aag => aag.ApiAccessGrantId == apiAccessGrantId && aag.DeletionTime == null)
                         .Select(aag => aag.TeamId)
                         .FirstOrDefaultAsync()
                         .ConfigureAwait(false);
