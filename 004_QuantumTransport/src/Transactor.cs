@@ -351,7 +351,8 @@ namespace Quantum.Transport
         }
 
         /// <summary>
-        /// The frame with its lookup indexes built.
+        /// The frame with its lookup indexes built. Every enumeration value has an entry in the
+        /// index of attribute values by enumeration value, empty while no item uses the value.
         /// </summary>
         private static IndexedFrame Index(Frame frame)
         {
@@ -362,7 +363,7 @@ namespace Quantum.Transport
             return new IndexedFrame(
                 frame,
                 GroupBy(frame.AttributeValues.Keys, key => key.AttributeId),
-                GroupBy(frame.AttributeValues.Where(kv => kv.Value is Guid id && frame.EnumerationValues.ContainsKey(id)).Select(kv => kv.Key), key => (Guid)frame.AttributeValues[key]),
+                frame.EnumerationValues.Keys.GroupJoin(frame.AttributeValues.Where(kv => kv.Value is Guid), id => id, kv => (Guid)kv.Value, (id, values) => (id, values)).ToDictionary(g => g.id, g => g.values.Select(kv => kv.Key).ToList()),
                 GroupBy(frame.AttributeValues.Keys, key => key.ObjectId),
                 GroupBy(frame.EnumerationValues, kv => kv.Value.AttributeId).ToDictionary(kv => kv.Key, kv => kv.Value.Select(e => e.Key).ToList()),
                 GroupBy(frame.Interests, kv => kv.Value.ItemId).ToDictionary(kv => kv.Key, kv => kv.Value.Select(e => e.Key).ToList()),
