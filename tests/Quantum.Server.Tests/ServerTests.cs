@@ -25,7 +25,7 @@ namespace Quantum.Server.Tests
         public Task DisposeAsync() => Host.Current.StopAsync();
     }
 
-    public class ServerTests : IClassFixture<RunningHost>
+    public partial class ServerTests : IClassFixture<RunningHost>
     {
         [Fact]
         public async Task InstanceModeAnswersTheConfiguredServiceMode()
