@@ -80,7 +80,7 @@ namespace Quantum.Server.Tests
         public async Task ADeletedAccessGrantIsRefusedByTheGraphApiAlsoAfterTheTeamIsLoadedAgain()
         {
             var plexus = Host.Current.FlowStacksManager;
-            var (teamId, clientSessionId, apiKey) = await GrantedTeamAsync("wayne", "bruce");
+            var (teamId, clientSessionId, apiKey) = await GrantedTeamAsync("oscorp", "norman");
             var itemsUrl = $"http://127.0.0.1:8734/graph/items?api_key={apiKey}";
 
             using (var client = new HttpClient())
