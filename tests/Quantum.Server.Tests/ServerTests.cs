@@ -11,7 +11,8 @@ using Xunit;
 namespace Quantum.Server.Tests
 {
     /// <summary>
-    /// Starts Host.Current (web services on 127.0.0.1:8734, the engine on a fresh SQLite file)
+    /// Starts Host.Current (web services on 127.0.0.1:8734, the engine on a fresh SQLite file, the
+    /// example plug-ins of App.config loaded)
     /// once for the tests, and stops it after them.
     /// </summary>
     public sealed class RunningHost : IAsyncLifetime
@@ -19,6 +20,8 @@ namespace Quantum.Server.Tests
         public async Task InitializeAsync()
         {
             File.Delete("Quantum.Server.Tests.sqlite");
+            // The plug-ins write under the local data folder: here, the test output folder.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.GetCurrentDirectory());
             await Host.Current.StartAsync();
         }
 
