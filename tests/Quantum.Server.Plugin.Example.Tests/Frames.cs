@@ -23,9 +23,8 @@ namespace Quantum.Server.Plugin.Example.Tests
          new Dictionary<Guid, Guid>(), new Dictionary<Guid, Guid>());
 
       public static Frame Make(IDictionary<Guid, Quantum.Entities.Attribute> attributes = null, IDictionary<Guid, AttributeCorrelation<EnumerationValue>> enumerationValues = null,
-         IDictionary<Guid, Item> items = null, IDictionary<Guid, Person> people = null, IDictionary<Guid, ItemPersonCorrelation<Period>> periods = null,
-         IDictionary<AttributeObjectCompositeKey, object> attributeValues = null, params Guid[] timing) => new Frame(
-         attributes ?? new Dictionary<Guid, Quantum.Entities.Attribute>(), attributeValues ?? new Dictionary<AttributeObjectCompositeKey, object>(),
+         IDictionary<Guid, Item> items = null, IDictionary<Guid, Person> people = null, IDictionary<Guid, ItemPersonCorrelation<Period>> periods = null, params Guid[] timing) => new Frame(
+         attributes ?? new Dictionary<Guid, Quantum.Entities.Attribute>(), new Dictionary<AttributeObjectCompositeKey, object>(),
          enumerationValues ?? new Dictionary<Guid, AttributeCorrelation<EnumerationValue>>(), new Dictionary<Guid, ItemPersonCorrelation<Interest>>(),
          items ?? new Dictionary<Guid, Item>(), people ?? new Dictionary<Guid, Person>(), periods ?? new Dictionary<Guid, ItemPersonCorrelation<Period>>(), timing);
    }

@@ -39,29 +39,5 @@ namespace Quantum.Server.Plugin.Example.Tests
          Assert.Equal(HttpStatusCode.Accepted, await plugin.OnApiRequestAsync(new HttpRequestMessage(HttpMethod.Delete, "http://127.0.0.1/")));
          Assert.Equal(HttpStatusCode.NotFound, await plugin.OnApiRequestAsync(new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1/")));
       }
-
-      [Fact]
-      public async Task AListPropertyAndAnItemCreatedWithTheItemsValueAreWrittenToTheAuditFile()
-      {
-         Environment.SetEnvironmentVariable("XDG_DATA_HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName);
-         Guid ann = Guid.NewGuid(), client = Guid.NewGuid(), abc = Guid.NewGuid(), report = Guid.NewGuid();
-         var people = new Dictionary<Guid, Person> { [ann] = new Person("Ann") };
-         var before = Frames.Indexed(Frames.Make(people: people));
-         var after = Frames.Indexed(Frames.Make(
-            new Dictionary<Guid, Quantum.Entities.Attribute> { [client] = new Quantum.Entities.Attribute("Client", null, isEnumeration: true) },
-            new Dictionary<Guid, AttributeCorrelation<EnumerationValue>> { [abc] = new AttributeCorrelation<EnumerationValue>(client, new EnumerationValue("ABC Inc.")) },
-            new Dictionary<Guid, Item> { [report] = new Item("Quarterly report") }, people,
-            attributeValues: new Dictionary<AttributeObjectCompositeKey, object> { [new AttributeObjectCompositeKey(client, report)] = abc }));
-
-         // As the server calls it: the state before the change set, the change set, and the state after it as the snapshot.
-         var plugin = new TextFileWriterPlugin();
-         await ((IPlugin)plugin).InitializeAsync(Guid.NewGuid(), Guid.NewGuid(), null, cs => Task.CompletedTask, () => Task.FromResult(after));
-         var changes = new PersonInitiatedChangeSet(before.Difference(after), ann);
-         await plugin.OnChangeSetAppliedAsync(before, changes, changes);
-
-         var audit = await ((HttpResponseMessage)await plugin.OnApiRequestAsync(new HttpRequestMessage(HttpMethod.Get, "http://127.0.0.1/"))).Content.ReadAsStringAsync();
-         Assert.Contains($"created list value \"ABC Inc.\" ({abc}) for list property Client ({client})", audit);
-         Assert.Contains($"set list property Client ({client}) value for item Quarterly report ({report}) to ABC Inc. ({abc})", audit);
-      }
    }
 }

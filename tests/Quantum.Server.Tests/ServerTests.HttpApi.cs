@@ -98,7 +98,7 @@ namespace Quantum.Server.Tests
         [Fact]
         public async Task TheGraphApiListsNoItemsForAListValueNoItemUses()
         {
-            var (_, _, apiKey) = await GrantedTeamAsync("stark", "tony");
+            var (_, _, apiKey) = await GrantedTeamAsync("cyberdyne", "miles");
             var attributeId = Guid.NewGuid();
             var valueId = Guid.NewGuid();
 
