@@ -484,6 +484,7 @@ namespace Quantum.Transport
                     // flight.
                     if (this.ClientPendingChangeSets.TryPeek(out var nextChangeSet) && nextChangeSet == changeSet) this.ClientPendingChangeSets.TryDequeue(out changeSet);
                 }
+                this.ScheduleNextClientPendingChangeSetProcessing();
                 return;
             }
             catch (ExceptionWithReason withReason)
@@ -609,7 +610,6 @@ namespace Quantum.Transport
         private void ClientHubProxy_ChangesApplied(object sender, ClientHubChangesAppliedEventArgs e)
         {
             this.OnChangesApplied(e);
-            this.ScheduleNextClientPendingChangeSetProcessing();
         }
 
         private Task ClientHubProxy_DisconnectingAsync(object sender, ClientHubDisconnectingEventArgs e) => this.OnDisconnecting(e);
