@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
-using Quantum.Server.Api.Client;
-using Quantum.Transport;
 using Xunit;
 using Item = Quantum.Entities.Item;
 
@@ -14,15 +12,8 @@ namespace Quantum.Server.Tests
         [Fact]
         public async Task AChangeSetAClientSendsIsAppliedOnceThoughItsEchoArrivesBeforeTheUploadReturns()
         {
-            var plexus = Host.Current.FlowStacksManager;
-            var teamId = Guid.NewGuid();
-
-            await plexus.PostTeamAsync(teamId, new Team { Login = "wonka", Name = "Wonka" });
-            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "charlie", Name = "Charlie", Password = "secret", IsEnabled = true, IsAdmin = true });
-            var core = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
-            var agent = await core.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
-            await agent.PairWithCloudAsync("wonka", "charlie", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
-            await agent.EndSessionAsync();
+            var teamId = await TeamAsync("wonka", "charlie");
+            var (_, agent) = await PairedAsync("wonka", "charlie");
             await agent.StartSessionAsync(false);
 
             await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Item> { [Guid.NewGuid()] = new Item("Golden ticket") }));

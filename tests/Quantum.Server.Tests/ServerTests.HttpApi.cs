@@ -45,10 +45,7 @@ namespace Quantum.Server.Tests
         private static async Task<(Guid TeamId, Guid ClientSessionId, Guid ApiKey)> GrantedTeamAsync(string teamLogin, string personLogin)
         {
             var plexus = Host.Current.FlowStacksManager;
-            var teamId = Guid.NewGuid();
-
-            await plexus.PostTeamAsync(teamId, new Team { Login = teamLogin, Name = teamLogin });
-            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = personLogin, Name = personLogin, Password = "secret", IsEnabled = true, IsAdmin = true });
+            var teamId = await TeamAsync(teamLogin, personLogin);
             var paired = await plexus.PairClientInCloudAsync(teamLogin, personLogin, "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
             var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
             var apiKey = Guid.NewGuid();

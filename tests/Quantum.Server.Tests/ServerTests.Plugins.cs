@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Quantum.Entities;
-using Quantum.Server.Api.Client;
-using Quantum.Transport;
 using Xunit;
 using Attribute = Quantum.Entities.Attribute;
 using EnumerationValue = Quantum.Entities.EnumerationValue;
@@ -17,22 +15,10 @@ namespace Quantum.Server.Tests
         [Fact]
         public async Task WithThePluginsLoadedAListPropertyAndAnItemCreatedWithItsValueReachTheOtherClientAndTheAuditLog()
         {
-            var plexus = Host.Current.FlowStacksManager;
-            var teamId = Guid.NewGuid();
-
-            await plexus.PostTeamAsync(teamId, new Team { Login = "stark", Name = "Stark" });
-            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "tony", Name = "Tony", Password = "secret", IsEnabled = true, IsAdmin = true });
-            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "pepper", Name = "Pepper", Password = "secret", IsEnabled = true, IsAdmin = true });
-
-            var core = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
-            var otherCore = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
-            var sender = await core.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
-            var receiver = await otherCore.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
-            await sender.PairWithCloudAsync("stark", "tony", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
-            await receiver.PairWithCloudAsync("stark", "pepper", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
-            await sender.EndSessionAsync();
+            var teamId = await TeamAsync("stark", "tony", "pepper");
+            var (_, sender) = await PairedAsync("stark", "tony");
+            var (otherCore, receiver) = await PairedAsync("stark", "pepper");
             await sender.StartSessionAsync(false);
-            await receiver.EndSessionAsync();
             await receiver.StartSessionAsync(false);
 
             Guid client = Guid.NewGuid(), abc = Guid.NewGuid(), report = Guid.NewGuid();

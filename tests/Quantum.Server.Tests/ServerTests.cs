@@ -30,6 +30,30 @@ namespace Quantum.Server.Tests
 
     public partial class ServerTests : IClassFixture<RunningHost>
     {
+        /// <summary>A new team of the login with an administrator of each login given (password "secret"); the team's id.</summary>
+        private static async Task<Guid> TeamAsync(string teamLogin, params string[] administrators)
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = Guid.NewGuid();
+            await plexus.PostTeamAsync(teamId, new Team { Login = teamLogin, Name = teamLogin });
+            foreach (var login in administrators)
+                await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = login, Name = login, Password = "secret", IsEnabled = true, IsAdmin = true });
+            return teamId;
+        }
+
+        /// <summary>
+        /// A client of the person on a core of its own, paired with the team through TeamAgentTransactor;
+        /// pairing leaves the transactor offline and ending that session clears it, so a session can start.
+        /// </summary>
+        private static async Task<(Quantum.Transport.Core Core, TeamAgentTransactor Agent)> PairedAsync(string teamLogin, string personLogin, string device = "Desk")
+        {
+            var core = (Quantum.Transport.Core)await new Quantum.Transport.Core().StartFlowStackAsync();
+            var agent = await core.ConnectAsync(new TeamAgentTransactor(new TeamAgentTransactorParameters { Url = "http://127.0.0.1:8734/" }));
+            await agent.PairWithCloudAsync(teamLogin, personLogin, "secret", device, ClientType.GrindstoneWindowsDesktop);
+            await agent.EndSessionAsync();
+            return (core, agent);
+        }
+
         [Fact]
         public async Task InstanceModeAnswersTheConfiguredServiceMode()
         {
@@ -99,14 +123,7 @@ namespace Quantum.Server.Tests
         public async Task TheGraphApiCreatesAndReadsAnItemAndAPersonUnderAnAccessGrant()
         {
             var plexus = Host.Current.FlowStacksManager;
-            var teamId = Guid.NewGuid();
-
-            await plexus.PostTeamAsync(teamId, new Team { Login = "initech", Name = "Initech" });
-            await plexus.PostUserAsync(teamId, Guid.NewGuid(), new User { Login = "peter", Name = "Peter", Password = "secret", IsEnabled = true, IsAdmin = true });
-            var paired = await plexus.PairClientInCloudAsync("initech", "peter", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
-            var session = await plexus.StartClientSessionAsync(paired.PairedClientId, IPAddress.Loopback, 4, ClientTransportType.LongPolling, null, null, null);
-            var apiKey = Guid.NewGuid();
-            await plexus.CreateApiAccessGrantViaClientSessionAsync(session.ClientSessionId, apiKey, "Reports");
+            var (teamId, _, apiKey) = await GrantedTeamAsync("initech", "peter");
             var itemUrl = $"http://127.0.0.1:8734/graph/items/{Guid.NewGuid()}?api_key={apiKey}";
 
             using (var client = new HttpClient())
