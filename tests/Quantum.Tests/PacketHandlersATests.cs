@@ -230,7 +230,7 @@ namespace Quantum.Tests
                     int count = index.ReadInt();
                     var links = new System.Collections.Generic.List<string>();
                     for (int i = 0; i < count; i++)
-                        links.Add(ReadPage(index));
+                        links.Add(ReadPage(index, new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<int>>()));
                     Assert.Contains("p3a_page", links);
                     Next(client, 2412);
                     Next(client, 2413);
@@ -340,21 +340,6 @@ namespace Quantum.Tests
             {
                 connections.Destroy();
             }
-        }
-
-        /// <summary>One page of the catalog index with its children; gives its link.</summary>
-        private static string ReadPage(GameTestClient.Packet index)
-        {
-            index.ReadBoolean();
-            index.ReadInt();
-            index.ReadInt();
-            string link = index.ReadString();
-            index.ReadString();
-            for (int offers = index.ReadInt(); offers > 0; offers--)
-                index.ReadInt();
-            for (int children = index.ReadInt(); children > 0; children--)
-                ReadPage(index);
-            return link;
         }
 
         /// <summary>The next packet with that header, past what the login sent.</summary>

@@ -16,23 +16,6 @@ namespace Quantum.Tests
     {
         private const int Port = 30600;
 
-        /// <summary>A page of the catalog index (its root first) and its children; the offer ids of the page of the link, if among them.</summary>
-        private static List<int> OffersOf(GameTestClient.Packet index, string link)
-        {
-            List<int> found = null;
-            index.ReadBoolean();
-            index.ReadInt();
-            index.ReadInt();
-            bool match = index.ReadString() == link;
-            index.ReadString();
-            var offers = new List<int>();
-            for (int count = index.ReadInt(); count > 0; count--)
-                offers.Add(index.ReadInt());
-            for (int children = index.ReadInt(); children > 0; children--)
-                found = OffersOf(index, link) ?? found;
-            return match ? offers : found;
-        }
-
         [Fact]
         public void AnOfferIdOfTheCatalogIndexOpensItsOffer()
         {
@@ -56,7 +39,9 @@ namespace Quantum.Tests
                     client.Send(4001, "rows_shopper");
                     WaitForLogin(userId);
                     client.Send(73);
-                    List<int> offers = OffersOf(ReceiveUntil(client, 38), "rows_page");
+                    var pages = new Dictionary<string, List<int>>();
+                    ReadPage(ReceiveUntil(client, 38), pages);
+                    List<int> offers = pages["rows_page"];
                     Assert.Equal(new[] { 4601 }, offers);
 
                     client.Send(4222, offers[0]);

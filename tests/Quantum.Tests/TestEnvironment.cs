@@ -228,6 +228,23 @@ namespace Quantum.Tests
             db.RunQuery("REPLACE INTO `bots_petdata` (`id`, `type`, `plant_state`) VALUES (" + petId + ", " + type + ", '" + plantState + "')");
         }
 
+        /// <summary>One page of the catalog index with its children, each page's offer ids kept under its link; gives its link.</summary>
+        internal static string ReadPage(GameTestClient.Packet index, Dictionary<string, List<int>> offers)
+        {
+            index.ReadBoolean();
+            index.ReadInt();
+            index.ReadInt();
+            string link = index.ReadString();
+            index.ReadString();
+            var ids = new List<int>();
+            for (int count = index.ReadInt(); count > 0; count--)
+                ids.Add(index.ReadInt());
+            offers[link] = ids;
+            for (int children = index.ReadInt(); children > 0; children--)
+                ReadPage(index, offers);
+            return link;
+        }
+
         /// <summary>The room asked for (3008) and entered (3515): the entry's room data (2521) has come.</summary>
         internal static void Enter(GameTestClient client, int roomId)
         {
