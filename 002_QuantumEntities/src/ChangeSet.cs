@@ -233,10 +233,38 @@ namespace Quantum.Entities
             Except(other).IsEmpty && (other?.Except(this).IsEmpty ?? true);
 
         /// <summary>
-        /// The hash comes from object identity. Equal sets built apart get different hashes, so
-        /// hashed collections treat them as different keys even though Equals says they match.
+        /// The hash comes from the distinct keys of each category, ignoring order and values, so
+        /// sets that Equals reports as matching get the same hash.
         /// </summary>
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                var hash = 17;
+                hash = hash * 31 + KeyHash(CreateOrUpdateAttributes?.Keys);
+                hash = hash * 31 + KeyHash(CreateOrUpdateAttributeValues?.Keys);
+                hash = hash * 31 + KeyHash(CreateOrUpdateEnumerationValues?.Keys);
+                hash = hash * 31 + KeyHash(CreateOrUpdateInterests?.Keys);
+                hash = hash * 31 + KeyHash(CreateOrUpdateItems?.Keys);
+                hash = hash * 31 + KeyHash(CreateOrUpdatePeople?.Keys);
+                hash = hash * 31 + KeyHash(CreateOrUpdatePeriods?.Keys);
+                hash = hash * 31 + KeyHash(DeleteAttributes);
+                hash = hash * 31 + KeyHash(DeleteAttributeValues);
+                hash = hash * 31 + KeyHash(DeleteEnumerationValues);
+                hash = hash * 31 + KeyHash(DeleteInterests);
+                hash = hash * 31 + KeyHash(DeleteItems);
+                hash = hash * 31 + KeyHash(DeletePeople);
+                hash = hash * 31 + KeyHash(DeletePeriods);
+                hash = hash * 31 + KeyHash(PeriodsStartTiming);
+                hash = hash * 31 + KeyHash(PeriodsStopTiming);
+                return hash;
+            }
+        }
+
+        private static int KeyHash<T>(IEnumerable<T> keys) =>
+            keys == null
+                ? 0
+                : keys.Distinct().Aggregate(0, (h, k) => h ^ EqualityComparer<T>.Default.GetHashCode(k));
 
         /// <summary>
         /// Cuts the set into parts that each hold at most instructionsPerSubChangeSet entries of a
