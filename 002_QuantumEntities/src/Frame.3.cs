@@ -1,6 +1,7 @@
 namespace Quantum.Entities
 {
   using System;
+  using System.Globalization;
   using System.Xml;
   using System.Xml.Linq;
   using System.Threading.Tasks;
@@ -55,8 +56,8 @@ namespace Quantum.Entities
           await writer.WriteAttributeStringAsync(null, "i", null, attributeValue.Key.ObjectId.SerializeValue()).ConfigureAwait(false);
           // Guid values go through SerializeValue so they match the identifier format used in the
           // i and a attributes; any other value is written with Convert.ToString, which uses the
-          // current culture for numbers and dates.
-          writer.WriteValue(attributeValue.Value is Guid ? ((Guid)attributeValue.Value).SerializeValue() : Convert.ToString(attributeValue.Value));
+          // invariant culture for numbers and dates.
+          writer.WriteValue(attributeValue.Value is Guid ? ((Guid)attributeValue.Value).SerializeValue() : Convert.ToString(attributeValue.Value, CultureInfo.InvariantCulture));
           await writer.WriteEndElementAsync().ConfigureAwait(false);
         }
         await writer.WriteEndElementAsync().ConfigureAwait(false);
