@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 
@@ -75,9 +76,9 @@ namespace Quantum.Entities
                     await writer.WritePropertyNameAsync("v").ConfigureAwait(false);
                     // Guid values go through the same SerializeValue as the ids, so a value that
                     // refers to another record matches that record's "i" string. Every other value
-                    // becomes text via Convert.ToString, which uses the current culture for
+                    // becomes text via Convert.ToString, which uses the invariant culture for
                     // numbers and dates and gives an empty string for null.
-                    await writer.WriteValueAsync(x.Value is Guid ? Extensions.SerializeValue((Guid)x.Value) : Convert.ToString(x.Value)).ConfigureAwait(false);
+                    await writer.WriteValueAsync(x.Value is Guid ? Extensions.SerializeValue((Guid)x.Value) : Convert.ToString(x.Value, CultureInfo.InvariantCulture)).ConfigureAwait(false);
                     await writer.WriteEndObjectAsync().ConfigureAwait(false);
                 }
 
