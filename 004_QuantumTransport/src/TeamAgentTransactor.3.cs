@@ -50,7 +50,7 @@ namespace Quantum.Transport
                 try
                 {
                     ChangeSet changeSet;
-                    while (ClientPendingChangeSets.TryDequeue(out changeSet))
+                    while (ClientPendingChangeSets.TryPeek(out changeSet))
                     {
                         // A change set dequeued while neither in session nor offline is dropped
                         // without being sent or applied.
@@ -58,6 +58,7 @@ namespace Quantum.Transport
                             await SendChangeApplicationAsync(changeSet).ConfigureAwait(false);
                         else if (IsOffline)
                             await Registrar.ApplyChangesAsync(changeSet, false).ConfigureAwait(false);
+                        ClientPendingChangeSets.TryDequeue(out changeSet);
                     }
                 }
                 catch
