@@ -72,7 +72,7 @@ namespace Quantum.Transport
             {
                 LastOnlineFrame = indexedFrame;
             }
-            if (personId != null && indexedFrame.TimingByPersonId.TryGetValue(personId.Value, out var subjectId))
+            if (personId != null && clipAwayTime != null && indexedFrame.TimingByPersonId.TryGetValue(personId.Value, out var subjectId))
             {
                 // Close out at end of process end of last segment
                 var period = ((Frame)indexedFrame).Periods[subjectId].Clone();
