@@ -91,6 +91,8 @@ namespace Quantum.Transport
 						{
 							await Registrar.ApplyChangesAsync(currentFrame.Difference(LastOnlineFrame), force: false).ConfigureAwait(false);
 
+							currentFrame = await Registrar.IndexedSnapshotAsync().ConfigureAwait(false);
+
 							LastOnlineFrame = null;
 						}
 					}
