@@ -18,7 +18,7 @@ namespace Quantum.Server {
     public override Task ExecuteBindingAsync(ModelMetadataProvider metadataProvider, HttpActionContext actionContext, CancellationToken cancellationToken) {
       IDictionary<string, object> routeValues = actionContext.ControllerContext.RouteData.Values;
       // A missing or null route value binds an empty array, never null.
-      if (routeValues[ParameterName] != null) {
+      if (routeValues.ContainsKey(ParameterName) && routeValues[ParameterName] != null) {
         // Split keeps empty entries, so "a//b" with '/' gives three values, the middle one empty.
         var parameterValue = routeValues[ParameterName].ToString().Split(Delimiter);
         ((Dictionary<string, object>)actionContext.ActionArguments).Add(ParameterName, parameterValue);
