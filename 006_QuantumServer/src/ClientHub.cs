@@ -349,29 +349,37 @@ namespace Quantum.Server
 			try
 			{
 				TimeSpan reuqestAccessWindow = Config.Current.ClientRequestAccessWindow;
-				ICollection<System.Net.IPAddress> ipAddresses = FailedRequestAccessAttempts.Keys;
+				ConcurrentDictionary<System.Net.IPAddress, List<DateTime>> failedRequestAccessAttemptsByIp = FailedRequestAccessAttempts;
+				if(failedRequestAccessAttemptsByIp == null)
+				{
+					return;
+				}
+				ICollection<System.Net.IPAddress> ipAddresses = failedRequestAccessAttemptsByIp.Keys;
 				// Addresses are collected first and removed afterwards. An address is removed only
 				// when its list was found empty during this sweep.
 				List<System.Net.IPAddress> ipAddressesToRemove = new List<System.Net.IPAddress>();
 				foreach(System.Net.IPAddress ipAddress in ipAddresses)
 				{
 					List<DateTime> timestamps;
-					if(FailedRequestAccessAttempts.TryGetValue(ipAddress, out timestamps))
+					if(failedRequestAccessAttemptsByIp.TryGetValue(ipAddress, out timestamps))
 					{
 						// Drops every timestamp whose window has fully elapsed. With a 15-minute
 						// window, an attempt at 10:00 is kept at 10:14 and dropped at 10:15,
 						// because the test is "timestamp + window <= now".
-						timestamps.RemoveAll(f => f + reuqestAccessWindow <= DateTime.UtcNow);
-						if(!timestamps.Any())
+						lock(timestamps)
 						{
-							ipAddressesToRemove.Add(ipAddress);
+							timestamps.RemoveAll(f => f + reuqestAccessWindow <= DateTime.UtcNow);
+							if(!timestamps.Any())
+							{
+								ipAddressesToRemove.Add(ipAddress);
+							}
 						}
 					}
 				}
 				foreach(System.Net.IPAddress ipAddress in ipAddressesToRemove)
 				{
 					List<DateTime> removedValue;
-					FailedRequestAccessAttempts.TryRemove(ipAddress, out removedValue);
+					failedRequestAccessAttemptsByIp.TryRemove(ipAddress, out removedValue);
 				}
 			}
 			finally
@@ -1072,7 +1080,7 @@ namespace Quantum.Server
 					// as PasswordIncorrect. The client therefore cannot tell an unknown login from
 					// a wrong password.
 					List<DateTime> failedRequestAccessAttempts = FailedRequestAccessAttempts.GetOrAdd(ConnectionData.IpAddress, key => new List<DateTime>());
-					failedRequestAccessAttempts.Add(DateTime.UtcNow);
+					lock(failedRequestAccessAttempts) { failedRequestAccessAttempts.Add(DateTime.UtcNow); }
 					clientReturnValue = ClientReturnValue.FromError<ClientPaired>(ClientError.PasswordIncorrect);
 				}
 				catch(PersonAccessDisabledException ex)
@@ -1091,7 +1099,7 @@ namespace Quantum.Server
 					// A wrong password adds a timestamp for this address. The entry is created on
 					// the first failure and later removed by the maintenance sweep.
 					List<DateTime> failedRequestAccessAttempts = FailedRequestAccessAttempts.GetOrAdd(ConnectionData.IpAddress, key => new List<DateTime>());
-					failedRequestAccessAttempts.Add(DateTime.UtcNow);
+					lock(failedRequestAccessAttempts) { failedRequestAccessAttempts.Add(DateTime.UtcNow); }
 					clientReturnValue = ClientReturnValue.FromError<ClientPaired>(ClientError.PasswordIncorrect);
 				}
 				catch(Exception ex)
@@ -1167,7 +1175,7 @@ namespace Quantum.Server
 					// Unknown logins count toward the block and are reported as PasswordIncorrect,
 					// as in cloud pairing.
 					List<DateTime> failedRequestAccessAttempts = FailedRequestAccessAttempts.GetOrAdd(ConnectionData.IpAddress, key => new List<DateTime>());
-					failedRequestAccessAttempts.Add(DateTime.UtcNow);
+					lock(failedRequestAccessAttempts) { failedRequestAccessAttempts.Add(DateTime.UtcNow); }
 					clientReturnValue = ClientReturnValue.FromError<ClientPaired>(ClientError.PasswordIncorrect);
 				}
 				catch(TransactorDisconnectedException ex)
@@ -1190,7 +1198,7 @@ namespace Quantum.Server
 					Host.Current.LogException(ex, LoggingLevel.Detailed);
 					// Each wrong password records one failure for the connection's IP address.
 					List<DateTime> failedRequestAccessAttempts = FailedRequestAccessAttempts.GetOrAdd(ConnectionData.IpAddress, key => new List<DateTime>());
-					failedRequestAccessAttempts.Add(DateTime.UtcNow);
+					lock(failedRequestAccessAttempts) { failedRequestAccessAttempts.Add(DateTime.UtcNow); }
 					clientReturnValue = ClientReturnValue.FromError<ClientPaired>(ClientError.PasswordIncorrect);
 				}
 				catch(Exception ex)
