@@ -83,9 +83,9 @@ namespace Quantum.Server {
 				}
 			ChangeSet attemptChangeSet = changeSet;
 			if (alterationRequired)
-				await AlterationLockFlowStackAsync(() => ApplyChangesAsync(attemptChangeSet).ContinueWith(t => { })).ConfigureAwait(false);
+				await AlterationLockFlowStackAsync(() => ApplyChangesAsync(attemptChangeSet).ContinueWith(t => { t.GetAwaiter().GetResult(); })).ConfigureAwait(false);
 			else
-				await StabilityLockFlowStackAsync(() => ApplyChangesAsync(attemptChangeSet).ContinueWith(t => { })).ConfigureAwait(false);
+				await StabilityLockFlowStackAsync(() => ApplyChangesAsync(attemptChangeSet).ContinueWith(t => { t.GetAwaiter().GetResult(); })).ConfigureAwait(false);
 		}
 
 		public Task CreateApiAccessGrantAsync(Guid apiAccessGrantId, string name) {
