@@ -66,13 +66,17 @@ namespace Quantum.Server.Data
 
         #region Dispose
 
+        private bool _disposed;
+
         /// <summary>
         /// Unhooks the handler attached in Initialize before the base context is disposed, so the
         /// ObjectContext holds no delegate back to this instance after disposal.
         /// </summary>
         protected override void Dispose(Boolean disposing)
         {
-            ((IObjectContextAdapter)this).ObjectContext.ObjectMaterialized -= new ObjectMaterializedEventHandler(ObjectContext_ObjectMaterialized);
+            if (!_disposed)
+                ((IObjectContextAdapter)this).ObjectContext.ObjectMaterialized -= new ObjectMaterializedEventHandler(ObjectContext_ObjectMaterialized);
+            _disposed = true;
             base.Dispose(disposing);
         }
         #endregion
@@ -193,7 +197,9 @@ namespace Quantum.Server.Data
                 // written. Errors whose PropertyName is not a scalar property, where Member
                 // returns no DbPropertyEntry, stay in the result.
                 foreach (var error in result.ValidationErrors.Where(error => {
-                    var prop = entityEntry.Member(error.PropertyName) as DbPropertyEntry;
+                    DbPropertyEntry prop;
+                    try { prop = entityEntry.Member(error.PropertyName) as DbPropertyEntry; }
+                    catch (ArgumentException) { prop = null; }
                     // Filtering is materialized with ToList first, because removing from
                     // ValidationErrors while it is being enumerated would throw.
                     return prop != null && !prop.IsModified;
