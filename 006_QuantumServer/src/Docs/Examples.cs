@@ -102,16 +102,16 @@ namespace Quantum.Server.Docs
 
             // The seeding runs through ServerUtilities.OnThreadPool, and Transactor is set inside
             // that delegate, not in the constructor itself. An example requested before this
-            // assignment happens would read a null Transactor.
+            // assignment happens waits until the store has been seeded.
             ServerUtilities.OnThreadPool(async () =>
             {
-                // The cast to Core is required because StartFlowStackAsync's result is stored in
-                // the Core-typed Transactor property.
-                Transactor = (Core)await new Core(false).StartFlowStackAsync().ConfigureAwait(false);
+                // The cast to Core is required because StartFlowStackAsync's result is published
+                // through the Core-typed Transactor property once it has been seeded.
+                var core = (Core)await new Core(false).StartFlowStackAsync().ConfigureAwait(false);
                 // Every seed entity goes in through one ChangeSet. The attribute values and
                 // correlations refer to item, person and attribute Guids that are defined in the
                 // same set.
-                await Transactor.ApplyChangesAsync(new Quantum.Entities.ChangeSet(
+                await core.ApplyChangesAsync(new Quantum.Entities.ChangeSet(
                     new System.Collections.Generic.Dictionary<Guid, Quantum.Entities.Attribute>
                     {
                         { attributeClient, new Quantum.Entities.Attribute("Client", "The client for whom this work item was created.", isEnumeration: true) },
@@ -158,6 +158,7 @@ namespace Quantum.Server.Docs
                             "Just steamed on through this so I could take next week off with a guiltless conscience.")) }
                     },
                     null, null, null, null, null, null, null, null, null), false).ConfigureAwait(false);
+                Transactor = core;
             });
         }
 
@@ -167,8 +168,11 @@ namespace Quantum.Server.Docs
         /// </summary>
         public static Core Transactor
         {
-            get; private set;
+            get { return seeded.Task.GetAwaiter().GetResult(); }
+            private set { seeded.TrySetResult(value); }
         }
+
+        private static readonly TaskCompletionSource<Core> seeded = new TaskCompletionSource<Core>();
     }
 
     public class ExampleEnumerationValue : IProvideExamples
