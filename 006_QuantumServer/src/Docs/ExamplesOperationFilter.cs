@@ -69,7 +69,7 @@ namespace Quantum.Server.Docs
                   }
                   foreach (KeyValuePair<string,Response> response in responses)
                   {
-                     response.Value.examples = examples;
+                     response.Value.examples = new Dictionary<string, object> { { "application/json", examples } };
                   }
                }
             }
