@@ -226,13 +226,18 @@ namespace Quantum.Server.Graph
 
         if (attributeId != null)
         {
-          // An attribute with no values has no index entry, so here it gets 404 rather than an
-          // empty list.
+          // An attribute with no values has no index entry, so its existence is checked in the
+          // snapshot and an existing attribute gets an empty list.
           if (!indexedFrame.AttributeValueKeysByAttributeId.TryGetValue(attributeId.Value,
             out IReadOnlyList<AttributeObjectCompositeKey> attributeValueKeysForAttributeId))
           {
-            LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
-            return NotFound();
+            if (!indexedFrame.Attributes.ContainsKey(attributeId.Value))
+            {
+              LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
+              return NotFound();
+            }
+
+            attributeValueKeysForAttributeId = new AttributeObjectCompositeKey[0];
           }
 
           if (possibleAttributeValueKeys == null)
@@ -248,13 +253,18 @@ namespace Quantum.Server.Graph
 
         if (itemId != null)
         {
-          // An item with no values has no index entry, so here it gets 404 rather than an empty
-          // list.
+          // An item with no values has no index entry, so its existence is checked in the
+          // snapshot and an existing item gets an empty list.
           if (!indexedFrame.AttributeValueKeysByObjectId.TryGetValue(itemId.Value,
             out IReadOnlyList<AttributeObjectCompositeKey> attributeValueKeysForItemId))
           {
-            LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
-            return NotFound();
+            if (!indexedFrame.Items.ContainsKey(itemId.Value))
+            {
+              LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
+              return NotFound();
+            }
+
+            attributeValueKeysForItemId = new AttributeObjectCompositeKey[0];
           }
 
           if (possibleAttributeValueKeys == null)
