@@ -767,7 +767,7 @@ namespace Quantum.Server.Graph
                 } //if
                 var periodCorrelationsToCreateOrUpdate = new Dictionary<Guid, ItemPersonCorrelation<EntityPeriod>>
                 {
-                    [periodId] = new ItemPersonCorrelation<EntityPeriod>(period.ItemId ?? itemId, period.PersonId ?? personId, new EntityPeriod(period.End, period.Start, period.Notes))
+                    [periodId] = new ItemPersonCorrelation<EntityPeriod>(itemId, personId, new EntityPeriod(period.End, period.Start, period.Notes))
                 };
                 // Only the seventh part, the create-or-update correlations, is set.
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
