@@ -43,9 +43,9 @@ namespace Quantum.Server
                     {
                         // The stop is moved from the pending set into the offline set. Because it
                         // is no longer pending, the filter below keeps it and it gets applied. The
-                        // stop id sits in the next to last argument, which is PeriodsStopTiming,
+                        // stop id sits in the last argument, which is PeriodsStopTiming,
                         // the field the filter reads last.
-                        offlineChanges = ChangeSet.Merge(offlineChanges, new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, null, new Guid[] { timingPeriodId.Value }, null));
+                        offlineChanges = ChangeSet.Merge(offlineChanges, new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, new Guid[] { timingPeriodId.Value }));
                         pendingChangeSet.PeriodsStopTiming.ExceptWith(new Guid[] { timingPeriodId.Value });
                     }
                 }
