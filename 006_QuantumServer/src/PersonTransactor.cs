@@ -890,7 +890,7 @@ namespace Quantum.Server
 
                                             if ( superviseesAndSelf.Value.Contains( period.PersonId ) )
                                             {
-                                                filteredPeriodValues.Add( periodId, period );
+                                                filteredPeriodValues[ periodId ] = period;
                                             }
                                         }
                                     }
