@@ -689,7 +689,7 @@ namespace Quantum.Server
             {
                 var teamId = await BackingStore.Current.DirectQueryAsync(
                     async context => await context.Teams
-                        .Where(t => t.Login.Equals(teamLogin, StringComparison.OrdinalIgnoreCase))
+                        .Where(t => t.Login.ToLower() == teamLogin.ToLower())
                         .Select(t => t.TeamId)
                         .FirstOrDefaultAsync().ConfigureAwait(false)).ConfigureAwait(false);
 
