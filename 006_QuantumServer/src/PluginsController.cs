@@ -27,10 +27,10 @@ namespace Quantum.Server
 		]
 		public async Task<IHttpActionResult> HandleRequest([FromUri] Guid pluginId, [FromUri] string remainingPath)
 		{
-			// The query string is read case-insensitively, so "API_KEY" also works; ToDictionary
-			// throws if a name repeats in differing case, and a missing or non-Guid key yields
+			// The query string is read case-insensitively, so "API_KEY" also works; if a name
+			// repeats, its first value is used, and a missing or non-Guid key yields
 			// 401.
-			if (Request.GetQueryNameValuePairs().ToDictionary(kv => kv.Key, kv => kv.Value, StringComparer.OrdinalIgnoreCase).TryGetValue("api_key", out var apiAccessGrantIdString) == false || Guid.TryParse(apiAccessGrantIdString, out var apiAccessGrantId) == false)
+			if (Request.GetQueryNameValuePairs().GroupBy(kv => kv.Key, StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase).TryGetValue("api_key", out var apiAccessGrantIdString) == false || Guid.TryParse(apiAccessGrantIdString, out var apiAccessGrantId) == false)
 				return Unauthorized();
 
 			var fsm = Host.Current.FlowStacksManager;
