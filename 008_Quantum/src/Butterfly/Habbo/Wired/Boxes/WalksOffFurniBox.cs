@@ -66,12 +66,23 @@ internal class WalksOffFurniBox : BoxBase
 	}
 
 	/// <summary>
-	/// Reads and discards an int and a string so the packet is consumed; nothing is stored.
+	/// Reads and discards an int and a string, then reads the selected items (a count, then the
+	/// ids), replacing the selection; ids not in the room are dropped.
 	/// </summary>
 	public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
 	{
 		packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 		packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+		SetItems.Clear();
+		int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+		for (int i = 0; i < count; i++)
+		{
+			Item selected = Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			if (selected != null)
+			{
+				SetItems.TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);
+			}
+		}
 	}
 
 	public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
@@ -86,6 +97,10 @@ internal class WalksOffFurniBox : BoxBase
 		}
 		Item item = (Item)Params[1];
 		if (item == null)
+		{
+			return false;
+		}
+		if (!SetItems.ContainsKey(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
 		{
 			return false;
 		}
