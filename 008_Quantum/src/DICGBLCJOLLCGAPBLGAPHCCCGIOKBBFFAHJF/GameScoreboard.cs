@@ -50,8 +50,11 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
         [MethodImpl(MethodImplOptions.NoInlining)]
         public List<EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP> GetAllScores()
         {
-            // Reads the dictionary without taking syncRoot.
-            return scores.Values.ToList();
+            // Reads the dictionary under syncRoot.
+            lock (syncRoot)
+            {
+                return scores.Values.ToList();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
