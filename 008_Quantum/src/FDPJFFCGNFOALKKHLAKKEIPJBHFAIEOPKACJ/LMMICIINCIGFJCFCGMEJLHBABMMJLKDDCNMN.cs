@@ -51,6 +51,11 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
 
             room = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
 
+            if (!hasRights)
+            {
+                return;
+            }
+
             // Only request values 0 and 1 act. Any other value leaves the room component
             // untouched.
             if (request == 0 || request == 1)
