@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
     /// <summary>
     /// Furniture item with two states, "1" and "2": a use from an adjacent user moves it from "1"
-    /// to "2" and schedules a later cycle; the cycle handler applies the same change.
+    /// to "2" and schedules a later cycle; the cycle handler moves it from "2" back to "1".
     /// </summary>
     public class IAOAGLKMHOILDBLIMIFOKIKAGPNDKBMBPOGB:MEOINJDBPNBJAGMEMJGIEMAIJAAFENKPBHDC {
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,13 +60,12 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e)
         {
-            // Same transition as a use by a player, so a scheduled cycle on an item at "1"
-            // advances it exactly as a use would.
-            if (e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1")
+            // Reverses the transition made by a use, so a scheduled cycle on an item at "2"
+            // returns it to "1", ready to be used again.
+            if (e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "2")
             {
-                e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "2";
+                e.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "1";
                 e.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
-                e.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(Math.Max(8, e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().ECCMCCMFAINOMMEGJDBKHPABHABPMICFFHEK * 2), true);
             }
         }
 
