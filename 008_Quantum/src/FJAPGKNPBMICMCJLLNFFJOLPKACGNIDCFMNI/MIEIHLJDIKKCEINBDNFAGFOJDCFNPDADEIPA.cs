@@ -39,8 +39,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             [MethodImpl(MethodImplOptions.NoInlining)]
             public UserValues()
             {
-                this.syncRoot = new Object();
                 this.Entries = new List<CategoryValues>(0x2);
+                this.syncRoot = this.Entries;
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -127,7 +127,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             if (!userValues.TryGetValue(userId, out values))
             {
                 values = new UserValues();
-                userValues.TryAdd(userId, values);
+                values = userValues.GetOrAdd(userId, values);
             }
 
             values.Add(category, Values);
@@ -160,7 +160,8 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             UserValues values = null;
             KPPABOCGDFDIKOOJLLHBMPDIBMPEMPFBJCFN type = (KPPABOCGDFDIKOOJLLHBMPDIBMPEMPFBJCFN)category;
             if (userValues.TryGetValue(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), out values))
-                values.Find(type)?.Clear();
+                lock (values.Entries)
+                    values.Find(type)?.Clear();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -186,9 +187,12 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 
                 // Cleared categories stay in Entries and are counted here, serializing with a
                 // value count of 0.
-                packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(values.Entries.Count);
-                foreach (CategoryValues entry in values.Entries)
-                    entry.Serialize(packet);
+                lock (values.Entries)
+                {
+                    packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(values.Entries.Count);
+                    foreach (CategoryValues entry in values.Entries)
+                        entry.Serialize(packet);
+                }
 
                 client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(packet);
             }
