@@ -42,9 +42,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public double CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(Point point)
         {
-            // Only the upper bounds are checked; negative coordinates are not caught here. Points
+            // Both the lower and the upper bounds are checked. Points
             // past the grid get a small non-zero height instead of an exception.
-            if (point.X > this.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP.GetUpperBound(0) ||
+            if (point.X < 0 || point.Y < 0 ||
+                point.X > this.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP.GetUpperBound(0) ||
                 point.Y > this.EMAKPIJAAIPAJNLPCOEGGLLJCFCDHFMKBHHB().CPFGDJMBOJLJMOCGDDEPJNBAEAFCKJNFCDFP.GetUpperBound(1))
             {
                 return 0.01;
