@@ -211,7 +211,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             // keepHeight is true only for heightMode -1 with a session whose flag is set and whose
             // stored height is greater than 0. In that case the stacking scan is skipped.
-            bool keepHeight = heightMode == -1 && session != null && ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)bbz(session)).LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP && session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.KPNKGHPFJJDCDFENNNMDJCIIGJMDNOLCMHIP > 0d;
+            bool keepHeight = heightMode == -1 && session != null && session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.JDKHJOJIEAFEBCOOIPKFHEAOHBNJLMHPMPPO && session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.KPNKGHPFJJDCDFENNNMDJCIIGJMDNOLCMHIP > 0d;
             if (!keepHeight)
             {
                 // Height rises to the highest item found. A STACK_TOOL item instead sets the
