@@ -207,7 +207,7 @@ public partial class HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN
         // entries in the collection are skipped.
         foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot in KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM.Values)
         {
-            if (bot == null)
+            if (bot == null || bot.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF == null)
             {
                 continue;
             }
