@@ -69,9 +69,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 // Excludes every entry whose LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO equals the
                 // caller's, so the caller is never its own partner. Ordering by a fresh Guid per
-                // entry shuffles the candidates, and First takes one; First throws if no candidate
-                // remains.
-                partner = Participants.Values.Where(p => p.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO != user.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO).OrderBy(p => Guid.NewGuid()).First();
+                // entry shuffles the candidates, and one is taken; if no candidate remains the
+                // call returns without pairing.
+                var candidates = Participants.Values.Where(p => p.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO != user.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO).OrderBy(p => Guid.NewGuid()).Take(1).ToList();
+                if (candidates.Count == 0) return;
+                partner = candidates[0];
             }
             finally
             {
