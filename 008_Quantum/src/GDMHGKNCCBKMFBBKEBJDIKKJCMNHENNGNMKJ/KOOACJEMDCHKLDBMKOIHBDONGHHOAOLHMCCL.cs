@@ -17,8 +17,8 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
                 var Echats = new List<Tuple<int, string>>();
                 for (int i = 0; i < count; i++)
                 {
-                    m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-                    Echats.Add(Tuple.Create(reportedId, m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD()));
+                    var senderId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+                    Echats.Add(Tuple.Create(senderId, m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD()));
                 }
 
                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().PABBFEIPIDPCJJGGOHGPKOJHFEIOGCLOMAPJ().HGENBFGMJGAIHGOCMOHHOADBBJCFMILNEGPN(e, categoryId, 2, reportedId, message, Echats);
