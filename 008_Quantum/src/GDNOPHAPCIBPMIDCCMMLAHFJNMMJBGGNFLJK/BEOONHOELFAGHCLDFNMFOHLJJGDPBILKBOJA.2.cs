@@ -23,10 +23,9 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
     {
         /// <summary>
         /// Runs one movement tick for every entry in the room's collection. It returns false when
-        /// an early check fails, or when a NorthEast heading in TurnLeftSquare or TurnLeft mode
-        /// finds none of its candidate tiles. In that second case the entries not yet visited are
-        /// left unmoved for this call. It returns true otherwise, including when the call is
-        /// throttled.
+        /// an early check fails. A NorthEast heading in TurnLeftSquare or TurnLeft mode that
+        /// finds none of its candidate tiles leaves only that entry unmoved for this call. It
+        /// returns true otherwise, including when the call is throttled.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
@@ -465,8 +464,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // This branch is an else-if chain, so the first passing tile wins.
                                 // That is the reverse of the priority rule in the other branches.
-                                // If none of the four tiles passes, the whole method returns false
-                                // at once. The entries after this one get no movement this call.
+                                // If none of the four tiles passes, this entry is skipped. The
+                                // entries after this one still move this call.
                                 if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
@@ -485,7 +484,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 }
                                 else
                                 {
-                                    return false;
+                                    continue;
                                 }
                             }
                             else if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast)
@@ -733,7 +732,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // This branch is an else-if chain, so the first passing tile wins,
                                 // in the order E, SE, S, SW, W, NW, N, NE. If none passes, the
-                                // method returns false and ends the tick for the remaining
+                                // entry is skipped and the loop goes on to the remaining
                                 // entries.
                                 if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
@@ -769,7 +768,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 }
                                 else
                                 {
-                                    return false;
+                                    continue;
                                 }
                             }
                             else if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast)
