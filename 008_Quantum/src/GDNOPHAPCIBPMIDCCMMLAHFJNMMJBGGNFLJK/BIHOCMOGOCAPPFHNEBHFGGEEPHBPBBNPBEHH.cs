@@ -148,9 +148,10 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             // stored set and the shuffled list. The loop ends when a present piece is found, or
             // returns false once either collection is empty.
             while (!KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO)) {
-                // TryRemove writes the removed value back into selected, and that value is what
-                // gets taken out of candidates on the next line.
-                LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().TryRemove(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, out selected);
+                // The missing piece is taken out of candidates on the next line whether or not
+                // TryRemove still found it in the stored set.
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF removed;
+                LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().TryRemove(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, out removed);
                 candidates.Remove(selected);
                 if (CountSetItems(LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH()) == 0) {
                     return false;
