@@ -308,6 +308,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                         continue;
                     }
 
+                    if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+                    {
+                        continue;
+                    }
+
                     string message = NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN();
                     // The stored message is passed through the room's per-player step for each
                     // recipient, so every whisper is built fresh from the stored text.
