@@ -151,10 +151,10 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
                                KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(
                            ).PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()).HNLOCDOAOBNMHGPECIAEGPAHJGFBOGFIIAFL;
             // Integer division runs before the comparison, so the threshold is whole seconds
-            // rounded toward zero. A delay of 10 gives (10 - 1) / 2 = 4, so the check passes after
-            // 4.x seconds. A delay of 0 or 1 gives 0, which passes as soon as any time has
+            // rounded toward zero. A delay of 10 gives 10 / 2 = 5, so the check passes after
+            // 5.x seconds. A delay of 0 or 1 gives 0, which passes as soon as any time has
             // elapsed.
-            return timeSpan.TotalSeconds > (num1 - 1) / 2;
+            return timeSpan.TotalSeconds > num1 / 2;
         }
     }
 }
