@@ -274,7 +274,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 			Point point = new Point(-1, -1);
 			lock (queue)
 			{
-				for (int i = 0; i < GetQueueCount(queue); i++)
+				for (int i = 0, count = GetQueueCount(queue); i < count; i++)
 				{
 					DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = null;
 					if (queue.Count > 0)
