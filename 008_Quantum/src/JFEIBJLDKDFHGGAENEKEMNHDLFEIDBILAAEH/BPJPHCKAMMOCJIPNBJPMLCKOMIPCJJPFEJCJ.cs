@@ -324,12 +324,9 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                             ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF = direction;
                             next = GetPointInFront(ball.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), GetItemY(ball), direction);
                             if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)GetGameMap(this._room)).JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(next.X, next.Y, true)) {
-                                // Negating the rotation gives a value from -7 to 0, which lies
-                                // outside the 0 to 7 range that the switch in
-                                // ALKHFOOBODDDEDJPLLPKPCOPGJIDBNMBPJHP accepts, so this path
-                                // relies on NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH to handle
-                                // negative rotations.
-                                direction *= -1;
+                                // Adding four eighths gives the other quarter turn, and & 7
+                                // keeps the rotation in the range 0 to 7.
+                                direction = (direction + 4) & 7;
                                 ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF = direction;
                                 next = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(GetItemX(ball), GetItemY(ball), direction);
                             }
