@@ -106,7 +106,10 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 return;
             }
 
-            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(session, "ACH_PetRespectGiver", 1, false);
+            if (pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.HEOBIHEGELKDPPBEAEMIEBKNHOHNKJGIJBHJ() || session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetDailyPetRespectPoints() > 0)
+            {
+                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(session, "ACH_PetRespectGiver", 1, false);
+            }
 
             if (pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.HEOBIHEGELKDPPBEAEMIEBKNHOHNKJGIJBHJ())
             {
@@ -128,8 +131,8 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             }
 
             PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics stats = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA();
-            // Ordinary pets cost one daily point, but the pet-giver achievement above is already
-            // granted before this check, so it is awarded even when the balance is 0.
+            // Ordinary pets cost one daily point; the pet-giver achievement above is granted for
+            // them only when the balance is above 0.
             if (stats.GetDailyPetRespectPoints() <= 0)
             {
                 return;
