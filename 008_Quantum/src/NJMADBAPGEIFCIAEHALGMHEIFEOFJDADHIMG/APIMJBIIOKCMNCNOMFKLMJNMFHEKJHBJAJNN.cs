@@ -40,6 +40,9 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
             // A null setting converts to 0, and a non-numeric one throws FormatException.
             int cost = Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("rentablespaces_costcredits"));
             JJEPFFLJNNIIICDEJPHOJOEOHBFICLFJHGAB space = room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(id);
+            if (space == null) {
+                return;
+            }
 
             // The reply goes out only when the end-rental call returns true. A false result leaves
             // the client showing the old state.
