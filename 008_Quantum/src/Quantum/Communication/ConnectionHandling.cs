@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using Fleck;
 using log4net;
@@ -90,7 +91,7 @@ public class ConnectionHandling
       {
         // Plain sockets keep only the host part of "host:port"; with HideRemoteAddress the address
         // stays empty, so per-address limits and attempt records are skipped for that listener.
-        ipAddress = (connection as Socket).RemoteEndPoint.ToString().Split(':')[0];
+        ipAddress = ((IPEndPoint) (connection as Socket).RemoteEndPoint).Address.ToString();
       }
 
       if (!this.IsConnectionAllowed(ipAddress))
@@ -176,7 +177,11 @@ public class ConnectionHandling
     }
   }
 
-  private void IncrementConnectionCount(string ipAddress) => this.SetConnectionCount(ipAddress, this.GetConnectionCountForIp(ipAddress) + 1);
+  private void IncrementConnectionCount(string ipAddress)
+  {
+    lock (this.connectionCounts)
+      this.SetConnectionCount(ipAddress, this.GetConnectionCountForIp(ipAddress) + 1);
+  }
 
   public void RegisterAttempt(string ipAddress, ConnectionAttempt.AttemptState state)
   {
@@ -200,7 +205,8 @@ public class ConnectionHandling
   {
     if (string.IsNullOrEmpty(ipAddress))
       return;
-    this.SetConnectionCount(ipAddress, this.GetConnectionCountForIp(ipAddress) - 1);
+    lock (this.connectionCounts)
+      this.SetConnectionCount(ipAddress, this.GetConnectionCountForIp(ipAddress) - 1);
   }
 
   /// <summary>
