@@ -19,11 +19,6 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Music
                 return;
             }
 
-            if (!traxManager.IsPlaying())
-            {
-                return;
-            }
-
             session.SendPacket(new SetJukeboxPlayListComposer(room));
         }
     }
