@@ -46,8 +46,10 @@ namespace Quantum.Communication.WebSockets.Events
             }
 
             // Drops the trailing tab left by the last record.
-            helperData = helperData.Substring(0, helperData.Length - 1);
-            commandData = commandData.Substring(0, commandData.Length - 1);
+            if (helperData.Length > 0)
+                helperData = helperData.Substring(0, helperData.Length - 1);
+            if (commandData.Length > 0)
+                commandData = commandData.Substring(0, commandData.Length - 1);
 
             session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("29|" + helperData);
             session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("47|" + commandData);
