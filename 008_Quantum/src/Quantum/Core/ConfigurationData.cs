@@ -15,14 +15,16 @@ namespace Quantum.Core {
         public static string Profile = string.Empty;
         private static readonly ILog Log = LogManager.GetLogger("Quantum.Core.ConfigurationData");
         public Dictionary<string, string> Data;
+        private readonly string InstanceProfile;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ConfigurationData(string profile, string file_path, bool may_not_exist = false) {
             Data = new Dictionary<string, string>(30);
 
-            // Profile is static, so the newest instance sets the profile used by every instance's
-            // lookups.
+            // Profile is static and holds the newest instance's profile; each instance's lookups
+            // use its own profile.
             Profile = profile;
+            InstanceProfile = profile;
 
             if (!File.Exists(file_path)) {
                 // A missing file with may_not_exist set leaves Data empty, so every GetValue call
@@ -69,8 +71,8 @@ namespace Quantum.Core {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetValue(string key) {
-            if (!Data.TryGetValue(String.Format(KeyFormat, Profile, key), out string value)) {
-                throw new IndexOutOfRangeException(key + " in " + Profile + " profile is not found.");
+            if (!Data.TryGetValue(String.Format(KeyFormat, InstanceProfile, key), out string value)) {
+                throw new IndexOutOfRangeException(key + " in " + InstanceProfile + " profile is not found.");
             }
 
             return value;
