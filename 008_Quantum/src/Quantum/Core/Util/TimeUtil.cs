@@ -9,9 +9,9 @@ namespace Quantum.Core.Util
         /// </summary>
         public static Double GetUnixTimestamp()
         {
-            // DateTime.Now is local time, so the result is offset from true Unix time by the local
-            // UTC offset.
-            return (GetNow() - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
+            // DateTime.Now is local time, so it is converted to UTC before measuring from the Unix
+            // epoch.
+            return (GetNow().ToUniversalTime() - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
         }
 
         /// <summary>
