@@ -171,9 +171,9 @@ namespace Quantum.Database.Adapter
 
         public void AddBlobParameter(string name, byte[] data)
         {
-            // The parameter is created with the size of the data but no value is assigned. A null
+            // The parameter is created with the size of the data and the data as its value. A null
             // array throws here.
-            Command.Parameters.Add(new MySqlParameter(name, MySqlDbType.Blob, data.Length));
+            Command.Parameters.Add(new MySqlParameter(name, MySqlDbType.Blob, data.Length) { Value = data });
         }
 
         public long InsertQuery()
