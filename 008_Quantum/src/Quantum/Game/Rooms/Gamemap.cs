@@ -256,8 +256,8 @@ namespace Quantum.Game.Rooms
                 return false;
             }
 
-            List<AffectedTile> tiles = GetAffectedTiles(((ItemData)GetItemData(item)).Width,
-                item.GetBaseItem().Length, x, y, item.Rotation, false);
+            List<AffectedTile> tiles = GetAffectedTiles(item.GetBaseItem().Length,
+                ((ItemData)GetItemData(item)).Width, x, y, item.Rotation, false);
             // A null tile list accepts the placement on the origin square alone.
             if (tiles == null)
             {
