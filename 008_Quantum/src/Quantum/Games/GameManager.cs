@@ -287,10 +287,10 @@ namespace Quantum.Games
         }
 
         /// <summary>
-        /// Cycle is async void, so the task started in Start completes at its first await rather
-        /// than when the loop ends; an exception escaping the loop is not captured by that task.
+        /// Cycle blocks its long-running thread between passes, so the task started in Start
+        /// completes only when the loop ends.
         /// </summary>
-        private async void Cycle()
+        private void Cycle()
         {
             while (Running)
             {
@@ -315,7 +315,7 @@ namespace Quantum.Games
 
                 // Waits 25 ms between passes; the time spent in OnCycle adds to this, so passes
                 // are at least 25 ms apart.
-                await Task.Delay(CycleDelay);
+                Task.Delay(CycleDelay).Wait();
             }
         }
     }
