@@ -273,7 +273,7 @@ namespace Quantum.HabboHotel.Catalog
                             // in the row of the opened item changes.
                             if (KeepItem)
                             {
-                                newItem = ItemFactory.CreateSingleItem(Convert.ToInt32(prize.Data), 0, Item.UserID, "");
+                                newItem = ItemFactory.CreateSingleItem(Convert.ToInt32(prize.Data), 0, User.HabboId, "");
                                 if (newItem == null)
                                 {
                                     return;
@@ -326,7 +326,7 @@ namespace Quantum.HabboHotel.Catalog
                                 // The item goes to the inventory of the opener when room placement
                                 // is not wanted or fails. Placement is tried only if PlaceInRoom
                                 // is set.
-                                if (PlaceInRoom && !Room.GetRoomItemHandler().SetFloorItem(User.GetClient(), newItem, newItem.GetX, newItem.GetY, newItem.Rotation, true, true, true, false, false, 0))
+                                if (!PlaceInRoom || !Room.GetRoomItemHandler().SetFloorItem(User.GetClient(), newItem, newItem.GetX, newItem.GetY, newItem.Rotation, true, true, true, false, false, 0))
                                 {
                                     // room_id '0' marks the row as held in an inventory rather
                                     // than placed in a room.
