@@ -331,12 +331,12 @@ namespace Quantum.HabboHotel.GameClients
         public void RegisterClient(GameClient client, int userId, string username)
         {
             GameClient oldClient;
-            // When the user id is already online, the incoming client is the one disconnected.
-            // Both registers are still pointed at that new client afterwards.
+            // When the user id is already online, the older client is the one disconnected.
+            // Both registers are then pointed at the new client.
             if (_userIdRegister.TryGetValue(userId, out oldClient))
             {
                 _log.Warn(String.Format("[GameClientManager] Disconnecting client {0} {1} for overlapping", userId, username));
-                client.Disconnect(-1);
+                oldClient.Disconnect(-1);
             }
             // The username is stored here exactly as passed, while lookups and renames lower-case
             // it. Callers must pass a lower-cased name for GetClientByUsername to find it.
