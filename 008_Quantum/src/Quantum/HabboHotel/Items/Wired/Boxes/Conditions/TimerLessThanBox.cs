@@ -97,10 +97,9 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
             // Elapsed time runs from the room's last timer reset, which is shared by every timer
             // condition in the room.
             TimeSpan elapsed = DateTime.Now - this.Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().HNLOCDOAOBNMHGPECIAEGPAHJGFBOGFIIAFL;
-            // Integer division truncates before the compare, so a stored 10 gives (10 - 1) / 2 = 4
-            // and the condition passes only under 4 seconds. A stored 0 or 1 gives 0, which normal
-            // elapsed time never beats.
-            return elapsed.TotalSeconds < ( time - 1 ) / 2;
+            // The limit is stored in half-second units, so a stored 10 lets the condition pass
+            // while under 5 seconds have gone by.
+            return elapsed.TotalSeconds < time / 2.0;
         }
     }
 }
