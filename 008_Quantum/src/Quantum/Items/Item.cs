@@ -152,7 +152,7 @@ namespace Quantum.Items
 
                 case InteractionType.HandItemSwitch:
                 {
-                    if (ExtraData == "1")
+                    if (ExtraData != "1")
                     {
                         ExtraData = "1";
                         UpdateState(false, true);
