@@ -126,7 +126,7 @@ namespace Quantum.Network
                     // tails are kept at the start of the buffer for the next call.
                     if (remaining < 6)
                     {
-                        _bufferPos += dataLength - position;
+                        _bufferPos = dataLength - position;
                         ShiftBuffer(position, Convert.ToInt32(dataLength - position));
                         break;
                     }
@@ -152,8 +152,8 @@ namespace Quantum.Network
                         // This rewinds the cipher so the same length bytes decrypt the same way
                         // when the frame is parsed again after more data arrives.
                         _client.RC4Client?.RestoreState();
-                        _bufferPos += length - position;
-                        ShiftBuffer(position, Convert.ToInt32(length - position));
+                        _bufferPos = dataLength - position;
+                        ShiftBuffer(position, Convert.ToInt32(dataLength - position));
                         break;
                     }
 
@@ -267,7 +267,7 @@ namespace Quantum.Network
                 var handler = _onNewPacket;
                 handler?.Invoke(packet);
 
-                _packetCount--;
+                lock (packets) _packetCount--;
             } while (_connection.IsConnected());
         }
 
