@@ -59,17 +59,14 @@ namespace Quantum.PlusEnvironment.Game.Rooms.GenericActions
             {
                 if (GetBotData().RandomSpeech.Count > 0)
                 {
-                    // When random chat is off, this returns before teleport, gift and walking
-                    // logic. It also returns before the speech timer is reset, so the whole tick
-                    // is skipped each time.
-                    if (!GetBotData().AutomaticChat)
+                    // When random chat is off, nothing is said, but the rest of the tick still runs
+                    // and the speech timer is still reset.
+                    if (GetBotData().AutomaticChat)
                     {
-                        return;
+                        RandomSpeech speech = GetBotData().GetRandomSpeech();
+                        string message = QuantumEnvironment.GetGame().GetChatManager().GetFilter().CheckMessage(speech.Message);
+                        GetRoomUser().Chat(message, false, GetBotData().GetChatBubble());
                     }
-
-                    RandomSpeech speech = GetBotData().GetRandomSpeech();
-                    string message = QuantumEnvironment.GetGame().GetChatManager().GetFilter().CheckMessage(speech.Message);
-                    GetRoomUser().Chat(message, false, GetBotData().GetChatBubble());
                 }
 
                 _speechTimer = GetBotData().SpeakingInterval;
