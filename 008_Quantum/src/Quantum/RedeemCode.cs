@@ -73,7 +73,7 @@ namespace Quantum
             int.Parse(StringData.Split('-')[1]);
             bool unique = BoolData;
 
-            if (Times == 1)
+            if (Times == 0)
             {
                 Player.GetClient().SendWhisper("Ya no hay más premios, vuelve más tarde.");
                 return true;
@@ -128,7 +128,7 @@ namespace Quantum
                 return true;
             }
 
-            if (Times > 1)
+            if (Times > 0)
             {
                 // Decrease code use times amount
                 Times--;
