@@ -120,6 +120,7 @@ namespace Quantum.Senna.Core.Game.Items.Wired.Triggers
 
         public void SaveAll()
         {
+            Exception failure = null;
             try
             {
                 // Only entries flagged with Save are written. Afterwards everything is cleared and
@@ -133,11 +134,18 @@ namespace Quantum.Senna.Core.Game.Items.Wired.Triggers
                             if (!wired.Save)
                                 continue;
 
-                            dbClient.SetQuery("UPDATE `wired_leaderboard` SET `points` = @points WHERE `user_id` = @uid AND `room_id` = @rid LIMIT 1");
-                            dbClient.AddParameter("points", wired.Points);
-                            dbClient.AddParameter("uid", wired.Id);
-                            dbClient.AddParameter("rid", _room.RoomId);
-                            dbClient.RunQuery();
+                            try
+                            {
+                                dbClient.SetQuery("UPDATE `wired_leaderboard` SET `points` = @points WHERE `user_id` = @uid AND `room_id` = @rid LIMIT 1");
+                                dbClient.AddParameter("points", wired.Points);
+                                dbClient.AddParameter("uid", wired.Id);
+                                dbClient.AddParameter("rid", _room.RoomId);
+                                dbClient.RunQuery();
+                            }
+                            catch (Exception e)
+                            {
+                                failure ??= e;
+                            }
                         }
                     }
                 }
@@ -145,6 +153,9 @@ namespace Quantum.Senna.Core.Game.Items.Wired.Triggers
                 DisposeAll();
             }
             catch { }
+
+            if (failure != null)
+                throw new DataException("Saving leaderboard points failed.", failure);
         }
 
         public void DisposeAll()
