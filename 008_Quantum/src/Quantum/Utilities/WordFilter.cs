@@ -95,13 +95,13 @@ namespace Quantum.Utilities
             string pattern = (string)WordFilter.EscapePattern((object)word);
             pattern = pattern.Replace("\\*", ".*?");
             pattern = pattern.Replace("\\?", ".");
-            // A leading wildcard is swapped for the "(^\b)*?" prefix. For example "*ing" becomes
-            // "\b(^\b)*?ing\b", so the match starts at "ing" rather than stretching back over
-            // earlier text.
+            // A leading wildcard is swapped for the "\w*?" prefix. For example "*ing" becomes
+            // "\b\w*?ing\b", so the match covers the one word ending in "ing" rather than
+            // stretching back over earlier text.
             if (WordFilter.StartsWithText((object)pattern, (object)".*?", System.StringComparison.Ordinal))
             {
                 pattern = pattern.Substring(3);
-                pattern = (string)WordFilter.Join((object)"(^\\b)*?", (object)pattern);
+                pattern = (string)WordFilter.Join((object)"\\w*?", (object)pattern);
             }
             // Word boundaries on both ends keep the match to whole words. For example "b*d"
             // becomes "\bb.*?d\b", which matches "bad" but not "abad".
