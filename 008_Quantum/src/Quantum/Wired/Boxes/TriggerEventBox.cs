@@ -85,7 +85,7 @@ namespace Quantum.Wired.Boxes
                     continue;
                 }
 
-                if (!condition.Execute(null))
+                if (!condition.Execute())
                 {
                     return false;
                 }
