@@ -23,6 +23,8 @@ namespace Quantum.commands.type
         {
             // Params[1] names the game type; an unknown or disabled game ends the command without
             // any reply.
+            if (Params.Length < 2)
+                return;
             Game info = PlusEnvironment.GetGame().GetImpulseManager().getGame(Params[1]);
             if (info == null)
                 return;
