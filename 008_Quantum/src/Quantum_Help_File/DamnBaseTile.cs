@@ -88,8 +88,8 @@ namespace Quantum_Help_File
             Bootstrap.Initialize();
             Register(this);
             id = model;
-            SpriteId = model;
-            ModelId = sprite;
+            SpriteId = sprite;
+            ModelId = model;
             Caption = caption;
             Description = description;
             Parameters = parameters;
