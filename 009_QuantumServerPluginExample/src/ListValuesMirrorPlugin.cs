@@ -87,8 +87,8 @@ namespace Quantum.Server.Plugin.Example
 							try
 							{
 								// The read can collide with the writer that raised the event. An
-								// IOException falls through to the final return, with null
-								// contents but the IDs and flags still set.
+								// IOException is passed on to the caller, which then drops the
+								// event.
 								using (var textReader = new StreamReader (changedEntryFullPath))
 								{
 									fileContents = await textReader.ReadToEndAsync ().ConfigureAwait (continueOnCapturedContext: false);
@@ -99,6 +99,7 @@ namespace Quantum.Server.Plugin.Example
 							}
 							catch (IOException)
 							{
+								throw;
 							}
 						}
 					}
@@ -613,8 +614,6 @@ namespace Quantum.Server.Plugin.Example
 			// FileSystemWatcherEventHandler ignores change events for attribute directories; OnChangeSetAppliedAsync
 			// creates and deletes those directories.
 
-			var attributeDirectoriesById = teamDirectory.GetDirectories ().ToDictionary (SelectFileSystemInfoKey);
-
 			// ensure the data directories exist
 
 			pluginDirectory.Refresh ();
@@ -630,6 +629,8 @@ namespace Quantum.Server.Plugin.Example
 			{
 				teamDirectory.Create ();
 			}
+
+			var attributeDirectoriesById = teamDirectory.GetDirectories ().ToDictionary (SelectFileSystemInfoKey);
 
 			// create and opulate new attribute directories, and update attribute name and notes text files
 
