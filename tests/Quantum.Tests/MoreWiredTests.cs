@@ -108,12 +108,12 @@ namespace Quantum.Tests
             InRoom("mwoff", new int[0], (db, roomId, ids) =>
             {
                 Furniture(db, "mw_pad", "", 0, true);
-                Item(db, roomId, ids[0], "mw_pad", 2, 0);
+                int pad = Item(db, roomId, ids[0], "mw_pad", 2, 0);
                 Furniture(db, "mw_switch", "36", 0);
                 Furniture(db, "mw_walkoff", "185", (int)Kind.TriggerWalkOffFurni);
                 Furniture(db, "mw_toggle", "183", 21);
                 int lamp = Item(db, roomId, ids[0], "mw_switch", 4, 2);
-                WiredBox(db, Item(db, roomId, ids[0], "mw_walkoff", 5, 2), "");
+                WiredBox(db, Item(db, roomId, ids[0], "mw_walkoff", 5, 2), "", pad);
                 WiredBox(db, Item(db, roomId, ids[0], "mw_toggle", 5, 2, 1), "", lamp);
                 return lamp;
             }, (room, users, clients, lamp) =>
