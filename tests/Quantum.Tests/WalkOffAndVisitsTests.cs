@@ -60,6 +60,38 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void TheFurniChosenWhenTheOwnerSavesTheWalkOffTriggerFiresIt()
+        {
+            int pad = 0, lamp = 0, trigger = 0;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                Furniture(db, "wov_pad", "", 0, true);
+                Furniture(db, "wov_switch", "36", 0);
+                Furniture(db, "wov_walkoff", "185", (int)Kind.TriggerWalkOffFurni);
+                Furniture(db, "wov_toggle", "183", 21);
+            }
+            InRoom(Port, "wov_saved", (db, roomId, ownerId) =>
+            {
+                pad = Item(db, roomId, ownerId, "wov_pad", 2, 0);
+                lamp = Item(db, roomId, ownerId, "wov_switch", 3, 3);
+                trigger = Item(db, roomId, ownerId, "wov_walkoff", 0, 3);
+                WiredBox(db, trigger, "");
+                WiredBox(db, Item(db, roomId, ownerId, "wov_toggle", 0, 3, 1), "", lamp);
+            }, (owner, ownerId, visitor, visitorId, room) =>
+            {
+                owner.Send(3022, trigger, 0, "", 1, pad, 0);
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    WaitFor(() => Scalar(db, "SELECT COUNT(*) FROM `wired_items` WHERE `id` = " + trigger + " AND `items` = '" + pad + ";'") == 1);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId);
+                string Lamp() => room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(lamp).HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO;
+                WalkTo(user, 2, 0);
+                WalkTo(user, 3, 0);
+                WaitFor(() => Lamp() == "1");
+                Assert.Equal("1", Lamp());
+            });
+        }
+
+        [Fact]
         public void LeavingARoomClosesTheVisitJustMadeNotAnOlderOne()
         {
             InRoom(Port, "wov_visit", (db, roomId, ownerId) =>
