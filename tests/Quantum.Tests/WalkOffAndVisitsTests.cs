@@ -11,8 +11,8 @@ namespace Quantum.Tests
 {
     /// <summary>
     /// The owner in its 4x4 room (door (0,0)): the walk-off trigger fires only for the furni it
-    /// selects, leaving a room closes the visit just made, and the height of a square off the grid
-    /// is the fallback height.
+    /// selects, leaving a room closes the visit just made, a two-state furni's cycle makes it usable
+    /// again, and the height of a square off the grid is the fallback height.
     /// </summary>
     [Collection("RoomTests")]
     public class WalkOffAndVisitsTests
@@ -107,6 +107,24 @@ namespace Quantum.Tests
                     Assert.Equal(1, Scalar(db, visits + " AND `entry_timestamp` > 1000 AND `exit_timestamp` > 0"));
                     Assert.Equal(1, Scalar(db, visits + " AND `entry_timestamp` = 1000 AND `exit_timestamp` = 2000"));
                 }
+            });
+        }
+
+        [Fact]
+        public void ATwoStateFurniUsedAndCycledCanBeUsedAgain()
+        {
+            int furni = 0;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+                Furniture(db, "wov_twostate", "79", 0);
+            InRoom(Port, "wov_cycle", (db, roomId, ownerId) => furni = Item(db, roomId, ownerId, "wov_twostate", 1, 0),
+                (owner, ownerId, visitor, visitorId, room) =>
+            {
+                var item = room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(furni);
+                item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "1";
+                item.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ownerId), item, 0, true);
+                Assert.Equal("2", item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+                item.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(item);
+                Assert.Equal("1", item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
             });
         }
 
