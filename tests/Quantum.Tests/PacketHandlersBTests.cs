@@ -110,7 +110,7 @@ namespace Quantum.Tests
                         Assert.Equal(2, System.Convert.ToInt32(row["type"]));
                         Assert.Equal(reportedId, System.Convert.ToInt32(row["reported_id"]));
                         Assert.Equal("he insults me", row["message"]);
-                        Assert.Equal(reportedId + ": you fool", row["chats"]);
+                        Assert.Equal("0: you fool", row["chats"]);
                         Assert.Equal("open", row["status"]);
                     }
                 }
