@@ -60,15 +60,15 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
 
         /// <summary>
         /// Registers a logged-in client under its user's id and name. When the user is already
-        /// online, the incoming client is the one disconnected; both registers still point at it.
+        /// online, the older client is the one disconnected; both registers then point at the new one.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RegisterClient(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client, int userId, string username)
         {
-            if (_userIdRegister.ContainsKey(userId))
+            if (_userIdRegister.TryGetValue(userId, out JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN oldClient))
             {
                 Log.Warn(string.Format("Disconnecting client {0} {1} for overlapping", userId, username));
-                client.Disconnect(-1);
+                oldClient.Disconnect(-1);
             }
             _usernameRegister.AddOrUpdate(username.ToLower(), client, (k, v) => client);
             _userIdRegister.AddOrUpdate(userId, client, (k, v) => client);
