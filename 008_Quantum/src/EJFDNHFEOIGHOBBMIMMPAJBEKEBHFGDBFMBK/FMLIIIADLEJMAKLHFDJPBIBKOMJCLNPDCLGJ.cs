@@ -166,7 +166,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                     }
                     // The first linked condition that returns false aborts the whole trigger.
                     // Conditions after it are not checked, and no effect runs.
-                    if (!item.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(null))
+                    if (!item.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(Array.Empty<object>()))
                     {
                         return false;
                     }
