@@ -247,7 +247,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                         continue;
                     // The first failing condition ends the run with false. Items of conditions
                     // that already passed have been handled by then, and no linked action runs.
-                    if (!s.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(null))
+                    if (!s.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN())
                         return false;
                     ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()))
                     .FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(s.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
