@@ -190,7 +190,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
                 // The first failing condition ends the whole run with false; conditions already
                 // passed have been flashed, but no effect runs.
-                if (!condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(null))
+                if (!condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(Array.Empty<object>()))
                     return false;
 
                 // Each condition is flashed only after it passes, through the room's handler.
