@@ -1,4 +1,7 @@
+using System.Linq;
 using System.Threading;
+using FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK;
+using NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF;
 using Quantum;
 using Quantum.Communication;
 using Quantum.Database.Interfaces;
@@ -9,6 +12,7 @@ using static Quantum.Tests.TestEnvironment;
 
 namespace Quantum.Tests
 {
+    [Collection("RoomTests")]
     public class TwinMendsTests
     {
         [Fact]
@@ -52,6 +56,47 @@ namespace Quantum.Tests
                 {
                     connections.Destroy();
                 }
+            }
+        }
+
+        [Fact]
+        public void TimedTriggersGiveTheirConditionsNoArgumentsRatherThanNull()
+        {
+            int roomId;
+            using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+            {
+                int ownerId = NewUser(db, "twintimed0", 7);
+                db.RunQuery("REPLACE INTO `room_models` (`id`, `door_x`, `door_y`, `door_z`, `door_dir`, `heightmap`) VALUES ('p4_test', 0, 0, 0, 2, '000000\r000000\r000000')");
+                db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('twintimed', " + ownerId + ", 'p4_test')");
+                roomId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = 'twintimed'");
+                Furniture(db, "tw_badge", "182", (int)HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionIsWearingBadge);
+                int x = 1;
+                foreach (int kind in new[] { 11, 16, 17 })
+                {
+                    Furniture(db, "tw_timed" + kind, "185", kind);
+                    WiredBox(db, Item(db, roomId, ownerId, "tw_timed" + kind, x, 2), "");
+                    WiredBox(db, Item(db, roomId, ownerId, "tw_badge", x, 2, 1), "TWB01");
+                    x += 2;
+                }
+            }
+            EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+            LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = game.GetRoomManager().MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(roomId, true);
+            Assert.NotNull(room);
+            try
+            {
+                var timed = room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OFOCDDDMMAMMKHFODEBGKHMLGNIIOKPKCHDM()
+                    .Where(box => new[] { 11, 16, 17 }.Contains((int)box.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO())).ToList();
+                Assert.Equal(3, timed.Count);
+                foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA box in timed)
+                {
+                    var timer = (EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG)box;
+                    timer.AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(true);
+                    Assert.False(timer.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD());
+                }
+            }
+            finally
+            {
+                game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
             }
         }
     }
