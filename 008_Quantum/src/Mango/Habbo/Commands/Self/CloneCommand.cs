@@ -25,7 +25,7 @@ namespace Mango.Habbo.Commands.Self
 
         public void Execute(GameClient session, Room room, string[] parameters)
         {
-            GameClient target = MangoEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(parameters[1]);
+            GameClient target = parameters.Length > 1 ? MangoEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(parameters[1]) : null;
             // A user with no loaded Habbo counts as absent, so offline or half-connected names
             // stop here before any copy.
             if (target == null || target.GetHabbo() == null)
