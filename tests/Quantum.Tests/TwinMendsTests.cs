@@ -99,5 +99,17 @@ namespace Quantum.Tests
                 game.GetRoomManager().LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
             }
         }
+
+        [Fact]
+        public void CloneroomWithoutANameAnswersThatThereIsNoTarget()
+        {
+            CommandRoom(31310, "twinclone", (db, ids) =>
+                db.RunQuery("REPLACE INTO `permissions_commands` (`command`, `minimum_rank`) VALUES ('command_cloneroom', 5)"),
+                (room, sessions, clients, users) =>
+                {
+                    Say(sessions[0], ":cloneroom");
+                    Assert.Equal("Target is null", Whisper(clients[0]));
+                });
+        }
     }
 }
