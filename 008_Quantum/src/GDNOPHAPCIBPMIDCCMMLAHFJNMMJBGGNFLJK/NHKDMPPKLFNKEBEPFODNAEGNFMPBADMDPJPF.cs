@@ -14,7 +14,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
     /// (both refuse with the same message), so this box reports EffectGiveReward. It gives the
     /// triggering user its rewards as the reward box under the plain name (Quantum.RedeemCode, P1's
     /// remove list) does: each "kind,data,chance" row (kind 0 a badge, else a furniture id) by its
-    /// chance, or every row when set to give all; the rewards left count down and at 1 none is given.
+    /// chance, or every row when set to give all; the rewards left count down and at 0 none is given.
     /// A furniture is made by the item factory (JKDMAC…) into the user's inventory, logged, marked
     /// unseen, and the client told its inventory changed (the inventory's notice, as the weekly
     /// rewards do), where the plain box sends the added item and a reward alert, composers no file
@@ -65,7 +65,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             int times = int.Parse(settings[2]);
             bool unique = PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO();
 
-            if (times == 1)
+            if (times == 0)
             {
                 player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Ya no hay más premios, vuelve más tarde.");
                 return true;
@@ -116,7 +116,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 return true;
             }
 
-            if (times > 1)
+            if (times > 0)
             {
                 times--;
                 settings[2] = times.ToString();
