@@ -47,6 +47,16 @@ namespace Quantum.Entities.Tests
       }
 
       [Fact]
+      public void EqualChangeSetsBuiltApartAreOneKeyInAHashSet()
+      {
+         ChangeSet Build() => new ChangeSet(createOrUpdateItems: new Dictionary<Guid, Item> { [Campaign] = new Item("Print campaign") }, deleteItems: new[] { Site, Shop });
+
+         var sets = new HashSet<ChangeSet> { Build() };
+         Assert.Equal(Build(), sets.Single());
+         Assert.False(sets.Add(Build()));
+      }
+
+      [Fact]
       public void MergingAKeyTwiceWithoutOverwriteThrows()
       {
          var target = new Dictionary<Guid, Item> { [Campaign] = new Item("a") };

@@ -61,6 +61,36 @@ namespace Quantum.Entities.Tests
       }
 
       [Fact]
+      public async Task NumbersAreWrittenTheSameInACommaDecimalCulture()
+      {
+         var frame = new Frame(
+            new Dictionary<Guid, Attribute> { [Code] = new Attribute("Hours", null, false) },
+            new Dictionary<AttributeObjectCompositeKey, object> { [new AttributeObjectCompositeKey(Code, Campaign)] = 1.5 },
+            new Dictionary<Guid, AttributeCorrelation<EnumerationValue>>(), new Dictionary<Guid, ItemPersonCorrelation<Interest>>(),
+            new Dictionary<Guid, Item> { [Campaign] = new Item("Print campaign") }, new Dictionary<Guid, Person>(),
+            new Dictionary<Guid, ItemPersonCorrelation<Period>>(), new List<Guid>());
+         var xml = new StringWriter();
+         var json = new StringWriter();
+         var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+         System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+         try
+         {
+            using (var writer = XmlWriter.Create(xml, new XmlWriterSettings { Async = true }))
+               await frame.SerializeAsync(writer);
+            using (var writer = new JsonTextWriter(json))
+               await frame.SerializeAsync(writer);
+         }
+         finally
+         {
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+         }
+
+         var key = new AttributeObjectCompositeKey(Code, Campaign);
+         Assert.Equal("1.5", Frame.Deserialize(XElement.Parse(xml.ToString())).AttributeValues[key]);
+         Assert.Equal("1.5", Frame.Deserialize(JToken.Parse(json.ToString())).AttributeValues[key]);
+      }
+
+      [Fact]
       public void ReadingRejectsWhatIsNotAFrame()
       {
          Assert.Throws<InvalidOperationException>(() => Frame.Deserialize((XElement)null));
