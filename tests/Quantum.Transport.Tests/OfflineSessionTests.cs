@@ -63,6 +63,25 @@ namespace Quantum.Transport.Tests
         }
 
         [Fact]
+        public async Task GoingOfflineWithoutAClipAwayTimeKeepsThePeriodTimed()
+        {
+            var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { AdminIds = new[] { PersonId } });
+            var itemId = Guid.NewGuid();
+            var periodId = Guid.NewGuid();
+            var start = new DateTime(2026, 3, 2, 9, 0, 0, DateTimeKind.Utc);
+            await core.ApplyChangesAsync(new ChangeSet(
+                createOrUpdateItems: new Dictionary<Guid, Item> { [itemId] = new Item("Write the report") },
+                createOrUpdatePeople: new Dictionary<Guid, Person> { [PersonId] = new Person("Ada") },
+                createOrUpdatePeriods: new Dictionary<Guid, ItemPersonCorrelation<Period>> { [periodId] = new ItemPersonCorrelation<Period>(itemId, PersonId, new Period(start, start)) },
+                periodsStartTiming: new[] { periodId }));
+
+            await agent.StartOfflineSessionAsync(PersonId, tryToReconnect: false);
+
+            Assert.True(agent.IsOffline);
+            Assert.Equal(new[] { periodId }, (await core.SnapshotAsync()).PeriodsTiming);
+        }
+
+        [Fact]
         public async Task AMemberWhoMayNotCreateItemsHasTheChangeSetRejected()
         {
             var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { MembersCanCreateItems = false });
