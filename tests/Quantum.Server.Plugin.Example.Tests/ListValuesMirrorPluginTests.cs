@@ -38,6 +38,24 @@ namespace Quantum.Server.Plugin.Example.Tests
          Assert.Equal("ABC Limited", signed.CreateOrUpdateEnumerationValues[abc].CorrelatedEntity.Name);
          await ((IPlugin)plugin).TerminateAsync();
       }
+
+      [Fact]
+      public async Task AChangeSetIsMirroredAfterTheTeamDirectoryWasRemovedByHand()
+      {
+         var dataHome = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+         Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+         Guid teamId = Guid.NewGuid(), client = Guid.NewGuid();
+         var before = Frames.Indexed(Frames.Make());
+         var plugin = new ListValuesMirrorPlugin();
+         await ((IPlugin)plugin).InitializeAsync(Guid.NewGuid(), teamId, null, cs => Task.CompletedTask, () => Task.FromResult(before));
+         var teamDirectory = Path.Combine(dataHome, "PELDERIX Example List Values Mirror Plug-in", teamId.ToString("N"));
+         Directory.Delete(teamDirectory, true);
+
+         var added = new ChangeSet(new Dictionary<Guid, Quantum.Entities.Attribute> { [client] = new Quantum.Entities.Attribute("Client", null, isEnumeration: true) });
+         await plugin.OnChangeSetAppliedAsync(before, added, added);
+         Assert.Equal("Client", File.ReadAllText(Path.Combine(teamDirectory, client.ToString("N"), "Name.txt")));
+         await ((IPlugin)plugin).TerminateAsync();
+      }
    }
 
    static class TaskTimeout
