@@ -838,7 +838,7 @@ namespace Quantum.Server.Graph
                 } //if
                 var periodCorrelationsToCreateOrUpdate = new Dictionary<Guid, ItemPersonCorrelation<EntityPeriod>>
                 {
-                    [periodId] = new ItemPersonCorrelation<EntityPeriod>(period.ItemId ?? itemId, period.PersonId ?? Guid.Empty, new EntityPeriod(period.End, period.Start, period.Notes))
+                    [periodId] = new ItemPersonCorrelation<EntityPeriod>(itemId, period.PersonId ?? Guid.Empty, new EntityPeriod(period.End, period.Start, period.Notes))
                 };
                 // Only the seventh part of ChangeSet is set.
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
@@ -907,7 +907,7 @@ namespace Quantum.Server.Graph
                 } //if
                 var periodCorrelationsToCreateOrUpdate = new Dictionary<Guid, ItemPersonCorrelation<EntityPeriod>>
                 {
-                    [periodId] = new ItemPersonCorrelation<EntityPeriod>(period.ItemId ?? Guid.Empty, period.PersonId ?? personId, new EntityPeriod(period.End, period.Start, period.Notes))
+                    [periodId] = new ItemPersonCorrelation<EntityPeriod>(period.ItemId ?? Guid.Empty, personId, new EntityPeriod(period.End, period.Start, period.Notes))
                 };
                 // Only the seventh part of ChangeSet is set.
                 await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
