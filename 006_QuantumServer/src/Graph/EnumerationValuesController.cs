@@ -463,8 +463,8 @@ namespace Quantum.Server.Graph
 
                 var enumerationValueUpdated = frame.EnumerationValues.TryGetValue(enumerationValueId, out var storedEnumerationValue);
 
-                // The conflict check compares the stored value with the path attributeId only; the
-                // body's AttributeId is not compared here.
+                // The conflict check compares the stored value with the path attributeId, the one
+                // the value is written under.
                 if (enumerationValueUpdated && storedEnumerationValue.AttributeId != attributeId)
                 {
                     LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Conflict);
@@ -476,7 +476,7 @@ namespace Quantum.Server.Graph
                     createOrUpdateEnumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
                     {
                         {
-                            enumerationValueId, new AttributeCorrelation<Quantum.Entities.EnumerationValue>(enumerationValue.AttributeId ?? attributeId,
+                            enumerationValueId, new AttributeCorrelation<Quantum.Entities.EnumerationValue>(attributeId,
                                 new Quantum.Entities.EnumerationValue(enumerationValue.Name))
                         }
                     }), apiAccessGrantId));
