@@ -282,14 +282,19 @@ namespace Quantum.Server.Graph
 
                 if (attributeId.HasValue)
                 {
-                    // The attribute is checked through the index of value ids keyed by attribute,
-                    // so an attribute with no entry in that index gets 404 Not Found even if it
-                    // exists in the graph.
+                    // An attribute with no values has no entry in the index of value ids keyed by
+                    // attribute, so it is looked up in the snapshot and an existing enumerated
+                    // attribute gets an empty list.
                     if (!frame.EnumerationValueIdsByAttributeId.TryGetValue(attributeId.Value, out var attributeEnumerationValueIds))
                     {
-                        LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
+                        if (!frame.Attributes.TryGetValue(attributeId.Value, out var attribute) || !attribute.IsEnumeration)
+                        {
+                            LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
 
-                        return NotFound();
+                            return NotFound();
+                        }
+
+                        attributeEnumerationValueIds = new Guid[0];
                     }
 
 
