@@ -38,10 +38,10 @@ namespace Quantum.Server.Graph
     /// <returns>Value indicating authorization state, ID of the API access grant, and HTTP status code if not successful.</returns>
     protected async Task<(bool authorized, Guid apiAccessGrantId, HttpStatusCode httpStatusCode)> CheckAuthorizationAsync()
     {
-      // Query keys are matched ignoring case, so "API_KEY" also works. If the same name appears
-      // twice differing only by case, ToDictionary throws. A key that is present but not a Guid
-      // counts as missing and gets 401, not 403.
-      if (!Request.GetQueryNameValuePairs().ToDictionary(kv => kv.Key, kv => kv.Value, StringComparer.OrdinalIgnoreCase).TryGetValue("api_key", out string apiAccessGrantIdString) ||
+      // Query keys are matched ignoring case, so "API_KEY" also works. If a name repeats, its
+      // first value is used. A key that is present but not a Guid counts as missing and gets 401,
+      // not 403.
+      if (!Request.GetQueryNameValuePairs().GroupBy(kv => kv.Key, StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase).TryGetValue("api_key", out string apiAccessGrantIdString) ||
           !Guid.TryParse(apiAccessGrantIdString, out Guid apiAccessGrantId))
       {
         // The access key is read only from the query string. Headers are never consulted.
