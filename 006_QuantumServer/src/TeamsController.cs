@@ -61,10 +61,9 @@ namespace Quantum.Server {
                 return false;
             }
 
-            // Parameter names are matched ignoring case, so "API_KEY" also works. ToDictionary
-            // throws on a repeated name differing only in case; that happens outside any try
-            // block, so it is not logged as a failure.
-            var parameters = Request.GetQueryNameValuePairs().ToDictionary(kv => kv.Key, kv => kv.Value, StringComparer.OrdinalIgnoreCase);
+            // Parameter names are matched ignoring case, so "API_KEY" also works; if a name
+            // repeats, its first value is used.
+            var parameters = Request.GetQueryNameValuePairs().GroupBy(kv => kv.Key, StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase);
 
             if (!parameters.TryGetValue("api_key", out var a) || !Guid.TryParse(a, out var requestedToken)) {
                 rejectedActionStatusCode = HttpStatusCode.Unauthorized;
