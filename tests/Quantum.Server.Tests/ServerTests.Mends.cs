@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using Quantum.Transport;
+using Xunit;
+
+namespace Quantum.Server.Tests
+{
+    public partial class ServerTests
+    {
+        [Fact]
+        public async Task PairingInTheCloudFindsATeamThatIsNotLoadedWhateverTheCaseOfItsLogin()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var teamId = await TeamAsync("aperture", "glados");
+            Assert.True(await plexus.UnloadTeamTransactorAsync(teamId, DisconnectReason.ApiUnload));
+
+            var paired = await plexus.PairClientInCloudAsync("Aperture", "glados", "secret", "Desk", ClientType.GrindstoneWindowsDesktop);
+
+            Assert.NotEqual(Guid.Empty, paired.PairedClientId);
+        }
+
+        [Fact]
+        public async Task AChangeSetRejectedInAClientSessionReachesTheCaller()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var (_, clientSessionId, apiKey) = await GrantedTeamAsync("blackmesa", "gordon");
+            var gordonId = (await plexus.ApiSnapshotAsync(apiKey)).People.Single().Key;
+
+            await Assert.ThrowsAsync<ChangeSetRejectedException>(() => plexus.ApplyChangesViaClientSessionAsync(clientSessionId,
+                new PortableChangeSet(new Quantum.Entities.ChangeSet(deletePeople: new[] { gordonId }))));
+        }
+
+        [Fact]
+        public async Task TheGraphApiListsNoValuesOfANewAttributeAndKeepsAPeriodOnItsRouteItem()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var (_, _, apiKey) = await GrantedTeamAsync("massive", "chell");
+            var chellId = (await plexus.ApiSnapshotAsync(apiKey)).People.Single().Key;
+            Guid attributeId = Guid.NewGuid(), itemId = Guid.NewGuid(), otherItemId = Guid.NewGuid(), periodId = Guid.NewGuid();
+            StringContent Json(string body) => new StringContent(body, Encoding.UTF8, "application/json");
+
+            using (var client = new HttpClient())
+            {
+                await client.PutAsync($"http://127.0.0.1:8734/graph/attributes/{attributeId}?api_key={apiKey}", Json("{\"name\":\"Client\",\"isEnumeration\":true}"));
+                Assert.Equal("[]", await client.GetStringAsync($"http://127.0.0.1:8734/graph/attributes/{attributeId}/values?api_key={apiKey}"));
+                Assert.Equal("{}", await client.GetStringAsync($"http://127.0.0.1:8734/graph/attributes/{attributeId}/enumerationValues?api_key={apiKey}"));
+
+                await client.PutAsync($"http://127.0.0.1:8734/graph/items/{itemId}?api_key={apiKey}", Json("{\"name\":\"Test chamber\"}"));
+                await client.PutAsync($"http://127.0.0.1:8734/graph/items/{otherItemId}?api_key={apiKey}", Json("{\"name\":\"Incinerator\"}"));
+                var put = await client.PutAsync($"http://127.0.0.1:8734/graph/items/{itemId}/periodsByPerson/{chellId}/{periodId}?api_key={apiKey}",
+                    Json($"{{\"itemId\":\"{otherItemId}\",\"start\":\"2026-01-05T09:00:00Z\",\"end\":\"2026-01-05T10:00:00Z\"}}"));
+                Assert.Equal(HttpStatusCode.Created, put.StatusCode);
+            }
+
+            Assert.Equal(itemId, (await plexus.ApiSnapshotAsync(apiKey)).Periods[periodId].ItemId);
+        }
+    }
+}
