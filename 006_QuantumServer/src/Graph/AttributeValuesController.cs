@@ -5,6 +5,7 @@ namespace Quantum.Server.Graph
   using Quantum.Server.Api.Client;
   using Quantum.Server.Entities;
   using System.Collections.Generic;
+  using System.Globalization;
   using System.Linq;
   using System.Threading.Tasks;
   using System.Net;
@@ -350,7 +351,7 @@ namespace Quantum.Server.Graph
         // Non-enumeration attributes store that string. Enumeration attributes parse it further
         // below. A missing body makes this line throw, and the catch below turns that into a
         // failure.
-        object value = Convert.ToString(attributeValue.Value);
+        object value = Convert.ToString(attributeValue.Value, CultureInfo.InvariantCulture);
 
         // The attribute and the item must both exist in this caller's snapshot. The attribute
         // entity is kept because its IsEnumeration flag decides how the value is stored.
