@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
+using System.Globalization;
 using System.Data.Entity.Migrations;
 using System.Linq;
 using System.Security.Cryptography;
@@ -329,7 +330,7 @@ namespace Quantum.Server
                                 {
                                     ItemFreeFormAttributeId = attributeCorrelation.AttributeId,
                                     ItemId = attributeCorrelation.ObjectId,
-                                    Value = Convert.ToString(attributeValue)
+                                    Value = Convert.ToString(attributeValue, CultureInfo.InvariantCulture)
                                 };
                                 context.ItemFreeFormAttributeValues.Attach(itemFreeFormAttributeValue);
                                 context.Entry(itemFreeFormAttributeValue).Property(e => e.Value).IsModified = true;
@@ -352,7 +353,7 @@ namespace Quantum.Server
                                 InsertionTime = DateTime.UtcNow,
                                 ItemFreeFormAttributeId = attributeCorrelation.AttributeId,
                                 ItemId = attributeCorrelation.ObjectId,
-                                Value = Convert.ToString(attributeValue)
+                                Value = Convert.ToString(attributeValue, CultureInfo.InvariantCulture)
                             });
                         }
                     }
