@@ -199,6 +199,8 @@ namespace Quantum.Transport
 				// processing starts later.
 				if (IsSessionActive || IsOffline)
 				{
+					// Waiting for the processed changes waits for this set too, until a pass has taken it.
+					ClientPendingChangesProcessingClear.Reset();
 					// The processor is created on first use; after that it is re-armed to fire
 					// once after 100 ms.
 					if (ClientPendingChangeSetProcessor == null)

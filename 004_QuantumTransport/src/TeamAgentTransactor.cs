@@ -306,6 +306,7 @@ namespace Quantum.Transport
         private ConcurrentQueue<ChangeSet> ClientPendingChangeSets = new ConcurrentQueue<ChangeSet>();
         private AsyncManualResetEvent ClientPendingChangesProcessingClear = new AsyncManualResetEvent();
         private ITimer ClientPendingChangeSetProcessor;
+        private volatile bool ClientPendingChangeSetInFlight;
         private ClientHubProxyConnection HubConnection;
         private bool isSuperseded;
         private Frame LastOnlineFrame;
@@ -452,6 +453,9 @@ namespace Quantum.Transport
 
         private async void ProcessClientPendingChangeSet(object state)
         {
+            // While a pass's upload is in flight, its set is still the head of the queue: look again
+            // in 100 ms rather than send it a second time.
+            if (this.ClientPendingChangeSetInFlight) { this.ScheduleNextClientPendingChangeSetProcessing(false); return; }
             ChangeSet changeSet;
             var transmitting = false;
             // The event stays reset while a pass is running and is set again in the finally block
@@ -471,7 +475,7 @@ namespace Quantum.Transport
                     if (this.LastSync == null && !this.IsReconnecting) { return; }
                 }
                 this.StartTransmitting();
-                transmitting = true;
+                transmitting = this.ClientPendingChangeSetInFlight = true;
 
                 await this.PreCommitAsync(changeSet);
                 await proxy.ApplyChangesAsync(new PortableChangeSet(changeSet));
@@ -510,7 +514,7 @@ namespace Quantum.Transport
             }
             finally
             {
-                if (transmitting) this.StopTransmitting();
+                if (transmitting) { this.ClientPendingChangeSetInFlight = false; this.StopTransmitting(); }
                 this.ClientPendingChangesProcessingClear.Set();
             }
             // This is reached only when the try block did not return, meaning an unhandled reason
