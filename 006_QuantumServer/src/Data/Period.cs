@@ -25,8 +25,8 @@ namespace Quantum.Server.Data
         public Guid ItemId { get; set; }
 
         /// <summary>
-        /// IX_ItemPerson is a composite unique index over (ItemId, PersonId), so two periods for
-        /// the same item and person are rejected by the database, including soft-deleted rows.
+        /// EF6 ignores [Index] on navigation properties and the migrations create no IX_ItemPerson,
+        /// so nothing stops a second period of the same item and person.
         /// </summary>
         [ForeignKey("ItemId")]
         [Index("IX_ItemPerson", 1, IsUnique = true)]
