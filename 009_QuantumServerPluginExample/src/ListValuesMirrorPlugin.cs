@@ -84,22 +84,15 @@ namespace Quantum.Server.Plugin.Example
 						// file.
 						if (File.Exists (changedEntryFullPath))
 						{
-							try
+							// The read can collide with the writer that raised the event. An
+							// IOException is passed on to the caller, which then drops the
+							// event.
+							using (var textReader = new StreamReader (changedEntryFullPath))
 							{
-								// The read can collide with the writer that raised the event. An
-								// IOException is passed on to the caller, which then drops the
-								// event.
-								using (var textReader = new StreamReader (changedEntryFullPath))
-								{
-									fileContents = await textReader.ReadToEndAsync ().ConfigureAwait (continueOnCapturedContext: false);
-									// When a file is read, the directory slot stays null. Only the
-									// directory branch below sets it.
-									return (directory, attributeId, file, isAttributeName, isAttributeNotes, enumerationValueId, fileContents);
-								}
-							}
-							catch (IOException)
-							{
-								throw;
+								fileContents = await textReader.ReadToEndAsync ().ConfigureAwait (continueOnCapturedContext: false);
+								// When a file is read, the directory slot stays null. Only the
+								// directory branch below sets it.
+								return (directory, attributeId, file, isAttributeName, isAttributeNotes, enumerationValueId, fileContents);
 							}
 						}
 					}
