@@ -348,7 +348,7 @@ namespace Quantum.Server
 		{
 			try
 			{
-				TimeSpan reuqestAccessWindow = Config.Current.ClientRequestAccessWindow;
+				TimeSpan requestAccessWindow = Config.Current.ClientRequestAccessWindow;
 				ConcurrentDictionary<System.Net.IPAddress, List<DateTime>> failedRequestAccessAttemptsByIp = FailedRequestAccessAttempts;
 				if(failedRequestAccessAttemptsByIp == null)
 				{
@@ -368,7 +368,7 @@ namespace Quantum.Server
 						// because the test is "timestamp + window <= now".
 						lock(timestamps)
 						{
-							timestamps.RemoveAll(f => f + reuqestAccessWindow <= DateTime.UtcNow);
+							timestamps.RemoveAll(f => f + requestAccessWindow <= DateTime.UtcNow);
 							if(!timestamps.Any())
 							{
 								ipAddressesToRemove.Add(ipAddress);
