@@ -200,17 +200,17 @@ namespace Quantum.Server
 			MaintenanceTimer = new System.Threading.Timer(MaintenanceTimerCallback, null, TimeSpan.FromMinutes(1), TimeSpan.FromMilliseconds(-1));
 
 			// listen for events
-			IFlowStacksManager flowStackManager = Host.Current.FlowStacksManager;
+			IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
 			// Each handler forwards one session event to the SignalR client that owns that
 			// session.
-			flowStackManager.ClientSessionAdminIdsChangedAsync += FlowStackManager_ClientSessionAdminIdsChangedAsync;
-			flowStackManager.ClientSessionChangesAppliedAsync += FlowStackManager_ClientSessionChangesAppliedAsync;
-			flowStackManager.ClientSessionDisconnectingAsync += FlowStackManager_ClientSessionDisconnectingAsync;
-			flowStackManager.ClientSessionExtrapolatedSuperviseesUpdatedAsync += FlowStackManager_ClientSessionExtrapolatedSuperviseesUpdatedAsync;
-			flowStackManager.ClientSessionFrameRefreshedAsync += FlowStackManager_ClientSessionFrameRefreshedAsync;
-			flowStackManager.ClientSessionPermissionsChangedAsync += FlowStackManager_ClientSessionPermissionsChangedAsync;
-			flowStackManager.ClientSessionTimingControlDesignatedAsync += FlowStackManager_ClientSessionTimingControlDesignatedAsync;
-			flowStackManager.ClientSessionTimingControlLostAsync += FlowStackManager_ClientSessionTimingControlLostAsync;
+			flowStacksManager.ClientSessionAdminIdsChangedAsync += FlowStackManager_ClientSessionAdminIdsChangedAsync;
+			flowStacksManager.ClientSessionChangesAppliedAsync += FlowStackManager_ClientSessionChangesAppliedAsync;
+			flowStacksManager.ClientSessionDisconnectingAsync += FlowStackManager_ClientSessionDisconnectingAsync;
+			flowStacksManager.ClientSessionExtrapolatedSuperviseesUpdatedAsync += FlowStackManager_ClientSessionExtrapolatedSuperviseesUpdatedAsync;
+			flowStacksManager.ClientSessionFrameRefreshedAsync += FlowStackManager_ClientSessionFrameRefreshedAsync;
+			flowStacksManager.ClientSessionPermissionsChangedAsync += FlowStackManager_ClientSessionPermissionsChangedAsync;
+			flowStacksManager.ClientSessionTimingControlDesignatedAsync += FlowStackManager_ClientSessionTimingControlDesignatedAsync;
+			flowStacksManager.ClientSessionTimingControlLostAsync += FlowStackManager_ClientSessionTimingControlLostAsync;
 		}
 		/// <summary>
 		/// Undoes everything done in Host_InstanceStarted. Pairing methods then fail while the
@@ -226,15 +226,15 @@ namespace Quantum.Server
 
 			// Every handler must be detached, or the next start would attach it again and each
 			// event would be pushed twice.
-			IFlowStacksManager flowStackManager = Host.Current.FlowStacksManager;
-			flowStackManager.ClientSessionAdminIdsChangedAsync -= FlowStackManager_ClientSessionAdminIdsChangedAsync;
-			flowStackManager.ClientSessionChangesAppliedAsync -= FlowStackManager_ClientSessionChangesAppliedAsync;
-			flowStackManager.ClientSessionDisconnectingAsync -= FlowStackManager_ClientSessionDisconnectingAsync;
-			flowStackManager.ClientSessionExtrapolatedSuperviseesUpdatedAsync -= FlowStackManager_ClientSessionExtrapolatedSuperviseesUpdatedAsync;
-			flowStackManager.ClientSessionFrameRefreshedAsync -= FlowStackManager_ClientSessionFrameRefreshedAsync;
-			flowStackManager.ClientSessionPermissionsChangedAsync -= FlowStackManager_ClientSessionPermissionsChangedAsync;
-			flowStackManager.ClientSessionTimingControlDesignatedAsync -= FlowStackManager_ClientSessionTimingControlDesignatedAsync;
-			flowStackManager.ClientSessionTimingControlLostAsync -= FlowStackManager_ClientSessionTimingControlLostAsync;
+			IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+			flowStacksManager.ClientSessionAdminIdsChangedAsync -= FlowStackManager_ClientSessionAdminIdsChangedAsync;
+			flowStacksManager.ClientSessionChangesAppliedAsync -= FlowStackManager_ClientSessionChangesAppliedAsync;
+			flowStacksManager.ClientSessionDisconnectingAsync -= FlowStackManager_ClientSessionDisconnectingAsync;
+			flowStacksManager.ClientSessionExtrapolatedSuperviseesUpdatedAsync -= FlowStackManager_ClientSessionExtrapolatedSuperviseesUpdatedAsync;
+			flowStacksManager.ClientSessionFrameRefreshedAsync -= FlowStackManager_ClientSessionFrameRefreshedAsync;
+			flowStacksManager.ClientSessionPermissionsChangedAsync -= FlowStackManager_ClientSessionPermissionsChangedAsync;
+			flowStacksManager.ClientSessionTimingControlDesignatedAsync -= FlowStackManager_ClientSessionTimingControlDesignatedAsync;
+			flowStacksManager.ClientSessionTimingControlLostAsync -= FlowStackManager_ClientSessionTimingControlLostAsync;
 		}
 
 		/// <summary>

@@ -33,15 +33,15 @@ namespace Quantum.Server
 			if (Request.GetQueryNameValuePairs().GroupBy(kv => kv.Key, StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.First().Value, StringComparer.OrdinalIgnoreCase).TryGetValue("api_key", out var apiAccessGrantIdString) == false || Guid.TryParse(apiAccessGrantIdString, out var apiAccessGrantId) == false)
 				return Unauthorized();
 
-			var fsm = Host.Current.FlowStacksManager;
+			var flowStacksManager = Host.Current.FlowStacksManager;
 
 			// A well-formed key that the manager rejects yields 403 rather than 401.
-			if (await fsm.ApiAccessGrantIdIsValidAsync(apiAccessGrantId) == false)
+			if (await flowStacksManager.ApiAccessGrantIdIsValidAsync(apiAccessGrantId) == false)
 				return StatusCode(HttpStatusCode.Forbidden);
 
 			// Order of cases matters: a boxed HttpStatusCode must be caught before the general
 			// object case, and only a null result reaches the bare Ok().
-			switch (await fsm.ApiRequestForPluginAsync(apiAccessGrantId, pluginId, Request))
+			switch (await flowStacksManager.ApiRequestForPluginAsync(apiAccessGrantId, pluginId, Request))
 			{
 				case HttpStatusCode statusCode: return StatusCode(statusCode);
 				case HttpResponseMessage responseMessage: return ResponseMessage(responseMessage);

@@ -57,10 +57,10 @@ namespace Quantum.Server.Graph
 
       try
       {
-        var fsm = Host.Current.FlowStacksManager;
+        var flowStacksManager = Host.Current.FlowStacksManager;
         // The snapshot is taken per access grant, so the lookups below see only what this caller's
         // grant exposes.
-        var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+        var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 
         var attributeObjectKey = new AttributeObjectCompositeKey(attributeId, itemId);
         
@@ -76,7 +76,7 @@ namespace Quantum.Server.Graph
 
         // The key is queued as dropped from the frame through the change manager. The change is
         // applied asynchronously, so the response is 202 rather than 200 or 204.
-        await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(deleteAttributeValues: new [] {attributeObjectKey}), apiAccessGrantId));
+        await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(deleteAttributeValues: new [] {attributeObjectKey}), apiAccessGrantId));
 
         LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
         return StatusCode(HttpStatusCode.Accepted);
@@ -343,8 +343,8 @@ namespace Quantum.Server.Graph
 
       try
       {
-        var fsm = Host.Current.FlowStacksManager;
-        var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+        var flowStacksManager = Host.Current.FlowStacksManager;
+        var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 
         var attributeObjectKey = new AttributeObjectCompositeKey(attributeId, itemId);
         // The body value is turned into a string first, whatever JSON type it arrived as.
@@ -384,7 +384,7 @@ namespace Quantum.Server.Graph
         // Only the single key is sent, so other values of the same attribute or item are left
         // unchanged. For an enumeration attribute, the boxed Guid parsed above is unboxed here and
         // stored as a Guid.
-        await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(createOrUpdateAttributeValues: new Dictionary<AttributeObjectCompositeKey, object> { [attributeObjectKey] = attribute.IsEnumeration ? (Guid)value : value }), apiAccessGrantId));
+        await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(createOrUpdateAttributeValues: new Dictionary<AttributeObjectCompositeKey, object> { [attributeObjectKey] = attribute.IsEnumeration ? (Guid)value : value }), apiAccessGrantId));
 
         if (attributeValueUpdated)
         {

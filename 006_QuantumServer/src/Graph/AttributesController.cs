@@ -39,9 +39,9 @@ namespace Quantum.Server.Graph
 
 			try
 			{
-				var fsm = Host.Current.FlowStacksManager;
+				var flowStacksManager = Host.Current.FlowStacksManager;
 
-				var frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+				var frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 
 				// The existence check uses the grant's own snapshot, so an attribute outside that
 				// view gets 404 and not a deletion request.
@@ -54,7 +54,7 @@ namespace Quantum.Server.Graph
 
 				// The deletion goes through a change set tied to the grant rather than straight to
 				// storage; 202 shows it is accepted and not yet confirmed as applied.
-				await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(deleteAttributes: new[] { attributeId }), apiAccessGrantId));
+				await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(deleteAttributes: new[] { attributeId }), apiAccessGrantId));
 
 				LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
 
@@ -167,16 +167,16 @@ namespace Quantum.Server.Graph
 
 			try
 			{
-				var fsm = Host.Current.FlowStacksManager;
+				var flowStacksManager = Host.Current.FlowStacksManager;
 
-				var frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+				var frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 				// Whether the attribute existed is read before the change is applied; checking
 				// afterwards would always find it and never return 201.
 				var attributeUpdated = frame.Attributes.ContainsKey(attributeId);
 
 				// The same change set serves both create and update: the stored attribute is fully
 				// replaced by the body's three fields, with no partial merge.
-				await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(createOrUpdateAttributes: new Dictionary<Guid, Quantum.Entities.Attribute> { { attributeId, new Quantum.Entities.Attribute(attribute.Name, attribute.Notes, attribute.IsEnumeration) } }), apiAccessGrantId));
+				await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(createOrUpdateAttributes: new Dictionary<Guid, Quantum.Entities.Attribute> { { attributeId, new Quantum.Entities.Attribute(attribute.Name, attribute.Notes, attribute.IsEnumeration) } }), apiAccessGrantId));
 
 				// 204 for an existing id and 201 for a new one are decided only by the earlier
 				// snapshot; another writer acting between the two calls can make this outcome

@@ -47,8 +47,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                var fsm = Host.Current.FlowStacksManager;
-                var frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+                var flowStacksManager = Host.Current.FlowStacksManager;
+                var frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 
                 // The value is looked up only to decide between 404 Not Found and 202 Accepted;
                 // the delete itself is sent by id. 202 is returned because the change is submitted
@@ -62,7 +62,7 @@ namespace Quantum.Server.Graph
 
                 // The change set carries only the id to delete and is applied under the caller's
                 // access grant, the same grant that was used to take the snapshot.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
                     deleteEnumerationValues: new[] {enumerationValueId}), apiAccessGrantId));
 
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
@@ -102,8 +102,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                var fsm = Host.Current.FlowStacksManager;
-                var frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+                var flowStacksManager = Host.Current.FlowStacksManager;
+                var frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 
                 // The value must exist and belong to the attribute named in the path; a value that
                 // exists under a different attribute is reported as 404 Not Found, so this route
@@ -118,7 +118,7 @@ namespace Quantum.Server.Graph
                     return NotFound();
                 }
 
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
                     deleteEnumerationValues: new[] {enumerationValueId}), apiAccessGrantId));
 
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
@@ -367,8 +367,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                var fsm = Host.Current.FlowStacksManager;
-                var frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+                var flowStacksManager = Host.Current.FlowStacksManager;
+                var frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
                 // A missing AttributeId becomes Guid.Empty, so the attribute lookup below fails
                 // and the call answers 409 Conflict rather than throwing; this route has no
                 // attribute in its path to fall back on.
@@ -397,7 +397,7 @@ namespace Quantum.Server.Graph
                     return Conflict();
                 }
 
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
                     createOrUpdateEnumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
                     {
                         {
@@ -453,8 +453,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                var fsm = Host.Current.FlowStacksManager;
-                var frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+                var flowStacksManager = Host.Current.FlowStacksManager;
+                var frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
 
                 // On this route a missing or non-enumerated attribute is reported as 404 Not
                 // Found, whereas the route without an attribute in the path reports the same case
@@ -477,7 +477,7 @@ namespace Quantum.Server.Graph
                     return Conflict();
                 }
 
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(
                     createOrUpdateEnumerationValues: new Dictionary<Guid, AttributeCorrelation<Quantum.Entities.EnumerationValue>>
                     {
                         {

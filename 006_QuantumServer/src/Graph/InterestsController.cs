@@ -53,8 +53,8 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        Frame frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        Frame frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
         // Existence is checked against this snapshot. The removal is sent as a separate change
         // set.
         if (!frame.Interests.ContainsKey(interestId)) {
@@ -62,7 +62,7 @@ namespace Quantum.Server.Graph {
           return NotFound();
         }
         // The change set carries the grant id so the change is attributed to this API access.
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               deleteInterests: new Guid[] { interestId }
@@ -94,15 +94,15 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        IndexedFrame indexedFrame = await fsm.ApiIndexedSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        IndexedFrame indexedFrame = await flowStacksManager.ApiIndexedSnapshotAsync(apiAccessGrantId);
         // The interest must be listed under this item in the index. Otherwise the response is 404
         // even if the interest exists under another item.
         if (!indexedFrame.InterestIdsByItemId.TryGetValue(itemId, out IReadOnlyList<Guid> interestIds) || !interestIds.Contains(interestId)) {
           LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
           return NotFound();
         }
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               deleteInterests: new Guid[] { interestId }
@@ -131,14 +131,14 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        IndexedFrame indexedFrame = await fsm.ApiIndexedSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        IndexedFrame indexedFrame = await flowStacksManager.ApiIndexedSnapshotAsync(apiAccessGrantId);
         // The interest must be listed under this person. Otherwise the response is 404.
         if (!indexedFrame.InterestIdsByPersonId.TryGetValue(personId, out IReadOnlyList<Guid> interestIds) || !interestIds.Contains(interestId)) {
           LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
           return NotFound();
         }
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               deleteInterests: new Guid[] { interestId }
@@ -171,8 +171,8 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        IndexedFrame indexedFrame = await fsm.ApiIndexedSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        IndexedFrame indexedFrame = await flowStacksManager.ApiIndexedSnapshotAsync(apiAccessGrantId);
         // The conditions must stay joined by || in this order. personIdInterests is only read
         // after its TryGetValue has run, and HasIntersection only runs when both lists were found.
         if (
@@ -183,7 +183,7 @@ namespace Quantum.Server.Graph {
           LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.NotFound);
           return NotFound();
         }
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               deleteInterests: new Guid[] { intersection.First() }
@@ -462,8 +462,8 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        Frame frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        Frame frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
         // A null id in the body becomes Guid.Empty so ContainsKey receives a non-null Guid.
         Guid itemId = interest.ItemId ?? Guid.Empty, personId = interest.PersonId ?? Guid.Empty;
         // Both the item and the person must exist in the snapshot before an interest can point at
@@ -475,7 +475,7 @@ namespace Quantum.Server.Graph {
         // This is read before the change is applied, so it reflects whether the id existed. That
         // decides between 204 (update) and 201 (create).
         bool interestUpdated = frame.Interests.ContainsKey(interestId);
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               createOrUpdateInterests: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
@@ -535,8 +535,8 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        Frame frame = await fsm.ApiSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        Frame frame = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId);
         // The body's ItemId or PersonId wins over the route id. If both are absent, Guid.Empty is
         // used so the dictionary lookup below gets a value instead of null. For example, a body
         // with PersonId P on route items/I gives the pair (I, P).
@@ -549,7 +549,7 @@ namespace Quantum.Server.Graph {
         // This is captured from the snapshot taken before the write, which is what makes the
         // 201/204 choice possible.
         bool interestUpdated = frame.Interests.ContainsKey(interestId);
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               createOrUpdateInterests: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {
@@ -596,8 +596,8 @@ namespace Quantum.Server.Graph {
         return StatusCode(status);
       }
       try {
-        IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-        IndexedFrame indexedFrame = await fsm.ApiIndexedSnapshotAsync(apiAccessGrantId);
+        IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+        IndexedFrame indexedFrame = await flowStacksManager.ApiIndexedSnapshotAsync(apiAccessGrantId);
         // An id in the body takes precedence over the route value. The route ids are not nullable,
         // so no fallback to Guid.Empty is needed here.
         Guid itemIdToUse = interest.ItemId ?? itemId, personIdToUse = interest.PersonId ?? personId;
@@ -625,7 +625,7 @@ namespace Quantum.Server.Graph {
           // No interest links this pair yet, so a fresh id is created and the call answers 201.
           interestIdToUse = Guid.NewGuid();
         }
-        await fsm.ApiApplyChangesAsync(
+        await flowStacksManager.ApiApplyChangesAsync(
           new ApiInitiatedChangeSet(
             new ChangeSet(
               createOrUpdateInterests: new Dictionary<Guid, ItemPersonCorrelation<Quantum.Entities.Interest>>() {

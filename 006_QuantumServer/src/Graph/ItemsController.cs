@@ -52,10 +52,10 @@ namespace Quantum.Server.Graph
 			try
 			{
 				// evaluate request
-				var fsm = Host.Current.FlowStacksManager;
+				var flowStacksManager = Host.Current.FlowStacksManager;
 				// The existence check runs against the snapshot for this grant, not against the
 				// applied state, so a change made after the snapshot is taken is not seen here.
-				Frame frame = await fsm.ApiSnapshotAsync( apiAccessGrantId );
+				Frame frame = await flowStacksManager.ApiSnapshotAsync( apiAccessGrantId );
 				// An unknown ID returns 404 without building a change set, so deleting twice gives
 				// 202 and then 404.
 				if ( !frame.Items.ContainsKey( itemId ) )
@@ -75,7 +75,7 @@ namespace Quantum.Server.Graph
 						apiAccessGrantId );
 
 				// apply changes
-				await fsm.ApiApplyChangesAsync( changes );
+				await flowStacksManager.ApiApplyChangesAsync( changes );
 
 				// log completion
 				LogApiMethodInvocationFinished( loggingMethod, loggingParameters, HttpStatusCode.Accepted );
@@ -221,8 +221,8 @@ namespace Quantum.Server.Graph
 			try
 			{
 				// evaluate request
-				var fsm = Host.Current.FlowStacksManager;
-				Frame frame = await fsm.ApiSnapshotAsync( apiAccessGrantId );
+				var flowStacksManager = Host.Current.FlowStacksManager;
+				Frame frame = await flowStacksManager.ApiSnapshotAsync( apiAccessGrantId );
 				// Whether the call counts as create or update is decided from the snapshot before
 				// the change is applied, and that decision alone picks 201 or 204 below.
 				bool itemUpdated = frame.Items.ContainsKey( itemId );
@@ -242,7 +242,7 @@ namespace Quantum.Server.Graph
 						apiAccessGrantId );
 
 				// apply changes
-				await fsm.ApiApplyChangesAsync( changes );
+				await flowStacksManager.ApiApplyChangesAsync( changes );
 
 				// log completion
 				if ( itemUpdated )

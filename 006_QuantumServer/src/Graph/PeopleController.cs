@@ -50,8 +50,8 @@ namespace Quantum.Server.Graph
 			try
 			{
 				// evaluate request
-				var fsm = Host.Current.FlowStacksManager;
-				Frame frame = await fsm.ApiSnapshotAsync( apiAccessGrantId );
+				var flowStacksManager = Host.Current.FlowStacksManager;
+				Frame frame = await flowStacksManager.ApiSnapshotAsync( apiAccessGrantId );
 				// Existence is judged on this grant's snapshot; an unknown ID gets 404 and no
 				// change set is sent.
 				if ( !frame.People.ContainsKey( personId ) )
@@ -71,7 +71,7 @@ namespace Quantum.Server.Graph
 						apiAccessGrantId );
 
 				// apply changes
-				await fsm.ApiApplyChangesAsync( changes );
+				await flowStacksManager.ApiApplyChangesAsync( changes );
 
 				// log completion
 				LogApiMethodInvocationFinished( loggingMethod, loggingParameters, HttpStatusCode.Accepted );
@@ -210,8 +210,8 @@ namespace Quantum.Server.Graph
 			try
 			{
 				// evaluate request
-				var fsm = Host.Current.FlowStacksManager;
-				Frame frame = await fsm.ApiSnapshotAsync( apiAccessGrantId );
+				var flowStacksManager = Host.Current.FlowStacksManager;
+				Frame frame = await flowStacksManager.ApiSnapshotAsync( apiAccessGrantId );
 				// The existing entity is kept so its WentAway value can be carried over; the same
 				// lookup also decides between 201 and 204.
 				bool personUpdated = frame.People.TryGetValue( personId, out Person p );
@@ -231,7 +231,7 @@ namespace Quantum.Server.Graph
 						apiAccessGrantId );
 
 				// apply changes
-				await fsm.ApiApplyChangesAsync( changes );
+				await flowStacksManager.ApiApplyChangesAsync( changes );
 
 				// log completion
 				if ( personUpdated )

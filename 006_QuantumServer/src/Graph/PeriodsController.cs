@@ -61,10 +61,10 @@ namespace Quantum.Server.Graph
             {
                 // The manager comes from the host singleton and is never created per request. Both
                 // the snapshot and the change go through this one instance.
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
                 // The snapshot is requested for the caller's access grant, so only periods visible
                 // through that grant can be found.
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 // Existence is the only test on this route: any visible period can be marked,
                 // whatever its item or person.
                 if (!snapshot.Periods.ContainsKey(periodId))
@@ -75,7 +75,7 @@ namespace Quantum.Server.Graph
                 // ChangeSet takes its parts by position. Here every part is null except the
                 // fourteenth, which lists the period identifiers to delete, so only this one
                 // period is touched.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
                     new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, new[] {periodId}, null, null),
                     apiAccessGrantId)).ConfigureAwait(false);
                 // Accepted, not OK or NoContent, is returned because the period is only marked for
@@ -125,8 +125,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 // The period must exist and also belong to both the item and the person in the
                 // route. A period reached through the wrong parent path gets NotFound even though
                 // it exists.
@@ -137,7 +137,7 @@ namespace Quantum.Server.Graph
                 } //if
                 // This change set has the same shape as the one on the plain period route: only
                 // the fourteenth part, the deletion list, is set.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
                     new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, new[] {periodId}, null, null),
                     apiAccessGrantId)).ConfigureAwait(false);
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
@@ -180,8 +180,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 // Only the item is matched here, and the stored person is ignored. For example, a
                 // period stored under item A with any person is deleted through
                 // items/A/periods/{id}, but not through items/B/periods/{id}.
@@ -192,7 +192,7 @@ namespace Quantum.Server.Graph
                 } //if
                 // The change set is built on one line here, but it has the same shape as on the
                 // other delete routes.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, new[] {periodId}, null, null), apiAccessGrantId)).ConfigureAwait(false);
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, new[] {periodId}, null, null), apiAccessGrantId)).ConfigureAwait(false);
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
                 return StatusCode(HttpStatusCode.Accepted);
             } //try
@@ -231,8 +231,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 // Only the person is matched here, and the stored item is ignored.
                 if (!snapshot.Periods.TryGetValue(periodId, out var correlation) || correlation.PersonId != personId)
                 {
@@ -240,7 +240,7 @@ namespace Quantum.Server.Graph
                     return NotFound();
                 } //if
                 // Only the deletion list, the fourteenth part, is set.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, new[] {periodId}, null, null), apiAccessGrantId)).ConfigureAwait(false);
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(new ChangeSet(null, null, null, null, null, null, null, null, null, null, null, null, null, new[] {periodId}, null, null), apiAccessGrantId)).ConfigureAwait(false);
                 LogApiMethodInvocationFinished(loggingMethod, loggingParameters, HttpStatusCode.Accepted);
                 return StatusCode(HttpStatusCode.Accepted);
             } //try
@@ -676,10 +676,10 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
                 // This snapshot is taken before the change is applied. It decides the status code
                 // and is not refreshed afterwards.
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 // Whether the period already existed picks the response: NoContent for an update
                 // and Created for a new period.
                 bool periodUpdated = snapshot.Periods.ContainsKey(periodId);
@@ -691,7 +691,7 @@ namespace Quantum.Server.Graph
                 };
                 // The seventh part of ChangeSet carries the correlations to create or update. All
                 // other parts are null.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
                     new ChangeSet(null, null, null, null, null, null, periodCorrelationsToCreateOrUpdate, null, null, null, null, null, null, null, null, null),
                     apiAccessGrantId)).ConfigureAwait(false);
                 // This branch uses the existence flag from the earlier snapshot, not the result of
@@ -752,8 +752,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 // A single lookup gives both the existence flag and the stored correlation, which
                 // the ownership check below needs.
                 bool periodUpdated = snapshot.Periods.TryGetValue(periodId, out ItemPersonCorrelation<EntityPeriod> periodCorrelation);
@@ -770,7 +770,7 @@ namespace Quantum.Server.Graph
                     [periodId] = new ItemPersonCorrelation<EntityPeriod>(itemId, personId, new EntityPeriod(period.End, period.Start, period.Notes))
                 };
                 // Only the seventh part, the create-or-update correlations, is set.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
                     new ChangeSet(null, null, null, null, null, null, periodCorrelationsToCreateOrUpdate, null, null, null, null, null, null, null, null, null),
                     apiAccessGrantId)).ConfigureAwait(false);
                 // NoContent or Created depends on the flag read before the change was applied.
@@ -826,8 +826,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 bool periodUpdated = snapshot.Periods.TryGetValue(periodId, out ItemPersonCorrelation<EntityPeriod> periodCorrelation);
                 // Only the item is checked. The person is neither required to exist nor compared
                 // with the stored period.
@@ -841,7 +841,7 @@ namespace Quantum.Server.Graph
                     [periodId] = new ItemPersonCorrelation<EntityPeriod>(itemId, period.PersonId ?? Guid.Empty, new EntityPeriod(period.End, period.Start, period.Notes))
                 };
                 // Only the seventh part of ChangeSet is set.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
                     new ChangeSet(null, null, null, null, null, null, periodCorrelationsToCreateOrUpdate, null, null, null, null, null, null, null, null, null),
                     apiAccessGrantId)).ConfigureAwait(false);
                 if (periodUpdated)
@@ -895,8 +895,8 @@ namespace Quantum.Server.Graph
 
             try
             {
-                IFlowStacksManager fsm = Host.Current.FlowStacksManager;
-                var snapshot = await fsm.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
+                IFlowStacksManager flowStacksManager = Host.Current.FlowStacksManager;
+                var snapshot = await flowStacksManager.ApiSnapshotAsync(apiAccessGrantId).ConfigureAwait(false);
                 bool periodUpdated = snapshot.Periods.TryGetValue(periodId, out ItemPersonCorrelation<EntityPeriod> periodCorrelation);
                 // Only the person is checked. The item is neither required to exist nor compared
                 // with the stored period.
@@ -910,7 +910,7 @@ namespace Quantum.Server.Graph
                     [periodId] = new ItemPersonCorrelation<EntityPeriod>(period.ItemId ?? Guid.Empty, personId, new EntityPeriod(period.End, period.Start, period.Notes))
                 };
                 // Only the seventh part of ChangeSet is set.
-                await fsm.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
+                await flowStacksManager.ApiApplyChangesAsync(new ApiInitiatedChangeSet(
                     new ChangeSet(null, null, null, null, null, null, periodCorrelationsToCreateOrUpdate, null, null, null, null, null, null, null, null, null),
                     apiAccessGrantId)).ConfigureAwait(false);
                 if (periodUpdated)
