@@ -211,11 +211,10 @@ namespace Quantum.Server {
 			// without the stability lock waiting for delivery.
 			return StabilityLockFlowStackAsync<System.Runtime.CompilerServices.ConfiguredTaskAwaitable>(async () => {
 				var serv = (Plexus)Host.Current.FlowStacksManager;
-				var x = ClientSessionId;
 				// The whole snapshot is sent, leaving the client to recompute its state from it.
 				var result = new PortableFrame(await SnapshotAsync().ConfigureAwait(false));
 				var pct = await GetRegistrarAsync<PairedClientTransactor>().ConfigureAwait(false);
-				return serv.RaiseClientSessionFrameRefreshedAsync(x, result, pct.LastSync.Ticks).ConfigureAwait(false);
+				return serv.RaiseClientSessionFrameRefreshedAsync(ClientSessionId, result, pct.LastSync.Ticks).ConfigureAwait(false);
 			});
 		}
 
@@ -376,10 +375,9 @@ namespace Quantum.Server {
 		private Task RaiseClientSessionChangesAppliedAsync(ChangeSet changeSet) {
 			return StabilityLockFlowStackAsync(async delegate {
 				var serv = (Plexus)Host.Current.FlowStacksManager;
-				var x = ClientSessionId;
 				var result = new PortableChangeSet(changeSet);
 				var pct = await GetRegistrarAsync<PairedClientTransactor>().ConfigureAwait(false);
-				await serv.RaiseClientSessionChangesAppliedAsync(x, result, pct.LastSync.Ticks).ConfigureAwait(false);
+				await serv.RaiseClientSessionChangesAppliedAsync(ClientSessionId, result, pct.LastSync.Ticks).ConfigureAwait(false);
 			});
 		}
 
