@@ -210,11 +210,11 @@ namespace Quantum.Server {
 			// The send task is returned configured and not awaited, so the refresh is raised
 			// without the stability lock waiting for delivery.
 			return StabilityLockFlowStackAsync<System.Runtime.CompilerServices.ConfiguredTaskAwaitable>(async () => {
-				var serv = (Plexus)Host.Current.FlowStacksManager;
+				var plexus = (Plexus)Host.Current.FlowStacksManager;
 				// The whole snapshot is sent, leaving the client to recompute its state from it.
 				var result = new PortableFrame(await SnapshotAsync().ConfigureAwait(false));
 				var pct = await GetRegistrarAsync<PairedClientTransactor>().ConfigureAwait(false);
-				return serv.RaiseClientSessionFrameRefreshedAsync(ClientSessionId, result, pct.LastSync.Ticks).ConfigureAwait(false);
+				return plexus.RaiseClientSessionFrameRefreshedAsync(ClientSessionId, result, pct.LastSync.Ticks).ConfigureAwait(false);
 			});
 		}
 
@@ -374,10 +374,10 @@ namespace Quantum.Server {
 
 		private Task RaiseClientSessionChangesAppliedAsync(ChangeSet changeSet) {
 			return StabilityLockFlowStackAsync(async delegate {
-				var serv = (Plexus)Host.Current.FlowStacksManager;
+				var plexus = (Plexus)Host.Current.FlowStacksManager;
 				var result = new PortableChangeSet(changeSet);
 				var pct = await GetRegistrarAsync<PairedClientTransactor>().ConfigureAwait(false);
-				await serv.RaiseClientSessionChangesAppliedAsync(ClientSessionId, result, pct.LastSync.Ticks).ConfigureAwait(false);
+				await plexus.RaiseClientSessionChangesAppliedAsync(ClientSessionId, result, pct.LastSync.Ticks).ConfigureAwait(false);
 			});
 		}
 
