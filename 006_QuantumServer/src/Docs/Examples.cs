@@ -274,14 +274,14 @@ namespace Quantum.Server.Docs
             // Start and End come from the stored Period as seeded. For each seeded period the
             // first date is later than the second. Notes may be null, as they are for the James
             // Smith period.
-            var pop = frame.Periods.First().Value;
+            var period = frame.Periods.First().Value;
             return new Api.Client.Period
             {
-                End = pop.CorrelatedEntity.End,
-                ItemId = pop.ItemId,
-                Notes = pop.CorrelatedEntity.Notes,
-                PersonId = pop.PersonId,
-                Start = pop.CorrelatedEntity.Start
+                End = period.CorrelatedEntity.End,
+                ItemId = period.ItemId,
+                Notes = period.CorrelatedEntity.Notes,
+                PersonId = period.PersonId,
+                Start = period.CorrelatedEntity.Start
             };
         }
     }
