@@ -61,7 +61,7 @@ namespace Quantum.Server.Plugin.Example
 
                             // A Guid value means a list property, where the value is the id of the
                             // chosen list value. A string value means a text property.
-                            if (((object)objectUpdate) is Guid objectUpdateValue)
+                            if (objectUpdate is Guid objectUpdateValue)
                             {
                                 // The old list value is named from originalState and the new one
                                 // from newState. This way a list value that only exists after the
@@ -73,18 +73,18 @@ namespace Quantum.Server.Plugin.Example
                                     + " from "
                                     + originalState.EnumerationValues[(Guid)((object)originalValue)]
                                         .CorrelatedEntity.Name
-                                    + " (" + ((object)originalValue) + ") to "
+                                    + " (" + originalValue + ") to "
                                     + newState.EnumerationValues[objectUpdateValue]
                                         .CorrelatedEntity.Name
                                     + " (" + objectUpdateValue + ")";
                             }
-                            else if (((object)objectUpdate) is string objectUpdateStringValue)
+                            else if (objectUpdate is string objectUpdateStringValue)
                             {
                                 return "updated property " + firstAttribute.Name
                                     + " (" + kvp.Key + ")"
                                     + " value for item " + originalState.Items[attributeObjectKey.ObjectId].Name
                                     + " (" + attributeObjectKey.ObjectId + ")"
-                                    + " from \"" + ((object)originalValue) + "\" to \""
+                                    + " from \"" + originalValue + "\" to \""
                                     + objectUpdateStringValue + "\"";
                             }
                             else
@@ -145,7 +145,7 @@ namespace Quantum.Server.Plugin.Example
                             Attribute firstAttribute = newState.Attributes[
                                 attributeObjectKey.AttributeId];
 
-                            if (((object)attributeValue) is Guid attributeValueGuid)
+                            if (attributeValue is Guid attributeValueGuid)
                             {
                                 return "set list property " + firstAttribute.Name
                                     + " (" + attributeObjectKey.AttributeId + ")"
@@ -154,7 +154,7 @@ namespace Quantum.Server.Plugin.Example
                                     + " to " + newState.EnumerationValues[attributeValueGuid].CorrelatedEntity.Name
                                     + " (" + attributeValueGuid + ")";
                             }
-                            else if (((object)attributeValue) is string attributeValueString)
+                            else if (attributeValue is string attributeValueString)
                             {
                                 return "set property " + firstAttribute.Name
                                     + " (" + attributeObjectKey.AttributeId + ")"
@@ -245,7 +245,7 @@ namespace Quantum.Server.Plugin.Example
                         AttributeObjectCompositeKey attributeObjectKey = (AttributeObjectCompositeKey)((object)key);
                         object attributeValue = originalState.AttributeValues[attributeObjectKey];
 
-                        if (((object)attributeValue) is Guid attributeValueGuid)
+                        if (attributeValue is Guid attributeValueGuid)
                         {
                             description = "list property \"" + originalState.Attributes[
                                 attributeObjectKey.AttributeId].Name
@@ -256,7 +256,7 @@ namespace Quantum.Server.Plugin.Example
                                     attributeValueGuid].CorrelatedEntity.Name
                                 + "\" (" + attributeValueGuid.ToString("N") + ")";
                         }
-                        else if (((object)attributeValue) is string attributeValueString)
+                        else if (attributeValue is string attributeValueString)
                         {
                             description = "property \"" + originalState.Attributes[
                                 attributeObjectKey.AttributeId].Name
