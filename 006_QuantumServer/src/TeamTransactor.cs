@@ -599,8 +599,7 @@ namespace Quantum.Server
                 foreach (var p in this.Plugins.Values)
                     await p.OnChangeSetApplyingAsync(changesToBeApplied).ConfigureAwait(false);
 
-            var result = await base.ProcessChangesBeforeApplicationAsync(changesToBeApplied).ConfigureAwait(false);
-            return result;
+            return await base.ProcessChangesBeforeApplicationAsync(changesToBeApplied).ConfigureAwait(false);
         }
         protected override async Task ProcessChangeApplicationRejectedAsync(ChangeSetRejectedException ex)
         {
