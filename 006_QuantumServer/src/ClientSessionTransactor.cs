@@ -230,8 +230,8 @@ namespace Quantum.Server {
 
 		public Task<PairedClientDescription[]> GetOwnPairedClientsAsync() {
 			return StabilityLockFlowStackAsync(async delegate {
-				var cs = await (await GetRegistrarAsync<PersonTransactor>().ConfigureAwait(false)).GetRegistrantsAsync<PairedClientTransactor>().ConfigureAwait(false);
-				return cs.Select(pct => new PairedClientDescription {
+				var pairedClientTransactors = await (await GetRegistrarAsync<PersonTransactor>().ConfigureAwait(false)).GetRegistrantsAsync<PairedClientTransactor>().ConfigureAwait(false);
+				return pairedClientTransactors.Select(pct => new PairedClientDescription {
 					Id = pct.PairedClientId, LastSync = pct.LastSync, Name = pct.Name
 				}).ToArray();
 			});
