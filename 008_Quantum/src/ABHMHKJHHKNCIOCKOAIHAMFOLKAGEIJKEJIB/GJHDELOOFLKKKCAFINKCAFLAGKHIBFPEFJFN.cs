@@ -66,7 +66,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 			// The value is stored before the room is told, so the composer and the stored field
 			// agree.
 			player.ELAILNGMMNIDKCKFEALKPGMCLNDGJAIENHLO = value;
-			room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new PlayerValueComposer(player, value), false);
+			room.SendMessage(new PlayerValueComposer(player, value), false);
 
 			((Tracker)GetTracker(GetGame())).LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(session, TrackerEvent.GameAction, 0, "#^ ");
 

@@ -60,7 +60,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
                     remaining = 0;
                 
                 // Sent only when item id from field 1 resolves; an unknown item id sends no reply.
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP(title, item.FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI, remaining, required));
+                session.SendMessage(new HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP(title, item.FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI, remaining, required));
                 return;
                 
             }

@@ -46,7 +46,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
                 return;
             }
             // The reply pairs the item's value with the remaining count.
-            e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new DADIKBPNACILNBLKKCHBKHGOBOLGDDEDIJDA.GOJFHHCNCOFHDAPAJHBNLDECHFBODLOKOMNK(item.GetPageLink(), remaining));
+            e.SendMessage(new DADIKBPNACILNBLKKCHBKHGOBOLGDDEDIJDA.GOJFHHCNCOFHDAPAJHBNLDECHFBODLOKOMNK(item.GetPageLink(), remaining));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

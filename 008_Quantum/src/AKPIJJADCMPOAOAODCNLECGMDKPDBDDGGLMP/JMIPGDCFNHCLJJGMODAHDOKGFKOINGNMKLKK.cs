@@ -43,7 +43,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
                 // endTime minus now.
                 secondsLeft = Convert.ToInt32(Math.Abs(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - endTime));
             }
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN(name, secondsLeft));
+            session.SendMessage(new EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN(name, secondsLeft));
         }
     }
 }

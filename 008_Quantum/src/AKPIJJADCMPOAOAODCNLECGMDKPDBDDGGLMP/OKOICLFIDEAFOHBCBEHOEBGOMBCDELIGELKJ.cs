@@ -51,7 +51,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
             }
             // While time remains the state field is sent as -1; only after expiry is the
             // campaign's own state from field 2 sent.
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new BDIKKIDCBDJHNECEGMGIDPMEPHEHPGMHBKJP(secondsLeft, secondsLeft > 0 ? -1 : state, name));
+            session.SendMessage(new BDIKKIDCBDJHNECEGMGIDPMEPHEHPGMHBKJP(secondsLeft, secondsLeft > 0 ? -1 : state, name));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            session.SendMessage(new LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
             // This second send goes through the helper, so the composer must be of the type the
             // helper casts to, or the cast throws.
             SendComposer((object)session, (object)new MKJIJMMNFKILBCAOMHBLLCMOMCBHHDGCAFJI(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
@@ -32,7 +32,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SendComposer(object session, object composer)
         {
-            ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)composer);
+            ((JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).SendMessage((IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)composer);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

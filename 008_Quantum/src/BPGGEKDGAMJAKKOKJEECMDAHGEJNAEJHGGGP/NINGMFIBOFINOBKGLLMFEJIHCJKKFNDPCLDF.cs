@@ -49,7 +49,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
             // exchange as done when the reply goes out.
             session.RC4Client = new ARC4((byte[])ToByteArray((object)sharedKey));
             // The reply carries the server's public key string, requested with the flag false.
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND((string)GetPublicKeyString((object)crypto, false)));
+            session.SendMessage(new IMNBCCMGEAOCFODPJCDPEFPMKFPMHHANDMND((string)GetPublicKeyString((object)crypto, false)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

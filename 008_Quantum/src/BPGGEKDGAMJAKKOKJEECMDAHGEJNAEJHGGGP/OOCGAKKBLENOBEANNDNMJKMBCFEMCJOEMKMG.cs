@@ -35,7 +35,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
 
             // The two values are passed in this order as the composer's arguments.
             NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH composer = new PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN(crypto.GetSignedPrime(), crypto.GetSignedGenerator());
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(composer);
+            session.SendMessage(composer);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

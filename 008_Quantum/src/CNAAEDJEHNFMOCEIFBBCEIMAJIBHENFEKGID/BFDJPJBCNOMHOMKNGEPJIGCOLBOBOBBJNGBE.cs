@@ -110,7 +110,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN own = _user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
             if (NHFBGJBEKDDNLCOEGHPMIHCFGPMLAFGPGKGJ && own != null)
             {
-                own.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new PKJFKONPHDHLAFDDCFNKDIAPMGAPGPOCGCGO(own, new List<GAJGGLANJIFIHOIPDOBJMALHNCCANLMPKGJD> { friend }, _user, new List<MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM>()));
+                own.SendMessage(new PKJFKONPHDHLAFDDCFNKDIAPMGAPGPOCGCGO(own, new List<GAJGGLANJIFIHOIPDOBJMALHNCCANLMPKGJD> { friend }, _user, new List<MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM>()));
             }
         }
 
@@ -129,7 +129,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             }
             if (friend.Online)
             {
-                friend.Client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ConsoleMessageComposer(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message, 0));
+                friend.Client.SendMessage(new ConsoleMessageComposer(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message, 0));
                 return;
             }
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -161,7 +161,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
                 KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(memberId);
                 if (client != null && client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
                 {
-                    client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ConsoleMessageComposer(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() * -1, message, 0, userId));
+                    client.SendMessage(new ConsoleMessageComposer(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() * -1, message, 0, userId));
                 }
             }
         }
@@ -195,7 +195,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             int now = (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
             foreach (DataRow row in messages.Rows)
             {
-                client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ConsoleMessageComposer(Convert.ToInt32(row["from_id"]), Convert.ToString(row["message"]), now - Convert.ToInt32(row["timestamp"])));
+                client.SendMessage(new ConsoleMessageComposer(Convert.ToInt32(row["from_id"]), Convert.ToString(row["message"]), now - Convert.ToInt32(row["timestamp"])));
             }
         }
 
@@ -207,7 +207,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             {
                 if (friend.Online)
                 {
-                    friend.Client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new FriendNotificationComposer(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), (int)kind, text));
+                    friend.Client.SendMessage(new FriendNotificationComposer(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), (int)kind, text));
                 }
             }
         }

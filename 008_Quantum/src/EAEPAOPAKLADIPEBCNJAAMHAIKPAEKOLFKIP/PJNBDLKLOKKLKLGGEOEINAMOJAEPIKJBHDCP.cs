@@ -24,7 +24,7 @@ namespace EAEPAOPAKLADIPEBCNJAAMHAIKPAEKOLFKIP
             {
                 // With an empty inventory the client still gets exactly one reply. It holds count
                 // 0, page index 0 and a total of 1 page.
-                e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID(list, 0, 0, 1));
+                e.SendMessage(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID(list, 0, 0, 1));
                 return;
             }
 
@@ -42,7 +42,7 @@ namespace EAEPAOPAKLADIPEBCNJAAMHAIKPAEKOLFKIP
                 // The read count grows by the real chunk size, so the last, shorter page ends the
                 // loop. Page indexes start at 0.
                 read += count;
-                e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID(chunk, count, page, pages));
+                e.SendMessage(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.PFGGNBBNEOILIHEPNFFNIHHACCDALOLDPFID(chunk, count, page, pages));
                 page++;
             }
         }

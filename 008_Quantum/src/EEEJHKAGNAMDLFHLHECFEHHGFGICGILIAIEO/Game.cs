@@ -257,7 +257,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
 
             // The value looked up for the state is cast to the enum type expected by _module02,
             // and the second argument is always an empty string.
-            GetClientManager().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)_stateTracker.CEKPOBHBHEAKJCAEHOJMCMJOIBEPDGKAHKBB(state), "");
+            GetClientManager().SendMessage((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)_stateTracker.CEKPOBHBHEAKJCAEHOJMCMJOIBEPDGKAHKBB(state), "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -269,7 +269,7 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
                 return;
 
             if (_stateTracker != null)
-                GetClientManager().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)_stateTracker.BBONGGDDMOHPOHAFEIFKLLOBNGCIGHKJJNEI(), "");
+                GetClientManager().SendMessage((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)_stateTracker.BBONGGDDMOHPOHAFEIFKLLOBNGCIGHKJJNEI(), "");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

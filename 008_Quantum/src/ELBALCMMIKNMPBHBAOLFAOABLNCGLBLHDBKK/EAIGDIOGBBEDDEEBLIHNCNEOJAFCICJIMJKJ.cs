@@ -21,7 +21,7 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
             // parameter.
             if (name.Length < 2)
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(2, "2"));
+                session.SendMessage(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(2, "2"));
                 return;
             }
 
@@ -29,14 +29,14 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
             // a name of exactly 15 passes.
             if (name.Length > 15)
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(1, "15"));
+                session.SendMessage(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(1, "15"));
                 return;
             }
 
             // A name that fails this check gets status 3.
             if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.AAPIDNOJFDDFBMDCADAMCJNMOJDMKCJOFMLA(name))
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(3, ""));
+                session.SendMessage(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(3, ""));
                 return;
             }
 
@@ -44,18 +44,18 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
             // the two rejected the name.
             if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE().GOJBPOPCGBOCEMHIABIHELKBNCLAMBMPPAMN().CDGGBHIEAPDNAOHIFPONJBIGDHEHEDKFHAKL(name))
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(4, ""));
+                session.SendMessage(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(4, ""));
                 return;
             }
 
             if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE().GOJBPOPCGBOCEMHIABIHELKBNCLAMBMPPAMN().PDFLDDCLPJBNNLPJNANHLPGNBDJBGFIMAJKG(name, null))
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(4, ""));
+                session.SendMessage(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(4, ""));
                 return;
             }
 
             // Status 0 is sent only after every check has passed.
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(0, ""));
+            session.SendMessage(new LOJMDNOHPPPPPGOCDMMCMACLJBDANOMPEJPJ(0, ""));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

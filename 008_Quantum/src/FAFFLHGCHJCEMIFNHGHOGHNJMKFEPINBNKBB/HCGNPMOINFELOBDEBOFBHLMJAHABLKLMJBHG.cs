@@ -23,7 +23,7 @@ namespace FAFFLHGCHJCEMIFNHGHOGHNJMKFEPINBNKBB
                 return;
 
             // Only an item that passed all three checks has its details sent.
-            e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ENHIBPEBLPKNKIEOCKMDDIFHNKPJOEGMBLDH.PBGKMOMGDBFBDFEBFPNBLGDGFDJPKLKOOBIP(item));
+            e.SendMessage(new ENHIBPEBLPKNKIEOCKMDDIFHNKPJOEGMBLDH.PBGKMOMGDBFBDFEBFPNBLGDGFDJPKLKOOBIP(item));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HCGNPMOINFELOBDEBOFBHLMJAHABLKLMJBHG()

@@ -93,7 +93,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // A null room skips the broadcast. The hat above has already been
                             // given by then.
                             if (room != null)
-                                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO(user, false), false);
+                                room.SendMessage((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)new DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG.AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO(user, false), false);
                         }
                         else if (StringEquals(itemName, "hween12_costume_hopper"))
                         {

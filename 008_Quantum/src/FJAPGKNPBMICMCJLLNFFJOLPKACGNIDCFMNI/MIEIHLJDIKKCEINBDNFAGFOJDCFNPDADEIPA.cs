@@ -151,7 +151,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             foreach (Int32 value in Values)
                 packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(value);
 
-            client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(packet);
+            client.SendMessage(packet);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -194,7 +194,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         entry.Serialize(packet);
                 }
 
-                client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(packet);
+                client.SendMessage(packet);
             }
         }
     }

@@ -173,7 +173,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                             {
                                 IEnumerable<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> chunk = list.Skip(sent).Take(30);
                                 sent += chunk.Count();
-                                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(chunk.ToList());
+                                room.SendMessage(chunk.ToList());
                             }
                             continue;
                         }
@@ -231,7 +231,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                             {
                                 IEnumerable<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> chunk = list.Skip(sent).Take(30);
                                 sent += chunk.Count();
-                                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(chunk.ToList());
+                                room.SendMessage(chunk.ToList());
                             }
                             continue;
                         }

@@ -171,7 +171,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetModelFlags(object model, bool first, bool second) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)model).GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(first, second);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SendComposer(object session, object composer) => ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)composer);
+        internal static void SendComposer(object session, object composer) => ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).SendMessage((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK)composer);
         /// <summary>
         /// Both strings are cast with (string), so null is passed on as null, while any non-string
         /// value throws InvalidCastException.

@@ -102,7 +102,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK e,
+        public void SendMessage(BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK e,
             bool m = false)
         {
             // Nothing is sent while the room flag is set, or when the packet or the slot
@@ -156,7 +156,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(ICollection<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> s)
+        public void SendMessage(ICollection<DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> s)
         {
             if (MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD || s == null || s.Count == 0 ||
                 JCAHKCIANGMKCHFPMFDHMFBPNJDGLHLCOCMG == null) return;
@@ -288,7 +288,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             if (quiz == null || !quiz.IsActive)
                 return;
 
-            BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(quiz.BBONGGDDMOHPOHAFEIFKLLOBNGCIGHKJJNEI());
+            SendMessage(quiz.BBONGGDDMOHPOHAFEIFKLLOBNGCIGHKJJNEI());
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     if (entry.Key == user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                     {
                         entry.Value.Remove(target);
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has quitado a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " de tu susurro en grupo.", "BUBBLE", "", ""));
+                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has quitado a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " de tu susurro en grupo.", "BUBBLE", "", ""));
                     }
                     else if (entry.Value.Contains(user)) //Si el usuario que agregó al susurro en grupo está ya en un susuro en grupo
                     {
@@ -133,7 +133,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         {
                             user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Nota: Si un usuario que añadiste se aleja demasiado se quitará del susurro en grupo");
                         }
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_add", "Has añadido a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " a tu susurro en grupo.", "BUBBLE", "", ""));
+                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_add", "Has añadido a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " a tu susurro en grupo.", "BUBBLE", "", ""));
                     }
                 }
             }
@@ -162,10 +162,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         // still in the group are told. Owners are handled below.
                         if (entry.Key != user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                         {
-                            user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + ".", "BUBBLE", "", ""));
+                            user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + ".", "BUBBLE", "", ""));
                             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI member in entry.Value)
                             {
-                                member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " salió del susurro en grupo.", "BUBBLE", "", ""));
+                                member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " salió del susurro en grupo.", "BUBBLE", "", ""));
                             }
                         }
                         // The group is broken up when the owner leaves, or when at most one member
@@ -175,12 +175,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         {
                             if (entry.Key == user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                             {
-                                user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has abandonado/eliminado tu susurro en grupo.", "BUBBLE", "", ""));
+                                user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has abandonado/eliminado tu susurro en grupo.", "BUBBLE", "", ""));
 
                             }
                             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI member in entry.Value)
                             {
-                                member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " por que ya no participa en él.", "BUBBLE", "", ""));
+                                member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " por que ya no participa en él.", "BUBBLE", "", ""));
                             }
                             entry.Value.Clear();
                             // The dictionary is changed during its own enumeration. This holds up

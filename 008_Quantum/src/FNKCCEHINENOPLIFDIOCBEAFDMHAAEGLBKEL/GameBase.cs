@@ -75,7 +75,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
                 {
                     continue;
                 }
-                roomUser.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(message);
+                roomUser.SendMessage(message);
             }
         }
 

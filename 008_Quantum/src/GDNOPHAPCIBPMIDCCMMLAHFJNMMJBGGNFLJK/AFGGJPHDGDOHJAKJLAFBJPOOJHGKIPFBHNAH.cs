@@ -145,7 +145,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                     // The packet goes out before the in-memory fields and the database are
                     // changed; if the update throws, clients have already seen the new look.
-                    KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(packet, false);
+                    KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().SendMessage(packet, false);
                     pet.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = look;
                     pet.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = "M";
 

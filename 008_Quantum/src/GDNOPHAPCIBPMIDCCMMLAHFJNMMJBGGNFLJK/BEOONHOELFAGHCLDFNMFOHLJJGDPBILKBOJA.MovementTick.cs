@@ -1165,7 +1165,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 // The message carries the current coordinates as the first pair and the target as
                 // the second, plus the height. It is sent before the next call, so the current
                 // coordinates are read before that call runs.
-                KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), dpt(citizen), targetPoint.X, targetPoint.Y, height, 0, 0, citizen.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO), false);
+                KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().SendMessage(new BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), dpt(citizen), targetPoint.X, targetPoint.Y, height, 0, 0, citizen.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO), false);
                 // This receives the same target coordinates and height as the message just sent.
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), (object)citizen, targetPoint.X, targetPoint.Y, height);
             }

@@ -241,7 +241,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 }
             }
             // All slide updates go out in one batch after the loop. The batch may be empty.
-            this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH((ICollection<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>)updates);
+            this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().SendMessage((ICollection<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>)updates);
             return true;
         }
     }

@@ -107,7 +107,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             {
                 GameClient client = player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
                 if (client != null)
-                    client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NotificationComposer("No tienes ninguna puntuación, no recibes ningún premio."));
+                    client.SendMessage(new NotificationComposer("No tienes ninguna puntuación, no recibes ningún premio."));
                 return false;
             }
 
@@ -117,7 +117,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             {
                 GameClient client = player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
                 if (client != null)
-                    client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NotificationComposer(string.Format("Ya has reunido todos los premios que podias obtener. Podrás nuevamente en {0} hora(s).", Math.Ceiling((score.ILKPOGDNHPALBKEFGCPJHIIDPKMLCGNDPFAK - UnixTime.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) / 60d / 60d))));
+                    client.SendMessage(new NotificationComposer(string.Format("Ya has reunido todos los premios que podias obtener. Podrás nuevamente en {0} hora(s).", Math.Ceiling((score.ILKPOGDNHPALBKEFGCPJHIIDPKMLCGNDPFAK - UnixTime.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) / 60d / 60d))));
             }
 
             return false;

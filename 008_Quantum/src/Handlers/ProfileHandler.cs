@@ -16,7 +16,7 @@ namespace Handlers
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JMDBCDBCIFCLNGLJGGLEHHENDKAKPLNJCPHG(userId);
             if (user != null)
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(user));
+                session.SendMessage(new LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(user));
             }
         }
     }

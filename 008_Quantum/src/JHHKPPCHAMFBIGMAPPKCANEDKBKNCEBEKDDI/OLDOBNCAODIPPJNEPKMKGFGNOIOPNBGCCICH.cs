@@ -52,7 +52,7 @@ internal class OLDOBNCAODIPPJNEPKMKGFGNOIOPNBGCCICH : NJGKMHFDANBDHBJGBMIDCAHGMO
 
                     // Only the current room m is moved. The target id is not checked against
                     // loaded rooms, unlike the "from" branch.
-                    m.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG(roomId), false);
+                    m.SendMessage(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG(roomId), false);
                     return;
                 }
             case "from":
@@ -88,6 +88,6 @@ internal class OLDOBNCAODIPPJNEPKMKGFGNOIOPNBGCCICH : NJGKMHFDANBDHBJGBMIDCAHGMO
         }
 
         // Users go from the looked-up room into the caller's room m.
-        instance.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG(m.RoomId), false);
+        instance.SendMessage(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.HFGKKOKIAFBPMLNMANLJINFELLHIGEKCOGJG(m.RoomId), false);
     }
 }

@@ -46,7 +46,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 			}
 
 			// Reached only when the badge was already owned.
-			session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new EJIOLBBBEMFAEBFMBGBAFEOCMPILENBJAEBP(1));
+			session.SendMessage(new EJIOLBBBEMFAEBFMBGBAFEOCMPILENBJAEBP(1));
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

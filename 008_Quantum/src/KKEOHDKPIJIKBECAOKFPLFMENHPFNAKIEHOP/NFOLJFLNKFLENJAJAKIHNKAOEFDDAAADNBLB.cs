@@ -50,7 +50,7 @@ namespace KKEOHDKPIJIKBECAOKFPLFMENHPFNAKIEHOP
 
 			// The reply pairs the level and value with an id from the game, so a stale entry still
 			// answers with the current id.
-			session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new LIKAJKNOHJKLDIDOKHAGOMGCJNDCDDIDPOFE(((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE().GetConnectionCount(), level, value));
+			session.SendMessage(new LIKAJKNOHJKLDIDOKHAGOMGCJNDCDDIDPOFE(((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE().GetConnectionCount(), level, value));
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

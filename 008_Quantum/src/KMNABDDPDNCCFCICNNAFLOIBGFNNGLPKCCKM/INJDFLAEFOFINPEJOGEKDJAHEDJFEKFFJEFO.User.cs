@@ -11,7 +11,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
         /// users who hold it. The packet is encoded once per client release.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH packet, string right)
+        public void SendMessage(NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH packet, string right)
         {
             if (packet == null)
                 return;

@@ -56,7 +56,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK ().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC (newX ,newY ,true ))
     {
     item.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH =true ;
-    session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH (new LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO.CIKMMKCDLBNGIGONEICBIPJJLEJIKCPFCAMK (4 ));
+    session.SendMessage (new LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO.CIKMMKCDLBNGIGONEICBIPJJLEJIKCPFCAMK (4 ));
     return ;
     }
 
@@ -95,7 +95,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoomManager (object game ){return ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO )game ).DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SendComposer (object session ,object composer){((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN )session ).BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH ((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK )composer );}[System.Runtime.CompilerServices.MethodImpl(
+        internal static void SendComposer (object session ,object composer){((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN )session ).SendMessage ((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK )composer );}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoomItemHandler (object room ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )room ).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -16,7 +16,7 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             {
                 return;
             }
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.JBLDPIOIPFNOKAPPOMCKADPCEPALJMKCAJMM(room, session, useEnvironment));
+            session.SendMessage(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.JBLDPIOIPFNOKAPPOMCKADPCEPALJMKCAJMM(room, session, useEnvironment));
         }
     }
 }

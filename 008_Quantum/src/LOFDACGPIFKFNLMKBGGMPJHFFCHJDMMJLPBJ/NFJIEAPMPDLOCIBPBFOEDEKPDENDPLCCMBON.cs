@@ -57,13 +57,13 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
                     // A room user without a connection gets the status and flag but no packet.
                     if (roomManager != null)
                     {
-                        roomManager.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(targetSession.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), GetRoomId(targetRoom), 3));
+                        roomManager.SendMessage(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(targetSession.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), GetRoomId(targetRoom), 3));
                     }
                 }
             }
             // The caller's confirmation is always sent once all checks pass, whether or not the
             // target was in the room.
-            e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.BENGEAJAONHLOHIJFGEICJFAFFMDNKIAPNFO(num, session, 1));
+            e.SendMessage(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.BENGEAJAONHLOHIJFGEICJFAFFMDNKIAPNFO(num, session, 1));
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NFJIEAPMPDLOCIBPBFOEDEKPDENDPLCCMBON()

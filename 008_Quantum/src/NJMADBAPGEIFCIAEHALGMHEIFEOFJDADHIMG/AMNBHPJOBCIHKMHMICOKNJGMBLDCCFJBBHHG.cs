@@ -50,7 +50,7 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
             // No rental record means the space is free. The renter is then sent as false, an empty
             // name, -1 and 0, with the price always last.
             if (o == null) {
-                e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(
+                e.SendMessage(new GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(
                     false,
                     "",
                     -1,
@@ -61,7 +61,7 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
                 // When the space is rented, the record's name and field go out in the slots that
                 // hold "" and -1 when it is free. The fourth value is computed by the room's
                 // rental manager from the record.
-                e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(
+                e.SendMessage(new GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(
                     true,
                     o.ACNCBKFJLBDIHPCILAGMPGOPACCCOJMJBFEN(),
                     o.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG,

@@ -49,7 +49,7 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
             if (room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().IDIOKKPDONKGNEPCKAOJHGNNKDPPHIPCBLDJ(space.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG, space.EBLNNMAHDGOFLGNMLBEONEKHHKBBNKEHIILN, item)) {
                 // This is the same "not rented" shape the status handler sends: false, empty name,
                 // -1 and 0, then the current price.
-                e.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(false, "", -1, 0, cost));
+                e.SendMessage(new GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(false, "", -1, 0, cost));
             }
         }
     }

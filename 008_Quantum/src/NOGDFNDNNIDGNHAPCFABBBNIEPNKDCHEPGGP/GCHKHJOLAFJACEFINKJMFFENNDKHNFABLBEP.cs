@@ -138,7 +138,7 @@ namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP
 
             // Every accepted push is announced in the room under the pusher's name, whether or not
             // the target actually moved.
-            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(
+            Room.SendMessage(new OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(
                                         ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ,
                                         "*Empuja con fuerza a " + TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + "*",
                                         0,

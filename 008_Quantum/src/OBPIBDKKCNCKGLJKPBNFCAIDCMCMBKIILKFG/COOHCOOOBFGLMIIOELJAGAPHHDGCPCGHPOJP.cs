@@ -44,7 +44,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                 user.JACEHNDKLIJMADCMGOMNLPMLPLIGCBLEDLDH = false;
                 // Broadcasts the occupant's id with false so every client in the room drops the
                 // state.
-                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(
+                room.SendMessage(
                     new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN(
                         user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, false), false);
                 return;
@@ -62,7 +62,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
             }
 
             target.JACEHNDKLIJMADCMGOMNLPMLPLIGCBLEDLDH = false;
-            room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(
+            room.SendMessage(
                 new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN(
                     target.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, false), false);
         }

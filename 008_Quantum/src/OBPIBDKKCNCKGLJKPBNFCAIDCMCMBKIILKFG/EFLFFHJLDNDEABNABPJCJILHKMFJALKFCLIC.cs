@@ -100,7 +100,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                 // dropped either way.
                 if (roomUser.NIHBAEPAOMHGOAFNLODOGLOFFNDLAJPHIHIP(out floodMuteTime))
                 {
-                    session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(floodMuteTime));
+                    session.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(floodMuteTime));
                 }
                 return;
             }
@@ -108,7 +108,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
             // Any positive value blocks chat and is echoed back to the client.
             if (habbo.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF() > 0d)
             {
-                session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new GGJJILMJGEAMNCCPKCCCCKGGGIIJCEPHLPBG.MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO(habbo.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF()));
+                session.SendMessage(new GGJJILMJGEAMNCCPKCCCCKGGGIIJCEPHLPBG.MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO(habbo.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF()));
                 return;
             }
 
@@ -126,7 +126,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                 if (game.BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE().GOJBPOPCGBOCEMHIABIHELKBNCLAMBMPPAMN().KPGOMHLCMIBGKOEFNOFGAKLNLPOIEHLBALFB(message, session, out bannedWord, false))
                 {
                     habbo.JMDKKGOCGHNHLILKBHJMAFHHOODCNCMLKFPN(habbo.AFMIOGNLFICOAEEDGCFPLMMMDAFFLNGPDGHK() + 1);
-                    session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "@rojo@" + message + " [!]", 0, 0));
+                    session.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "@rojo@" + message + " [!]", 0, 0));
 
                     // Users for whom this value is zero or less reach the limit after 5 hits;
                     // everyone else after 7.
@@ -136,8 +136,8 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                     // that is from the 4th hit; with 7, from the 6th.
                     if (habbo.AFMIOGNLFICOAEEDGCFPLMMMDAFFLNGPDGHK() > warningLimit - 2)
                     {
-                        session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(10));
-                        session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "Por favor, móderate. Estamos revisando tu caso. (" + habbo.AFMIOGNLFICOAEEDGCFPLMMMDAFFLNGPDGHK() + "/" + warningLimit + " mute automático)", 0, 1));
+                        session.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO(10));
+                        session.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "Por favor, móderate. Estamos revisando tu caso. (" + habbo.AFMIOGNLFICOAEEDGCFPLMMMDAFFLNGPDGHK() + "/" + warningLimit + " mute automático)", 0, 1));
 
                         // Staff are alerted only when the text differs from the last one stored.
                         // Repeating the same blocked message does not raise a new ticket each
@@ -145,14 +145,14 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                         if (message != roomUser.GLELCBADLDINBILAFEHNFLHCIDFJDPGNKDHD)
                         {
                             game.PABBFEIPIDPCJJGGOHGPKOJHFEIOGCLOMAPJ().HGENBFGMJGAIHGOCMOHHOADBBJCFMILNEGPN(null, 9, 3, habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), "Está publicando o usando una palabra contenida en el filtro", habbo.LAMAKJFGCKOIMNAIPALDJGFPLJJDBFFJCCJK());
-                            game.OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("icon_cfh", "Hay nuevas alertas en espera.", "BUBBLE", "", ""), "mod_tickets");
+                            game.OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE().SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("icon_cfh", "Hay nuevas alertas en espera.", "BUBBLE", "", ""), "mod_tickets");
                         }
 
                         roomUser.GLELCBADLDINBILAFEHNFLHCIDFJDPGNKDHD = message;
                     }
                     else
                     {
-                        session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "El mensaje no se entregó por: links de holos/retros", 0, 1));
+                        session.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "El mensaje no se entregó por: links de holos/retros", 0, 1));
                     }
 
                     // This runs for every filtered hit, whichever warning was shown.
@@ -181,7 +181,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                         // hits. The ban path does not reset it.
                         habbo.JMDKKGOCGHNHLILKBHJMAFHHOODCNCMLKFPN(0);
                         habbo.AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(muteSeconds);
-                        session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new GGJJILMJGEAMNCCPKCCCCKGGGIIJCEPHLPBG.MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO(muteSeconds));
+                        session.SendMessage(new GGJJILMJGEAMNCCPKCCCCKGGGIIJCEPHLPBG.MNDDDPFIONCELDKEBJOGKFAJGKNEDKKLIDDO(muteSeconds));
                         return;
                     }
 

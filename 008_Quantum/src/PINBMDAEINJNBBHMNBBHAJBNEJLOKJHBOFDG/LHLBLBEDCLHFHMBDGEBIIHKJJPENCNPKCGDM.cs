@@ -115,7 +115,7 @@ namespace PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG
 
             // The announcement goes out whether or not a move was requested, and before the door
             // check.
-            room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Atrae con fuerza a " + target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + " aquí*", 0, user.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
+            room.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Atrae con fuerza a " + target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + " aquí*", 0, user.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
 
             // The counter is raised only when the target's X and Y both match the room model's
             // door, read right after the move request. Either mismatch ends the command with no

@@ -105,7 +105,7 @@ namespace POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM
                 INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP();
             KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = _habbo.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
             if (client != null)
-                client.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new Quantum.Communication.Packets.Outgoing.Inventory.Furni.FurniListUpdateComposer());
+                client.SendMessage(new Quantum.Communication.Packets.Outgoing.Inventory.Furni.FurniListUpdateComposer());
         }
 
         /// <summary>Takes a pet back into the inventory; false when it is there already.</summary>

@@ -86,7 +86,7 @@ namespace Quantum.Core
                 user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(Rotation.Calculate(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, tile.X, tile.Y), false, true);
 
                 item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
-                item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new UserVendingComposer(user.BJHACJJHLJPDOPABBLCOHNFBCBLKEAAKICFC(), 999999999), false);
+                item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().SendMessage(new UserVendingComposer(user.BJHACJJHLJPDOPABBLCOHNFBCBLKEAAKICFC(), 999999999), false);
 
                 // The scheduled update runs after 3 ticks, presumably to end the vend; ExtraData
                 // is set after scheduling but before the state is sent.

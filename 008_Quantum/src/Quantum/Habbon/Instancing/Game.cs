@@ -55,7 +55,7 @@ namespace Quantum.Habbon.Instancing
             if (Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NBCOMMBPPMPOOAMNHCHBJBDBDBMIOAOFIDBH() <= -1)
             {
                 User.JACEHNDKLIJMADCMGOMNLPMLPLIGCBLEDLDH = true;
-                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new UserTypingComposer(User.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, true), false);
+                Room.SendMessage(new UserTypingComposer(User.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, true), false);
                 return;
             }
 
@@ -66,7 +66,7 @@ namespace Quantum.Habbon.Instancing
                 return;
 
             Bot.JACEHNDKLIJMADCMGOMNLPMLPLIGCBLEDLDH = true;
-            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new UserTypingComposer(Bot.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, true), false);
+            Room.SendMessage(new UserTypingComposer(Bot.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, true), false);
         }
     }
 }

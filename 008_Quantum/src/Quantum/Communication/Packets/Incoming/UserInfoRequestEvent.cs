@@ -7,7 +7,7 @@ namespace Quantum.Communication.Packets.Incoming
         {
             // Replies only to the requesting session with that session's own data. The packet body
             // is never read.
-            session.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF.LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            session.SendMessage(new BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF.LFKOLDAGHCBHJLCPNBOIIKDFCEFAHGOGHKBO(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

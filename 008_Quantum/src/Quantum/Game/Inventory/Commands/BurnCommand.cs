@@ -83,17 +83,17 @@ namespace Quantum.Game.Inventory.Commands
             {
                 // Self-burn checks CurrentEffect after effect 25 was just applied to this same
                 // user, so the torch wording depends on what ApplyEffect leaves in CurrentEffect.
-                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "* " + (ThisUser.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y se prende fuego a si mismo *", 0, ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
+                Room.SendMessage(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "* " + (ThisUser.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y se prende fuego a si mismo *", 0, ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
             }
             else
             {
                 // Effect 5 is applied before the chat line is built, so the ternary below always
                 // reads 5 here and picks "Usa su antorcha".
                 ThisUser.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(5);
-                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "* " + (ThisUser.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y prende fuego a " + Params[1] + "*", Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetEmotionForUser(TargetUser.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP, true), ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
+                Room.SendMessage(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "* " + (ThisUser.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 5 ? "Usa su antorcha" : "Enciende una antorcha") + " y prende fuego a " + Params[1] + "*", Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetEmotionForUser(TargetUser.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP, true), ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
             }
 
-            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(TargetUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*¡OH NO! ME QUEMO ¡AYUDAAA!*", 4, 22), false);
+            Room.SendMessage(new ChatComposer(TargetUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*¡OH NO! ME QUEMO ¡AYUDAAA!*", 4, 22), false);
             ResetEffect(TargetUser);
         }
 

@@ -93,7 +93,7 @@ namespace Quantum.IO.Command.Commands
 				return;
 			}
 			userReference.FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(who.NFNFCEDPGJMBJFLBGCBALLFMANFFFEKENKJE());
-			room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(who.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Atrae a " + args[1] + " aquí*", 0, who.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
+			room.SendMessage(new ChatComposer(who.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Atrae a " + args[1] + " aquí*", 0, who.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
 
 			// GoalX/GoalY are read right after MoveTo, so this counts pulls whose destination is
 			// the door tile, not where the target stands now.

@@ -52,7 +52,7 @@ namespace Plus.Networking.GameServer.Packets.Users
                 }
                 // This is sent once to the whole room after the loop, so it carries the same state
                 // the whispers announced.
-                room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new RoomMuteSettingsComposer(room.RoomMuted), false);
+                room.SendMessage(new RoomMuteSettingsComposer(room.RoomMuted), false);
             }
         }
 

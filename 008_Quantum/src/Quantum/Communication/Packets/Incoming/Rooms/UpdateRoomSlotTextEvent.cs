@@ -62,7 +62,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 			((RoomSlotManager)GetSlotManager(room)).SaveSlot(slot);
 			// The slot is saved before the update is sent, so clients only see text that has been
 			// stored.
-			room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new RoomSlotUpdateComposer(slot, room), false);
+			room.SendMessage(new RoomSlotUpdateComposer(slot, room), false);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -298,7 +298,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			// updates.
 			if (updatedItems.Count > 0)
 			{
-				this.GetInstance().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ItemsStateUpdateComposer(updatedItems), false);
+				this.GetInstance().SendMessage(new ItemsStateUpdateComposer(updatedItems), false);
 			}
 
 			return true;
@@ -387,7 +387,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			if (this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(item, x, y, z))
 			{
 				// The slide is broadcast only if the item was actually placed.
-				this.GetInstance().BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(composer, false);
+				this.GetInstance().SendMessage(composer, false);
 			}
 
 			// Users who stood on the old tile are re-placed so their height matches the changed

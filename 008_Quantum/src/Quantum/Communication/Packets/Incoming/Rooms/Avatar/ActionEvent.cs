@@ -82,7 +82,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
             // Count.
             User.RegisterAction((AvatarAction)Id);
 
-            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ActionComposer(User.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, Id), false);
+            Room.SendMessage(new ActionComposer(User.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, Id), false);
 
             if (Id == 1)
             {
@@ -96,7 +96,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
 
                 User.LAKOKPCKGBNAKNFNIILNPEPIIODPICOOAEHP = true;
 
-                Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new SleepComposer(User, true), false);
+                Room.SendMessage(new SleepComposer(User, true), false);
             }
 
             Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 3, QuestType.AvatarAction, Id, "");

@@ -19,7 +19,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.Types
 			if (Params.Length == 1) { Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Parametros faltantes", 1); return; }
 			// Accepts only 0 to 3; for example 4 or -1 are rejected, as is any non-numeric text.
 			if (!int.TryParse(Params[1], out actionId) || actionId <= -1 || actionId >= 4) { Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Por favor introduce un valor válido", 1); return; }
-			Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new RoomSpecialActionComposer(actionId), false);
+			Room.SendMessage(new RoomSpecialActionComposer(actionId), false);
 		}
 		public RoomSpecialActionCommand()
 		{

@@ -118,7 +118,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
                 Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KKMHBIABJJKJJJBCFNENJFAKOJADPMPPKBGJ(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PDMADOOMNCHKKNENEBLBJNFFNIACEFOCNNME() + 1);
             }
 
-            Room.BEHINGIJCLGAJDMGMNICFNPOJDOMBDFNKPHH(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Empuja a " + TargetUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + "*", 0, ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
+            Room.SendMessage(new ChatComposer(ThisUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "*Empuja a " + TargetUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + "*", 0, ThisUser.OIAHOKEGPGAHDLHGKMBEHDKEJCDGBFGJKKKA), false);
 
             // The lockout applies only when the target's PushCount is exactly 8 and the target's
             // goal is the door tile; any other case ends here after the chat line.
