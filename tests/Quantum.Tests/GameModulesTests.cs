@@ -50,7 +50,7 @@ namespace Quantum.Tests
             Run(database, "UPDATE users SET look = 'changed' WHERE id = @p0", id);
 
             Assert.Equal(new object[] { id, name, "hd-180-1", "F", false },
-                new object[] { user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), user.Look, user.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ(), user.FFDDGDNPMJNFNNOOLINNPHDBPNMMKLAFBBBE() });
+                new object[] { user.GetId(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), user.Look, user.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ(), user.FFDDGDNPMJNFNNOOLINNPHDBPNMMKLAFBBBE() });
             Assert.Same(user, cache.PKOOECCIOIMDGLJBAGHGCELIFHJONOOHMJIM(id));
             Assert.Null(cache.PKOOECCIOIMDGLJBAGHGCELIFHJONOOHMJIM(-1));
             Assert.True(cache.FGLDOEMNKIJKPKPEDFBILHOLIIKHOKBJPACN(id, out _));
@@ -114,7 +114,7 @@ namespace Quantum.Tests
             Assert.Equal(new[] { 2 }, group.GALLBOINPGFBOOAKKOIHCNHOLCMPMBLNFEPI());
             Assert.Equal(new[] { 2 }, group.LCMKOAMKEHPGMFHJFIAKMBHOKIFHPNJAEGAJ());
             Assert.Empty(group.KCKFIDINDOFEGKEJNCMNLNLGJPFLKIHLDNMG());
-            Assert.Contains(groups.MMNFDOCMOJNHEKGMMIBHFMMAJHNFOCPAIAAD(2, true), g => g.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == id);
+            Assert.Contains(groups.MMNFDOCMOJNHEKGMMIBHFMMAJHNFOCPAIAAD(2, true), g => g.GetId() == id);
         }
 
         [Fact]

@@ -54,7 +54,7 @@ namespace Quantum.Tests
                 Say(sessions[0], ":setz alto");
                 Assert.Equal("[setz] Altura inválida", Whisper(clients[0]));
 
-                int userId = Habbo(sessions[0]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                int userId = Habbo(sessions[0]).GetId();
                 Say(sessions[0], ":restricted_newbox");
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                     Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `items` WHERE `user_id` = " + userId + " AND `base_item` = 4797"));
@@ -132,7 +132,7 @@ namespace Quantum.Tests
             InRoom("p12clone", (room, sessions, clients, users) =>
             {
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                    db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) VALUES (" + Habbo(sessions[0]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + ", " + room.RoomId + ", 4797, '', 2, 1)");
+                    db.RunQuery("INSERT INTO `items` (`user_id`, `room_id`, `base_item`, `extra_data`, `x`, `y`) VALUES (" + Habbo(sessions[0]).GetId() + ", " + room.RoomId + ", 4797, '', 2, 1)");
                 Say(sessions[0], ":cloneroom nadie");
                 Assert.Equal("Target is null", Whisper(clients[0]));
 
@@ -141,7 +141,7 @@ namespace Quantum.Tests
                 string answer = Whisper(clients[0]);
                 Assert.StartsWith("New room id is ", answer);
                 int cloneId = int.Parse(answer.Substring("New room id is ".Length));
-                int playerId = Habbo(sessions[1]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                int playerId = Habbo(sessions[1]).GetId();
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
                     Assert.Equal(1, Scalar(db, "SELECT COUNT(*) FROM `rooms` WHERE `id` = " + cloneId + " AND `owner_id` = " + playerId + " AND `caption` = 'p12clone' AND `model_name` = 'p4_test'"));
@@ -158,7 +158,7 @@ namespace Quantum.Tests
                 Say(sessions[0], ":usernew");
                 GameTestClient.Packet list = ReceiveUntil(clients[0], (short)DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.NewUsersComposer);
                 Assert.Equal(1, list.ReadInt());
-                Assert.Equal(Habbo(sessions[1]).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), list.ReadInt());
+                Assert.Equal(Habbo(sessions[1]).GetId(), list.ReadInt());
                 Assert.Equal("p12new1", list.ReadString());
             });
         }

@@ -139,7 +139,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomdoor", true, (room, item, session, client) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 Assert.Equal(new Point(0, 0), new Point(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
                 Assert.Equal(2, user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
             });
@@ -154,7 +154,7 @@ namespace Quantum.Tests
                 int emptyId;
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                 {
-                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p2roomidle empty', " + session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + ", 'p2_test')");
+                    db.RunQuery("INSERT INTO `rooms` (`caption`, `owner_id`, `model_name`) VALUES ('p2roomidle empty', " + session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() + ", 'p2_test')");
                     emptyId = Scalar(db, "SELECT MAX(`id`) FROM `rooms` WHERE `caption` = 'p2roomidle empty'");
                 }
                 Assert.NotNull(rooms.MJEIOLDCAKDLHLKDJAHLPHCJEMLKKDNCEMCC(emptyId, true));
@@ -170,7 +170,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomwalk", true, (room, item, session, client) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(0, 0, 0);
                 List<Point> tiles = Walk(user, 4, 3);
                 Assert.Equal(new Point(4, 3), tiles.Last());
@@ -201,7 +201,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomblock", true, (room, item, session, client) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(0, 0, 0);
                 List<Point> tiles = Walk(user, 2, 0);
                 Assert.Equal(new Point(2, 0), tiles.Last());
@@ -220,7 +220,7 @@ namespace Quantum.Tests
             InRoom("p2roomleave", true, (room, item, session, client) =>
             {
                 HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN users = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
-                int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
                 Assert.NotNull(users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
                 client.Dispose();
                 for (int i = 0; i < 100 && users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId) != null; i++)

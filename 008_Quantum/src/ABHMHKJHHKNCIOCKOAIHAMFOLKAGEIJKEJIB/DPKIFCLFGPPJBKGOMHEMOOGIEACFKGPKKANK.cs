@@ -53,7 +53,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetGame() { return GameEnvironment.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static int GetPlayerKey(object habbo) { return ((Habbo)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(); }
+		internal static int GetPlayerKey(object habbo) { return ((Habbo)habbo).GetId(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetPlayer(object registry, int key) { return ((PlayerRegistry)registry).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(key); }
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -32,7 +32,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
 
             // The trade is looked up by the sender's user id, so a user who is not part of a trade
             // in this room gets null and the packet is ignored.
-            MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI trade = (MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI)GetTrade(room, e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI trade = (MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI)GetTrade(room, e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (trade == null)
             {
                 return;
@@ -98,7 +98,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetUserId(object e)
         {
-            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e).GetId();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

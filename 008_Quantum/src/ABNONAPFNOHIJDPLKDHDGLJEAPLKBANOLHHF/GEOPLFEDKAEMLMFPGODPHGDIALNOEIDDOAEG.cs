@@ -32,7 +32,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                 return;
             }
 
-            MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI trade = room.OLPJKCNBBAJCOLCDICGBPGHNPPOAMHIDOAGL(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI trade = room.OLPJKCNBBAJCOLCDICGBPGHNPPOAMHIDOAGL(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (trade == null)
             {
                 return;
@@ -59,7 +59,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                 return;
             }
 
-            context.TradeUser = trade.HHPJHBDNGCDKOOMGIDDDFNNEAJFMMGMCAEPB(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            context.TradeUser = trade.HHPJHBDNGCDKOOMGIDDDFNNEAJFMMGMCAEPB(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (context.TradeUser == null)
             {
                 return;
@@ -88,7 +88,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
             // being added, which keeps an item from being offered twice.
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in source.Where(predicate).Take(amount))
             {
-                trade.CHFPCBDKMMINPDJGHCGFOLMNNFAOPMCJFBMA(habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), item);
+                trade.CHFPCBDKMMINPDJGHCGFOLMNNFAOPMCJFBMA(habbo.GetId(), item);
             }
 
             // This runs once after the loop, even when no matching item was added.

@@ -28,7 +28,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                         // Only when every nested check passes does the room call run; any failure
                         // falls through to the end with no effect.
                         if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out room)) {
-                            room.DJGIIIOIHLHEBDMBPGEHLGLHPHPHBJNNCHPD(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                            room.DJGIIIOIHLHEBDMBPGEHLGLHPHPHBJNNCHPD(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                             // This return changes nothing, since the method ends right after it.
                             return;
                         }

@@ -37,7 +37,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                 }
 				// The identifier is passed straight to the room, so any check that the sender is
 				// present in it is left to the room.
-				room.DJGIIIOIHLHEBDMBPGEHLGLHPHPHBJNNCHPD(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+				room.DJGIIIOIHLHEBDMBPGEHLGLHPHPHBJNNCHPD(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 			}
 		}
     }

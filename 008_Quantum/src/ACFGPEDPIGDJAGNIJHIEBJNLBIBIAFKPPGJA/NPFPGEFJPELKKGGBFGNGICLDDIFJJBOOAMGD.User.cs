@@ -18,7 +18,7 @@ namespace ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA
             if (user == null || !_achievements.ContainsKey(code))
                 return false;
 
-            int userId = user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int userId = user.GetId();
             GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN standing = user.OAMFMAHALEDMDFPLJMDFCGODOECDFCJBGDDB.GetOrAdd(code, key => LoadStanding(userId, key));
             if (!Progress(userId, code, standing, amount, fromZero, out List<DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH> reached))
                 return false;

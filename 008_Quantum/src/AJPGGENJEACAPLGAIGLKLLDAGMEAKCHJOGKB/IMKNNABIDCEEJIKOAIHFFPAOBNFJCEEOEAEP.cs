@@ -39,7 +39,7 @@ namespace AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => _id;
+        public int GetId() => _id;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() => _username;

@@ -21,7 +21,7 @@ namespace CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("INSERT INTO `moderation_tickets` (`sender_id`, `category_id`, `type`, `reported_id`, `message`, `room_id`, `chats`, `status`, `moderator_id`, `timestamp`) VALUES (@sender, @category, @type, @reported, @message, @room, @chats, 'open', 0, @now)");
-                dbClient.AddParameter("sender", session != null && session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null ? session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() : 0);
+                dbClient.AddParameter("sender", session != null && session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null ? session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() : 0);
                 dbClient.AddParameter("category", categoryId);
                 dbClient.AddParameter("type", type);
                 dbClient.AddParameter("reported", reportedId);
@@ -42,7 +42,7 @@ namespace CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("UPDATE `moderation_tickets` SET `status` = 'picked', `moderator_id` = @moderator WHERE `id` = @id AND `status` = 'open'");
-                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 dbClient.AddParameter("id", ticketId);
                 dbClient.RunQuery();
             }
@@ -57,7 +57,7 @@ namespace CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("UPDATE `moderation_tickets` SET `status` = 'open', `moderator_id` = 0 WHERE `id` = @id AND `status` = 'picked' AND `moderator_id` = @moderator");
-                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 dbClient.AddParameter("id", ticketId);
                 dbClient.RunQuery();
             }
@@ -73,7 +73,7 @@ namespace CJIGDFIGHBBIJKBBMJAODEHMAAOGHPIGJFJJ
             {
                 dbClient.SetQuery("UPDATE `moderation_tickets` SET `status` = 'closed', `result` = @result WHERE `id` = @id AND `status` = 'picked' AND `moderator_id` = @moderator");
                 dbClient.AddParameter("result", result);
-                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("moderator", session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 dbClient.AddParameter("id", ticketId);
                 dbClient.RunQuery();
             }

@@ -32,7 +32,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             _user = user;
             _friends = new Dictionary<int, GAJGGLANJIFIHOIPDOBJMALHNCCANLMPKGJD>();
             _requests = new Dictionary<int, HNBIIFPBIBPOGLOMHMFPPPIDKBAAEFBPAKID>();
-            int userId = user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int userId = user.GetId();
             DataTable friends;
             DataTable requests;
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
@@ -83,7 +83,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
                 BFDJPJBCNOMHOMKNGEPJIGCOLBOBOBBJNGBE messenger = friend.Client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK();
                 if (messenger != null)
                 {
-                    messenger.PCGLFADHMJOJGJLPKEBNIHCJMFKGJAIAJHGO(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), client, notification);
+                    messenger.PCGLFADHMJOJGJLPKEBNIHCJMFKGJAIAJHGO(_user.GetId(), client, notification);
                 }
             }
         }
@@ -129,14 +129,14 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             }
             if (friend.Online)
             {
-                friend.Client.SendMessage(new ConsoleMessageComposer(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message, 0));
+                friend.Client.SendMessage(new ConsoleMessageComposer(_user.GetId(), message, 0));
                 return;
             }
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("INSERT INTO `messenger_offline_messages` (`to_id`, `from_id`, `message`, `timestamp`) VALUES (@to, @from, @message, @timestamp)");
                 dbClient.AddParameter("to", friendId);
-                dbClient.AddParameter("from", _user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("from", _user.GetId());
                 dbClient.AddParameter("message", message);
                 dbClient.AddParameter("timestamp", (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK());
                 dbClient.RunQuery();
@@ -150,7 +150,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CCLEODNJDHOMKABDEACJGFLNGOIIOHAABENC(string message, MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group)
         {
-            int userId = _user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int userId = _user.GetId();
             KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO clients = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE();
             foreach (int memberId in group.NKFIFEIEOFFGFIAOBIHBBFIPMCBNHABKABJD.ToArray())
             {
@@ -161,7 +161,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
                 KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(memberId);
                 if (client != null && client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
                 {
-                    client.SendMessage(new ConsoleMessageComposer(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() * -1, message, 0, userId));
+                    client.SendMessage(new ConsoleMessageComposer(group.GetId() * -1, message, 0, userId));
                 }
             }
         }
@@ -182,14 +182,14 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("SELECT `from_id`, `message`, `timestamp` FROM `messenger_offline_messages` WHERE `to_id` = @id ORDER BY `id`");
-                dbClient.AddParameter("id", _user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("id", _user.GetId());
                 messages = dbClient.GetTable();
                 if (messages.Rows.Count == 0)
                 {
                     return;
                 }
                 dbClient.SetQuery("DELETE FROM `messenger_offline_messages` WHERE `to_id` = @id");
-                dbClient.AddParameter("id", _user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("id", _user.GetId());
                 dbClient.RunQuery();
             }
             int now = (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
@@ -207,7 +207,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
             {
                 if (friend.Online)
                 {
-                    friend.Client.SendMessage(new FriendNotificationComposer(_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), (int)kind, text));
+                    friend.Client.SendMessage(new FriendNotificationComposer(_user.GetId(), (int)kind, text));
                 }
             }
         }

@@ -66,7 +66,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
                     // fields follow.
                     EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(2);
                     EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.PetId);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.GetId());
                     GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsername(habbo));
                     // The trailing fields are fixed here rather than taken from a pet record,
                     // since this entity has none.
@@ -244,7 +244,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetId(object habbo) =>
-            ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI) habbo).GetId();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetUsername(object habbo) =>
@@ -256,7 +256,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetGroupId(object group) =>
-            ((HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM) group).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            ((HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM) group).GetId();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGroupName(object group) =>

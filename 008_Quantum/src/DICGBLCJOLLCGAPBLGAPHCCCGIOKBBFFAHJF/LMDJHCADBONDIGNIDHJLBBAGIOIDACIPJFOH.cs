@@ -266,7 +266,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 return;
             }
             // A null result means the ranking made no change, so nothing is saved.
-            EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP x = ranking.AddScore(habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), score);
+            EIJDJEPPOEEJJFEGDDOLGIKPFCKHPHMLLEOP x = ranking.AddScore(habbo.GetId(), score);
             if (x == null)
             {
                 return;

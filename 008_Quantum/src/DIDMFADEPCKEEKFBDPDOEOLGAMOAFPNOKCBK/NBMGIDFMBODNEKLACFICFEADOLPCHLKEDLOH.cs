@@ -195,7 +195,7 @@ namespace DIDMFADEPCKEEKFBDPDOEOLGAMOAFPNOKCBK
         {
             // The target must be the character type. A wrong type throws InvalidCastException, and
             // null throws NullReferenceException at the call.
-            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).GetId();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Object GetLook(Object target)

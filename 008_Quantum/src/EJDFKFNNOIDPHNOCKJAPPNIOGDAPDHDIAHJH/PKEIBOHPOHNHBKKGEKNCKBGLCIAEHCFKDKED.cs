@@ -94,7 +94,7 @@ namespace EJDFKFNNOIDPHNOCKJAPPNIOGDAPDHDIAHJH
         internal static object GetCurrentRoom(object habbo) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetHabboId(object habbo) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+        internal static int GetHabboId(object habbo) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).GetId();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUserByHabbo(object roomUsers, int habboId) => ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)roomUsers).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habboId);

@@ -159,7 +159,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
             // When owner-only is set, the trigger fires only for the player whose id matches this
             // room's stored owner value. Everyone else is ignored before any condition runs.
-            if (PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO() && KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+            if (PHPNGAANJAJPCNPNDFOMIPNLDAGLJIMFAEOO() && KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != player.GetId())
             {
                 return false;
             }

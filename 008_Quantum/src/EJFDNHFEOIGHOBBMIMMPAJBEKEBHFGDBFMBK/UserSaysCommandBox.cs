@@ -93,7 +93,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
             // With the owner-only flag set, only the player whose id matches this instance's
             // stored owner id gets past this check.
-            if (BoolData && Instance.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+            if (BoolData && Instance.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != player.GetId())
             {
                 return false;
             }

@@ -155,7 +155,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("REPLACE INTO `user_quests` (`user_id`, `quest_id`, `progress`) VALUES (@user, @quest, @progress)");
-                dbClient.AddParameter("user", user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("user", user.GetId());
                 dbClient.AddParameter("quest", questId);
                 dbClient.AddParameter("progress", progress);
                 dbClient.RunQuery();

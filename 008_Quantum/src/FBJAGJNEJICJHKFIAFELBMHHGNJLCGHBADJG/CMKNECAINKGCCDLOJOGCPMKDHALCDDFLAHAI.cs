@@ -272,7 +272,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
                 connection.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE((string)ConcatAll((object)new object[5]
 				{
 					"REPLACE INTO user_mysterybox (user_id,item_id,box_color,key_color) VALUES (",
-					_user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(),
+					_user.GetId(),
 					",",
 					ItemId,
 					",@boxcolor,@keycolor)"
@@ -310,7 +310,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
             try
             {
                 DataRow dataRow;
-                connection.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE((string)Concat((object)"SELECT * FROM user_mysterybox WHERE user_id='", (object)user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), (object)"' LIMIT 1"));
+                connection.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE((string)Concat((object)"SELECT * FROM user_mysterybox WHERE user_id='", (object)user.GetId(), (object)"' LIMIT 1"));
                 dataRow = connection.KFNPLFECDGFFFIKJLBNLGINBFMKOPNJMHCOO();
                 // A user with no stored row keeps ItemId 0, which makes the first Update generate
                 // a box.
@@ -425,7 +425,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetUserId(object e)
         {
-            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e).GetId();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

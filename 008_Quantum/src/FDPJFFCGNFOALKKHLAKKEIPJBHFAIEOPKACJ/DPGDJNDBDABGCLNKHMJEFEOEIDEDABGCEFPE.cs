@@ -130,7 +130,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetUserId(object user)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).GetId();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

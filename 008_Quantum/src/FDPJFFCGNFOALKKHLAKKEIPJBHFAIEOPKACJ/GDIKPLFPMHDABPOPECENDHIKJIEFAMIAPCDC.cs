@@ -110,7 +110,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetHabboId(object habbo)
 		{
-			return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+			return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).GetId();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

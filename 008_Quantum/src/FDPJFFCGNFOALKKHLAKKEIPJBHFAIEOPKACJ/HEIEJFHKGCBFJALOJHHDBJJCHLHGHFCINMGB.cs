@@ -77,20 +77,20 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                         // owners and guests alike.
                         if (((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).OLJOEENILONOMCHHJINHGKGIELFNMHDBENOE().DOCOPPPENGGAJALLPDPNGJKNKDGCDJOONDPA(e))
                         {
-                            SendBoxError(m, e, "active_clone", m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                            SendBoxError(m, e, "active_clone", m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                         }
                         else if (m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == GetUserId(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()))
                         {
                             // The owner records their own id in the owner slot, then tries to
                             // open.
-                            m.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                            m.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
                             OpenBox(m, x, e);
                         }
                         else if (LacksKey(GetUserComponent(GetUser(e))))
                         {
                             // A guest who holds no key is refused, and their guest slot is not
                             // taken.
-                            SendBoxError(m, e, "no_key", m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUser(e)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                            SendBoxError(m, e, "no_key", m.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ == ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUser(e)).GetId());
                         }
                         else if ((string)ConvertExtraData(m.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO) != ((FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG.CMKNECAINKGCCDLOJOGCPMKDHALCDDFLAHAI)GetUserComponent(GetUser(e))).KeyColor)
                         {
@@ -100,7 +100,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                         {
                             // Only a guest with a matching key is recorded in the guest slot
                             // before the open attempt.
-                            m.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUser(e)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                            m.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUser(e)).GetId();
                             OpenBox(m, x, e);
                         }
                         break;
@@ -190,7 +190,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             string z = "infobox_left";
             // A refused clicker loses whichever slot they held, so a failed attempt never blocks
             // the box. The owner slot is checked first.
-            if (e.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL == m.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+            if (e.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL == m.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId())
             {
                 e.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
             }
@@ -315,7 +315,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetUserId(object e)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e).GetId();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoomUser(object e, int m)

@@ -47,7 +47,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             }
             // Each user votes once until the next reset; a repeat vote returns before the count
             // changes.
-            if (votedUserIds.Contains(((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)NCEOOMKJEIOBCHPGMKDCIINDCLPFGJGMEPAN.GetHabbo(session)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
+            if (votedUserIds.Contains(((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)NCEOOMKJEIOBCHPGMKDCIINDCLPFGJGMEPAN.GetHabbo(session)).GetId()))
             {
                 return;
             }
@@ -102,7 +102,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetHabboId(object habbo)
         {
-            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).GetId();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -23,7 +23,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			// The looked-up room user is discarded, so this call has no effect beyond whatever the
 			// lookups themselves do; the item's room must be non-null or the cast in
 			// GetRoomUserManager throws.
-			GetRoomUserByHabbo(GetRoomUserManager((object)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo((object)session)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+			GetRoomUserByHabbo(GetRoomUserManager((object)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo((object)session)).GetId());
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item) {

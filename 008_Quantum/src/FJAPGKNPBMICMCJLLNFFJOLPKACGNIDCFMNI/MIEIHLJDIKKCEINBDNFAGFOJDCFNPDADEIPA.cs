@@ -159,7 +159,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         {
             UserValues values = null;
             KPPABOCGDFDIKOOJLLHBMPDIBMPEMPFBJCFN type = (KPPABOCGDFDIKOOJLLHBMPDIBMPEMPFBJCFN)category;
-            if (userValues.TryGetValue(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), out values))
+            if (userValues.TryGetValue(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), out values))
                 lock (values.Entries)
                     values.Find(type)?.Clear();
         }
@@ -176,7 +176,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 return;
 
             UserValues values = null;
-            if (userValues.TryGetValue(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), out values))
+            if (userValues.TryGetValue(client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), out values))
             {
                 // A user with no categories gets no packet at all.
                 if (values.Entries.Count == 0) return;

@@ -145,7 +145,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int awm(object target) {
-		    return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+		    return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).GetId();
 		}
 	    /// <summary>
 	    /// The receiver here is the same type that the other overloads take as their argument.

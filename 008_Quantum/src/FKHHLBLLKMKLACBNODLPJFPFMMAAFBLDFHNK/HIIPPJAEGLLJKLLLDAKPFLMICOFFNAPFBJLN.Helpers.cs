@@ -153,7 +153,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSessionData(object session) => ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)session).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static int GetUserValue(object user) => ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+        internal static int GetUserValue(object user) => ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).GetId();
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetUserValue(object user, int value) => ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(value);
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -428,7 +428,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 {
                                     dbClient.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE("UPDATE users SET look = @look WHERE `id` = @id LIMIT 1");
                                     dbClient.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("look", habbo.Look);
-                                    dbClient.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("id", habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                                    dbClient.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("id", habbo.GetId());
                                     dbClient.MMIAABHBOFKJIENLKHLGGDMGINKGNJCNMKKA();
                                 }
                                 e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO(e, true));

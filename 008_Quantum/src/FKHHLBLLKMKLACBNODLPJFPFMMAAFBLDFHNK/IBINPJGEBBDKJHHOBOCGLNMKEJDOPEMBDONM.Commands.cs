@@ -15,7 +15,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI CloneRoom(GameClient target, int roomId)
         {
-            int ownerId = target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int ownerId = target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
             int cloneId;
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {

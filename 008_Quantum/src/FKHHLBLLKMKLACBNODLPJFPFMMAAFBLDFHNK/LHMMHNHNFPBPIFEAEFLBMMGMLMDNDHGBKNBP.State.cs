@@ -153,7 +153,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int azc(object user)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)user).GetId();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -281,13 +281,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
             double mutedUntil;
-            if (HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.TryGetValue(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), out mutedUntil))
+            if (HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.TryGetValue(user.GetId(), out mutedUntil))
             {
                 if (mutedUntil > QuantumEnvironment.GetUnixTimestamp())
                 {
                     return true;
                 }
-                HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Remove(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Remove(user.GetId());
             }
             if (user.MDIBFEGDKHKICLFAFNIIPHBNJOCNEDDCEOLF() > 0d)
             {
@@ -308,7 +308,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 return false;
             }
 
-            int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
             if (userId == FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG)
             {
                 return true;

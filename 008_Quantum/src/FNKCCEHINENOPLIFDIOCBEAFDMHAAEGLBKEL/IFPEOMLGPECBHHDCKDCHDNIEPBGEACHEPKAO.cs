@@ -31,7 +31,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
 		}
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ReadDefinitionNumber(object definition) {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)definition).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)definition).GetId();
         }
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -34,7 +34,7 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
             int friendId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             // Zero and the requester's own id are dropped with no reply, so a player can never
             // follow themselves.
-            if (friendId == 0 || friendId == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+            if (friendId == 0 || friendId == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId())
             {
                 return;
             }
@@ -67,7 +67,7 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
                 session.SendMessage(new PEIIIMPNKNEEPPJGJHKBHBMCPPFHNALHANDM(2));
                 // The friend entry is refreshed with the friend's own id and session, so the
                 // requester's list shows their current state.
-                session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK().PCGLFADHMJOJGJLPKEBNIHCJMFKGJAIAJHGO(friend.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), friend, true);
+                session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK().PCGLFADHMJOJGJLPKEBNIHCJMFKGJAIAJHGO(friend.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), friend, true);
                 return;
             }
 

@@ -158,7 +158,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 // A player whose user cannot be found in the room is rejected with false and never
                 // queued.
                 if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
-                        .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
+                        .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
                     return false;
 
                 // Each new entrant resets the tick count to the full delay, so a later trigger
@@ -201,7 +201,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                 FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI
                     user = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
-                        .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                        .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
                 if (user == null)
                     continue;
 

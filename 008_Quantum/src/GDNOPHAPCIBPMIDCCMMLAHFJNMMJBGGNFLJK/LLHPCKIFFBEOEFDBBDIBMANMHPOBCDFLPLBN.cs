@@ -236,7 +236,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 // The room must still resolve this player to a user; otherwise the trigger fails
                 // for this player and nothing is queued.
-                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
+                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
                 {
                     return false;
                 }

@@ -86,7 +86,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
             // The score is looked up per player through the room's manager; a null entry counts as
             // 0 points.
-            ScoreEntry score = ((ScoreManager)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GLCDAIBHJFNMIHAOFKPFLBBJONPOPOLIFMJJ()).PHIGIKMHMFEFAJBEKGBMMLONPHPDDNHPKKNJ(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            ScoreEntry score = ((ScoreManager)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GLCDAIBHJFNMIHAOFKPFLBBJONPOPOLIFMJJ()).PHIGIKMHMFEFAJBEKGBMMLONPHPDDNHPKKNJ(player.GetId());
 
             int points = 0;
             if (score != null)

@@ -138,7 +138,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
         internal static int ReadValue(object source) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)source).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 
-        internal static int ReadId(object source) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)source).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+        internal static int ReadId(object source) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)source).GetId();
 
         internal static object Lookup(object source, int id) => ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)source).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(id);
     }

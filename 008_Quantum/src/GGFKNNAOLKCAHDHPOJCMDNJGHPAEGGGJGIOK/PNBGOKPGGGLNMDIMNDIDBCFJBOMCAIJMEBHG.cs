@@ -196,7 +196,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetHabboId(object obj)
 		{
-			return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)obj).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+			return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)obj).GetId();
 		}
 	}
 }

@@ -41,7 +41,7 @@ namespace HFJEGLDJFBCDJCNKLNGALGGDAIBLKKLKCHED
             }
             foreach (MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group in groups)
             {
-                WriteInteger(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() * -1);
+                WriteInteger(group.GetId() * -1);
                 WriteString(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
                 WriteInteger(0);
                 WriteBoolean(true);

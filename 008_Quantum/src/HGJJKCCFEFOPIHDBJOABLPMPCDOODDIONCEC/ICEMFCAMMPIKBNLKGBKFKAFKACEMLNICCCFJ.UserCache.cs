@@ -87,7 +87,7 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
                 return null;
             }
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.FromRow(row);
-            return _loadedUsers.GetOrAdd(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user);
+            return _loadedUsers.GetOrAdd(user.GetId(), user);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         {
             // This matches the getter in the other look accessor. Both must be kept in step if the
             // character type changes.
-            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).GetId();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Object GetLook(Object target)
@@ -113,7 +113,7 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         {
             // A null target passes the cast and then throws NullReferenceException at the member
             // call.
-            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)target).GetId();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReturnsTrue()

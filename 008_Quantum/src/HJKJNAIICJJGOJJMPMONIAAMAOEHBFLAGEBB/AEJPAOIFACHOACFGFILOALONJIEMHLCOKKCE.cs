@@ -19,7 +19,7 @@ namespace HJKJNAIICJJGOJJMPMONIAAMAOEHBFLAGEBB
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()
+        public int GetId()
         {
             return _id;
         }

@@ -41,7 +41,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             // If the player already has a user entry in this room, the request is dropped.
             // Repeating the steps below would send the layout again, fire entry events twice and
             // log a second visit row.
-            if (GetRoomUserByHabbo(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) != null)
+            if (GetRoomUserByHabbo(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), habbo.GetId()) != null)
                 return;
 
             // The room's user list decides whether the session may join. When it returns false,
@@ -126,12 +126,12 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
                 // Entering a room owned by someone else closes the panel flag and tells the web
                 // client. The else branch can only open it for the owner's own room when that room
                 // is not the home room.
-                if (habbo.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP && room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+                if (habbo.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP && room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != habbo.GetId())
                 {
                     habbo.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP = false;
                     session.ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("35|2;-1");
                 }
-                else if (!habbo.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP && room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() && GetRoomId(room) != GetHomeRoom(habbo))
+                else if (!habbo.LLLGFIKMGFPDOHAIIPBHOLGEGFGNPMGADEDK.NEOBNIJFJFGDHFJAPABNCBOMGABHAGKFOCLP && room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == habbo.GetId() && GetRoomId(room) != GetHomeRoom(habbo))
                 {
                     // The room counts as recent when fewer than 300 seconds (five minutes) have
                     // passed. Ceiling rounds the gap up before the int conversion: now 1000.2 and
@@ -172,7 +172,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
 
             // Social visit quest and the room entry achievement are granted only when the visitor
             // is not the room's owner.
-            if (room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+            if (room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != habbo.GetId())
             {
                 ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().IBKJGFOGKPEIFPPPGJDCDGNHIKHPADOPBHCD(session);
                 ((EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.AJFDNOBAFBLKBCANKENNCMIPGGHKPGKLPKAO)GetQuestManager(GetGame())).LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(session, EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB.SocialVisit, 0, "");
@@ -405,7 +405,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetUserId(object habbo)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)habbo).GetId();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -35,7 +35,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             if (room.MNEGGCEAKIABOMDOOLOCKFLMANDLONCLEDDD)
                 return;
 
-            bool me = room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GEJOIFFBFDGBABFLDHLMAMEADNDMKHDHJOCI(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            bool me = room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GEJOIFFBFDGBABFLDHLMAMEADNDMKHDHJOCI(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             bool hasRights = room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(e, false, true);
 
             if (!hasRights && !me)
@@ -129,7 +129,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
                     // The matching entry must belong to this player, and the named check on the
                     // target item and position must return false, before its value is copied to
                     // the item.
-                    if (db.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() || FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.INICPJNIJDBMNBNMINJNDMODBIJEDIOIPFOG(wi, item, roomX, roomY, rotation))
+                    if (db.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() || FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.INICPJNIJDBMNBNMINJNDMODBIJEDIOIPFOG(wi, item, roomX, roomY, rotation))
                         continue;
 
                     // Every matching tile item overwrites this value, so with several matches the
@@ -172,7 +172,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             // last-move time; it is flagged as suspicious when the owner is absent, the room was
             // entered at most 300 seconds ago and the previous move was at most 6 seconds earlier.
             // Example: moves at 12:00:00 and 12:00:04 give 4 seconds, which is flagged.
-            if (room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() && e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GKKCMMPAAMDLGJBJNLJHJPCAOHGHEFNGGGLD() < 5)
+            if (room.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG != e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() && e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GKKCMMPAAMDLGJBJNLJHJPCAOHGHEFNGGGLD() < 5)
             {
                 DateTime Now = DateTime.Now;
 

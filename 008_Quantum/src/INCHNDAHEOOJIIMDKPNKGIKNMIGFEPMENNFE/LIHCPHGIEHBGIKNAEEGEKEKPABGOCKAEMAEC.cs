@@ -55,7 +55,7 @@ namespace INCHNDAHEOOJIIMDKPNKGIKNMIGFEPMENNFE
 
 				// The dictionary key comes from the resolved group rather than favouriteGroupId,
 				// so the duplicate check above relies on both being the same id.
-				groups.Add(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+				groups.Add(group.GetId(), group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
 			}
 
 			// The requester's own favourite group is added even if the loop did not reach it, and
@@ -63,9 +63,9 @@ namespace INCHNDAHEOOJIIMDKPNKGIKNMIGFEPMENNFE
 			int ownGroupId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().GetFavouriteGroupId();
 			if (ownGroupId > 0
 				&& HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED().PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(ownGroupId, out group)
-				&& !groups.ContainsKey(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
+				&& !groups.ContainsKey(group.GetId()))
 			{
-				groups.Add(group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+				groups.Add(group.GetId(), group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
 			}
 
 			// The same badge list goes to the whole room and then directly to the requester.

@@ -26,12 +26,12 @@ namespace JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("SELECT * FROM `user_effects` WHERE `user_id` = @id");
-                dbClient.AddParameter("id", habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("id", habbo.GetId());
                 using (DataTable table = dbClient.GetTable())
                 {
                     foreach (DataRow row in table.Rows)
                     {
-                        _effects.Add(new GAOMOJLODCFHKGEAJIIEFIJLENDDBPLDCJPN(Convert.ToInt32(row["id"]), habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(),
+                        _effects.Add(new GAOMOJLODCFHKGEAJIIEFIJLENDDBPLDCJPN(Convert.ToInt32(row["id"]), habbo.GetId(),
                             Convert.ToInt32(row["effect_id"]), Convert.ToDouble(row["total_duration"]), Convert.ToString(row["is_activated"]) == "1",
                             Convert.ToDouble(row["activated_stamp"]), Convert.ToInt32(row["quantity"])));
                     }
@@ -81,7 +81,7 @@ namespace JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = _habbo.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
             if (room == null)
                 return;
-            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(_habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(_habbo.GetId());
             if (roomUser == null)
                 return;
             room.SendMessage(new PHBKBODFOGDGCEAMCGBAOMOOOHNINIJGNKFP.PKAKHOKADIPKIKKOPAAKFCPPAMMICLMACDKI(roomUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, effectId), false);

@@ -20,7 +20,7 @@ namespace JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA
         public void ELGDMCFKCKCPOGDFBGCHNMNKOFBGEHCDNBKE(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI guide)
         {
             lock (_guides)
-                _guides[guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()] = guide;
+                _guides[guide.GetId()] = guide;
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA
         public void DLKCMDPCILGCCACBBKHLLAHMDGKEKIAKCMHI(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI guide)
         {
             lock (_guides)
-                _guides.Remove(guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                _guides.Remove(guide.GetId());
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace JLPDCNBOMDLNJMDJBLILLALKPMPEKOOKEFEA
         public DFFFKJCCGKHFPMGMGCMDPIFHFIBOHICDFFDI GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(int userId)
         {
             lock (_tickets)
-                return _tickets.FirstOrDefault(ticket => ticket.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == userId || (ticket.Guide != null && ticket.Guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == userId));
+                return _tickets.FirstOrDefault(ticket => ticket.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI.GetId() == userId || (ticket.Guide != null && ticket.Guide.GetId() == userId));
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => _id;
+        public int GetId() => _id;
 
         /// <summary>
         /// The parameters as stored.

@@ -24,12 +24,12 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC {
                 return;
             // An already ignored player is left alone, so the list holds no duplicates and nothing
             // is sent twice.
-            if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Contains(k.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
+            if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Contains(k.GetId()))
                 return;
             // Players with "mod_tool" cannot be ignored; the request ends with no reply.
             if (k.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
                 return;
-            e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Add(k.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().HHNFEIPAHNPKLNLGNAGLFJELKFNOIAFJNFLM.Add(k.GetId());
             e.SendMessage(new LOCLMMDDEJLLOPFHMLMLLGICLHBHNLOKLFMM.HBJJFAIDAFCNABEAHHLMOKOCIEJFLMFJKOEM(1, username));
             // Recorded only after the ignore is added, so a rejected request never counts toward
             // the achievement.

@@ -47,7 +47,7 @@ namespace KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM
                     continue;
                 if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GKKCMMPAAMDLGJBJNLJHJPCAOHGHEFNGGGLD() < minimumRank)
                     continue;
-                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == excludeId)
+                if (client.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() == excludeId)
                     continue;
                 client.SendPacket(packet);
             }

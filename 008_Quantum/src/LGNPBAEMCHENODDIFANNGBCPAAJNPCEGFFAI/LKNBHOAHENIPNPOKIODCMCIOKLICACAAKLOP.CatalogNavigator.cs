@@ -17,7 +17,7 @@ namespace LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI
         public Quantum.Catalog.SubscriptionOffer Subscription;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => Id;
+        public int GetId() => Id;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public int BAFBMMLCJJONEEIENIKNMNDKDBGIALGECNBN() => Cost;

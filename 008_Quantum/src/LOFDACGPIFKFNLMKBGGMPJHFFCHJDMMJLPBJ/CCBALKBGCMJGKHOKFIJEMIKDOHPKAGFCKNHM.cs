@@ -69,11 +69,11 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             // fixed page size. If the offset reaches or passes Count, the list sent is empty.
             int offset = (page - 1) * 14 + 14;
             int max = musicData.Count;
-            int ownerId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int ownerId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
             // The manage flag is true when the session's user is the room owner or passes the
             // room's per-user check. The reply also echoes the total count after filtering, the
             // page, the type and the prefix.
-            session.SendMessage(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.HMPPCGCLEJJEDDJNGNAHJCHHLLAOMOHKDJED(room, musicData.Skip(offset).Take(max - offset).ToList<AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB.IMKNNABIDCEEJIKOAIHFFPAOBNFJCEEOEAEP>(), musicData.Count, page, room.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK() == ownerId || room.OACAHEJBFOFMIKPCKAKGAIGNKIPKMIPNKBJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()), type, filter.Prefix));
+            session.SendMessage(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.HMPPCGCLEJJEDDJNGNAHJCHHLLAOMOHKDJED(room, musicData.Skip(offset).Take(max - offset).ToList<AJPGGENJEACAPLGAIGLKLLDAGMEAKCHJOGKB.IMKNNABIDCEEJIKOAIHFFPAOBNFJCEEOEAEP>(), musicData.Count, page, room.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK() == ownerId || room.OACAHEJBFOFMIKPCKAKGAIGNKIPKMIPNKBJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()), type, filter.Prefix));
         }
 
         private sealed class SongNameFilter

@@ -21,7 +21,7 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             {
                 // Access goes to the group's owner, or to any caller holding the
                 // "group_management_override" permission.
-                if (group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK() == e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() || e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("group_management_override"))
+                if (group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK() == e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() || e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("group_management_override"))
                 {
                     e.SendMessage(new HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO.PHECFDAJECCMHCHMIDCMMNKJLFEGCPLKMHML(group));
                 }

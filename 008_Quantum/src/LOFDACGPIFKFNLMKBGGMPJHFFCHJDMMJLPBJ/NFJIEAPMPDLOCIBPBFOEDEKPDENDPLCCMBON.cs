@@ -20,7 +20,7 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             }
             // Only the caller whose user id matches the room's owner may go on; anyone else is
             // dropped without an alert.
-            if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUserData(e)).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() != room.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK())
+            if (((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetUserData(e)).GetId() != room.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK())
             {
                 return;
             }

@@ -20,7 +20,7 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             }
 
             // Only the owner passes; others are dropped with no reply.
-            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() != group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK())
+            if (session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() != group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK())
             {
                 return;
             }

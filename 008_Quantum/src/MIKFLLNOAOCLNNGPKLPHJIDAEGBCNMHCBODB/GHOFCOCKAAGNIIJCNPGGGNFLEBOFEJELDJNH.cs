@@ -80,12 +80,12 @@ namespace MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB
                 dbClient.SetQuery("INSERT INTO `room_rentable_spaces` (`room_id`, `item_id`, `user_id`, `timestamp_expire`) VALUES (@room, @item, @user, @expire)");
                 dbClient.AddParameter("room", room.RoomId);
                 dbClient.AddParameter("item", item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                dbClient.AddParameter("user", user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("user", user.GetId());
                 dbClient.AddParameter("expire", expire);
                 id = (int)dbClient.InsertQuery();
             }
 
-            var rental = new JJEPFFLJNNIIICDEJPHOJOEOHBFICLFJHGAB(id, item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), expire);
+            var rental = new JJEPFFLJNNIIICDEJPHOJOEOHBFICLFJHGAB(id, item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, user.GetId(), user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), expire);
             _rentals[rental.ItemId] = rental;
 
             user.KPKEFMGBBEPDLKMBIAPEFEELPFBLNEBPHJJE(user.LFDDENLOEBIKMGAIPHDMIALGFHJLPGBDHOIO() - cost);

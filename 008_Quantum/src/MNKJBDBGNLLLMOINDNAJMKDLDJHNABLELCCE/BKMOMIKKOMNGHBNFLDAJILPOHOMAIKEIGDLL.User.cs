@@ -10,7 +10,7 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool GMEJBIDAFLLCHJNFLLHODAMJCLHEPJLCFLKI(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user, string name, string description, int roomId, string badge, int colour1, int colour2, out HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group)
         {
-            group = user == null ? null : Create(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), name, description, roomId, badge, colour1, colour2);
+            group = user == null ? null : Create(user.GetId(), name, description, roomId, badge, colour1, colour2);
             return group != null;
         }
     }

@@ -52,7 +52,7 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
                     HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group = new HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM(Convert.ToInt32(row["id"]), Convert.ToString(row["name"]), Convert.ToString(row["description"]), Convert.ToString(row["badge"]),
                         Convert.ToInt32(row["owner_id"]), Convert.ToInt32(row["room_id"]), Convert.ToInt32(row["colour1"]), Convert.ToInt32(row["colour2"]), Convert.ToInt32(row["admin_deco"]),
                         Convert.ToString(row["chat_enabled"]) == "1", Convert.ToString(row["forum_enabled"]) == "1");
-                    _groups[group.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()] = group;
+                    _groups[group.GetId()] = group;
                 }
 
                 dbClient.SetQuery("SELECT `group_id`, `user_id`, `rank` FROM `group_memberships`");

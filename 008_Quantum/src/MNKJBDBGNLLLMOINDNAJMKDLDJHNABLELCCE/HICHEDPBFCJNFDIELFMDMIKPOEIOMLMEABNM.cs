@@ -55,7 +55,7 @@ namespace MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => _id;
+        public int GetId() => _id;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH() => _name;

@@ -29,7 +29,7 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
                 return;
             }
 
-            int idUser = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            int idUser = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
             // Only the item's owner, or a player the room check passes, may end the rental. Anyone
             // else gets no reply at all.
             if (item.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ != idUser && !room.NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(e)) {

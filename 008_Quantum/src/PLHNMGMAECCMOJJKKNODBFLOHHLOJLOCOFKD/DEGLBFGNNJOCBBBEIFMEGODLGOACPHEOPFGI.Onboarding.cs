@@ -198,7 +198,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             return string.Concat(HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC);
         }
         /// <summary>
-        /// Pairs each buffered line with the same value, PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG, as
+        /// Pairs each buffered line with the same value, GetId, as
         /// read on each pass, keeping the original order. An empty buffer gives an empty list.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -208,7 +208,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
             foreach (string message in HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC)
             {
-                result.Add(Tuple.Create(PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
+                result.Add(Tuple.Create(GetId(), message));
             }
             return result;
         }

@@ -8,7 +8,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
     {
         /// <summary>The user's id, the users row it was loaded from.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() => _id;
+        public int GetId() => _id;
 
         /// <summary>The connected client this user is logged in on, or null when it is offline.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -43,7 +43,7 @@ namespace POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM
             using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("SELECT * FROM `items` WHERE `user_id` = @user AND `room_id` = 0");
-                dbClient.AddParameter("user", _habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                dbClient.AddParameter("user", _habbo.GetId());
                 table = dbClient.GetTable();
             }
 

@@ -54,7 +54,7 @@ namespace StaffCommands
 
             if (habbo != null)
             {
-                ProfileHandler.OpenProfile(session, habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                ProfileHandler.OpenProfile(session, habbo.GetId());
                 return;
             }
 

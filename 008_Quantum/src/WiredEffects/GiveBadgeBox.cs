@@ -76,7 +76,7 @@ namespace WiredEffects
                 return false;
             }
 
-            RoomUser user = ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomUserManager(GetCurrentRoom(player))).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            RoomUser user = ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomUserManager(GetCurrentRoom(player))).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
             if (user == null)
             {
                 return false;

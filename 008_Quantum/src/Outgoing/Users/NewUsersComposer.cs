@@ -15,7 +15,7 @@ namespace Outgoing.Users
             WriteInteger(users.Count);
             foreach (Habbo user in users)
             {
-                WriteInteger(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                WriteInteger(user.GetId());
                 WriteString(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
             }
         }

@@ -64,7 +64,7 @@ namespace Quantum.Core
             }
 
             Room room = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
-            RoomUser user = room != null ? room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) : null;
+            RoomUser user = room != null ? room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) : null;
             if (user == null)
             {
                 return;
@@ -85,7 +85,7 @@ namespace Quantum.Core
                 // is sent.
                 user.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(Rotation.Calculate(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, tile.X, tile.Y), false, true);
 
-                item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+                item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
                 item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().SendMessage(new UserVendingComposer(user.BJHACJJHLJPDOPABBLCOHNFBCBLKEAAKICFC(), 999999999), false);
 
                 // The scheduled update runs after 3 ticks, presumably to end the vend; ExtraData

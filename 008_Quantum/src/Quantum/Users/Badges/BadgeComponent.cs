@@ -23,7 +23,7 @@ namespace Quantum.Users.Badges
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool Init(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo)
 		{
-			_userId = habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+			_userId = habbo.GetId();
 			_badges.Clear();
 			using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
 			{

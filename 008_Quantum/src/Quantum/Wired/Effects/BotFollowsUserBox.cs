@@ -68,7 +68,7 @@ namespace Quantum.Wired.Effects {
             if (player == null)
                 return false;
 
-            RoomUser human = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            RoomUser human = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
             if (human == null)
                 return false;
 
@@ -99,7 +99,7 @@ namespace Quantum.Wired.Effects {
             else if (mode == 1) {
                 // The target is set before walking so the bot keeps following after reaching the
                 // visitor.
-                bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.IJHNHGKHEDNFDLBMIELJOEOAEOALCDEOKDNB(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.IJHNHGKHEDNFDLBMIELJOEOAEOALCDEOKDNB(player.GetId());
                 bot.NCFMCADGECNAOLMKLFOGGCNNDCPPNCELAMKH(human);
             }
 

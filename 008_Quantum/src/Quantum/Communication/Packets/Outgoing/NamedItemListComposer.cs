@@ -22,7 +22,7 @@ namespace Quantum.Communication.Packets.Outgoing
 				while (enumerator.MoveNext())
 				{
 					DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI current = enumerator.Current;
-					this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+					this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.GetId());
 					this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
 					// A third, always-empty string completes every entry, so each entry has a
 					// fixed length.

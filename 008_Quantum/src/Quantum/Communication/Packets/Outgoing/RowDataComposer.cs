@@ -110,7 +110,7 @@ namespace Quantum.Communication.Packets.Outgoing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetItemId(object item)
 		{
-			return ((IMKNNABIDCEEJIKOAIHFFPAOBNFJCEEOEAEP)item).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+			return ((IMKNNABIDCEEJIKOAIHFFPAOBNFJCEEOEAEP)item).GetId();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

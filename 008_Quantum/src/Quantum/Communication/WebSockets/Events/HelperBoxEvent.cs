@@ -24,7 +24,7 @@ namespace Quantum.Communication.WebSockets.Events
 
             // Each record starts with a type marker: 2 for the user's topics, 0 for commands, 1
             // for all topics. The loop order sets the order sent.
-            foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetUserTopics(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
+            foreach (HelperTopic topic in QuantumEnvironment.GetGame().GetHelperManager().GetUserTopics(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()))
             {
                 helperData += string.Join(tab, new string[] { "2", topic.Name }) + tab;
             }

@@ -24,7 +24,7 @@ namespace Quantum.HabboHotel.Users.Permissions
 
 		public bool Init(PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo)
 		{
-			_userId = habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+			_userId = habbo.GetId();
 			_permissions.Clear();
 			_commands.Clear();
 			_commandBans.Clear();
@@ -34,7 +34,7 @@ namespace Quantum.HabboHotel.Users.Permissions
 
 			using (IQueryAdapter dbClient = QuantumEnvironment.GetDatabase().GetQueryReactor())
 			{
-				dbClient.SetQuery("SELECT * FROM `user_cmdbans` WHERE user_id = '" + habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + "'");
+				dbClient.SetQuery("SELECT * FROM `user_cmdbans` WHERE user_id = '" + habbo.GetId() + "'");
 				using (DataTable table = dbClient.GetTable())
 				{
 					foreach (DataRow row in table.Rows)
@@ -46,7 +46,7 @@ namespace Quantum.HabboHotel.Users.Permissions
 						// stale bans.
 						if ((int)QuantumEnvironment.GetUnixTimestamp() >= expiration)
 						{
-							dbClient.RunQuery("DELETE FROM `user_cmdbans` WHERE user_id = '" + habbo.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() + "' AND command = '" + EscapeString(command) + "' LIMIT 1");
+							dbClient.RunQuery("DELETE FROM `user_cmdbans` WHERE user_id = '" + habbo.GetId() + "' AND command = '" + EscapeString(command) + "' LIMIT 1");
 							continue;
 						}
 

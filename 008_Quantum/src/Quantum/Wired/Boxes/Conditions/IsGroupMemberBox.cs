@@ -76,7 +76,7 @@ namespace Quantum.Wired.Boxes.Conditions
             }
 
             // Membership is tested first, so the permission lookup only happens for non-members.
-            if (IsGroupMember(GetGroup(Instance), player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
+            if (IsGroupMember(GetGroup(Instance), player.GetId()))
             {
                 return true;
             }

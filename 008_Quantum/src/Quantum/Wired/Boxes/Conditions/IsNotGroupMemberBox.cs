@@ -81,7 +81,7 @@ namespace Quantum.Wired.Boxes.Conditions
 
             // There is no permission bypass here, unlike the member check, so staff outside the
             // group still pass.
-            if (!Instance.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA().ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()))
+            if (!Instance.KNAABDEBODNDFBBDPILOICLCFNECFJMNBNBA().ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(player.GetId()))
             {
                 return true;
             }

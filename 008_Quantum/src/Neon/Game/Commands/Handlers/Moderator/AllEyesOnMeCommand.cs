@@ -16,7 +16,7 @@ namespace Neon.Game.Commands.Handlers.Moderator
 
         public void Execute(GameClient e, Room m, string[] o)
         {
-            RoomUser s = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            RoomUser s = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (s == null)
                 return;
 
@@ -27,7 +27,7 @@ namespace Neon.Game.Commands.Handlers.Moderator
                 if (c == null)
                     continue;
 
-                if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG() == c.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
+                if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() == c.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                     continue;
 
                 // Each other user gets the rotation from their own tile toward the caller's

@@ -60,7 +60,7 @@ namespace Quantum.Communication.Packets.Incoming.GameCenter
 			ServerPacket response = new ServerPacket(ServerPacketHeader.GameLeaderboardMessageComposer);
 			// The type is passed both to the serializer and to the entry query, so the reply
 			// reports the same board that was read.
-			leaderboard.Serialize(response, type, gameId, leaderboard.GetTop(limit, offset, type, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()));
+			leaderboard.Serialize(response, type, gameId, leaderboard.GetTop(limit, offset, type, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()));
 			session.SendPacket(response);
 		}
 

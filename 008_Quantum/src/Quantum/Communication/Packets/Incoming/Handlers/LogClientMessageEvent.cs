@@ -11,7 +11,7 @@ namespace Quantum.Communication.Packets.Incoming.Handlers
                 string message = (string)PopString(packet);
                 // The line goes to the chat manager's log queue, which writes it to logs_client_staff
                 // with the user, the room it is in and its machine id.
-                QuantumEnvironment.GetGame().GetChatManager().CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF().AddStaffLog(new KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL.IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), session.MachineId, QuantumEnvironment.GetUnixTimestamp()));
+                QuantumEnvironment.GetGame().GetChatManager().CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF().AddStaffLog(new KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL.IGMPMBEBOIGHAJAIKNCPGJGHHGJMCOLJFJOK(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), message, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), session.MachineId, QuantumEnvironment.GetUnixTimestamp()));
             }
         }
 

@@ -19,7 +19,7 @@ namespace Quantum.Communication.Packets.Outgoing.GameCenter
             foreach (BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA achievement in achievements)
             {
                 GFMNFBKCDCKHKLEBADBBICOGHCGNMPEOKAJN standing = user.OAMFMAHALEDMDFPLJMDFCGODOECDFCJBGDDB.GetOrAdd(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ,
-                    code => QuantumEnvironment.GetGame().GetAchievementManager().LoadStanding(user.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), code));
+                    code => QuantumEnvironment.GetGame().GetAchievementManager().LoadStanding(user.GetId(), code));
                 WriteInteger(achievement.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
                 WriteString(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ);
                 WriteInteger(standing.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC);

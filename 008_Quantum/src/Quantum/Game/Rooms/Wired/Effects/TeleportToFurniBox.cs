@@ -174,7 +174,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             // them.
             if (!_queue.Contains(player))
             {
-                RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
                 
                 if (user == null)
                     return false;
@@ -214,7 +214,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             if (room == null)
                 return;
 
-            RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
             
             if (user == null)
                 return;

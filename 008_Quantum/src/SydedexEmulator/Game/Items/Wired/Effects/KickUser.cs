@@ -66,7 +66,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
                 return true;
             }
 
-            if (this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
+            if (this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
             {
                 return false;
             }
@@ -76,7 +76,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
             // refused.
             if (!this.Instance.AllowStaffKick && !player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("fuse_ownerpro"))
             {
-                if (player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool") || this.Instance.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == player.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+                if (player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool") || this.Instance.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == player.GetId())
                 {
                     player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Wired Kick Exception: Unkickable Player", 1);
                     return false;

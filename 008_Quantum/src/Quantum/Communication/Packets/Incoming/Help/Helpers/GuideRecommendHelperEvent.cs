@@ -26,7 +26,7 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
                 {
                     // The guide may have gone offline; the recommendation achievement is then
                     // skipped, but the session is still cleared.
-                    GameClient guide = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG.Guide.PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+                    GameClient guide = QuantumEnvironment.GetGame().GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IBEBLJAKCKLBFJIIFJCMCAPBHPMLKKPCILKG.Guide.GetId());
                     if (guide != null)
                     {
                         QuantumEnvironment.GetGame().GetAchievementManager().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(guide, "ACH_GuideRecommendation", 1, false);

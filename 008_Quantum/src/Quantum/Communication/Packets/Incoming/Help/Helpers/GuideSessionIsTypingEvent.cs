@@ -18,12 +18,12 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 		{
 			bool isTyping = packet.PopBoolean();
 			// Without an active session the status is ignored.
-			GuideSession guideSession = QuantumEnvironment.GetGame().GetModule32().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+			GuideSession guideSession = QuantumEnvironment.GetGame().GetModule32().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 			if (guideSession == null)
 			{
 				return;
 			}
-			guideSession.APIHLIOPNGAMNHMDJCEPADPOENPHOAHKFBHF(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()).SendPacket(new GuideSessionPartnerIsTypingComposer(isTyping));
+			guideSession.APIHLIOPNGAMNHMDJCEPADPOENPHOAHKFBHF(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()).SendPacket(new GuideSessionPartnerIsTypingComposer(isTyping));
 		}
 
 		public GuideSessionIsTypingEvent()

@@ -20,7 +20,7 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
             string message = packet.PopString();
 
             // A sender with no active session gets nothing back; the message is dropped silently.
-            GuideSession guideSession = QuantumEnvironment.GetGame().GetModule32().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG());
+            GuideSession guideSession = QuantumEnvironment.GetGame().GetModule32().GEJGDJPJOJANIPCIPKCGFJHCMHCGNCEEAFHP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (guideSession == null)
             {
                 return;
@@ -28,11 +28,11 @@ namespace Quantum.Communication.Packets.Incoming.Help.Helpers
 
             // The sender receives its own message so both chat views show the same line,
             // attributed to the sender's id.
-            session.SendPacket(new GuideSessionMessageComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
-            guideSession.APIHLIOPNGAMNHMDJCEPADPOENPHOAHKFBHF(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()).SendPacket(new GuideSessionMessageComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
+            session.SendPacket(new GuideSessionMessageComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), message));
+            guideSession.APIHLIOPNGAMNHMDJCEPADPOENPHOAHKFBHF(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()).SendPacket(new GuideSessionMessageComposer(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), message));
             // Recording happens after both sends, so the log holds only messages relayed to both
             // sides.
-            guideSession.CECADPPNGJCPCEEEBGJCNKPJCLMCAHCJGJML().Add(System.Tuple.Create(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG(), message));
+            guideSession.CECADPPNGJCPCEEEBGJCNKPJCLMCAHCJGJML().Add(System.Tuple.Create(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), message));
 		}
 
 		public GuideSessionMessageEvent()

@@ -24,19 +24,19 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Actions
             if (room == null)
                 return;
             // Stops when the player is no longer in the room, so no teleport is touched.
-            if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG()) == null)
+            if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null)
                 return;
             foreach (Item item in room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().HAKMELLNCNOLDCPJAPOKICJDPKJKELAINDII(InteractionType.Teleport))
             {
                 // Stops at the first match, so at most one teleport is freed per packet.
-                if (item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+                if (item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId())
                 {
                     item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                     break;
                 }
                 // A match here also resets ExtraData and pushes a state update, which a match on
                 // InteractingUser does not.
-                if (item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO != session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG())
+                if (item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO != session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId())
                     continue;
                 item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = 0;
                 item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = ExtraDataHelper.Apply(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO, ExtraDataHelper.ChangeType.Reset);

@@ -97,7 +97,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetHabboId(object habbo)
         {
-            return ((Habbo)habbo).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((Habbo)habbo).GetId();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -112,7 +112,7 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
         }
 
         internal static int GetHabboId(object e) {
-            return ((User)e).PPDEPPGAFJOEPFNBCKCOEGCDAPJIBHOHMGOG();
+            return ((User)e).GetId();
         }
 
         internal static int GetCurrentEffect(object e) {
