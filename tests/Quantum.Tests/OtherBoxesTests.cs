@@ -90,7 +90,7 @@ namespace Quantum.Tests
             {
                 user.LJHNHACIPIMBBLADPDMDCCJCBCGNNEMILNLP(0, "badge please", false);
                 Assert.Equal(1, Badges(userId, "GBT01"));
-                Assert.True(user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().HasBadge("GBT01"));
+                Assert.True(user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().HasBadge("GBT01"));
             });
         }
 

@@ -142,8 +142,8 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void Deliver(IIALHOOLGEPJJLCLNAOJBHNBNDOMBJKFHLGM giver, IIALHOOLGEPJJLCLNAOJBHNBNDOMBJKFHLGM receiver)
         {
-            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN from = giver.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
-            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN to = receiver.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN from = giver.GetClient();
+            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN to = receiver.GetClient();
             if (from?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null || to?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                 return;
 
@@ -175,7 +175,7 @@ namespace AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH
         public void APGFCKCNDOAFDIIBFOJKDAOFCKOAJMMJOFBC()
         {
             foreach (IIALHOOLGEPJJLCLNAOJBHNBNDOMBJKFHLGM side in sides)
-                side.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new FHJOPJJDPHCPACHCCPLGBMHBGFFOOGCGPDIP.TradeStateComposer(closed, confirming, sides));
+                side.GetClient()?.SendMessage(new FHJOPJJDPHCPACHCCPLGBMHBGFFOOGCGPDIP.TradeStateComposer(closed, confirming, sides));
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
             var target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
             // Also refuses trading with oneself and targets with no live session or player, such
             // as bots. The name is sent only when a target was found.
-            if (target == null || target == user || target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+            if (target == null || target == user || target.GetClient() == null || target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
             {
                 session.SendMessage(new FHJOPJJDPHCPACHCCPLGBMHBGFFOOGCGPDIP.IELPBFEGLHPCHHMGIPOOFAKADPBDFMKNDBML(4, target == null ? "" : target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE()));
                 return;
@@ -132,7 +132,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
             // The target check uses a plain "greater than zero" test, unlike the requester's check
             // below, so any positive value on the target refuses with code 4 and the target's
             // name.
-            if (target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FBFOGCNHPGMJPGGMKGPMHBAKBNJBHBDLJJFH() > 0)
+            if (target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().FBFOGCNHPGMJPGGMKGPMHBAKBNJBHBDLJJFH() > 0)
             {
                 session.SendMessage(new FHJOPJJDPHCPACHCCPLGBMHBGFFOOGCGPDIP.IELPBFEGLHPCHHMGIPOOFAKADPBDFMKNDBML(4, target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE()));
                 return;

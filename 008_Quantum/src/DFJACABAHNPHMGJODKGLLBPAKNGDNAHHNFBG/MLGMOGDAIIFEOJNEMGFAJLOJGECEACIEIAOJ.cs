@@ -229,7 +229,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetClient(object user) =>
-            ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) user).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI) user).GetClient();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGroupManager(object game) =>

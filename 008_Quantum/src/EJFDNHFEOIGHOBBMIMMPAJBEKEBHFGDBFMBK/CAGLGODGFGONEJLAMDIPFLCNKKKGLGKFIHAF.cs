@@ -263,7 +263,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 						foreach (Point point in lolbnpnlficpanapkdemibfchkkpobodlef.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP())
 						{
 							Point point2 = boihfcpdgjahdipcmakfiobgbcnijpeghjei.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN();
-							DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo((object)boihfcpdgjahdipcmakfiobgbcnijpeghjei.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC());
+							DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo((object)boihfcpdgjahdipcmakfiobgbcnijpeghjei.GetClient());
 							// Only an exact tile match counts. Every tile of the item is tested,
 							// so furniture covering several tiles matches a user on any of them.
 							if (SameTile(point, point2))
@@ -385,7 +385,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetClient(object e)
 		{
-			return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)e).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+			return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)e).GetClient();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -194,7 +194,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
             // The speaker's own message is whispered back to them only after every condition has
             // passed and before any effect runs.
-            player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 0));
+            player.GetClient().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 0));
 
             // If a single random pick is returned, only that effect runs and its result becomes
             // the trigger's result. The linked-effects loop below is skipped, and the picked

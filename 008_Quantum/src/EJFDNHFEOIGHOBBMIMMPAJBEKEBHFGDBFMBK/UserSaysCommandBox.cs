@@ -136,7 +136,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
             // The whisper is sent before the selector or the effects run, so it still goes out
             // when one of them later fails.
-            player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, StringData, 0, 0));
+            player.GetClient().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, StringData, 0, 0));
 
             AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA selector = Instance.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
             // When a selector box is linked, it takes over and the effects loop below is skipped.

@@ -64,7 +64,7 @@ namespace EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI
             }
             // Without a client, the membership change still stands; only the notification is
             // skipped.
-            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.GetClient();
             if (client == null)
                 return;
             client.SendMessage(new ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ.BLMBCGODKGCGOBGDKAPHJNDIPEMCDDMCILHG(true));
@@ -116,7 +116,7 @@ namespace EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI
                 }
                 user.HPONEIIGIDOOCKMJEDPFIOJJCDHAIKBJPEOG = 0;
             }
-            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.GetClient();
             if (client == null)
                 return;
             client.SendMessage(new ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ.BLMBCGODKGCGOBGDKAPHJNDIPEMCDDMCILHG(false));

@@ -19,7 +19,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
                 return;
             }
             AddToInventory(GetInventory((object)_user), (object)item);
-            _user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.LOEKJONNECJKFMGGFDPEFKLAPMMJMHIBDAKI(item));
+            _user.GetClient()?.SendMessage(new ABDECBONNDOCIAJGPINEPPJPHHKFHPFABFGD.LOEKJONNECJKFMGGFDPEFKLAPMMJMHIBDAKI(item));
         }
     }
 }

@@ -85,7 +85,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
             {
                 return;
             }
-            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = _user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = _user.GetClient();
             // A user with no active session gets no packet; the colours stay in memory and are
             // pushed later.
             if (session == null)

@@ -71,7 +71,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			secondUser = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()).LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(secondPoint.X, secondPoint.Y);
 			// Both side tiles must hold a user with a live client. Otherwise only the caller is
 			// told that no partner is present.
-			if (firstUser == null || secondUser == null || firstUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || secondUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null) {
+			if (firstUser == null || secondUser == null || firstUser.GetClient() == null || secondUser.GetClient() == null) {
 				session.MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("La soledad te ataca. No hay nadie para usar este candado.");
 				return;
 			}
@@ -87,12 +87,12 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			secondUser.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = false;
 			// The first-side user's id goes in one slot and the second-side user's id in the
 			// other. Code that reads the answers later may depend on which slot is which.
-			item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = firstUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
-			item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = secondUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
+			item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = firstUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
+			item.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO = secondUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
 			// Each of the two clients gets the same message, built from the item's id, which opens
 			// the confirmation dialogue.
-			firstUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
-			secondUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
+			firstUser.GetClient().SendMessage(new IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
+			secondUser.GetClient().SendMessage(new IJMMALLAPDIHAPBPFCNIOJOFFLIHGHDAHDIL(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public void JACGLHNLEDECHNNAAMDNHCADIDCHFBKHCIKH(FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item) {
@@ -146,7 +146,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static Object GetUserClient(object user) {
-			return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+			return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).GetClient();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void Whisper(object session, object message) {

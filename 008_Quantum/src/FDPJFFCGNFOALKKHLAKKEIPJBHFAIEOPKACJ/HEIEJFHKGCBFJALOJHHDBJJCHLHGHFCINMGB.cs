@@ -158,8 +158,8 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 e.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
                 return;
             }
-            y = s.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
-            z = x.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            y = s.GetClient();
+            z = x.GetClient();
             if (y == null || z == null)
             {
                 // This is thrown on purpose. The caller catches it and shows the error notice.

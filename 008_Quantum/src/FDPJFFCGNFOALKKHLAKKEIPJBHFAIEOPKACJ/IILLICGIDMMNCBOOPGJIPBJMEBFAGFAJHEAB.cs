@@ -70,7 +70,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 // with an effect.
                 foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in users)
                 {
-                    JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.GetClient();
                     if (client == null)
                     {
                         continue;
@@ -83,7 +83,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 }
                 // Next's upper bound is exclusive, so the index always falls within the list,
                 // which the count check has shown is non-empty.
-                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN chosenClient = users[new Random().Next(0, IILLICGIDMMNCBOOPGJIPBJMEBFAGFAJHEAB.CountUsers(users))].AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN chosenClient = users[new Random().Next(0, IILLICGIDMMNCBOOPGJIPBJMEBFAGFAJHEAB.CountUsers(users))].GetClient();
                 // If the chosen entry has no client or user, nobody gets the effect, even though
                 // the switch stays on.
                 if (chosenClient == null)
@@ -101,7 +101,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             // Turning off sets effect 0 on every visitor, not only on the one chosen earlier.
             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in users)
             {
-                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = user.GetClient();
                 if (client == null)
                 {
                     continue;

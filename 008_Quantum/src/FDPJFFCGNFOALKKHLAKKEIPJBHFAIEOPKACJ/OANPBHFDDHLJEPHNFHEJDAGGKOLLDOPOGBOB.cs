@@ -155,14 +155,14 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
             // This counter on the item is reset to zero each time the alarm fires.
             m.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ = 0;
             room.LLFGJPELOPNLPHOANKHEPFDBFPGFHIPDGKPL("59|alarm_emergencymeeting.wav");
-            room.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(-1, string.Concat(reporter.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), " usó la alarma para reportar el cuerpo de ", reportedUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE()), 0, 34), false);
-            room.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(-1, string.Concat(expelledUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL()
+            room.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(-1, string.Concat(reporter.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), " usó la alarma para reportar el cuerpo de ", reportedUser.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE()), 0, 34), false);
+            room.SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(-1, string.Concat(expelledUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL()
                 , " ha sido expulsado de la sala"), 0, 34), false);
             // The expelled player is flagged first, then removed from the room with the second
             // argument set to true.
             expelledUser.BOEGKCNCELBKEKBLHHNGOECMFLLGBCOBKNLG = true;
             room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KGGOPOCEALDGJJILKNFHHJPGMBEHEIHEKOFE(
-                expelledUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), true);
+                expelledUser.GetClient(), true);
             // A short cycle of 1 is scheduled after the alarm fires.
             m.ELJFHLGNMBOCBICEFFPKAAFDLOJJKGEMHNDJ(1, true);
         }

@@ -255,17 +255,17 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                                     this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                                                 }
                                             }
-                                            else if (!CheckUser(Target) && Target != null && GetUserClient(Target) != null && Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
+                                            else if (!CheckUser(Target) && Target != null && GetUserClient(Target) != null && Target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
                                             {
-                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetClientAccount(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(true);
+                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetClientAccount(Target.GetClient())).IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(true);
                                                 // A user with a valid session leaves for another
                                                 // room. This path requires the user not to be
                                                 // excluded by CheckUser and to have a session and a
                                                 // client. The pending id is cleared so the handoff
                                                 // fires only once.
-                                                SetUserData(GetClientAccount(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()), roomId);
+                                                SetUserData(GetClientAccount(Target.GetClient()), roomId);
                                                 SetUserExtra(((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetUserClient(Target)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), linkedId);
-                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetClientAccount(Target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
+                                                ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetClientAccount(Target.GetClient())).MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(roomId, "");
                                                 this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                                                 reset = true;
                                             }
@@ -355,7 +355,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // The holder acts only when the user found by its stored field has a
                             // client.
                             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI abotr = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry(GetGameMap(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()), this.AEFICAIFHHDKKEMIJOKHCBMLNPALPANEDPFJ);
-                            if (abotr == null || abotr.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+                            if (abotr == null || abotr.GetClient() == null)
                             {
                                 break;
                             }
@@ -852,7 +852,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                         {
                                             continue;
                                         }
-                                        if (GetClientAccount(GetUserClient(user_hand)) == null || CheckRoomSession(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), user_hand.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()))
+                                        if (GetClientAccount(GetUserClient(user_hand)) == null || CheckRoomSession(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD(), user_hand.GetClient()))
                                         {
                                             continue;
                                         }

@@ -97,7 +97,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         }
                         else if (StringEquals(itemName, "hween12_costume_hopper"))
                         {
-                            ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_CostumeHopper", 1, false);
+                            ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(user.GetClient(), "ACH_CostumeHopper", 1, false);
                         }
                         return;
                     }
@@ -285,7 +285,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetUserClient(object user)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)user).GetClient();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetClientAccount(object client)

@@ -137,7 +137,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object awk(object target) {
-		    return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)target).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+		    return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)target).GetClient();
 		}
 	    [MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object awl(object target) {

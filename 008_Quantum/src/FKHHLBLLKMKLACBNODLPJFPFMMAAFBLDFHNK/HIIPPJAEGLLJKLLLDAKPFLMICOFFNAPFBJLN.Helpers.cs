@@ -18,9 +18,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // An item is passed on only when the first check is false and it has a non-null
                 // handler object; the handler is fetched twice, once for the null test and once
                 // for the call.
-                if (!item.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() && item.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                if (!item.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() && item.GetClient() != null)
                 {
-                    ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetEnvironment()).MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(item.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), user, state, extraData);
+                    ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetEnvironment()).MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(item.GetClient(), user, state, extraData);
                 }
             }
         }
@@ -211,7 +211,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RemoveTileFromModel(object model, object tile) => ((FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)model).OnUserStep((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile);
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetTileOwner(object tile) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+        internal static object GetTileOwner(object tile) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile).GetClient();
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTileValue(object tile, int value) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile).NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(value);
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -104,7 +104,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 // When the first check is true, or the linked object's PetId is
                                 // above -1, the sit offset is lowered by 0.5. Example: a seat
                                 // value of 1.0 is written as 0.5.
-                                if (e.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD() || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()?.PetId > -1)
+                                if (e.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD() || e.GetClient()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()?.PetId > -1)
                                 {
                                     e.CNPAHOOGHMBGOPGMMAHDJOBGKLBKHFKCEBDH.Add("sit", Quantum.Core.Util.StringUtils.FormatDouble(item.GKONPFHIADCBFGCMMNHMBGGANFHFCMNEGIFO() - 0.5));
                                 }
@@ -123,7 +123,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 e.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
                                 if (e.LODHOCLCFNBJOKGNOEFFAGLCDMNNHIMAKECM())
                                 {
-                                    ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB.FurniSit, 0, "");
+                                    ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(e.GetClient(), ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB.FurniSit, 0, "");
                                     // Collects users on each tile the seat covers. The loop stops
                                     // at the first tile that is empty or fails the check, so a gap
                                     // leaves the list short.
@@ -146,7 +146,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     {
                                         foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI sittingUser in sittingUsers)
                                         {
-                                            ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(sittingUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB.FurniSitTogether, item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, "");
+                                            ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(sittingUser.GetClient(), ADFLJDKCNMPCNGIAHOBFNNPMDIAODKCBMIMB.FurniSitTogether, item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, "");
                                         }
                                     }
                                 }
@@ -199,7 +199,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     // The value sent is the team enum's hash code plus 32. For an
                                     // int-backed enum this equals the enum's numeric value plus
                                     // 32, so each team maps to its own number in this gate family.
-                                    e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(item.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL.GetHashCode() + 32);
+                                    e.GetClient()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(item.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL.GetHashCode() + 32);
                                 }
                                 else
                                 {
@@ -213,7 +213,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
 
                                     firstGameTeams.RemoveUser(e);
                                     e.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.HECAIPILMCAOPPKFHKEEIDCCPHIPFNEHMDDJ;
-                                    e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
+                                    e.GetClient()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                                 }
 
                                 // The counter is written into the item's text field as a string.
@@ -247,7 +247,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     e.HPONEIIGIDOOCKMJEDPFIOJJCDHAIKBJPEOG = item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
                                     // Here the offset is 39 instead of 32, so the same team gets a
                                     // different number in this gate family.
-                                    e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(item.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL.GetHashCode() + 39);
+                                    e.GetClient()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(item.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL.GetHashCode() + 39);
                                 }
                                 else
                                 {
@@ -258,7 +258,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
 
                                     secondGameTeams.RemoveUser(e);
                                     e.NOGBPEFHJGIDOPCMMKENEIHNCGKEBELPDOLL = IJMBNBKGMBPKNOBGJBBLGLIKGIFAPDBJJOLP.HECAIPILMCAOPPKFHKEEIDCCPHIPFNEHMDDJ;
-                                    e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
+                                    e.GetClient()?.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
                                 }
 
                                 item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = item.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ.ToString();
@@ -289,7 +289,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 // A value of 0 in this item field means nothing is applied. The
                                 // chain of null checks covers every object used on the lines
                                 // below.
-                                if (e.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() == null || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO == 0 || e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH())
+                                if (e.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC() == null || e.GetClient() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() == null || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO == 0 || e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH())
                                 {
                                     continue;
                                 }
@@ -332,7 +332,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     return;
                                 }
 
-                                if (e.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || item == null || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() == null)
+                                if (e.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || item == null || item.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC() == null || e.GetClient() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF() == null)
                                 {
                                     continue;
                                 }
@@ -342,11 +342,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 // throws inside int.Parse or the index, and the catch logs it.
                                 if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "")
                                 {
-                                    e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Error: No hay extradata", 1);
+                                    e.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Error: No hay extradata", 1);
                                     continue;
                                 }
 
-                                e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(int.Parse(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO.Split(',')[1]));
+                                e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(int.Parse(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO.Split(',')[1]));
                                 continue;
 
                             case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.HCLCHFDHNKHMECCEEJJMHNLHLEBHECNGIPOIL:
@@ -358,7 +358,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 // This is evaluated left to right, so the item's text is read
                                 // before item is tested for null. The action only runs when the
                                 // text is exactly "1".
-                                if (e.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || !(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1") || item == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+                                if (e.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK() || !(item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1") || item == null || e.GetClient() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                                 {
                                     continue;
                                 }
@@ -379,18 +379,18 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 // The trigger fires only when these two user coordinates equal the
                                 // item's position. The null checks on e come after e is already
                                 // read, so they only guard the calls made below.
-                                if (e.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA != item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() || e.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD != item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() || e == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+                                if (e.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA != item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() || e.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD != item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() || e == null || e.GetClient() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                                 {
                                     continue;
                                 }
 
-                                item.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), item, 0, false);
+                                item.ALIDMPKFACFPPJMAGPJLHBKANADJHIFJAFLB().PADAFHDMKADCKEOOFEELMAEHDIBEEGGBHHAO(e.GetClient(), item, 0, false);
                                 continue;
 
                             case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.KLDEMJAFKGPIAOEJJCKPGLJECDMEGHJAMGNGM:
                                 // These are compared to the user's current position, unlike the
                                 // case above. On a match a fixed value of 25 is applied.
-                                if (e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK != item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() || e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ != item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() || e == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+                                if (e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK != item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() || e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ != item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() || e == null || e.GetClient() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                                 {
                                     continue;
                                 }
@@ -404,7 +404,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     continue;
                                 }
 
-                                DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
+                                DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
                                 // This works as a toggle. When no look is stored, the current look
                                 // is saved and the item's outfit is applied. When one is stored,
                                 // it is put back and the stored copy is cleared.
@@ -431,7 +431,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     dbClient.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("id", habbo.GetId());
                                     dbClient.MMIAABHBOFKJIENLKHLGGDMGINKGNJCNMKKA();
                                 }
-                                e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO(e, true));
+                                e.GetClient().SendMessage(new AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO(e, true));
                                 AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.SendMessage(new AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO(e, false), false);
                                 continue;
 
@@ -448,7 +448,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                         // when the flag checked on line 61 is set.
                         if ((e.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA == item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() && e.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD == item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) || e.KFIKKNBCIOJPMPMFKCGOKEHDDNCOGDAIOOLO)
                         {
-                            if (e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null && !e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH())
+                            if (e.GetClient() != null && e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null && !e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH())
                             {
                                 if (!LJGBNINOLFNJNDJCLMCOECPIPPLKHGJEGMBG.JFDLLIAAHODEJALECIJILOHOKMCKGKMDLALI(item, AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE))
                                 {
@@ -481,12 +481,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     }
                                     else if (linkedRoomId != AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)
                                     {
-                                        if (e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
+                                        if (e.GetClient() != null && e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null)
                                         {
-                                            e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(true);
-                                            e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().JJALPJGMJELGPNIIOFLCEBCEABNINPOBPDEI(linkedRoomId);
-                                            e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BEFNECMFEEBDMODHEIBLEFADCBIKGEBKBELP(linkedItemId);
-                                            e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(linkedRoomId, "");
+                                            e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().IHDNNNNPIECEPIMCIAOAPCIJBEEMINHFAAPE(true);
+                                            e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().JJALPJGMJELGPNIIOFLCEBCEABNINPOBPDEI(linkedRoomId);
+                                            e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BEFNECMFEEBDMODHEIBLEFADCBIKGEBKBELP(linkedItemId);
+                                            e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(linkedRoomId, "");
                                         }
                                     }
                                     else if (AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(linkedItemId) != null)

@@ -119,13 +119,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     return true;
                 }
 
-                if (e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                if (e.GetClient() != null)
                 {
                     // The lookup is repeated on each use; both null checks must pass before the
                     // room id is compared.
-                    if (GetSessionData(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()) != null)
+                    if (GetSessionData(e.GetClient()) != null)
                     {
-                        if (bjj(GetSessionData(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)
+                        if (bjj(GetSessionData(e.GetClient())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)
                         {
                             return true;
                         }
@@ -135,7 +135,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 return false;
             }
 
-            return bjj(GetSessionData(e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId;
+            return bjj(GetSessionData(e.GetClient())) == AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId;
         }
     }
 }

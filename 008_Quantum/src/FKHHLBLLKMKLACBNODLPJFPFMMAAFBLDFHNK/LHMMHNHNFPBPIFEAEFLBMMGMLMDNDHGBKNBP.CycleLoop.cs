@@ -327,7 +327,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object GetUser(object epsilon)
             {
-                return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)epsilon).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)epsilon).GetClient();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -12,10 +12,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         public void AddUserToGame(int gameId, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI slot,
             FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF o)
         {
-            if (slot == null || slot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (slot == null || slot.GetClient() == null)
                 return;
 
-            if (slot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null ||
+            if (slot.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null ||
                 !JHHJDDCAMHMONODILADIFLOGMBINFJFJLDGF.TryGetValue(gameId, out List<int> list))
                 return;
 
@@ -27,15 +27,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             list.Add(slot.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP);
             // The game id is recorded on the user's game state only after the id has been added to
             // the list.
-            baq(slot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), gameId);
+            baq(slot.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), gameId);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void RemoveUserFromGame(int gameId, BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI slot,
             FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF o)
         {
-            if (slot == null || slot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null ||
-                aze(slot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()) == null)
+            if (slot == null || slot.GetClient() == null ||
+                aze(slot.GetClient()) == null)
                 return;
 
             // The user's game value is reset to 0 even when the game id is unknown and no list was
@@ -43,7 +43,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             if (JHHJDDCAMHMONODILADIFLOGMBINFJFJLDGF.TryGetValue(gameId, out List<int> list))
                 list.Remove(slot.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP);
 
-            baq(aze(slot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()), 0);
+            baq(aze(slot.GetClient()), 0);
         }
 
 
@@ -82,7 +82,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI target =
                 (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)bap(JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), targetId);
-            if (target == null || target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (target == null || target.GetClient() == null)
                 return;
 
             // The interaction is dropped if either side fails this check.
@@ -91,14 +91,14 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
             // The packet takes the values in the order 3, second, first, while the stored record
             // keeps first then second.
-            aya(target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(),
+            aya(target.GetClient(),
                 new OMECLNIEMGMLKILJFBPMNBLIGHJNCIMBDJBC.CGCBKAJBBNCMBINDGDCKOLJKNJAHGOGAFMHH(3, secondValue, firstValue));
             // The record is queued with the room id alongside the sender and target values.
             MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN.Add(
                 new AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI(
                     ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)aze(
-                        e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).GetId(),
-                    azc(aze(target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())), RoomId, firstValue, secondValue));
+                        e.GetClient())).GetId(),
+                    azc(aze(target.GetClient())), RoomId, firstValue, secondValue));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -124,7 +124,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                              .ThenBy(habboSlot =>
                                  habboSlot.APKJCELHOIHPJPGIFNBDCPFMDJIHLMAKHLDF.PAFPNABOKAIJOKIDDKAHHLDMPBCKAOIALFD))
                 {
-                    habboInfo = currentSlot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    habboInfo = currentSlot.GetClient();
                     if (habboInfo == null || habboInfo.BJMLHBEPBPFAHLLKFBNDLOMLEHAHNIHLNKBF) continue;
                     // With m set, only users who pass this check receive the packet.
                     if (m && !NHEINHLAEOFJKOILOGJONOLMNHOBFPFJHMJJ(habboInfo)) continue;
@@ -175,7 +175,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                              .OrderBy(habboSlot =>
                                  habboSlot.APKJCELHOIHPJPGIFNBDCPFMDJIHLMAKHLDF.IHPAEPAJLDEGHKOBIJKDIAGMGJPJCBCEIAI))
                 {
-                    habboInfo = currentSlot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    habboInfo = currentSlot.GetClient();
                     if (habboInfo == null || habboInfo.BJMLHBEPBPFAHLLKFBNDLOMLEHAHNIHLNKBF) continue;
                     int packetId = currentSlot.NFKLCGHHPNHBAPNCDNPLDJGHBFHHJOJPJEJL()
                         .LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
@@ -206,7 +206,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                     // A missing user or connection sends nothing for this slot, but the loop
                     // carries on to the next one.
-                    currentSlot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM()
+                    currentSlot.GetClient()?.JKJFHCNIENBMOEKHNNPDACMOCNIBILIDFAPM()
                         ?.DHGGHALBNLBKPDMMGCAEPAALNNKLFPGABPAL(bytes);
                 }
             }
@@ -228,7 +228,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                          .BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN habboInfo =
-                    habboSlot.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    habboSlot.GetClient();
                 if (habboInfo == null)
                     continue;
 

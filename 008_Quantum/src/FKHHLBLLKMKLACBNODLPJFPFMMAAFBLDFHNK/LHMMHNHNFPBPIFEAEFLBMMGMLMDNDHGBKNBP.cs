@@ -32,7 +32,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // A null member, or one with this flag set, gets no entry.
                 if (member == null || member.JMCCEICBLOEEHCLPNKELELFBPDLGDPNGGNKC)
                     return;
-                MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN.Add(new AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI(creator.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP, member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), RoomId));
+                MCEIEKPPOBKBOCCGFFFCNGBMKFCMDGOHIIMN.Add(new AAOJNBNBEKFAOEKLLKBPIPOMODKJLEKJHODH.MNJMPGDDCMHNDIJDODDHIAJEONEJBMPMGOOI(creator.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP, member.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), RoomId));
             }
         }
 
@@ -81,15 +81,15 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     if (entry.Key == user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                     {
                         entry.Value.Remove(target);
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has quitado a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " de tu susurro en grupo.", "BUBBLE", "", ""));
+                        user.GetClient()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has quitado a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " de tu susurro en grupo.", "BUBBLE", "", ""));
                     }
                     else if (entry.Value.Contains(user)) //Si el usuario que agregó al susurro en grupo está ya en un susuro en grupo
                     {
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB($"Estarás respondiendo al susurro en grupo donde está {target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE()}");
+                        user.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB($"Estarás respondiendo al susurro en grupo donde está {target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE()}");
                     }
                     else
                     {
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Vaya, El usuario ya está en un susurro en grupo! No puedes añadirlo ahora mismo.");
+                        user.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Vaya, El usuario ya está en un susurro en grupo! No puedes añadirlo ahora mismo.");
                     }
                     return;
                 }
@@ -97,7 +97,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 // still accepted.
                 if (AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.PFBLCLPPEPHLMJHPMOGMLLMMCEFJANPEEGBK(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, target.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, target.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ) > 10)
                 {
-                    user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Vaya, estás demasiado lejos del usuario! Acercate más.");
+                    user.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Vaya, estás demasiado lejos del usuario! Acercate más.");
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     // the cap leaves the list unchanged.
                     if (members.Count >= 6)
                     {
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡No puedes añadir más de 6 participantes!");
+                        user.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡No puedes añadir más de 6 participantes!");
                     }
                     else
                     {
@@ -131,9 +131,9 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         // is shown only once per group.
                         if (members.Count == 2)
                         {
-                            user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Nota: Si un usuario que añadiste se aleja demasiado se quitará del susurro en grupo");
+                            user.GetClient()?.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Nota: Si un usuario que añadiste se aleja demasiado se quitará del susurro en grupo");
                         }
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_add", "Has añadido a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " a tu susurro en grupo.", "BUBBLE", "", ""));
+                        user.GetClient()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_add", "Has añadido a " + target.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " a tu susurro en grupo.", "BUBBLE", "", ""));
                     }
                 }
             }
@@ -162,10 +162,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         // still in the group are told. Owners are handled below.
                         if (entry.Key != user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                         {
-                            user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + ".", "BUBBLE", "", ""));
+                            user.GetClient()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + ".", "BUBBLE", "", ""));
                             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI member in entry.Value)
                             {
-                                member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " salió del susurro en grupo.", "BUBBLE", "", ""));
+                                member.GetClient()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " salió del susurro en grupo.", "BUBBLE", "", ""));
                             }
                         }
                         // The group is broken up when the owner leaves, or when at most one member
@@ -175,12 +175,12 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                         {
                             if (entry.Key == user.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)
                             {
-                                user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has abandonado/eliminado tu susurro en grupo.", "BUBBLE", "", ""));
+                                user.GetClient()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Has abandonado/eliminado tu susurro en grupo.", "BUBBLE", "", ""));
 
                             }
                             foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI member in entry.Value)
                             {
-                                member.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " por que ya no participa en él.", "BUBBLE", "", ""));
+                                member.GetClient()?.SendMessage(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("groupwhisper_leave", "Saliste del susurro en grupo de " + user.MAMBFLNEAHHONHNCFONPNGFKEAKMGFNFELIE() + " por que ya no participa en él.", "BUBBLE", "", ""));
                             }
                             entry.Value.Clear();
                             // The dictionary is changed during its own enumeration. This holds up
@@ -254,10 +254,10 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                     BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
                     // Ids whose user, or whose chained objects, resolve to null are skipped rather
                     // than stopping the reset for everyone else.
-                    if (user == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+                    if (user == null || user.GetClient() == null || user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                         continue;
 
-                    user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(0);
+                    user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NMEAJODLCBKHDIJGELBKAMCJHHKBAOIGNANN(0);
                 }
 
                 // The room entry is removed only after all its users were reset. A room with no

@@ -43,7 +43,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 while (enumerator.MoveNext())
                 {
-                    KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = enumerator.Current.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = enumerator.Current.GetClient();
                     // Units without a client, such as bots, are skipped; only connected users are
                     // told about the mode change.
                     if (client == null)

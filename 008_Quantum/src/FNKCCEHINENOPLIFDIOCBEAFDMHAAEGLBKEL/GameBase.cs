@@ -101,7 +101,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
             // component. Players missing either are skipped.
             foreach (IFPEOMLGPECBHHDCKDCHDNIEPBGEACHEPKAO player in Players.Values)
             {
-                KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN roomUser = player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN roomUser = player.GetClient();
                 if (roomUser == null)
                 {
                     continue;

@@ -11,7 +11,7 @@ namespace FNKCCEHINENOPLIFDIOCBEAFDMHAAEGLBKEL
         public HCJMOEFMCIPAHCFHLDDPDCIMDAFAPDHHPKLP DNOJDOPFBGILIDHPKOJHJPBFJFBFLOEOKODD;
         public int JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() {
+        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN GetClient() {
             // The source returned by the static chain must be castable to the lookup type;
             // otherwise the cast in LookupEntry throws InvalidCastException. The id field is the
             // key, so changing it changes which entry is returned.

@@ -252,7 +252,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 }
                 // A message that needs a user name is dropped when there is no user or the user
                 // has no session.
-                if (user == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+                if (user == null || user.GetClient() == null)
                 {
                     return false;
                 }

@@ -224,7 +224,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (target == null)
                 return false;
 
-            if (context.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (context.GetClient() == null)
                 return false;
 
             // The resolved user's id is cached, so later sends keep going to the same user even if
@@ -235,7 +235,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // The text is escaped before filtering and the chat filter runs against the triggering
             // user's name, per send.
             if (!whisper)
-                Send((object)context.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), (object)new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(target.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 2));
+                Send((object)context.GetClient(), (object)new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(target.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 2));
             else
                 ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetSession((object)context)).SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(target.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 2));
 
@@ -349,7 +349,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
         internal static object GetSession(object context)
         {
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)context).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)context).GetClient();
         }
 
         internal static void Send(object session, object composer)

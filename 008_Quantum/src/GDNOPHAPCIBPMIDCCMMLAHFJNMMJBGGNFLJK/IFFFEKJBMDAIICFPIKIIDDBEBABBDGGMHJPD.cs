@@ -156,7 +156,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 			// A single argument of any other type makes this cast throw.
 			PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI player = (PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)Params[0];
 			// A user without the required state cannot set the box off.
-			if (player == null || player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null) {
+			if (player == null || player.GetClient() == null) {
 				return false;
 			}
 			// A user already in the queue is not added again, so repeated triggers apply the value

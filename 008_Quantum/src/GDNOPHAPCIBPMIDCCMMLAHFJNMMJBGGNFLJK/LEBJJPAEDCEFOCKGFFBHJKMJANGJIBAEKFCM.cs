@@ -153,7 +153,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 			var player = (PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)Params[0];
 			// A user with no client is rejected before queuing, so such users never enter the
 			// queue.
-			if (player == null || player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+			if (player == null || player.GetClient() == null)
 				return false;
 
 			// A user already queued is not added again, so repeated triggers before the run give
@@ -215,7 +215,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 					if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL()) == null)
 						continue;
 
-					var client = player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+					var client = player.GetClient();
 					if (client == null)
 						continue;
 

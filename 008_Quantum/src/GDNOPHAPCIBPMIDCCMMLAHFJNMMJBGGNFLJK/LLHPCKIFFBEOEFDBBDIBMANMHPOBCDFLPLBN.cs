@@ -227,7 +227,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 return false;
             }
 
-            if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (player.GetClient() == null)
             {
                 return false;
             }
@@ -308,7 +308,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                         continue;
                     }
 
-                    if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+                    if (player.GetClient() == null)
                     {
                         continue;
                     }
@@ -317,7 +317,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     // The stored message is passed through the room's per-player step for each
                     // recipient, so every whisper is built fresh from the stored text.
                     message = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().LHLEIBIPOFDEHOAIGNDGCEIOEMNBPAAOEGHO(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), message);
-                    player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 34));
+                    player.GetClient().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 34));
                 }
             }
 

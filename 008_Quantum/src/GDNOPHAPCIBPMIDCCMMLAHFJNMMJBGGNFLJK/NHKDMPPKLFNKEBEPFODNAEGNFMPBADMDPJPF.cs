@@ -51,7 +51,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 return false;
 
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI player = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)Params[0];
-            if (player == null || player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (player == null || player.GetClient() == null)
                 return false;
 
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = player.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
@@ -67,7 +67,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
             if (times == 0)
             {
-                player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Ya no hay más premios, vuelve más tarde.");
+                player.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Ya no hay más premios, vuelve más tarde.");
                 return true;
             }
 
@@ -87,8 +87,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                 if (isBadge)
                 {
-                    if (!player.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().GiveBadge(itemData, true, player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), true))
-                        player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "¡Oops, al parecer ya has recibido esta placa!", 0, 1));
+                    if (!player.FHKCFOGJPENIOENDMBNCGAHHGHJCLCHFBOCE().GiveBadge(itemData, true, player.GetClient(), true))
+                        player.GetClient().SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "¡Oops, al parecer ya has recibido esta placa!", 0, 1));
 
                     continue;
                 }
@@ -96,7 +96,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 FLEKJOIAFPFNMGKDFNELIJKBOJCLJKHEFGPP data;
                 if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().NGCMMELPCLIIMEKKKBHBENDNOHHOKMEOIAAL().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(int.Parse(itemData), out data))
                 {
-                    player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "No existe ningún item con el ID " + itemData, 0, 1));
+                    player.GetClient().SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "No existe ningún item con el ID " + itemData, 0, 1));
                     return false;
                 }
 
@@ -112,7 +112,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
             if (!hasBeenAdded)
             {
-                player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Suerte la proxima vez :(");
+                player.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Suerte la proxima vez :(");
                 return true;
             }
 

@@ -105,7 +105,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             // range starting at 0 admits them before this point.
             if (points == 0)
             {
-                GameClient client = player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                GameClient client = player.GetClient();
                 if (client != null)
                     client.SendMessage(new NotificationComposer("No tienes ninguna puntuación, no recibes ningún premio."));
                 return false;
@@ -115,7 +115,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             // entry always means 0 points; the check only guards the field access.
             if (score != null)
             {
-                GameClient client = player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                GameClient client = player.GetClient();
                 if (client != null)
                     client.SendMessage(new NotificationComposer(string.Format("Ya has reunido todos los premios que podias obtener. Podrás nuevamente en {0} hora(s).", Math.Ceiling((score.ILKPOGDNHPALBKEFGCPJHIIDPKMLCGNDPFAK - UnixTime.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) / 60d / 60d))));
             }

@@ -39,7 +39,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
         {
             // All three links are dereferenced below for the username and the whisper, so any null
             // in the chain drops the message.
-            if (e == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
+            if (e == null || e.GetClient() == null || e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
             {
                 return;
             }
@@ -61,7 +61,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             }
 
             this._lastMessage = m;
-            string username = e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL();
+            string username = e.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL();
             // A response type other than say, shout or whisper sends no text, but an effect may
             // still be applied below.
             string responseType = localMessageRow.JOALACFNNMJGOGPPKGEABFMGAHLOBIGAKNOH().ToLower();
@@ -75,7 +75,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             }
             else if (responseType == "whisper")
             {
-                e.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(GJAANGNBGLHMAFDHJGGNLDKLPJEHADGKBIPN().MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, localMessageRow.PJCOBPKJLEJHCHPPLMEOPFLJKKHMLGLMELED().Replace("{username}", username), 0, 0));
+                e.GetClient().SendMessage(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(GJAANGNBGLHMAFDHJGGNLDKLPJEHADGKBIPN().MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, localMessageRow.PJCOBPKJLEJHCHPPLMEOPFLJKKHMLGLMELED().Replace("{username}", username), 0, 0));
             }
 
             List<int> effects = localMessageRow.PGDEKLEEKFFFHBAPKOKBFDDIFFAAPPGLPCII();

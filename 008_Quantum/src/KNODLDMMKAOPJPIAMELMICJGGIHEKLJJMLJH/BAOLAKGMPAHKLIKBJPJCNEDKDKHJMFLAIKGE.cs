@@ -54,7 +54,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetRoomUser(GetRoomUsers(((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(e)).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()), id);
             // A room user with no client is treated like a missing one, since the details are
             // built from that client's player.
-            if (roomUser == null || roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (roomUser == null || roomUser.GetClient() == null)
             {
                 return;
             }
@@ -63,7 +63,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             {
                 return;
             }
-            e.SendMessage(new DKNMOMLNNOEFFHNOPMBJDLOOGLGBMFNIPABD(roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            e.SendMessage(new DKNMOMLNNOEFFHNOPMBJDLOOGLGBMFNIPABD(roomUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -101,7 +101,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetClient(object e)
         {
-            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)e).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            return ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)e).GetClient();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -47,7 +47,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
 
     // The owner-related value must exist before it is cast and used below. Without this check that
     // call would dereference null.
-    if (item.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC ()==null )
+    if (item.GetClient ()==null )
     return ;
 
     // The refusal text is sent only when the owner's session also has a user attached. The number
@@ -72,7 +72,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetItem (object itemHandler ,int itemId ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN )itemHandler ).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP (itemId );}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetOwnerClient (object item ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )item ).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC ();}[System.Runtime.CompilerServices.MethodImpl(
+        internal static object GetOwnerClient (object item ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )item ).GetClient ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int GetCurrentRoomId (object habbo ){return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD .DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI )habbo ).BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA ();}
 

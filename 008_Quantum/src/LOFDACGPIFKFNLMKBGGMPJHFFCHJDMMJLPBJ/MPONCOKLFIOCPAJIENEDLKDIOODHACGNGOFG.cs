@@ -53,18 +53,18 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
 
 			// Room notices go only to a member who has a live session; an offline member is still
 			// added but gets no packet.
-			if (victim.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+			if (victim.GetClient() != null)
 			{
 				if (group.HNEGLGBHEGAEIFIJPMJCEHDDMFBMOBGMPFPK())
 				{
 					group.NKFIFEIEOFFGFIAOBIHBBFIPMCBNHABKABJD.Add(victim.GetId());
-					victim.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new GDPGNFAODDGHEAMHNEMGOCDIDEJLKNAPFIAE(group));
+					victim.GetClient().SendMessage(new GDPGNFAODDGHEAMHNEMGOCDIDEJLKNAPFIAE(group));
 				}
 
 				// The room refresh is sent only when that call returns 0 and the member is
 				// standing in the group's own room, so members elsewhere are not refreshed.
 				if (group.NFCFJCEMBBAJJHEGEBAEKBLJIPCDIMNDPGEM() == 0 && victim.BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA() == group.RoomId)
-					victim.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(victim.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), group.RoomId, 3));
+					victim.GetClient().SendMessage(new LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(victim.GetClient(), group.RoomId, 3));
 			}
 
 			// The caller is sent the result built from the group id, the new member and the

@@ -53,11 +53,11 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
                     // target's client below.
                     SetStatus(targetSession, "flatctrl", "3");
                     targetSession.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
-                    KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN roomManager = targetSession.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+                    KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN roomManager = targetSession.GetClient();
                     // A room user without a connection gets the status and flag but no packet.
                     if (roomManager != null)
                     {
-                        roomManager.SendMessage(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(targetSession.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), GetRoomId(targetRoom), 3));
+                        roomManager.SendMessage(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(targetSession.GetClient(), GetRoomId(targetRoom), 3));
                     }
                 }
             }

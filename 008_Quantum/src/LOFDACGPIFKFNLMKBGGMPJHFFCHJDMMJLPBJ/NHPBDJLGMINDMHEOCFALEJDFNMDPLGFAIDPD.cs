@@ -59,9 +59,9 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
                     // The flag is set before the rights message is sent, so the client receives
                     // the new state.
                     user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
-                    if (user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                    if (user.GetClient() != null)
                     {
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), room.RoomId, 0));
+                        user.GetClient().SendMessage(new NEAODECFOFHONEKABFAFPOELCAMIFBMJHGAP.LKKHAOKAEAJGDOKFJFIDFJONBOJBKJDLMNHE(user.GetClient(), room.RoomId, 0));
                     }
                 }
             }

@@ -29,7 +29,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         /// Whether the user's client is joined to the HTML interface by a WebSocket (the radio
         /// alert; declared nowhere), which the web socket texts ("45|…") go over.
         /// </summary>
-        public bool isWebConnected() => AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() != null;
+        public bool isWebConnected() => GetClient()?.OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() != null;
 
         /// <summary>
         /// The face the user's line toward another user takes (the burn command; declared

@@ -103,7 +103,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         {
             if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
             {
-                ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RegistrationCompleted", 1, false);
+                ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(GetClient(), "ACH_RegistrationCompleted", 1, false);
                 ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(0);
                 GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(true);
                 CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = false;
@@ -118,7 +118,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 if (instant)
                 {
-                    ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RegistrationCompleted", 1, false);
+                    ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(GetClient(), "ACH_RegistrationCompleted", 1, false);
                     ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(0);
                     GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(true);
                     CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = false;
@@ -131,12 +131,12 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                     JLJHJPBPFJBFNMBNOGOOKGAEBMFLNPAPLGEK = DateTime.Now;
                     CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = true;
                     PPHLHDGELCBKGNCMDMOFFPNPNNDNAIGCDEBI = 0;
-                    AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new BELNJHICDOMNCGOKBFHCGBFCMEMOPMFIPALF.EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL("helpBubble/add/BOTTOM_BAR_MEMENU/Para cambiar tu ropa, ver tus logros y demás, haz clic en el menú 'Yo'"));
+                    GetClient().IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new BELNJHICDOMNCGOKBFHCGBFCMEMOPMFIPALF.EHLGJMJBJCHBGLEJCKOHIPGDNKCOIJGDNAHL("helpBubble/add/BOTTOM_BAR_MEMENU/Para cambiar tu ropa, ver tus logros y demás, haz clic en el menú 'Yo'"));
                     // The value is checked again after the bubble is sent. If it is already true,
                     // the tutorial finishes right away in the same call.
                     if (HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
                     {
-                        ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), "ACH_RegistrationCompleted", 1, false);
+                        ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MJHMADFKPJAHMCMJPOLGAFMENIEAHOOJKMCI().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(GetClient(), "ACH_RegistrationCompleted", 1, false);
                         ENPFBBGJFPCDJDMCPOMJGEJKEPJILBJCFKHN(0);
                         GPPMFDDJNEAPHIAHGNLPEHCLMAEEKECNJPAA(true);
                         CIKDJPBDBMOAJLGKHGGFOJKKKCKEPGILAKJE = false;
@@ -162,9 +162,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
                 if (notify)
                 {
-                    if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                    if (GetClient() != null)
                     {
-                        AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Estás en una sesión temporal, para poder hacer esto debes crear una cuenta.");
+                        GetClient().MGKKBCCCNACLLIABHHNNHNPKFGNGEFEHMAEO("Estás en una sesión temporal, para poder hacer esto debes crear una cuenta.");
                     }
                 }
                 return true;
@@ -239,9 +239,9 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             {
                 if (!HMDPOEFDIBJKGAIIKODAJBEOOKPIKBLDDPLL)
                 {
-                    if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null)
+                    if (GetClient() != null)
                     {
-                        AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("33|s," + GetTimestamp());
+                        GetClient().ODHAFJAJBIHEHPOCDMFOBNIPIHGJIPFNOCDD("33|s," + GetTimestamp());
                     }
                 }
             }
@@ -266,7 +266,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // Returns false without a connection, or when the connection's
                 // OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() is null. The stored flag only counts when
                 // both are present, and the setter still stores the value either way.
-                if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() == null)
+                if (GetClient() == null || GetClient().OMCPFKOOLIBLEJCMOHNIDFMEEAAMBHAFCCHI() == null)
                 {
                     return false;
                 }

@@ -68,7 +68,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         public void DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG()
         {
             // Nothing is saved when the method below returns null.
-            if (this.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (this.GetClient() == null)
             {
                 return;
             }
@@ -148,7 +148,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             if (sendNotice)
             {
                 // The notice goes only to this user, after the room has been told.
-                this.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().SendMessage(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.EIFHCJEPDHCJLJHKKOCFBBLIPDIEHNEPDABO());
+                this.GetClient().SendMessage(new FFCMECMIDFHEHBDPLLPDAPABDNBLKBCCAOPM.EIFHCJEPDHCJLJHKKOCFBBLIPDIEHNEPDABO());
             }
         }
 
@@ -158,7 +158,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             // Calling this twice is harmless, since the field is cleared after the first release.
             if (this.MJGDKCJDILIGKJKMOODOMHOPOCMKAANCELPH != null)
             {
-                this.MJGDKCJDILIGKJKMOODOMHOPOCMKAANCELPH.OHLGHCCFEICMNGMMNFMFJAODJNAIJENDIHBO(this.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC());
+                this.MJGDKCJDILIGKJKMOODOMHOPOCMKAANCELPH.OHLGHCCFEICMNGMMNFMFJAODJNAIJENDIHBO(this.GetClient());
                 this.MJGDKCJDILIGKJKMOODOMHOPOCMKAANCELPH = null;
             }
         }

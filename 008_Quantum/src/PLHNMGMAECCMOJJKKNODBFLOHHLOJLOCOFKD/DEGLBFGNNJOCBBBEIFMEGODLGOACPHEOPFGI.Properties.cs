@@ -30,7 +30,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID.JCBPNCAFDNNOJPDOAHCGKHMBMGDCDIPHPJPE type;
             // All three must be present before anything is sent; a missing room, a missing target
             // or a null event is dropped without any message and without an error.
-            if (AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null || GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK() == null || e == null)
+            if (GetClient() == null || GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK() == null || e == null)
             {
                 return;
             }

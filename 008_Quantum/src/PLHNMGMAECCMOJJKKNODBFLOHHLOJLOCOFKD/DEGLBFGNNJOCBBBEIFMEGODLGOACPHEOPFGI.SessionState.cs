@@ -12,7 +12,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         /// <summary>The connected client this user is logged in on, or null when it is offline.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() =>
+        public KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN GetClient() =>
             Quantum.QuantumEnvironment.GetClientManager().GetConnectedClients().FirstOrDefault(client => client.GetHabbo() == this);
 
         /// <summary>The user's messenger (friends) component.</summary>
@@ -107,7 +107,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(int roomId, string password)
         {
-            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = GetClient();
             if (client == null)
                 return;
 

@@ -103,7 +103,7 @@ namespace POCKNMBFGGMEMBNGMKIFOEGDDFABDAMBBNPM
         {
             if (fromDatabase)
                 INODIOKOCILFIDJJNJGKHMHDFFKPJGDGGECP();
-            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = _habbo.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN client = _habbo.GetClient();
             if (client != null)
                 client.SendMessage(new Quantum.Communication.Packets.Outgoing.Inventory.Furni.FurniListUpdateComposer());
         }

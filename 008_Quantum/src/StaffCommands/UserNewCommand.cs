@@ -38,14 +38,14 @@ namespace StaffCommands
             {
                 // Users without a client are skipped, since the account details are read through
                 // the client.
-                if (roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+                if (roomUser.GetClient() == null)
                 {
                     continue;
                 }
 
-                if (Convert.ToInt32(Math.Ceiling((QuantumEnvironment.GetUnixTimestamp() - Convert.ToDouble(roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AccountCreated)))) < 24 * 60 * 60)
+                if (Convert.ToInt32(Math.Ceiling((QuantumEnvironment.GetUnixTimestamp() - Convert.ToDouble(roomUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AccountCreated)))) < 24 * 60 * 60)
                 {
-                    newUsers.Add(roomUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
+                    newUsers.Add(roomUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO());
                 }
             }
 

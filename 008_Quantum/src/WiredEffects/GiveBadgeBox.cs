@@ -71,7 +71,7 @@ namespace WiredEffects
                 return false;
             }
 
-            if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+            if (player.GetClient() == null)
             {
                 return false;
             }
@@ -95,7 +95,7 @@ namespace WiredEffects
 
             if (((Quantum.Users.Badges.BadgeComponent)GetBadgeComponent(player)).HasBadge(StringData))
             {
-                SendPacket(player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "Ups, Alparecer ya tienes esa placa.", 0, 1));
+                SendPacket(player.GetClient(), new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, "Ups, Alparecer ya tienes esa placa.", 0, 1));
                 return true;
             }
 
@@ -148,7 +148,7 @@ namespace WiredEffects
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetClient(object habbo)
         {
-            return ((Habbo)habbo).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            return ((Habbo)habbo).GetClient();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

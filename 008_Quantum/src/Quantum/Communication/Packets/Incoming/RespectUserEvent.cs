@@ -91,13 +91,13 @@ namespace Quantum.Communication.Packets.Incoming
             SetRespectGiven(givenStats, GetRespectGiven(givenStats) + 1);
 
             // The room notice sent below reads this new total, so the increment has to come first.
-            target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().Respect += 1;
+            target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().Respect += 1;
 
             // The notice with the target's id and new total goes out only when this room flag is
             // set. The wave on the next statement is sent either way.
             if (room.OJCAPBHAEJKDGPJNBOOBHCDDOLHKBOMMONDC)
             {
-                room.SendMessage(new JIOLMGOJGAPCGEFIKHBNGIDCAMBANNAGEPMP.ECLHOFGFAIDLOJMAKBGMPPCDFPAMCCGNOPAJ(((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetClient(target)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC())).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().Respect), false);
+                room.SendMessage(new JIOLMGOJGAPCGEFIKHBNGIDCAMBANNAGEPMP.ECLHOFGFAIDLOJMAKBGMPPCDFPAMCCGNOPAJ(((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)GetClient(target)).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(target.GetClient())).KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA().Respect), false);
             }
 
             // The giver's room user waves to the room after any respect that gets this far.
@@ -163,7 +163,7 @@ namespace Quantum.Communication.Packets.Incoming
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetClient(object roomUser)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)roomUser).GetClient();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

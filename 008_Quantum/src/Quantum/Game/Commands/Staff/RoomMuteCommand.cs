@@ -50,9 +50,9 @@ namespace Quantum.Game.Commands.Staff
             // entries would have no client to send to.
             foreach (var avatar in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
-                if (avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().GetHabbo() != null)
+                if (avatar.GetClient() != null && avatar.GetClient().GetHabbo() != null)
                 {
-                    avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala ha sido muteada con la razón: " + message, 34);
+                    avatar.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala ha sido muteada con la razón: " + message, 34);
                 }
             }
         }

@@ -36,9 +36,9 @@ namespace Quantum.Game.Commands.Staff
                 {
                     // Skips room entries without a client or Habbo, which cannot receive a
                     // whisper.
-                    if (avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() != null && avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().GetHabbo() != null)
+                    if (avatar.GetClient() != null && avatar.GetClient().GetHabbo() != null)
                     {
-                        avatar.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido desmuteada!", 34);
+                        avatar.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido desmuteada!", 34);
                     }
                 }
             }

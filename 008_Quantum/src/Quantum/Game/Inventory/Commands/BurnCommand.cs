@@ -44,7 +44,7 @@ namespace Quantum.Game.Inventory.Commands
                 return;
             }
 
-            if (TargetUser.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PetId > -1)
+            if (TargetUser.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PetId > -1)
             {
                 Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Dile NO al maltrato animal.", 1);
                 return;

@@ -37,17 +37,17 @@ namespace Plus.Networking.GameServer.Packets.Users
                 {
                     // Entries without a connected client, or null entries, are skipped instead of
                     // being whispered to.
-                    if (user == null || user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null)
+                    if (user == null || user.GetClient() == null)
                     {
                         continue;
                     }
                     if (room.RoomMuted)
                     {
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido muteada!", 34);
+                        user.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido muteada!", 34);
                     }
                     else
                     {
-                        user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido desmuteada!", 34);
+                        user.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡La sala ha sido desmuteada!", 34);
                     }
                 }
                 // This is sent once to the whole room after the loop, so it carries the same state
@@ -65,7 +65,7 @@ namespace Plus.Networking.GameServer.Packets.Users
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetClientOf(object user)
         {
-            return ((RoomUser)user).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC();
+            return ((RoomUser)user).GetClient();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

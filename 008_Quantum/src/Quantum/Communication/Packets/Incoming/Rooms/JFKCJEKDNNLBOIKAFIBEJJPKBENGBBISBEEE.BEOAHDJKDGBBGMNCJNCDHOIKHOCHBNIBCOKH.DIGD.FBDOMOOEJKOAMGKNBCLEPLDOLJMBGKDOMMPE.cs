@@ -33,7 +33,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
                 return;
 
             // Staff holding mod_tool cannot be unmuted this way, even by the room owner.
-            if (target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
+            if (target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool"))
                 return;
 
             IQueryAdapter dbClient = QuantumEnvironment.GetDatabaseManager().GetQueryReactor();
@@ -49,10 +49,10 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 
             // Resets the in-memory mute so the change applies now, not only after the next load
             // from the database.
-            target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(0);
+            target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().AGBNCPKDACGMMFGOMFFCMLPGKOKBDJNJNCED(0);
 
             Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Acción realizada correctamente", 1);
-            target.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Un embajador te ha desmuteado", 1);
+            target.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Un embajador te ha desmuteado", 1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -104,7 +104,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
 
             // Only the owner's pet accepts, and only while not exhausted; any other case falls
             // through to a refusal.
-            if (pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() && !pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IsExhausted())
+            if (pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() && !pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IsExhausted())
             {
                 // Carrying item 0 clears the hand, so the item is consumed.
                 user.CKCNIPAJLFHKOOIILMPJINBPMNCJDICDMLFG(0);

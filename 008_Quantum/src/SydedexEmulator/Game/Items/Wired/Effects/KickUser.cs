@@ -78,7 +78,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
             {
                 if (player.PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().HasRight("mod_tool") || this.Instance.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG == player.GetId())
                 {
-                    player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Wired Kick Exception: Unkickable Player", 1);
+                    player.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("Wired Kick Exception: Unkickable Player", 1);
                     return false;
                 }
             }
@@ -89,7 +89,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
             this.Requested = true;
 
             this._toKick.Enqueue(player);
-            player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(this.StringData, 34);
+            player.GetClient().BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB(this.StringData, 34);
             return true;
         }
 
@@ -121,7 +121,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
                         continue;
                     }
 
-                    this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KGGOPOCEALDGJJILKNFHHJPGMBEHEIHEKOFE(player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), true);
+                    this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KGGOPOCEALDGJJILKNFHHJPGMBEHEIHEKOFE(player.GetClient(), true);
                 }
             }
 

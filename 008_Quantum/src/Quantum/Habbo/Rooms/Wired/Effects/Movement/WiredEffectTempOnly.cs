@@ -71,7 +71,7 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
                 user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = false;
                 user.OBIFLPBFJBJCALDLIPMPKAGGGKPPMDFBEFDB("mv");
                 user.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH = true;
-                user.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC()?.SendPacket(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("wired_freeze", "¡Has sido congelado por un Wired!", "BUBBLE", "", ""));
+                user.GetClient()?.SendPacket(new KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO("wired_freeze", "¡Has sido congelado por un Wired!", "BUBBLE", "", ""));
                 // The effect in use is saved before the freeze visual replaces it, so the next
                 // cycle can restore it.
                 user.LastEffect = GetCurrentEffect(user);

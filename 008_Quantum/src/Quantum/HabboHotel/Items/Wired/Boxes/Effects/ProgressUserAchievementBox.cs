@@ -68,7 +68,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
             // Without a user or an online client there is no one to credit, so the box reports
             // false.
             if (player == null) { return false; }
-            if (player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC() == null) { return false; }
+            if (player.GetClient() == null) { return false; }
 
             // Only achievement codes named in the allowed-types setting may be progressed; any
             // other saved code makes the box report false.
@@ -76,7 +76,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
             { return false; }
 
             // Each firing advances the achievement by exactly one.
-            QuantumEnvironment.GetGame().GetAchievementManager().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(player.AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(), StringData, 1, false);
+            QuantumEnvironment.GetGame().GetAchievementManager().FLLOGAOOHFGPOHJDPODCKFKDBGCJIOEAJHBC(player.GetClient(), StringData, 1, false);
             return true;
         }
         #endregion
@@ -91,7 +91,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
         internal static bool IsNullOrEmptyText(object text) { return string.IsNullOrEmpty((string)text); }
         internal static object GetSettingsManagerObject() { return QuantumEnvironment.GetSettingsManager(); }
         internal static object GetGameObject() { return QuantumEnvironment.GetGame(); }
-        internal static object GetClientOfHabbo(object habbo) { return ((Habbo)habbo).AELAHBFABJFNHMEDHONJLEBBFDIHAFAIACKC(); }
+        internal static object GetClientOfHabbo(object habbo) { return ((Habbo)habbo).GetClient(); }
 
         /// <summary>
         /// True only when entry occurs in list as a whole token: the characters on both sides must
