@@ -40,7 +40,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 		private int delay;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+		public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
 		{
 			return this.room;
 		}
@@ -209,7 +209,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 			int num = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 			for (int i = 0; i < num; i++)
 			{
-				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetItemHandler((object)this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), ReadInt((object)e));
+				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetItemHandler((object)this.GetRoom()), ReadInt((object)e));
 				// Ids that do not resolve to an item in this room are skipped silently, so the set
 				// may end up smaller than the count read.
 				if (x != null)
@@ -249,12 +249,12 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 			}
 			// Effects, conditions and the single effect are looked up once per cycle, before any
 			// user is examined.
-			ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
-			IEnumerable<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> conditions = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetWiredHandler((object)this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this);
-			AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA singleEffect = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetWiredHandler((object)this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
+			ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = this.GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
+			IEnumerable<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> conditions = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetWiredHandler((object)this.GetRoom())).GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this);
+			AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA singleEffect = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetWiredHandler((object)this.GetRoom())).EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
 			foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF lolbnpnlficpanapkdemibfchkkpobodlef in this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values)
 			{
-				foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI boihfcpdgjahdipcmakfiobgbcnijpeghjei in ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetUserManager((object)this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL())
+				foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI boihfcpdgjahdipcmakfiobgbcnijpeghjei in ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetUserManager((object)this.GetRoom())).ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL())
 				{
 					// Users are skipped when they have no client, no habbo, or the flag is set, so
 					// only users with a live session are counted.
@@ -282,7 +282,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 									// The owning item of each condition is triggered only after
 									// that condition has passed, so conditions ahead of a failing
 									// one are triggered even though the effects never run.
-									this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetOwnerItem((object)condition));
+									this.GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ((LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetOwnerItem((object)condition));
 								}
 								// A failed condition also ends the scan of this item's remaining
 								// tiles for this user, so the user's stand counter is not advanced
@@ -317,7 +317,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 												// effect's item is not triggered.
 												break;
 											}
-											TriggerItem(GetWiredHandler((object)this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), GetOwnerItem((object)effect));
+											TriggerItem(GetWiredHandler((object)this.GetRoom()), GetOwnerItem((object)effect));
 										}
 										// Leaving the tile loop here makes the linked effects run
 										// at most once per user per item in a cycle.

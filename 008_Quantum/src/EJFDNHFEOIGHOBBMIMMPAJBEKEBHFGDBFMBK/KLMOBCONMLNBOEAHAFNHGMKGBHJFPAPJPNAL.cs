@@ -47,7 +47,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         #region Methods
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _room;
         }
@@ -234,7 +234,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
             // Every condition attached to this action in the room is checked before anything is
             // triggered.
-            o = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this)
+            o = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this)
             .GetEnumerator();
             try
             {
@@ -249,7 +249,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                     // that already passed have been handled by then, and no linked action runs.
                     if (!s.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN())
                         return false;
-                    ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()))
+                    ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(GetRoom()))
                     .FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(s.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
                 }
             }
@@ -260,10 +260,10 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                 }
             }
 
-            e = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
+            e = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(GetRoom())).OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
             // If a handler is found for this action and its linked actions, its result is returned
             // and the linked actions below are not fired.
-            m = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, e
+            m = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, e
             );
             if (m != null)
             {
@@ -284,7 +284,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                     }
                     // Only actions that pass their check have their item handed to the handler, in
                     // enumeration order.
-                    HandleItem(GetHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), GetItem(y));
+                    HandleItem(GetHandler(GetRoom()), GetItem(y));
                 }
             }
             finally {

@@ -25,7 +25,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         private string _keyword;
         private bool _flag;
         private string _extraData;
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _room;
         }
@@ -109,7 +109,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             string text;
             // Runs for this trigger's own item on every call, before any check, so it also happens
             // for chat that does not match the keyword.
-            KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
+            GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
             // An empty or null keyword never fires, so a freshly built trigger stays inert until
             // the owner sets one.
             if (string.IsNullOrEmpty(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN()))
@@ -132,20 +132,20 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             }
             // Every linked condition must pass. On the first failure the trigger stops, but
             // conditions checked before it have already had the per-item call made for them.
-            foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA condition in KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this))
+            foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA condition in GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this))
             {
                 if (!condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(entity))
                 {
                     return false;
                 }
-                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+                if (GetRoom() == null)
                 {
                     continue;
                 }
-                KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(condition.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
+                GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(condition.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
             }
-            ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
-            AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA selectedEffect = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
+            ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
+            AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA selectedEffect = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
             // When an effect is selected, only that effect runs and its result is returned. The
             // other effects are skipped, and no per-item call is made for the selected effect
             // here.
@@ -162,7 +162,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                     return false;
                 }
                 // Made only after an effect succeeds, so a failing effect never gets this call.
-                KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(effect.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
+                GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(effect.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
             }
             return true;
         }

@@ -19,7 +19,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
         private System.String itemsData;
 
-        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return room;
         }
@@ -123,7 +123,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             params System.Object[] Params
         )
         {
-            var wired = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF();
+            var wired = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF();
             // The trigger box is flashed before the user check, so it flashes even when the player
             // is rejected.
             wired.FHMLDAFHJOPDEBABKDJFMJINDGIJGJGGGPBJ(NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());

@@ -30,7 +30,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _room;
         }
@@ -169,7 +169,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
                 return false;
 
             if (!EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA())
@@ -181,7 +181,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(false);
             BCGJDGEJMGENEPBAHJACFLCLNDENEPFBLIHO(MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO());
 
-            foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA condition in ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this))
+            foreach (AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA condition in ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(GetRoom())).GADODHNJAMPOPGLCKCHAKPIGGAPGHDEOEDJK(this))
             {
                 // Conditions whose second flag reads true are skipped outright: they are neither
                 // evaluated nor flashed.
@@ -194,13 +194,13 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                     return false;
 
                 // Each condition is flashed only after it passes, through the room's handler.
-                HandleItem(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF(), GetItem(condition));
+                HandleItem(GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF(), GetItem(condition));
             }
 
-            ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
+            ICollection<AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA> effects = ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetHandler(GetRoom())).OAHFJLOGOHMOKIPACMOJHEPEICCNJHJIIDAI(this);
             // When an add-on is found for this trigger and its effects, it takes over entirely:
             // its result is returned, and the effects are neither run one by one nor flashed here.
-            AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA addon = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
+            AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA addon = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().EDCIOAMMNLFJPJIKDLNFKBBIBCJKCOPEOFLG(this, effects);
             if (addon != null)
                 return addon.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(Array.Empty<object>());
 
@@ -215,7 +215,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
                     if (!effect.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(Array.Empty<object>()))
                         continue;
 
-                    HandleItem(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF(), effect.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
+                    HandleItem(GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF(), effect.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF());
                 }
             }
             finally

@@ -30,7 +30,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private string _itemsData;
 
         public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP
-            KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() => _room;
+            GetRoom() => _room;
 
         public void KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP
@@ -137,7 +137,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (Params == null || Params.Length == 0)
                 return false;
 
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
                 return false;
 
             // This is a direct cast, so a first parameter of another type throws an exception
@@ -147,7 +147,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (player == null)
                 return false;
 
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null)
+            if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null)
                 return false;
 
             // A player already waiting in the queue is not added again, so repeated triggers
@@ -157,7 +157,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 // A player whose user cannot be found in the room is rejected with false and never
                 // queued.
-                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
+                if (GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
                         .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
                     return false;
 
@@ -182,7 +182,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         /// </summary>
         public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
                 return false;
 
             if (!EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA())
@@ -200,7 +200,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     continue;
 
                 FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI
-                    user = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
+                    user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
                         .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
                 if (user == null)
                     continue;
@@ -212,7 +212,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     continue;
 
                 EOAKPIBCOMDOLHIJAJKOHMBOINEKGNOOMDFI.TeamManager
-                    service = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
+                    service = GetRoom().NHOGKPNPBGIACDFEPBDCPCBANCLIOEPJJJJM();
                 if (service == null)
                     continue;
 

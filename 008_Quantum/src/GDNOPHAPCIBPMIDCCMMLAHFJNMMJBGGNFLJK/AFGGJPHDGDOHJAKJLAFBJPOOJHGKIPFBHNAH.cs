@@ -15,7 +15,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private bool _boolData;
         private string _itemsData;
 
-        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _instance;
         }
@@ -128,7 +128,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (parts.Length == 2)
             {
                 var botName = parts[0];
-                var pet = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
+                var pet = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
 
                 if (pet != null)
                 {
@@ -145,7 +145,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                     // The packet goes out before the in-memory fields and the database are
                     // changed; if the update throws, clients have already seen the new look.
-                    KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().SendMessage(packet, false);
+                    GetRoom().SendMessage(packet, false);
                     pet.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG = look;
                     pet.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ = "M";
 

@@ -32,7 +32,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         {
             // There is no room object, so there is nothing to move. Every later step reads through
             // this object, so this check must stay first.
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
             {
                 return false;
             }
@@ -70,7 +70,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
             // The list of players is copied once per tick. Every target-tile check in the loop
             // sees the same set of players, even if the source collection changes during the loop.
-            List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> players = ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN) dpn(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE().ToList();
+            List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> players = ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN) dpn(GetRoom())).BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE().ToList();
 
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF citizen in LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values)
             {
@@ -82,7 +82,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                 // Only entries that this check accepts move. Rejected entries keep their heading
                 // and position.
-                if (!((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM) dpl(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(citizen.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+                if (!((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM) dpl(GetRoom())).NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(citizen.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                 {
                     continue;
                 }
@@ -99,8 +99,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 // coordinates and the heading as an int. It therefore runs even for entries that
                 // end up not moving this tick.
                 AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(
-                    dpo(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()),
-                    (object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(),
+                    dpo(GetRoom()),
+                    (object)GetRoom(),
                     (object)citizen,
                     AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen), (int)citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI));
 
@@ -180,19 +180,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             // then straight ahead. Straight ahead has the highest priority.
                             if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East)
                             {
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -202,19 +202,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading West, the tiles checked are: second coordinate +1,
                                 // first coordinate +1, second coordinate −1, then first coordinate
                                 // −1. Continuing West wins if that tile passes.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -223,19 +223,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading North, the tiles checked are: first −1, second +1,
                                 // first +1, then second −1. Continuing North has the final say.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -244,19 +244,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading South, the tiles checked are: first +1, second −1,
                                 // first −1, then second +1. Continuing South wins when possible.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -266,19 +266,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading NorthWest, the diagonal candidates are checked in
                                 // this order: (−1,+1), (+1,+1), (+1,−1), then (−1,−1). Keeping
                                 // NorthWest is the last override.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -287,19 +287,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthEast, the tiles checked are: (−1,−1), (−1,+1),
                                 // (+1,+1), then (+1,−1). Continuing NorthEast has the final say.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -309,19 +309,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading SouthEast, the tiles checked are: (+1,−1), (−1,−1),
                                 // (−1,+1), then (+1,+1). Continuing SouthEast is the last
                                 // override.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -331,19 +331,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading SouthWest, the tiles checked are: (+1,+1), (+1,−1),
                                 // (−1,−1), then (−1,+1). Keeping SouthWest has the highest
                                 // priority.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -358,19 +358,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             // second −1, then first +1. Continuing East has the highest priority.
                             if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East)
                             {
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -379,19 +379,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading West, the tiles checked are: second −1, first +1,
                                 // second +1, then first −1. Continuing West has the final say.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -401,19 +401,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading North, the tiles checked are: first +1, second +1,
                                 // first −1, then second −1. Continuing North has the highest
                                 // priority.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -422,19 +422,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading South, the tiles checked are: first −1, second −1,
                                 // first +1, then second +1. Continuing South has the final say.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -443,19 +443,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthWest, the tiles checked are: (+1,−1), (+1,+1),
                                 // (−1,+1), then (−1,−1). Keeping NorthWest is the last override.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -466,19 +466,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // That is the reverse of the priority rule in the other branches.
                                 // If none of the four tiles passes, this entry is skipped. The
                                 // entries after this one still move this call.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                else if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                else if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
+                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                else if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
+                                else if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -492,19 +492,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading SouthEast, the tiles checked are: (−1,+1), (−1,−1),
                                 // (+1,−1), then (+1,+1). Continuing SouthEast is the last
                                 // override.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -514,19 +514,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading SouthWest, the tiles checked are: (−1,−1), (+1,−1),
                                 // (+1,+1), then (−1,+1). Keeping SouthWest has the highest
                                 // priority.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -547,35 +547,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading East, the order is SE, S, SW, W, NW, N, NE, then E.
                                 // Each later tile overrides the earlier ones.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen)))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -584,35 +584,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading West, the order is NW, N, NE, E, SE, S, SW, then W.
                                 // Continuing West wins if that tile passes.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -621,35 +621,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading North, the order is NE, E, SE, S, SW, W, NW, then
                                 // N. Continuing North has the highest priority.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -658,35 +658,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading South, the order is SW, W, NW, N, NE, E, SE, then
                                 // S. Continuing South wins when possible.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -695,35 +695,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthWest, the order is N, NE, E, SE, S, SW, W,
                                 // then NW. Keeping NorthWest is the last override.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -734,35 +734,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // in the order E, SE, S, SW, W, NW, N, NE. If none passes, the
                                 // entry is skipped and the loop goes on to the remaining
                                 // entries.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                else if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                else if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                else if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                else if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                else if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                else if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                else if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
+                                else if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -775,35 +775,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading SouthEast, the order is S, SW, W, NW, N, NE, E,
                                 // then SE. Continuing SouthEast has the final say.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -812,35 +812,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading SouthWest, the order is W, NW, N, NE, E, SE, S,
                                 // then SW. Keeping SouthWest is the last override.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -854,35 +854,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East)
                             {
                                 // When heading East, the order is NE, N, NW, W, SW, S, SE, then E.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -890,35 +890,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             else if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West)
                             {
                                 // When heading West, the order is SW, S, SE, E, NE, N, NW, then W.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -927,35 +927,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading North, the order is NW, W, SW, S, SE, E, NE, then
                                 // N.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -964,35 +964,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading South, the order is SE, E, NE, N, NW, W, SW, then
                                 // S.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -1001,35 +1001,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthWest, the order is W, SW, S, SE, E, NE, N,
                                 // then NW.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -1038,35 +1038,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthEast, the order is N, NW, W, SW, S, SE, E,
                                 // then NE.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -1075,35 +1075,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading SouthEast, the order is E, NE, N, NW, W, SW, S,
                                 // then SE.
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -1112,35 +1112,35 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading SouthWest, the order is S, SE, E, NE, N, NW, W,
                                 // then SW.
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)dps(GetRoom())).BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(dps(GetRoom()), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -1165,9 +1165,9 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 // The message carries the current coordinates as the first pair and the target as
                 // the second, plus the height. It is sent before the next call, so the current
                 // coordinates are read before that call runs.
-                KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().SendMessage(new BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), dpt(citizen), targetPoint.X, targetPoint.Y, height, 0, 0, citizen.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO), false);
+                GetRoom().SendMessage(new BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), dpt(citizen), targetPoint.X, targetPoint.Y, height, 0, 0, citizen.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO), false);
                 // This receives the same target coordinates and height as the message just sent.
-                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), (object)citizen, targetPoint.X, targetPoint.Y, height);
+                AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), (object)citizen, targetPoint.X, targetPoint.Y, height);
             }
 
             // True means the loop finished. It does not mean any entry moved.

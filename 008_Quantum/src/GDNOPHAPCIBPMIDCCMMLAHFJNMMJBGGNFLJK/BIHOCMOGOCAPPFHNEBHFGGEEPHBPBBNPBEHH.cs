@@ -24,7 +24,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
         private bool boolData;
         private string itemsData;
 
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() {
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() {
             return room;
         }
 
@@ -110,7 +110,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             for (int i = 0; i < count; i++) {
                 // Ids the room's item handler does not return are skipped without error.
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetHandlerItem(GetItemHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), ReadPacketInt(packet));
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetHandlerItem(GetItemHandler(GetRoom()), ReadPacketInt(packet));
                 if (selected != null) {
                     // TryAdd keys by item id, so an id sent twice is stored once.
                     LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);
@@ -128,7 +128,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             }
             // The player is looked up by the stored name in the current room. If they are absent,
             // nothing happens.
-            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
             if (user == null) {
                 return false;
             }
@@ -147,7 +147,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             // Each selected id missing from the room's item handler is dropped from both the
             // stored set and the shuffled list. The loop ends when a present piece is found, or
             // returns false once either collection is empty.
-            while (!KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO)) {
+            while (!GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO)) {
                 // The missing piece is taken out of candidates on the next line whether or not
                 // TryRemove still found it in the stored set.
                 LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF removed;
@@ -166,7 +166,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             }
             // This is checked only after a present piece is found, so missing pieces are still
             // pruned even when this returns false.
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null) {
+            if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null) {
                 return false;
             }
             user.BAMMHJHMIHDJJIABHBDGKFHILFLJFFGIDBFD(selected);

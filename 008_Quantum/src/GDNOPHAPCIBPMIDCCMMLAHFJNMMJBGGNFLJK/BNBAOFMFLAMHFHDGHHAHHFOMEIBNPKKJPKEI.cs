@@ -25,7 +25,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private string _stringData;
         private bool _boolData;
         private string _itemsData;
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() => _instance;
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() => _instance;
         public void KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e) { _instance = e; }
         public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF() => _item;
         public void BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e) { _item = e; }
@@ -64,7 +64,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			{
 				// Ids that no longer resolve to a room item are skipped, so the stored set can be
 				// smaller than the count sent by the client.
-				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), ReadInt(e));
+				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO(), ReadInt(e));
 				if (x != null)
 				{
 					// TryAdd keys by the item's own id, so an id repeated in the message is stored
@@ -90,7 +90,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			}
 			// The lookup is by name, so a user who has left the room gives null and the effect
 			// does nothing.
-			BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetUserByName(GetUserManager(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
+			BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetUserByName(GetUserManager(GetRoom()), NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
 			if (user == null)
 			{
 				return false;
@@ -113,7 +113,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			// The set can keep items that have since left the room. A stale pick is dropped from
 			// the set and replaced by the next shuffled entry, but only once per run: if that one
 			// is stale as well, it is still used.
-			if (!((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemManager(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).JOOHPOBEIPNEBLJPKCNEMCGIIFPBEGJKHJOJ().Contains(item))
+			if (!((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemManager(GetRoom())).JOOHPOBEIPNEBLJPKCNEMCGIIFPBEGJKHJOJ().Contains(item))
 			{
 				LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().TryRemove(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, out item);
 				if (list.Contains(item))
@@ -136,14 +136,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 					return false;
 				}
 			}
-			if (GetWiredHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()) == null)
+			if (GetWiredHandler(GetRoom()) == null)
 			{
 				return false;
 			}
 			// The user is moved onto the item first, and only then is the user's state sent
 			// through the user manager.
-			KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(user, item, true);
-			KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
+			GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(user, item, true);
+			GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
 			return true;
 		}
 		internal static void Initialize()

@@ -26,7 +26,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private Queue _queue;
         private int _delay;
 
-        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _room;
         }
@@ -191,7 +191,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                 // Only queued players whose room is the room this effect belongs to are credited;
                 // entries from another room are dropped without effect.
-                if ((object)queueItem.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != (object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())
+                if ((object)queueItem.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() != (object)GetRoom())
                 {
                     continue;
                 }

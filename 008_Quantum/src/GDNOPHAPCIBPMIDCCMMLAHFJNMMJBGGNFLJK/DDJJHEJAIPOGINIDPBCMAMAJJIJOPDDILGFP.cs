@@ -31,7 +31,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private int delay;
         private double nextRunTime;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() => this.room;
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() => this.room;
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e) => this.room = e;
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +102,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
             for (int index = 0; index < count; ++index)
             {
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
                 // Ids with no matching item in the room are dropped silently.
                 if (selectedItem != null)
                 {
@@ -139,7 +139,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
             // Without a room there is nothing to move, and the pending request is left as is.
-            if (this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (this.GetRoom() == null)
                 return false;
             if (!this.EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA())
                 return false;
@@ -152,12 +152,12 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // Opens a 0.1 window from the current time during which further runs are ignored.
             this.nextRunTime = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() + 0.1;
             List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> updates = new List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>(0);
-            List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
+            List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem in this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values)
             {
                 // Items removed from the room since selection are skipped, but they stay in the
                 // selection.
-                if (selectedItem != null && this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selectedItem.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+                if (selectedItem != null && this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(selectedItem.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                 {
                     List<Point> posArray = selectedItem.JEJLJHKODFFNIGMAFMNFADKLALHLLKKFBJGP();
                     List<Point> posToCheckForChange = selectedItem.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP();
@@ -188,14 +188,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             newPos = posArray[Quantum.Core.Util.RandomUtil.NextInclusive(0, posArray.Count - 1)];
                         }
                     }
-                    if (this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(newPos.X, newPos.Y, true))
+                    if (this.GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(newPos.X, newPos.Y, true))
                     {
-                        double newHeight = this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(newPos.X, newPos.Y);
+                        double newHeight = this.GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(newPos.X, newPos.Y);
                         bool canMove = true;
                         // Every other item on the target tile must have both flags set, or the
                         // move is cancelled. The landing height becomes the largest of the tile
                         // height and those items' values.
-                        foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other in this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(newPos))
+                        foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other in this.GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(newPos))
                         {
                             // Skips the moving item itself, so its current footprint does not
                             // block it.
@@ -230,18 +230,18 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             updates.Add(new BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(selectedItem.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), selectedItem.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), selectedItem.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF(), newPos.X, newPos.Y, newHeight, 0, 0, selectedItem.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
                             // Commits the new position in the room. This runs per item, so later
                             // items in the loop see earlier items at their new tiles.
-                            this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(selectedItem, newPos.X, newPos.Y, newHeight);
+                            this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(selectedItem, newPos.X, newPos.Y, newHeight);
                         }
                         else if (selectedItem.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO != null && selectedItem.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Count > 0)
                             selectedItem.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Clear();
                     }
                     else if (selectedItem.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO != null && selectedItem.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Count > 0)
                         selectedItem.ANBIBEJDANIHJADIGLIIFDGMEHPCOPFJCPNO.Clear();
-                    ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()).ALOHDCKFCBMOPHJINOLKADOLFNKOMJAOKKCD(this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(), selectedItem, posToCheckForChange);
+                    ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)this.GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()).ALOHDCKFCBMOPHJINOLKADOLFNKOMJAOKKCD(this.GetRoom(), selectedItem, posToCheckForChange);
                 }
             }
             // All slide updates go out in one batch after the loop. The batch may be empty.
-            this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().SendMessage((ICollection<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>)updates);
+            this.GetRoom().SendMessage((ICollection<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>)updates);
             return true;
         }
     }

@@ -27,7 +27,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private int _tickCount;
         private int _delay;
 
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _instance;
         }
@@ -166,7 +166,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         /// </summary>
         public bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
         {
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
             {
                 return false;
             }
@@ -193,7 +193,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
             // Without a room there is nothing to act on, and the armed state is left as it is.
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
             {
                 return false;
             }
@@ -206,7 +206,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // The flag is cleared before the room-wide call, so the action runs once per arming
             // and the next trigger can arm again.
             AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(false);
-            ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetRoomComponent(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).CILJHBCDBDAKOOPFNMGMBGPIPNOLFJAFKKOJ();
+            ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetRoomComponent(GetRoom())).CILJHBCDBDAKOOPFNMGMBGPIPNOLFJAFKKOJ();
             return true;
         }
 

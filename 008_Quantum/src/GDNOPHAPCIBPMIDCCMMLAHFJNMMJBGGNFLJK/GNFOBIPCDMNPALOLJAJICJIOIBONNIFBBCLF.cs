@@ -26,7 +26,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private int targetId;
         private Queue queue;
         private int delay;
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return game;
         }
@@ -216,10 +216,10 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // A cached id from an earlier send is tried first; only if that lookup fails does the
             // name in field 0 get resolved.
             if (targetId > -1)
-                ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetClientManager((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO(targetId, out target);
+                ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetClientManager((object)GetRoom())).ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO(targetId, out target);
 
             if (target == null)
-                target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetClientByName((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[0]);
+                target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetClientByName((object)GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[0]);
 
             if (target == null)
                 return false;
@@ -230,7 +230,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // The resolved user's id is cached, so later sends keep going to the same user even if
             // the name field would now resolve differently, until the effect is reconfigured.
             targetId = target.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HICMBCEJGILMHIAIJOHKNGLCNHCJFKKMOLAA;
-            message = ((MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetChatFilter((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).LHLEIBIPOFDEHOAIGNDGCEIOEMNBPAAOEGHO((string)GetName((object)context), message);
+            message = ((MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM.PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)GetChatFilter((object)GetRoom())).LHLEIBIPOFDEHOAIGNDGCEIOEMNBPAAOEGHO((string)GetName((object)context), message);
 
             // The text is escaped before filtering and the chat filter runs against the triggering
             // user's name, per send.
@@ -249,7 +249,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         /// </summary>
         public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()
         {
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
                 return false;
 
             if (!EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA())

@@ -47,7 +47,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		
-		public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+		public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
 		{
 			return room;
 		}
@@ -225,7 +225,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
 			for (int i = 0; i < count; i++)
 			{
-				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetItemManager(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), ReadInt(e));
+				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetItemManager(GetRoom()), ReadInt(e));
 				// Ids that match no item in this room are skipped without error.
 				if (x != null)
 				{
@@ -274,7 +274,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		{
 			// Without a room there is nothing to look items up in, so the pending flag is left as
 			// it is.
-			if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+			if (GetRoom() == null)
 			{
 				return false;
 			}
@@ -299,7 +299,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 					}
 					// Only items still in the room are activated; the rest are dropped so that
 					// later firings skip them.
-					if (((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemManager(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(m.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+					if (((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemManager(GetRoom())).NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(m.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
 					{
 						Interact(GetInteraction(m), m);
 					}

@@ -21,7 +21,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
         int _delay;
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-		public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() {
+		public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() {
 			return _instance;
 		}
 
@@ -159,7 +159,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 			// A user already queued is not added again, so repeated triggers before the run give
 			// the effect once.
 			if (!_queue.Contains(player)) {
-				if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
+				if (GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
 					return false;
 
 				_queue.Enqueue(player);
@@ -185,7 +185,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD() {
 			// Runs only when armed, so a stray tick with nothing requested does nothing.
-			if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null || !EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA())
+			if (GetRoom() == null || !EPNPOIJEGFHEMLFAMKHDNADHDAOIKEHABJDA())
 				return false;
 
 			// The request flag is cleared before the remaining checks, so an empty queue, a
@@ -212,7 +212,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 					if (player == null)
 						continue;
 
-					if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL()) == null)
+					if (GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL()) == null)
 						continue;
 
 					var client = player.GetClient();

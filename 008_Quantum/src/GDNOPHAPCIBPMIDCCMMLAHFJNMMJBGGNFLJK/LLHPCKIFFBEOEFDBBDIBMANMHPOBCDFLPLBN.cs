@@ -40,7 +40,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private int _delay;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _instance;
         }
@@ -236,7 +236,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 // The room must still resolve this player to a user; otherwise the trigger fails
                 // for this player and nothing is queued.
-                if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
+                if (GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
                 {
                     return false;
                 }
@@ -267,7 +267,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         {
             // Without a room instance there is nowhere to resolve users, so nothing is sent and
             // the pending request is left as it is.
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null)
+            if (GetRoom() == null)
             {
                 return false;
             }
@@ -302,7 +302,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                     // The user is resolved again at send time; players who left between trigger
                     // and flush are skipped rather than failing the whole batch.
-                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
                     if (user == null)
                     {
                         continue;
@@ -316,7 +316,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     string message = NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN();
                     // The stored message is passed through the room's per-player step for each
                     // recipient, so every whisper is built fresh from the stored text.
-                    message = KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().LHLEIBIPOFDEHOAIGNDGCEIOEMNBPAAOEGHO(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), message);
+                    message = GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().LHLEIBIPOFDEHOAIGNDGCEIOEMNBPAAOEGHO(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL(), message);
                     player.GetClient().SendMessage(new LCDIHNMELMACBINKIHHBKILGAILFFJBCCJAH(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, message, 0, 34));
                 }
             }

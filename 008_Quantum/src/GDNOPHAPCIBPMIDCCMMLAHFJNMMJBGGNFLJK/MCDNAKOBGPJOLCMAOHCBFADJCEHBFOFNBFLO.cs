@@ -24,7 +24,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private bool boolData;
         private string itemsData;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
               return (instance);
         }
@@ -151,7 +151,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // reports a failure.
             if (int.TryParse(this.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), out e))
             {
-                ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)ResolveHandler(this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).CJCEDCPIPDABBJEBGMMHHAMJMCMMAHHJJKEN(e);
+                ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)ResolveHandler(this.GetRoom())).CJCEDCPIPDABBJEBGMMHHAMJMCMMAHHJJKEN(e);
             }
             // The caller always sees success from this effect, even when no number was passed on.
             return (true);

@@ -18,7 +18,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         private string itemsData;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return instance;
         }
@@ -128,7 +128,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             {
                 // Ids not found in the room resolve to null and are dropped, so the stored set can
                 // be smaller than the count sent.
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
                 if (selectedItem == null)
                 {
                     continue;
@@ -151,17 +151,17 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             {
                 // Pieces picked up or removed since they were selected are skipped instead of
                 // blocking the condition.
-                if (current == null || !KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(current.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
+                if (current == null || !GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().NJOLILNJFBCADKFLCKKDKINOIFABNLDPJFBH(current.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                 {
                     continue;
                 }
 
                 bool flag = false;
-                foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+                foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                 {
                     // The item under this visitor, looked up in this room; null when they are not
                     // on any item.
-                    LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF userItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)user.FCKIJGHGGGKNHPMCOEOFBMNJFNGIOPGKJKKK(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD());
+                    LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF userItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)user.FCKIJGHGGGKNHPMCOEOFBMNJFNGIOPGKJKKK(GetRoom());
                     if (userItem == null)
                     {
                         continue;

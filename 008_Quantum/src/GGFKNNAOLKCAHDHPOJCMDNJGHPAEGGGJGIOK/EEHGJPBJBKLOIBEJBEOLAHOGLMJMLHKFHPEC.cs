@@ -29,7 +29,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         private bool boolData;
         private string itemsData;
 
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return this.instance;
         }
@@ -136,7 +136,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             {
                 // Ids that do not resolve to a piece in this room give null and are skipped, so
                 // the set can end up smaller than the count.
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.GetRoom()
                             .PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO()
                             .LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
                 if (selectedItem != null)

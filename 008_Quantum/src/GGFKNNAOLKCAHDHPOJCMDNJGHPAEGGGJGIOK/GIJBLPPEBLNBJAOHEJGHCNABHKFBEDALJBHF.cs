@@ -27,7 +27,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+		public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
 		{
 			return _room;
 		}
@@ -185,12 +185,12 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 			}))[1]) : 50;
 			// The lower bound is checked first; a count below the minimum returns true without
 			// reading the maximum.
-			if (GetCount(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()) < minimum)
+			if (GetCount(GetRoom()) < minimum)
 			{
 				return true;
 			}
 			// This reads the same count as the check above, straight from the room.
-			if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().DCHILFGDPMCEGAFJCLLIJMAHKKJHMLBOBJCO() > maximum)
+			if (GetRoom().DCHILFGDPMCEGAFJCLLIJMAHKKJHMLBOBJCO() > maximum)
 			{
 				return true;
 			}

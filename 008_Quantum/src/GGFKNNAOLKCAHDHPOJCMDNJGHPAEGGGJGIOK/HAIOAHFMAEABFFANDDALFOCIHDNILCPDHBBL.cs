@@ -21,7 +21,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         private bool _boolean;
         private string _itemsData;
 
-        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return _room;
         }
@@ -133,7 +133,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             for (int i = 0; i < count; i++)
             {
                 FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)
-                    GetItem(GetItemManager((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()), ReadInt(e));
+                    GetItem(GetItemManager((object)GetRoom()), ReadInt(e));
                 if (selected != null)
                 {
                     // The key is the item's id, so an id sent twice is stored once. Ids that don't
@@ -183,7 +183,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
                 FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF current =
                     (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)
                     GetItem(
-                        GetItemManager((object)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()),
+                        GetItemManager((object)GetRoom()),
                         ToInt32(((string[])Split(entry, new char[] { ':' }))[0])
                     );
 

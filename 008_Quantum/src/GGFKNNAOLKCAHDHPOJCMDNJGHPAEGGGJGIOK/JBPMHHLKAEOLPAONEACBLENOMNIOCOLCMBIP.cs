@@ -19,7 +19,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         string _stringData;
         bool _boolData;
         string _itemsData;
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() => _room;
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() => _room;
         public void KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP e) => _room = e;
         public LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF() => _item;
         public void BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e) => _item = e;
@@ -59,7 +59,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             int count = ReadInt(e);
             for (int i = 0; i < count; i++)
             {
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemHandler(GetRoom())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
                 // Unknown item ids are ignored rather than rejected.
                 if (item == null)
                     continue;
@@ -89,7 +89,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
                     continue;
                 // Each entry is "id:snapshot". Ids no longer found in the room are skipped, so an
                 // item that was removed never makes the rule fail.
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(System.Convert.ToInt32(((string[])SplitString(entry, new char[] { ':' }))[0]));
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemHandler(GetRoom())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(System.Convert.ToInt32(((string[])SplitString(entry, new char[] { ':' }))[0]));
                 if (item == null)
                     continue;
                 string[] snapshot = (string[])SplitString(entry.Split(new char[] { ':' })[1], new char[] { ',' });

@@ -24,7 +24,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         private bool boolData;
         private string itemsData;
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {
             return session;
         }
@@ -148,7 +148,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             // not of that type.
             TimeSpan timeSpan = DateTime.Now -
                        ((PBGPEELJJIIJGBEHECDCPGAKLDDEIEEADJBP)
-                               KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(
+                               GetRoom(
                            ).PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF()).HNLOCDOAOBNMHGPECIAEGPAHJGFBOGFIIAFL;
             // Integer division runs before the comparison, so the threshold is whole seconds
             // rounded toward zero. A delay of 10 gives 10 / 2 = 5, so the check passes after

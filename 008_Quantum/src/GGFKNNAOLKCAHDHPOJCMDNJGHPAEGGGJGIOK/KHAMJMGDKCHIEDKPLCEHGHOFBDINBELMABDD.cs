@@ -30,7 +30,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         private bool _boolData;
         private string _itemsData;
 
-        public RoomInstance KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() => _instance;
+        public RoomInstance GetRoom() => _instance;
 
         public void KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(RoomInstance e) => _instance = e;
 
@@ -77,7 +77,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
                 return false;
 
             // Without a room or a saved range the condition always fails.
-            if (KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() == null || string.IsNullOrEmpty(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN()))
+            if (GetRoom() == null || string.IsNullOrEmpty(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN()))
                 return false;
 
             Player player = (Player)Params[0];
@@ -86,7 +86,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
             // The score is looked up per player through the room's manager; a null entry counts as
             // 0 points.
-            ScoreEntry score = ((ScoreManager)KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().GLCDAIBHJFNMIHAOFKPFLBBJONPOPOLIFMJJ()).PHIGIKMHMFEFAJBEKGBMMLONPHPDDNHPKKNJ(player.GetId());
+            ScoreEntry score = ((ScoreManager)GetRoom().GLCDAIBHJFNMIHAOFKPFLBBJONPOPOLIFMJJ()).PHIGIKMHMFEFAJBEKGBMMLONPHPDDNHPKKNJ(player.GetId());
 
             int points = 0;
             if (score != null)

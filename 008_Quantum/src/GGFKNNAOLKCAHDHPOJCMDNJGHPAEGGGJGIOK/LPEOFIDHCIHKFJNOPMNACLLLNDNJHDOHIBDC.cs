@@ -28,7 +28,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
         [System.Runtime.CompilerServices.SpecialName]
 
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() => owner;
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() => owner;
 
         [System.Runtime.CompilerServices.SpecialName]
 
@@ -126,7 +126,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             if (!int.TryParse(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), out expected)) { return false; }
             // The id comes from the trigger object, not from the linked item, so whichever object
             // the event names is the one tested.
-            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI found = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)Lookup(this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ReadId(trigger));
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI found = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)Lookup(this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ReadId(trigger));
             if (found == null) { return false; }
             // This is an exact equality test. For example, a setting of "3" matches only a value
             // of 3, not 4 or above.

@@ -128,7 +128,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
         #region Properties
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD() {
+        public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom() {
             return _room;
         }
 
@@ -233,7 +233,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
             // A zero or negative count leaves the set empty.
             for (var i = 0; i < count; i++) {
                 var item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)
-                        GetItemHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()))
+                        GetItemHandler(GetRoom()))
                     .LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
                 // Ids that the room cannot resolve are dropped silently; TryAdd keys on the item's
                 // id, so a repeated id keeps its first entry.
@@ -270,12 +270,12 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
                     // Items no longer in the room are skipped rather than failing the check, so
                     // removing an item cannot make all mode fail.
                     if (closure.Item != null &&
-                        HasItem(GetItemHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()),
+                        HasItem(GetItemHandler(GetRoom()),
                             closure.Item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                         foreach (var point in closure.Item
                             .FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP()) {
                             if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)
-                                GetGameMap(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(
+                                GetGameMap(GetRoom())).IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(
                                     point)
                                 .Any(closure.HigherPredicate ??
                                      (closure.HigherPredicate =
@@ -308,12 +308,12 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
                     var closure = new AnyItemClosure();
                     closure.Item = enumerator.Current;
                     if (closure.Item != null &&
-                        HasItem(GetItemHandler(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD()),
+                        HasItem(GetItemHandler(GetRoom()),
                             closure.Item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO))
                         foreach (var point in closure.Item
                             .FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP()) {
                             if (((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)
-                                GetGameMap(KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD())).IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(
+                                GetGameMap(GetRoom())).IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(
                                     point)
                                 .Any(closure.HigherPredicate ??
                                      (closure.HigherPredicate =

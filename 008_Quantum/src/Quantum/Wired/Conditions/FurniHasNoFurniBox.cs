@@ -18,7 +18,7 @@ namespace Quantum.Wired.Conditions
 		[SpecialName]
 		public Room GetRoom()
 		{
-			return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD();
+			return base.GetRoom();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

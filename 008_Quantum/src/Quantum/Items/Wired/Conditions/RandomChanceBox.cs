@@ -15,7 +15,7 @@ namespace Quantum.Items.Wired.Conditions
     {
         public RandomChanceBox(Room instance, Item item) : base(instance, item, HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.ConditionRandomChance) { }
 
-        public Room GetInstance() { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); }
+        public Room GetInstance() { return GetRoom(); }
         public void SetInstance(Room e) { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(e); }
         public Item GetItem() { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); }
         public void SetItem(Item e) { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(e); }

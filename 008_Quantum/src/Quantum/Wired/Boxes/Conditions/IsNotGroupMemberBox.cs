@@ -25,7 +25,7 @@ namespace Quantum.Wired.Boxes.Conditions
             SetItems = new ConcurrentDictionary<int, Item>();
         }
 
-        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+        public Room Instance { get { return GetRoom(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
 
         public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
 

@@ -26,7 +26,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Room GetInstance()
 		{
-			return this.KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD();
+			return this.GetRoom();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
 {
     internal class KickUser : EffectBoxBase
     {
-        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+        public Room Instance { get { return GetRoom(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
         public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
         public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type => HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectKickUser;
         public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }

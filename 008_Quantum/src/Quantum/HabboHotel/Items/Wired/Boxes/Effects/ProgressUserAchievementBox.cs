@@ -12,7 +12,7 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
         #region Properties
         bool extraBoolData;
 
-        public Room Instance { get { return KBLMMEDIFIHELEJMOIOCLPIHHMOPLBIEMHOD(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
+        public Room Instance { get { return GetRoom(); } set { KKOEKHCMLIKOPBFLBPADMMFCDIMLHGDEJIHP(value); } }
         public Item Item { get { return NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(); } set { BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG(value); } }
         public HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP Type { get { return HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.EffectProgressUserAchievement; } }
         public ConcurrentDictionary<int, Item> SetItems { get { return LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH(); } set { FNBOBLIDALEPLHAHGKNBOPOHNDJCHIGMHKPL(value); } }
