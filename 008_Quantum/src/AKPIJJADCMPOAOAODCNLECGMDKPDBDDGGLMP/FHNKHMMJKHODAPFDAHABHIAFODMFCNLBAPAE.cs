@@ -27,7 +27,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
             int remaining;
             // Once the current value reaches start, the remaining time is clamped to 0 rather than
             // going negative.
-            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() >= start)
+            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() >= start)
             {
                 remaining = 0;
             }
@@ -36,7 +36,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
                 // This branch runs only while now < start, so Math.Abs just yields start - now.
                 // For example, now 100 and start 160 give 60. Convert.ToInt32 throws if the
                 // difference does not fit in an int.
-                remaining = System.Convert.ToInt32(Math.Abs(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - start));
+                remaining = System.Convert.ToInt32(Math.Abs(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - start));
             }
             LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.CatalogPage item;
             // An item id missing from the item table ends the request without a reply, even though

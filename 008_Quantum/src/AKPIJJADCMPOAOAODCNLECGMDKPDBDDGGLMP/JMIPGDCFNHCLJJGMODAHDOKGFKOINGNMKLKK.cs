@@ -33,7 +33,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
 
             endTime = campaign.NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK(0);
             // Expired or ending campaigns report 0 rather than a negative count.
-            if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() >= endTime)
+            if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() >= endTime)
             {
                 secondsLeft = 0;
             }
@@ -41,7 +41,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
             {
                 // Current time is below endTime on this branch, so the absolute difference equals
                 // endTime minus now.
-                secondsLeft = Convert.ToInt32(Math.Abs(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - endTime));
+                secondsLeft = Convert.ToInt32(Math.Abs(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - endTime));
             }
             session.SendMessage(new EIGDBKMBOCKEPLNCHKAPBMKICFECJNGDEECN(name, secondsLeft));
         }

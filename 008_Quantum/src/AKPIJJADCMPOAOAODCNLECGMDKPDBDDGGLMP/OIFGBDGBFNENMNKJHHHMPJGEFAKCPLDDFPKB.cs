@@ -85,7 +85,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
                         int remaining;
                         // Once the clock reaches the timestamp the remaining time is clamped to 0
                         // rather than going negative.
-                        if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() >= timestamp)
+                        if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() >= timestamp)
                         {
                             remaining = 0;
                         }
@@ -183,7 +183,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
         => ((KHKIFFGELMPMKLDCHJAGPINPIGPLHLPBPILE.DJKMGKBHGLIOOMLKFLCHIIPMFFMPGDHPKIPD)e).NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK(m);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetCurrentTime()
-        => HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+        => HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
         /// <summary>
         /// Convert.ToInt32 rounds to nearest (ties to even) and throws OverflowException beyond the
         /// int range.

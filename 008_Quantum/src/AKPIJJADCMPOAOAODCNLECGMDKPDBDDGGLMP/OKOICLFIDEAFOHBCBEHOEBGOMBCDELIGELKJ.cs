@@ -38,7 +38,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
             endTime = campaign.NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK(0);
             // Once the end time is reached or passed, the countdown is pinned to 0 instead of
             // going negative.
-            if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() >= endTime)
+            if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() >= endTime)
             {
                 secondsLeft = 0;
             }
@@ -46,7 +46,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
             {
                 // Here the current time is strictly below endTime, so Math.Abs only flips the
                 // sign: now 1000, end 1600 gives 600.
-                difference = Math.Abs(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - endTime);
+                difference = Math.Abs(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - endTime);
                 secondsLeft = Convert.ToInt32(difference);
             }
             // While time remains the state field is sent as -1; only after expiry is the

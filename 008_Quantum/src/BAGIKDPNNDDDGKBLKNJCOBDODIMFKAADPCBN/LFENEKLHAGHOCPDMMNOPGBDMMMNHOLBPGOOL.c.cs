@@ -138,7 +138,7 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetConfig()
         {
-            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC();
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -54,7 +54,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
                 // For AIR63 the whole text must equal the configured habboair_version value. Any
                 // mismatch is logged and the session is closed with code 122, after the release
                 // was already stored.
-                if (releaseType == CPJPANENBFHIPDMFOADCKDKBDFOPMCBGJFDJ.AIR63_201604071643_880109953 && AreDifferent((object)ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("habboair_version"), (object)release))
+                if (releaseType == CPJPANENBFHIPDMFOADCKDKBDFOPMCBGJFDJ.AIR63_201604071643_880109953 && AreDifferent((object)ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("habboair_version"), (object)release))
                 {
                     Log(Concat((object)"Client disconnected because AIR release is obsolete! ", (object)release));
                     session.PBCBPLGGHLJDFPHAPOCGHIEJIICKCACLGMHD(122);

@@ -138,7 +138,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
                 dbClient.AddParameter("to", friendId);
                 dbClient.AddParameter("from", _user.GetId());
                 dbClient.AddParameter("message", message);
-                dbClient.AddParameter("timestamp", (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK());
+                dbClient.AddParameter("timestamp", (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp());
                 dbClient.RunQuery();
             }
         }
@@ -192,7 +192,7 @@ namespace CNAAEDJEHNFMOCEIFBBCEIMAJIBHENFEKGID
                 dbClient.AddParameter("id", _user.GetId());
                 dbClient.RunQuery();
             }
-            int now = (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+            int now = (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
             foreach (DataRow row in messages.Rows)
             {
                 client.SendMessage(new ConsoleMessageComposer(Convert.ToInt32(row["from_id"]), Convert.ToString(row["message"]), now - Convert.ToInt32(row["timestamp"])));

@@ -86,7 +86,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
             if (Category != "daily")
             {
                 // Non-daily quests stay locked until the current time reaches StartTime.
-                return StartTime > (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+                return StartTime > (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
             }
 
             if (session == null)
@@ -98,7 +98,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
 
             // Daily quests unlock Duration seconds after the value read from the session, e.g.
             // 1000 plus a Duration of 86400 unlocks at 87400.
-            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)session.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA()).GetQuestProgress() + Duration > (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+            return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)session.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA()).GetQuestProgress() + Duration > (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -112,7 +112,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
 
             // A Duration of zero or less means no expiry. Otherwise the quest expires once now
             // passes StartTime + Duration, e.g. 500 + 100 expires after 600.
-            return Duration > 0 && StartTime + Duration < (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+            return Duration > 0 && StartTime + Duration < (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -136,7 +136,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
             }
 
             // Clamped at zero so a time already passed never gives a negative countdown.
-            return Math.Max(0, unlockTime - (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK());
+            return Math.Max(0, unlockTime - (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -180,7 +180,7 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
 
             // The trailing countdown is written only when this option is on, so the message layout
             // changes with the setting.
-            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("dailyquestmod_enabled"))
+            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().GetBool("dailyquestmod_enabled"))
             {
                 message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetSecondsUntilUnlock(session));
             }

@@ -81,7 +81,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         {
             // When the mysterytracker_enabled setting is off, nothing is sent. The same check
             // gates Update and the database load in the constructor.
-            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("mysterytracker_enabled"))
+            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().GetBool("mysterytracker_enabled"))
             {
                 return;
             }
@@ -98,7 +98,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Update(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session)
         {
-            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("mysterytracker_enabled"))
+            if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().GetBool("mysterytracker_enabled"))
             {
                 return;
             }
@@ -371,7 +371,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetTimestamp()
         {
-            return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+            return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -395,7 +395,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDatabase()
         {
-            return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG();
+            return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -515,7 +515,7 @@ namespace FBJAGJNEJICJHKFIAFELBMHHGNJLCGHBADJG
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSettings()
         {
-            return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC();
+            return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -424,7 +424,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                 // The look is saved to the database before both packets are sent.
                                 // The first packet goes to this user and the second is broadcast
                                 // to the room.
-                                using (CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK dbClient = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
+                                using (CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK dbClient = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
                                 {
                                     dbClient.IPDNDKKHGDLCAOFIJKBEEEEDBLGKDJCKALOE("UPDATE users SET look = @look WHERE `id` = @id LIMIT 1");
                                     dbClient.EHNNMKNPKNICKJFDGFHGMNHOJDBKLCJBEGPP("look", habbo.Look);

@@ -80,8 +80,8 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
                 // Both category ids start at 0 and keep that value if the setting lookup fails,
                 // and a value of 0 disables the matching category test below.
-                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("staffpickrooms_category", out staffPickCategory);
-                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("gamespromo_category", out gamesPromoCategory);
+                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().TryGetInt("staffpickrooms_category", out staffPickCategory);
+                HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().TryGetInt("gamespromo_category", out gamesPromoCategory);
 
                 // At or above threshold the room is featured whatever its category.
                 if (target.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE >= threshold)
@@ -128,7 +128,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             // If the staff-pick setting is absent, category keeps whatever the lookup left in it,
             // and that value is passed on as is.
-            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().TryGetInt("staffpickrooms_category", out var category);
+            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().TryGetInt("staffpickrooms_category", out var category);
             return GMCDBDHMJJMKGKHCNHIBGKALCFNCMPBJMCFI(category, limit);
         }
         

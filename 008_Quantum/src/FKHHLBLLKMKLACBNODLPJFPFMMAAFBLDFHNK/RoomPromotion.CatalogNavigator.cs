@@ -17,7 +17,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 
         public int MNNDIIAHHJHBGONKNODBBPCIIKNLEKDMPCNL()
         {
-            return (int)((timestampExpire - ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) / 60);
+            return (int)((timestampExpire - ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp()) / 60);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// </summary>
         public bool CJOAHHEMKLLAEGIMJFHDLFOGEOGDHKBICOEL()
         {
-            return timestampExpire <= ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+            return timestampExpire <= ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
         }
     }
 }

@@ -66,7 +66,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // This sets the next allowed time to the clock value plus 0.1. With a clock reading of
             // 12.0, the next full pass can happen at 12.1 or later. The time is stored before the
             // loop, so a slow loop does not push the next tick back.
-            PKPLOIMNLEFIDNDIGCKFDILLCNEFAECANBOA = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() + 0.1D;
+            PKPLOIMNLEFIDNDIGCKFDILLCNEFAECANBOA = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() + 0.1D;
 
             // The list of players is copied once per tick. Every target-tile check in the loop
             // sees the same set of players, even if the source collection changes during the loop.

@@ -147,10 +147,10 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // The request flag is cleared before this check. A call inside the 0.1 window
             // therefore returns true, moves nothing, and the request is dropped rather than
             // retried.
-            if (this.nextRunTime > ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK())
+            if (this.nextRunTime > ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp())
                 return true;
             // Opens a 0.1 window from the current time during which further runs are ignored.
-            this.nextRunTime = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() + 0.1;
+            this.nextRunTime = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() + 0.1;
             List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> updates = new List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>(0);
             List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem in this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values)

@@ -117,7 +117,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             {
                 GameClient client = player.GetClient();
                 if (client != null)
-                    client.SendMessage(new NotificationComposer(string.Format("Ya has reunido todos los premios que podias obtener. Podrás nuevamente en {0} hora(s).", Math.Ceiling((score.ILKPOGDNHPALBKEFGCPJHIIDPKMLCGNDPFAK - UnixTime.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) / 60d / 60d))));
+                    client.SendMessage(new NotificationComposer(string.Format("Ya has reunido todos los premios que podias obtener. Podrás nuevamente en {0} hora(s).", Math.Ceiling((score.ILKPOGDNHPALBKEFGCPJHIIDPKMLCGNDPFAK - UnixTime.GetUnixTimestamp()) / 60d / 60d))));
             }
 
             return false;

@@ -19,12 +19,6 @@ namespace HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC
         /// </summary>
         public static readonly CultureInfo BMCKFOBONFIHGOALPJCOIPAOHJDBABJKHIBK = CultureInfo.InvariantCulture;
 
-        public static Quantum.Core.ServerSettings BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC() => GetSettingsManager();
-
-        public static double IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() => GetUnixTimestamp();
-
-        public static DatabaseManager HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG() => GetDatabaseManager();
-
         /// <summary>
         /// The host whose pages may open WebSocket connections to the game.
         /// </summary>

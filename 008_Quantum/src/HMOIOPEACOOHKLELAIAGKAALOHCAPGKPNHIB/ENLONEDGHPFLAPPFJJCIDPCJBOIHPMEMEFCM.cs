@@ -67,7 +67,7 @@ namespace HMOIOPEACOOHKLELAIAGKAALOHCAPGKPNHIB
                                 // Expiry is a timestamp in seconds; e.g. 30 minutes adds 1800.
                                 // With 0 minutes the expiry is the current time, which lifts the
                                 // block.
-                                Expiracion = (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() + (Minutos * 60);
+                                Expiracion = (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() + (Minutos * 60);
                                 string Razon = "";
 
                                 // Always true after the length check above; the reason is taken

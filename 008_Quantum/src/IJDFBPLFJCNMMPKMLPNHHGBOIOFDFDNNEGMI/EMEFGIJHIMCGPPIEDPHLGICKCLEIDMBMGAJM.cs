@@ -104,7 +104,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             // Both conditions must hold: the mute expiry is still in the future and is not 0.0.
             // With expiry 1000 and now 940, the client is told 60 seconds. Each value is cast to
             // int before subtracting, so fractions are dropped.
-            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() < GetMuteExpiry(habbo) && habbo.LENMOODFBLJCCOAPHHHLLDMAHKFMAFDEAJLG() != 0.0)
+            if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() < GetMuteExpiry(habbo) && habbo.LENMOODFBLJCCOAPHHHLLDMAHKFMAFDEAJLG() != 0.0)
                 session.IIHAOGHEJEKHCANEHLEFLJBPFHDDIEAFJBMB(new NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH.JJPBEMHAFILPPJDJIAAJBEIKDJEJBBGGPBDO((int)habbo.LENMOODFBLJCCOAPHHHLLDMAHKFMAFDEAJLG() - (int)GetUnixTimestamp()));
 
             // Runs only when the player's flag is set and the room's lookup has the ":expwalking"
@@ -160,7 +160,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             {
                 // The visit row is written at entry with exit_timestamp set to 0. Hour and minute
                 // come from local time, not from the Unix timestamp.
-                RunQuery(dbClient, ConcatValues(new object[] { "INSERT INTO user_roomvisits (user_id,room_id,entry_timestamp,exit_timestamp,hour,minute) VALUES ('", GetUserId(habbo), "','", GetRoomId(room), "','", HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK(), "','0','", GetNow().Hour, "','", DateTime.Now.Minute, "');" }));
+                RunQuery(dbClient, ConcatValues(new object[] { "INSERT INTO user_roomvisits (user_id,room_id,entry_timestamp,exit_timestamp,hour,minute) VALUES ('", GetUserId(habbo), "','", GetRoomId(room), "','", HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp(), "','0','", GetNow().Hour, "','", DateTime.Now.Minute, "');" }));
             }
             finally
             {
@@ -333,7 +333,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static double GetUnixTimestamp()
         {
-            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -375,7 +375,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSettings()
         {
-            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC();
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -393,7 +393,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetDatabase()
         {
-            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG();
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

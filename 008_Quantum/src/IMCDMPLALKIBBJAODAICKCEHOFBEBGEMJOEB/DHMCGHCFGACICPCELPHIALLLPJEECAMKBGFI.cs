@@ -63,7 +63,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             // Accounts created less than 900 seconds ago, rounded up, get a welcome shouted after
             // 8 ticks. This runs before the guide checks, so it applies even when a guide is
             // already present.
-            if (System.Math.Ceiling(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH()) < 900)
+            if (System.Math.Ceiling(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH()) < 900)
             {
                 _greetingDelay = 8;
                 _greeting = "¡Hola " + user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL() + "! Bienvenid@ a Habbo. Disfruta de tu estancia ;)";

@@ -29,9 +29,9 @@ internal class JODJMBKNHGLKOLOGIPCMDGEMFPMFPOMIAABP : NJGKMHFDANBDHBJGBMIDCAHGMO
         }
         // The setting holds a comma-separated list, for example "12,34". Only the first entry is
         // replaced, and the rest are written back unchanged.
-        var homeRooms = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("tutorial_sethomeroomid").Split(',');
+        var homeRooms = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("tutorial_sethomeroomid").Split(',');
         homeRooms[0] = m.RoomId.ToString();
-        using (var mySqlClient = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
+        using (var mySqlClient = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
         {
             // Only rows with online='0' are reset to '0'. Online users were already given the new
             // room above.
@@ -40,7 +40,7 @@ internal class JODJMBKNHGLKOLOGIPCMDGEMFPMFPOMIAABP : NJGKMHFDANBDHBJGBMIDCAHGMO
         }
         // The cached setting is updated after the database write, so the in-memory value matches
         // the stored one.
-        HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("tutorial_sethomeroomid", string.Join(",", homeRooms));
+        HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("tutorial_sethomeroomid", string.Join(",", homeRooms));
         e.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("La sala inicial ha sido cambiada para todos", 1);
     }
 }

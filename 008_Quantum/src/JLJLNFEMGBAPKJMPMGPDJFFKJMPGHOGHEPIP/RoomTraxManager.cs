@@ -152,7 +152,7 @@ namespace JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP
 
         public int TimePlaying()
         {
-            return (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - GetStartedAt();
+            return (int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - GetStartedAt();
         }
 
         public int TotalLength()
@@ -285,7 +285,7 @@ namespace JLJLNFEMGBAPKJMPMGPDJFFKJMPGHOGHEPIP
 
             // The start time is taken from the same clock that TimePlaying reads, and the current
             // disc is cleared so the next Cycle sees a change and announces the first track.
-            SetStartedAt((int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK());
+            SetStartedAt((int)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp());
             SetCurrentlyPlaying(null);
             SetPlaying(true);
             UpdateJukebox();

@@ -386,7 +386,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetSettings()
         {
-            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC();
+            return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -62,7 +62,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
             }
 
             DataRow row;
-            using (var dbClient = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().GetQueryReactor())
+            using (var dbClient = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("SELECT `string`, `bool`, `delay`, `items` FROM `wired_items` WHERE `id` = @id LIMIT 1");
                 dbClient.AddParameter("id", item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
@@ -101,7 +101,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM
         {
             string items = string.Join(";", box.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Keys) + ";";
             box.JBBEIGBEJEJLAFCMKHDKNCJJEAJHBJODGNPE(items);
-            using (var dbClient = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG().GetQueryReactor())
+            using (var dbClient = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().GetQueryReactor())
             {
                 dbClient.SetQuery("REPLACE INTO `wired_items` (`id`, `string`, `bool`, `delay`, `items`) VALUES (@id, @string, @bool, @delay, @items)");
                 dbClient.AddParameter("id", box.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);

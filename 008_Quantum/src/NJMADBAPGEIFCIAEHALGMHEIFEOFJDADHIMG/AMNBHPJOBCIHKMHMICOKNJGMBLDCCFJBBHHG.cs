@@ -40,7 +40,7 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
             // end-rental handler, so both replies show the same cost.
             int cost = Convert.ToInt32(
                 ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ
-                    .BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC()
+                    .GetSettingsManager()
                     .NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("rentablespaces_costcredits")
             );
 

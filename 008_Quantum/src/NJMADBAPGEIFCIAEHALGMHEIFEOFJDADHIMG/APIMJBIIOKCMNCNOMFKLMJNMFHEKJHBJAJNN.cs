@@ -38,7 +38,7 @@ namespace NJMADBAPGEIFCIAEHALGMHEIFEOFJDADHIMG {
 
             // The price is read again on each request, so a config change shows on the next reply.
             // A null setting converts to 0, and a non-numeric one throws FormatException.
-            int cost = Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("rentablespaces_costcredits"));
+            int cost = Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF("rentablespaces_costcredits"));
             JJEPFFLJNNIIICDEJPHOJOEOHBFICLFJHGAB space = room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(id);
             if (space == null) {
                 return;

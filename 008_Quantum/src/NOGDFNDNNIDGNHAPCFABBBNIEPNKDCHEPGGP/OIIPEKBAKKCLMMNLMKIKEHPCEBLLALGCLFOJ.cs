@@ -56,7 +56,7 @@ namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP {
             int addItem;
             // When the "deadcommand_item" setting is missing or not an integer, no marker is
             // placed; the target still stays laid down.
-            if (!HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("deadcommand_item", out addItem))
+            if (!HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().NANJJOOPABHOIPNOEKJEMHNEDOLNHMAKBDHK("deadcommand_item", out addItem))
                 return;
 
             Point TargetPoint = Room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GANOIKDCKOGOFFJEHBDEMDLENMILCFPDEPCA(TargetUser.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), 7);
@@ -149,7 +149,7 @@ namespace NOGDFNDNNIDGNHAPCFABBBNIEPNKDCHEPGGP {
             // The cooldown is an absolute time: the value from this call plus 1200, so a value of
             // 1000 stores 2200 under ":kill". It is set before any chat line or lay-down, so every
             // check that can refuse the command runs first.
-            int Cooldown = Convert.ToInt32(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK()) + 1200;
+            int Cooldown = Convert.ToInt32(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp()) + 1200;
             Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PLDBDGKBAKEFFONGGMOCMBPEAHIFIDGOLMKK().SetCommandBan(":kill", Cooldown);
 
             // Turns the attacker toward the target's coordinates before the chat lines are sent.

@@ -115,7 +115,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetInstance() => 
-            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG();
+            HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetValue(object source) => 

@@ -36,7 +36,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // and any one failing returns false. The first check requires at least 172800
                 // seconds (48 hours) between the two values subtracted here, so both must be in
                 // the same seconds-based unit.
-                if (Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH()) < 172800)
+                if (Convert.ToInt32(ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - GPOGFECBFIOCDAGBCKKIAIOINJBIIJDFPJBH()) < 172800)
                 {
                     return false;
                 }
@@ -69,14 +69,14 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
                 // This needs 518400 seconds, which is 6 days, between the two values. For example,
                 // 600000 minus 100000 is 500000, which is still under the limit, so the offer is
                 // withheld.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK() - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() - LBKHIPIBBGOJHFCNNPHHCFPKAGDJEOGKGLPG().LFFLCNEADPPEJMCDCDBACBLJPLIDBMCKNFNB < 518400)
                 {
                     return false;
                 }
 
                 // The configuration switch is read last, so when it is turned off the offer never
                 // appears, even after every time condition has been met.
-                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC().GetBool("vipreferoffer_enabled"))
+                if (ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().GetBool("vipreferoffer_enabled"))
                 {
                     return true;
                 }

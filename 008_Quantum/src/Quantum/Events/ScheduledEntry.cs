@@ -63,7 +63,7 @@ namespace Quantum.Events
 		{
 			// The current server time is read on every call, not cached, so the result can change
 			// between calls on the same entry.
-			double e = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+			double e = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
 			// Both bounds are inclusive. With start 10 and end 20, times 10 and 20 both count as
 			// active. If the start is after the end, this never returns true.
 			return e >= StartTime && e <= EndTime;

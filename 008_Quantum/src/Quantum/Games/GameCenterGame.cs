@@ -194,7 +194,7 @@ namespace Quantum.Games
     {
       InitializeRuntime();
       RateLimitSeconds = 3600.0;
-      DebugEnabled = GetBoolSetting((object) HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.BOOEEAOPHHLAHBHADHIDPIHAPOGLDIGFNNDC(), (object) "games.debug.enabled");
+      DebugEnabled = GetBoolSetting((object) HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager(), (object) "games.debug.enabled");
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace Quantum.Communication.Packets.Outgoing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetDatabaseManager()
 		{
-			return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.HBGIBKDEHLCFFEOLPMLLCPEDCHONLBFODCPG();
+			return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -20,7 +20,7 @@ namespace Quantum.Communication.Packets.Outgoing
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static double GetUnixTimestamp()
 		{
-			return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.IHNNEAIPHEHDPBJEBEKEOPOFOFFFBBEKCIIK();
+			return ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
 		}
 
 		/// <summary>
