@@ -12,8 +12,8 @@ namespace BJBEELBOMNIAFDMOMAMEMJKLLJABLECHJMKM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HLGBOEPAIGLMHPICAEPDIGFEOPCMBHFHOILE(string boxColor, string keyColor) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HLGBOEPAIGLMHPICAEPDIGFEOPCMBHFHOILE)
         {
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(boxColor);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(keyColor);
+            WriteString(boxColor);
+            WriteString(keyColor);
         }
     }
 

@@ -15,8 +15,8 @@ namespace BMJNCEOADJLFHAGNAMLEEMODPNBDBIPPJNIF
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN(string signedPrime, string signedGenerator) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.PAJEFPFNKMFGGOONJOOGFKIENKDHBBLBIAIN)
 		{
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(signedPrime);
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(signedGenerator);
+			WriteString(signedPrime);
+			WriteString(signedGenerator);
 		}
 
 		/// <summary>

@@ -12,10 +12,10 @@ namespace DADIKBPNACILNBLKKCHBKHGOBOLGDDEDIJDA
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP(string title, int spriteId, int remaining, int required) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HBDDDFIAOOBDJNOGNOJOCPKCKMODGAIMHANP)
 		{
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(title);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(spriteId);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(remaining);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(required);
+			WriteString(title);
+			WriteInteger(spriteId);
+			WriteInteger(remaining);
+			WriteInteger(required);
 		}
 	}
 }

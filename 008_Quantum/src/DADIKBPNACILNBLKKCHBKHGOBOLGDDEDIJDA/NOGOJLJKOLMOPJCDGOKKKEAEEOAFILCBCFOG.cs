@@ -15,16 +15,16 @@ namespace DADIKBPNACILNBLKKCHBKHGOBOLGDDEDIJDA
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public NOGOJLJKOLMOPJCDGOKKKEAEEOAFILCBCFOG(ICollection<ProfileRecord> entries) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.NOGOJLJKOLMOPJCDGOKKKEAEEOAFILCBCFOG)
 		{
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entries.Count);
+			WriteInteger(entries.Count);
 			foreach (ProfileRecord entry in entries)
 			{
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entry.GetId());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.GetName());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.GetDescription());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.GetImage());
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entry.GetValue());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.GetData());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.GetExtraData());
+				WriteInteger(entry.GetId());
+				WriteString(entry.GetName());
+				WriteString(entry.GetDescription());
+				WriteString(entry.GetImage());
+				WriteInteger(entry.GetValue());
+				WriteString(entry.GetData());
+				WriteString(entry.GetExtraData());
 			}
 		}
 	}

@@ -12,7 +12,7 @@ namespace DDLECMBBLMFOFGPANKLAENDCEFKIOJCEHAOD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DLPFBFOAACJIKAJDNGJPOFMOBCBELEKLHGFM(int credits) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2501)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(credits);
+            WriteInteger(credits);
         }
     }
 }

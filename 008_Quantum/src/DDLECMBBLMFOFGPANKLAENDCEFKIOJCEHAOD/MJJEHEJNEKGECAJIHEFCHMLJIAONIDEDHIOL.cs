@@ -12,9 +12,9 @@ namespace DDLECMBBLMFOFGPANKLAENDCEFKIOJCEHAOD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MJJEHEJNEKGECAJIHEFCHMLJIAONIDEDHIOL(int first, int second, int third) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2502)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(first);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(second);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(third);
+            WriteInteger(first);
+            WriteInteger(second);
+            WriteInteger(third);
         }
     }
 }

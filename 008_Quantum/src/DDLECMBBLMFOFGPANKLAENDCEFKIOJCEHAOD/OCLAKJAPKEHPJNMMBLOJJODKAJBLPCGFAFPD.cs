@@ -13,9 +13,9 @@ namespace DDLECMBBLMFOFGPANKLAENDCEFKIOJCEHAOD
         [MethodImpl(MethodImplOptions.NoInlining)]
         public OCLAKJAPKEHPJNMMBLOJJODKAJBLPCGFAFPD(int total, int change, int kind) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.OCLAKJAPKEHPJNMMBLOJJODKAJBLPCGFAFPD)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(total);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(change);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(kind);
+            WriteInteger(total);
+            WriteInteger(change);
+            WriteInteger(kind);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 					// The height is scaled by 256 into a short; for example s = 1.5 gives 384.
 					// Convert.ToInt16 rounds to the nearest value and throws OverflowException
 					// outside the short range, so s must stay below 128.
-					LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(Convert.ToInt16(s * 256.0));
+					WriteShort(Convert.ToInt16(s * 256.0));
 				}
 			}
 			foreach (Point point in e)
@@ -42,7 +42,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 				JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(point.X);
 				JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(point.Y);
 				// Every point in e uses the same height o, scaled the same way as s above.
-				LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(Convert.ToInt16(o * 256.0));
+				WriteShort(Convert.ToInt16(o * 256.0));
 			}
 		}
 	}

@@ -13,8 +13,8 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CLDAAMFPLNCAPDENBCJNHBHHEODHEHKLJEKJ(string modelName, int roomId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2523)
 		{
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(modelName);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(roomId);
+			WriteString(modelName);
+			WriteInteger(roomId);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -42,7 +42,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 				}
 			}
 			// This count covers the distinct pairs, not the users.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(list.Count);
+			WriteInteger(list.Count);
 			using (List<string>.Enumerator enumerator2 = list.GetEnumerator())
 			{
 				while (enumerator2.MoveNext())
@@ -51,13 +51,13 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 					// The key is split back on ':'. Only text between the first and second colon
 					// is written as the name, and the first part must parse as an int or int.Parse
 					// throws.
-					EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(int.Parse(text.Split(':')[0]));
-					GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(text.Split(':')[1]);
+					WriteInteger(int.Parse(text.Split(':')[0]));
+					WriteString(text.Split(':')[1]);
 				}
 			}
 			// This second section lists every user, including those merged above, so its count is
 			// e.Count.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.Count);
+			WriteInteger(e.Count);
 			using (IEnumerator<LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> enumerator = e.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
@@ -74,24 +74,24 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void KDILIHGNCMHIPPAAOLDKBKIMDJDJGGLBNFDD(LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF e, int m)
         {
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(e.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO.ToString());
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI);
+			WriteString(e.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO.ToString());
+			WriteInteger(e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI);
 			try
 			{
 				// If reading this value throws, an empty string is written, so the entry keeps its
 				// shape.
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(e.NBFBEOHCAGALDFPNKFANONONBEGKAGOBLMEL);
+				WriteString(e.NBFBEOHCAGALDFPNKFANONONBEGKAGOBLMEL);
 			}
 			catch
 			{
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+				WriteString("");
             }
             // The shared writer adds its fields here, between the string and the fixed -1.
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(e, this);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+			WriteInteger(-1);
 			// Any value above 1 is written as 1; 0 and 1 are both written as 0.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM((e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().APLBPCNGAEIBKLBDHBDKBACBIHFMKCBAEGKO > 1) ? 1 : 0);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(m);
+			WriteInteger((e.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().APLBPCNGAEIBKLBDHBDKBACBIHFMKCBAEGKO > 1) ? 1 : 0);
+			WriteInteger(m);
 		}
 
         /// <summary>

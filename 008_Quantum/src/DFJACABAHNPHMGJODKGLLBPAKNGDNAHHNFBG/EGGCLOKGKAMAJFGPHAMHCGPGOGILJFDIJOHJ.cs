@@ -24,7 +24,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 			this.statusBuilder = new StringBuilder(255);
 			// The count goes first so the reader knows how many entries follow; it must equal the
 			// number of entries written below.
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.Count);
+			this.WriteInteger(e.Count);
 			foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI o in e)
 			{
 				this.WriteEntry(o);
@@ -34,12 +34,12 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void WriteEntry(BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI e)
 		{
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
-			this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(e.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM.ToString());
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.EHEEKGAMJLBHDIJCBPAFGDCOEAMGGFHMMMHM);
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+			this.WriteInteger(e.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+			this.WriteInteger(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+			this.WriteInteger(e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+			this.WriteString(e.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM.ToString());
+			this.WriteInteger(e.EHEEKGAMJLBHDIJCBPAFGDCOEAMGGFHMMMHM);
+			this.WriteInteger(e.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
 			// Cleared per entry because the builder is shared, otherwise one character's actions
 			// would leak into the next.
 			this.statusBuilder.Clear();
@@ -63,7 +63,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
 			// The result always ends in a double slash. Example: {"mv":"3,4", "sit":""} gives "/mv
 			// 3,4/sit//"; an empty dictionary gives "//".
 			this.statusBuilder.Append("/");
-			this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(this.statusBuilder.ToString());
+			this.WriteString(this.statusBuilder.ToString());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,14 +18,14 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             // The count is read before the loop, so the list must not change while the packet is
             // built.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(e.Count);
+            WriteInteger(e.Count);
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF habbo in e)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteInteger(habbo.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
                 // This is always zero. The client still expects this field between the int and the
                 // string.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
+                WriteInteger(0);
+                WriteString(habbo.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO);
             }
         }
 

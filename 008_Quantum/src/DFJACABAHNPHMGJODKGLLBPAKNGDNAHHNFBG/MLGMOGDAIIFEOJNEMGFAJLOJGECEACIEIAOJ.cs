@@ -23,7 +23,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
             // The entry count goes first and is taken from the collection before iterating; an
             // entity that falls through every branch in SerializeUser writes nothing, and the
             // count would then be higher than the number of entries that follow.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(users.Count);
+            WriteInteger(users.Count);
             foreach (var user in users)
                 SerializeUser(user);
         }
@@ -50,101 +50,101 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
                 // A user with a non-negative PetId is sent with the pet layout (type 2) instead of
                 // the user layout, so it appears as a pet while keeping its own id and username.
                 if (GetPetId(habbo) >= 0) {
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetId(habbo));
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.NLPCMLIAEEBHELBJLBICPOBAKOJNOHDMNDFD());
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.FDFODFKFOHAOHAKJCEGPAKELJMDNEIKPNDGG());
+                    WriteInteger(GetId(habbo));
+                    WriteString(habbo.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    WriteString(habbo.NLPCMLIAEEBHELBJLBICPOBAKOJNOHDMNDFD());
+                    WriteString(habbo.FDFODFKFOHAOHAKJCEGPAKELJMDNEIKPNDGG());
                     // The same block of three ints, one value from
                     // HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI and one more int is written in every
                     // branch; keeping it identical everywhere keeps every entry aligned.
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                    WriteInteger(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                    WriteInteger(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                    WriteInteger(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
                     HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                    WriteInteger(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
                     // This int is the entity type (2 here), which tells the reader which trailing
                     // fields follow.
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(2);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.PetId);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(habbo.GetId());
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsername(habbo));
+                    WriteInteger(2);
+                    WriteInteger(habbo.PetId);
+                    WriteInteger(habbo.GetId());
+                    WriteString((string) GetUsername(habbo));
                     // The trailing fields are fixed here rather than taken from a pet record,
                     // since this entity has none.
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
-                    AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
-                    AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("rip");
+                    WriteInteger(1);
+                    WriteBoolean(false);
+                    WriteBoolean(false);
+                    WriteInteger(0);
+                    WriteInteger(0);
+                    WriteString("rip");
                     return;
                 }
 
                 // This is the user layout, written with entity type 1.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetId(habbo));
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsername(habbo));
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetMotto(habbo));
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.Look);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                WriteInteger(GetId(habbo));
+                WriteString((string) GetUsername(habbo));
+                WriteString((string) GetMotto(habbo));
+                WriteString(habbo.Look);
+                WriteInteger(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                WriteInteger(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                WriteInteger(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
                 HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
+                WriteInteger(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                WriteInteger(1);
                 // The lowered value is written here; ToLower throws if the accessor returns null.
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(habbo.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ().ToLower());
+                WriteString(habbo.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ().ToLower());
                 // Group id, an int fixed at 0, and group name are always written as a triple; -1
                 // with an empty name stands for no group, so the field count is the same either
                 // way.
                 if (group != null) {
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetGroupId(group));
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetGroupName(group));
+                    WriteInteger(GetGroupId(group));
+                    WriteInteger(0);
+                    WriteString((string) GetGroupName(group));
                 } else {
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+                    WriteInteger(-1);
+                    WriteInteger(0);
+                    WriteString("");
                 }
 
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+                WriteString("");
                 // GetStats is called again here without the null check used above, so this line
                 // relies on every user having stats.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetAchievementScore(GetStats(habbo)));
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                WriteInteger(GetAchievementScore(GetStats(habbo)));
+                WriteBoolean(false);
                 return;
             }
 
             // This is the pet layout, written with entity type 2.
             if (user.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD()) {
                 var pet = user.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI;
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.Look);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                WriteInteger(pet.NJBLOJHNPOHGOOPCILBHBIACMIDIJAFBILNL);
+                WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+                WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+                WriteString(pet.Look);
+                WriteInteger(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                WriteInteger(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                WriteInteger(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
                 HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(2);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.ACNCBKFJLBDIHPCILAGMPGOPACCCOJMJBFEN());
+                WriteInteger(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                WriteInteger(2);
+                WriteInteger(pet.GJCDLIFHKPFIOCBECNHAEEACJOKLAGMDODEO);
+                WriteInteger(pet.FDFJHBMFJPCMFEKAAFMDJMLHLDECNBKGHPLG);
+                WriteString(pet.ACNCBKFJLBDIHPCILAGMPGOPACCCOJMJBFEN());
                 // HasPetLevel gates this int, so a pet for which it returns false sends 0 instead
                 // of the field's value.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(HasPetLevel(pet) ? pet.DAOHEKAKOJDKLFCMLLFGCHGMKMBKMDIEHBGK : 0);
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(pet.FPKPMMGEGBIGFDOKCBOMCEMGOGGLIDLOHHHG > 0);
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(IsRiding(user));
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(!pet.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB);
+                WriteInteger(HasPetLevel(pet) ? pet.DAOHEKAKOJDKLFCMLLFGCHGMKMBKMDIEHBGK : 0);
+                WriteBoolean(pet.FPKPMMGEGBIGFDOKCBOMCEMGOGGLIDLOHHHG > 0);
+                WriteBoolean(IsRiding(user));
+                WriteBoolean(!pet.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB);
                 // Both flags are read from the same text: one is set when it contains "grw", the
                 // other only on an exact match with "rip". That text is written again as the last
                 // field of the entry.
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM.Contains("grw"));
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(TextEquals(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM, "rip"));
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(pet.CKPHHMLAFGNDBGMFGNHJPKKJPCGPIBNIFCMN);
+                WriteBoolean(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM.Contains("grw"));
+                WriteBoolean(TextEquals(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM, "rip"));
+                WriteBoolean(pet.CKPHHMLAFGNDBGMFGNHJPKKJPCGPIBNIFCMN);
                 // The second check runs the same member that HasPetLevel calls, so the two
                 // level-dependent fields agree.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.HEOBIHEGELKDPPBEAEMIEBKNHOHNKJGIJBHJ() ? GetPetLevel(pet) : 0);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM);
+                WriteInteger(pet.HEOBIHEGELKDPPBEAEMIEBKNHOHNKJGIJBHJ() ? GetPetLevel(pet) : 0);
+                WriteString(pet.HICGFOIJCAPGOHPKJCBAOHMPBLLEKACCMPBM);
                 return;
             }
 
@@ -156,45 +156,45 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
             // When this flag is set, the bot uses the user layout (type 1) with no group fields
             // and a false final flag, so the client treats it as an ordinary user.
             if (user.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM) {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.FNINHIKDBOGIIKBFOJHLGIIKJPJCOFHHGEEF);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG.ToLower());
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                WriteInteger(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.FNINHIKDBOGIIKBFOJHLGIIKJPJCOFHHGEEF);
+                WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+                WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+                WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG.ToLower());
+                WriteInteger(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                WriteInteger(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+                WriteInteger(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
                 HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) ToLowerText(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ));
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.GBEGOEHDIAKGFHDJNNCPHKFGGBKDEOFMIGMD);
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                WriteInteger(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+                WriteInteger(1);
+                WriteString((string) ToLowerText(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ));
+                WriteInteger(0);
+                WriteInteger(0);
+                WriteString("");
+                WriteString("");
+                WriteInteger(user.GBEGOEHDIAKGFHDJNNCPHKFGGBKDEOFMIGMD);
+                WriteBoolean(false);
                 return;
             }
 
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.FNINHIKDBOGIIKBFOJHLGIIKJPJCOFHHGEEF);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) ToLowerText(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG));
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+            WriteInteger(user.NGNDODPHMPNAJFIEOBKBENAADLGCCMBKJCPF.FNINHIKDBOGIIKBFOJHLGIIKJPJCOFHHGEEF);
+            WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+            WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+            WriteString((string) ToLowerText(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.DJKPBJCLLMFBAIGLAOPGFKKHDKMCNIILKOBG));
+            WriteInteger(user.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+            WriteInteger(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK);
+            WriteInteger(user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
             HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
+            WriteInteger(user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
             // This is the bot layout, written with entity type 4.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(4);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ.ToLower());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN);
+            WriteInteger(4);
+            WriteString(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.AFJNFGCPAAPHOCDKIFGPHKNEIODEGFFLCJBJ.ToLower());
+            WriteInteger(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN);
             // The owner's name is resolved from the id just written, so the client receives both
             // the id and the name.
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string) GetUsernameById(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN));
+            WriteString((string) GetUsernameById(user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.HNBLAFJJLIOFBHLANDLJGANCMCJNIHLFFGCN));
             // A Visitor-type bot writes a 0 count and the entry ends there; every other type
             // writes 5 and must be followed by exactly the five shorts below.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(
+            WriteInteger(
                 user.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EALPCOOADKCGAFJONMEHJMEAJACLAAPBAIEL ==
                 NGDDOFAEFBJPPGKPDHDNJIKKDOBPKOOKIPIG.Visitor
                     ? 0
@@ -205,11 +205,11 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
 
             // These five values must match the 5 written above, or the reader loses its place in
             // every entry after this one.
-            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(1);
-            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(2);
-            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(3);
-            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(4);
-            LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(5);
+            WriteShort(1);
+            WriteShort(2);
+            WriteShort(3);
+            WriteShort(4);
+            WriteShort(5);
         }
 
         /// <summary>
@@ -217,7 +217,7 @@ namespace DFJACABAHNPHMGJODKGLLBPAKNGDNAHHNFBG {
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void HKABADKAGFPLDMDLPNOGJNPCNOJFEKIHNGNI(double z) =>
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(z.ToString());
+            WriteString(z.ToString());
 
         /// <summary>
         /// The static helpers below each cast their object argument to the concrete type and read a

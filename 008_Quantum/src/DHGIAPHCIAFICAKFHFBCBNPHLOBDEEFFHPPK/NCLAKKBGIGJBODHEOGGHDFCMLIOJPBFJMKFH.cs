@@ -288,14 +288,6 @@ namespace DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public byte[] IPEAAMOLJLMKALGGKFDHKALIGFPIJPNAFIIJ(JHPKIDNPAFAAGPFLOMDFCMBNPBJBCCHOFIOK.BEHNIANOMOOEPLFPIMAABJAECOJPBPKCAAFB release) => GetBytes();
 
-        public void EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(int value) => WriteInteger(value);
-
-        public void GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string value) => WriteString(value);
-
-        public void AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(bool value) => WriteBoolean(value);
-
-        public void LOKFDKFHIBOLHHMNKOLKFKGAHDLMDKKPCHNC(int value) => WriteShort(value);
-
         // One byte: the path packet's (DFJACA…'s BBKINH…) count and coordinates, beside its short heights.
         public void JLDELKBGLMBBIDOMKIJPGHAPDLFHLEPBGLDL(int value) => _body.Add((byte)value);
     }

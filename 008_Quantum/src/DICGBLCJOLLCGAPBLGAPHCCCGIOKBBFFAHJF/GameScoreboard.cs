@@ -193,14 +193,14 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Serialize(NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH data, int gameIndex, int maxWins, ICollection<HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE> leaderboard)
         {
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Owner.KBGGKFKNLGDKJCLHAHHNJPLBJCJIGHEGBHPO);
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Owner.OOFLNJBDBGLJPAIANAPFOLKGJNEGOHFPBMBD);
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(gameIndex);
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(10);
+            data.WriteInteger(Owner.KBGGKFKNLGDKJCLHAHHNJPLBJCJIGHEGBHPO);
+            data.WriteInteger(Owner.OOFLNJBDBGLJPAIANAPFOLKGJNEGOHFPBMBD);
+            data.WriteInteger(1);
+            data.WriteInteger(gameIndex);
+            data.WriteInteger(10);
             // The entry count goes out before the entries; each entry is three ints and three
             // strings, in this order.
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(leaderboard.Count);
+            data.WriteInteger(leaderboard.Count);
             foreach (HHJNGBCEHGFFPEIIALLFIIAJPOELCAAMMILE item in leaderboard)
             {
                 // A missing user is replaced with a shared default so the per-entry layout is
@@ -210,15 +210,15 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 {
                     user = IMKNNABIDCEEJIKOAIHFFPAOBNFJCEEOEAEP.OBBEDDEAEFNJFIJFPKNCECLKCBJIFCEIBCOE;
                 }
-                data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.GetId());
-                data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC);
-                data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item.GKJJMMGFCEPMBPNEPEBLNALKCHEGFKEIBMED);
-                data.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
-                data.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.Look);
-                data.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ().ToLower());
+                data.WriteInteger(user.GetId());
+                data.WriteInteger(item.LEKMDMGJACGHAGJPMLHOAIELCFFCOJDBDELC.JBBIMDILKIOJGEKKNKMGEPDKICLMIJLEGODC);
+                data.WriteInteger(item.GKJJMMGFCEPMBPNEPEBLNALKCHEGFKEIBMED);
+                data.WriteString(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                data.WriteString(user.Look);
+                data.WriteString(user.PGCACOPCJIKHCODPKADEPDJGLPJIHKFDKNJJ().ToLower());
             }
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(10);
-            data.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(maxWins);
+            data.WriteInteger(10);
+            data.WriteInteger(maxWins);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace DIDMFADEPCKEEKFBDPDOEOLGAMOAFPNOKCBK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BLOINLJCPAJFPCPJGMOFONFBCADJAAMMNOPE(int value) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2507)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(value);
+            WriteInteger(value);
         }
     }
 }

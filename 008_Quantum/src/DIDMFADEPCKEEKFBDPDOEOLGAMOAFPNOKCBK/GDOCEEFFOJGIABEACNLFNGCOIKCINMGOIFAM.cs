@@ -12,8 +12,8 @@ namespace DIDMFADEPCKEEKFBDPDOEOLGAMOAFPNOKCBK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GDOCEEFFOJGIABEACNLFNGCOIKCINMGOIFAM(int value, string text) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2508)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(value);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(text);
+            WriteInteger(value);
+            WriteString(text);
         }
     }
 }

@@ -12,10 +12,10 @@ namespace DIDMFADEPCKEEKFBDPDOEOLGAMOAFPNOKCBK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NEBCIKGPCBEOJAPENJFHHFOPJHNPLDFJKCMK(bool onDuty, int guides, int first, int second) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2506)
         {
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(onDuty);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(guides);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(first);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(second);
+            WriteBoolean(onDuty);
+            WriteInteger(guides);
+            WriteInteger(first);
+            WriteInteger(second);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BLMBCGODKGCGOBGDKAPHJNDIPEMCDDMCILHG(bool inTeam) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2202)
         {
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(inTeam);
+            WriteBoolean(inTeam);
         }
     }
 }

@@ -65,8 +65,8 @@ namespace ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ
         public BLDPJBLGKCEOADLPPGEDFHKAIKNHAGGCKDCI(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN habbo, System.Collections.Generic.ICollection<ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA> achievements, GKIONLIAMMNOEKCLJHEMIGHENKPELFDJCDBM.HGCHLMJIKFHDHGLCJMEBFCPBJDOIPIOLLIDP category) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.AchievementsComposer)
         {
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(category.JOFIBHACHCBLINIFDPNPAOACIGBJAHGJOEGI());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(achievements.Count);
+            WriteInteger(category.JOFIBHACHCBLINIFDPNPAOACIGBJAHGJOEGI());
+            WriteInteger(achievements.Count);
             foreach (ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA achievement in achievements)
             {
                 // progress is null when the player has no record for this achievement. Every later
@@ -78,32 +78,32 @@ namespace ECJDBAHHDPOBBIEIBMJOBDNHEBNNPGEEEAKJ
                 // The level collection is indexed by level number, so targetLevel must be a valid
                 // key in the range 1 to Count.
                 ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH level = achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB[targetLevel];
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(achievement.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(targetLevel);
+                WriteInteger(achievement.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteInteger(targetLevel);
                 // The badge-style code joins the achievement key with the level number. For
                 // example, key "X" at level 3 gives "X3".
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string.Concat(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ, targetLevel));
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
+                WriteString(string.Concat(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ, targetLevel));
+                WriteInteger(level.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
                 // The same level value is written twice on purpose, filling two consecutive slots
                 // the reader expects.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
+                WriteInteger(level.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
 
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level.OEAFINJOPPDKBNIJIJKNHGELAHMKJPDMIIFM);
+                WriteInteger(level.OEAFINJOPPDKBNIJIJKNHGELAHMKJPDMIIFM);
                 // This slot always carries 0.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(progress != null ? progress.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD : 0);
+                WriteInteger(0);
+                WriteInteger(progress != null ? progress.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD : 0);
                 // An achievement counts as completed once the stored level reaches the number of
                 // levels. Without progress it is never completed.
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(progress != null ? progress.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC >= achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB.Count : false);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(achievement.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(category.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
+                WriteBoolean(progress != null ? progress.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC >= achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB.Count : false);
+                WriteString(achievement.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
+                WriteString(category.ANJLCIEPPIMMLLMPLEOGMPMCEEGFFGEMHCLA());
                 // These two trailing zeros close each entry and must stay for alignment.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                WriteInteger(0);
+                WriteInteger(0);
             }
             // The message ends with an empty string after all entries, and it is written even when
             // the list is empty.
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+            WriteString("");
         }
     }
     /// <summary>

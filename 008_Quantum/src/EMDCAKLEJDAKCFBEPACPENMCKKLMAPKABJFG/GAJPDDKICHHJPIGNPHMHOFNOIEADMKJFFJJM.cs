@@ -17,26 +17,26 @@ namespace EMDCAKLEJDAKCFBEPACPENMCKKLMAPKABJFG
 		{
 			JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			// The campaign name is hard-coded, so every calendar sent uses this one name.
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("xmas15");
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+			WriteString("xmas15");
+			WriteString("");
 			// Uses the server's local clock, not UTC, so the day changes at local midnight.
 			DateTime date = DateTime.Now;
 			// The current day is zero-based: 1 December sends 0 and 25 December sends 24. The
 			// month is never checked.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(date.Day - 1);
+			WriteInteger(date.Day - 1);
 			// The total number of days is fixed at 25.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(25);
+			WriteInteger(25);
 			// Each list is sent as a count and then its entries. A null list throws, and an empty
 			// list sends only 0.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(openedDays.Count);
+			WriteInteger(openedDays.Count);
 			foreach (int openedDay in openedDays)
 			{
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(openedDay);
+				WriteInteger(openedDay);
 			}
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(missedDays.Count);
+			WriteInteger(missedDays.Count);
 			foreach (int missedDay in missedDays)
 			{
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(missedDay);
+				WriteInteger(missedDay);
 			}
 		}
 	}

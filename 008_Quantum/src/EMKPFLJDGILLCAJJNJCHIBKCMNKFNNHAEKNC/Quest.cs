@@ -152,17 +152,17 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
         {
             int progress = session.JJLEBCNBCGLHENOFMECPPDLABMCNFFFCNAIK(Id);
 
-            message.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(Category);
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(manager.BHOEDCEEAEHGLAAKMPMJMMOEFBDKIFLPHBMO(session, Category));
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(manager.DJGEJINAPKFLEFHHIGPAAABAGDGINAFKMAPA(Category));
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Number);
+            message.WriteString(Category);
+            message.WriteInteger(manager.BHOEDCEEAEHGLAAKMPMJMMOEFBDKIFLPHBMO(session, Category));
+            message.WriteInteger(manager.DJGEJINAPKFLEFHHIGPAAABAGDGINAFKMAPA(Category));
+            message.WriteInteger(Number);
             // A completed quest is written with id 0 in this field.
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(IsCompleted(progress) ? 0 : Id);
-            message.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)session.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA()).GetQuestId() == Id);
-            message.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(Title);
-            message.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(ActionName);
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Reward);
-            message.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(Name);
+            message.WriteInteger(IsCompleted(progress) ? 0 : Id);
+            message.WriteBoolean(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.UserStatistics)session.KOJFDPGDPFPLHBDGNOMLFOKMMGGFCIFKHJBA()).GetQuestId() == Id);
+            message.WriteString(Title);
+            message.WriteString(ActionName);
+            message.WriteInteger(Reward);
+            message.WriteString(Name);
 
             // Negative progress is sent as zero; the clamp comes after IsCompleted has already
             // used the raw value.
@@ -171,18 +171,18 @@ namespace EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC
                 progress = 0;
             }
 
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(progress);
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GoalData);
-            message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(RewardType);
-            message.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
-            message.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(Title);
-            message.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(enabled);
+            message.WriteInteger(progress);
+            message.WriteInteger(GoalData);
+            message.WriteInteger(RewardType);
+            message.WriteString("");
+            message.WriteString(Title);
+            message.WriteBoolean(enabled);
 
             // The trailing countdown is written only when this option is on, so the message layout
             // changes with the setting.
             if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().GetBool("dailyquestmod_enabled"))
             {
-                message.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetSecondsUntilUnlock(session));
+                message.WriteInteger(GetSecondsUntilUnlock(session));
             }
         }
     }

@@ -12,8 +12,8 @@ namespace FHJOPJJDPHCPACHCCPLGBMHBGFFOOGCGPDIP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public IELPBFEGLHPCHHMGIPOOFAKADPBDFMKNDBML(int code, string name) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2300)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(code);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(name);
+            WriteInteger(code);
+            WriteString(name);
         }
     }
 }

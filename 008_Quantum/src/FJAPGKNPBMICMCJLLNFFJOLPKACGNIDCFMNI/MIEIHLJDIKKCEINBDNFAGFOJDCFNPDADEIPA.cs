@@ -95,14 +95,14 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
             [MethodImpl(MethodImplOptions.NoInlining)]
             public void Serialize(NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH packet)
             {
-                packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(
+                packet.WriteInteger(
                    (Int32)Category);
 
-                packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(
+                packet.WriteInteger(
                     Values.Count);
 
                 foreach (Int32 Value in Values)
-                    packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Value);
+                    packet.WriteInteger(Value);
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -143,13 +143,13 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                     new NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.UserValuesComposer);
             // The push uses the same layout SendAll writes: category count, then per category its
             // id, value count and values. A push always holds exactly one category.
-            packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
-            packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM((Int32)category);
+            packet.WriteInteger(1);
+            packet.WriteInteger((Int32)category);
             // Only the values added by this call are sent, not the whole stored list for the
             // category.
-            packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Values.Length);
+            packet.WriteInteger(Values.Length);
             foreach (Int32 value in Values)
-                packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(value);
+                packet.WriteInteger(value);
 
             client.SendMessage(packet);
         }
@@ -189,7 +189,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                 // value count of 0.
                 lock (values.Entries)
                 {
-                    packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(values.Entries.Count);
+                    packet.WriteInteger(values.Entries.Count);
                     foreach (CategoryValues entry in values.Entries)
                         entry.Serialize(packet);
                 }

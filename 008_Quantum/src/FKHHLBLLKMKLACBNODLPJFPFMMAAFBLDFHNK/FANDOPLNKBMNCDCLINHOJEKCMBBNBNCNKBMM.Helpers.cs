@@ -19,7 +19,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal static object bcf(object e) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
         
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void bbo(object e, int m) => ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)e).EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(m);
+        internal static void bbo(object e, int m) => ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)e).WriteInteger(m);
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(double e) => Quantum.Core.Util.StringUtils.FormatDouble(e);
@@ -29,7 +29,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// handled.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void bbg(object e, object m) => ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)e).GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)m);
+        internal static void bbg(object e, object m) => ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)e).WriteString((string)m);
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool bcg(object e) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)e).PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH();

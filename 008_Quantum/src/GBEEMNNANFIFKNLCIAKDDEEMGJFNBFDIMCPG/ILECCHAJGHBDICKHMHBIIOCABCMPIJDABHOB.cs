@@ -19,55 +19,55 @@ namespace GBEEMNNANFIFKNLCIAKDDEEMGJFNBFDIMCPG {
 
             // Runs before any field is written, so whatever this call sets up is in place first.
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-            this.AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(10);
+            this.WriteBoolean(false);
+            this.WriteInteger(10);
 
             // The item count goes before the items so the reader knows how many item values
             // follow. If there are no items, only the 0 is written.
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count);
+            this.WriteInteger(entity.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count);
             // Each item adds exactly one int. The loop must walk the same collection whose Count
             // was written above, or the count and the values disagree.
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item in entity.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values) {
 
-                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                this.WriteInteger(item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
             }
 
             // The two values taken from the same nested object are written back to back.
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI);
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-            this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entity.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
+            this.WriteInteger(entity.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FCELNGLNBHGOLNJDGLCCKAOCLKDOJIEONMEI);
+            this.WriteInteger(entity.NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF().LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+            this.WriteString(entity.NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
 
 
 
             // Writes 1 when the occupant is of the avatar type and 0 otherwise. This tells the
             // reader whether the value below it is present.
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entity is EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG ? 1 : 0);
+            this.WriteInteger(entity is EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG ? 1 : 0);
 
             // An avatar that is not a pet or bot writes its value unscaled.
             if (entity is EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG && entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PET && entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() != HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.BOT)
             {
                 var avatar = ((EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG)entity);
-                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(avatar.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO());
+                this.WriteInteger(avatar.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO());
             }
             else if (entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.PET || entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO() == HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.BOT)
             {
                 var avatar = ((EFCAKAMADBCDMNOKOGCANJLPBDAIKIPCGEFG)entity);
                 // The multiplication happens before the division, so the result is truncated
                 // toward zero. Very large values can overflow int before the division.
-                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(avatar.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO() * 500 / 5000);
+                this.WriteInteger(avatar.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO() * 500 / 5000);
             }
 
             // Written for every occupant type.
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+            this.WriteInteger(0);
 
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(CJNACLAFFIBDOAHDKABNMLIHNLMKCHBBAJIB.LPEDIPAGKNAHAOKALNDBMICPECLPBFGCDMFF(entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO()));
+            this.WriteInteger(CJNACLAFFIBDOAHDKABNMLIHNLMKCHBBAJIB.LPEDIPAGKNAHAOKALNDBMICPECLPBFGCDMFF(entity.EPCKPBHFGHCKNAKBOMGHKGFKBIBHPMFFJJLO()));
             // The id count goes before the ids. An empty list writes just 0. Duplicate ids are
             // written as given.
-            this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(ids.Count);
+            this.WriteInteger(ids.Count);
 
             foreach (int id in ids)
             {
-                this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(id);
+                this.WriteInteger(id);
             }
         }
     }

@@ -135,13 +135,13 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     var look = parts[1];
 
                     DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH packet = new DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH(DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.AMCHNKDBFPECCPGODKALGHCAODEEGIGPBAAO);
-                    packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(pet.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
-                    packet.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(look);
+                    packet.WriteInteger(pet.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ);
+                    packet.WriteString(look);
                     // Gender is always sent as "M" here and is stored as "M" below, so the
                     // broadcast and the saved row agree.
-                    packet.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("M");
-                    packet.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(pet.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
-                    packet.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+                    packet.WriteString("M");
+                    packet.WriteString(pet.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.EPCPCEJDFHBLACHOPMBBDOGPJNPCNEDOMPJP);
+                    packet.WriteInteger(0);
 
                     // The packet goes out before the in-memory fields and the database are
                     // changed; if the update throws, clients have already seen the new look.

@@ -15,10 +15,10 @@ namespace GJCCKJDFKHNOIGJPMBHNHIOLANKGGEKJAOEI
         public EIOCNNFEBCGLCENOKDOAJIHPLCLGCBILLKAC(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2527)
         {
             List<string> words = room.GOJBPOPCGBOCEMHIABIHELKBNCLAMBMPPAMN().Words();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(words.Count);
+            WriteInteger(words.Count);
             foreach (string word in words)
             {
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(word);
+                WriteString(word);
             }
         }
     }

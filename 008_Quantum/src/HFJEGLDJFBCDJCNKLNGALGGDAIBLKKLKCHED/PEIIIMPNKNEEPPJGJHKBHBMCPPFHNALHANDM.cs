@@ -12,7 +12,7 @@ namespace HFJEGLDJFBCDJCNKLNGALGGDAIBLKKLKCHED
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PEIIIMPNKNEEPPJGJHKBHBMCPPFHNALHANDM(int reason) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2504)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(reason);
+            WriteInteger(reason);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public OIHNMEONDDDEMENLGLKJDPOACKFNFAJGFANB(int groupId, int userId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2325)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(groupId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
+            WriteInteger(groupId);
+            WriteInteger(userId);
         }
     }
 
@@ -29,11 +29,11 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BENGEAJAONHLOHIJFGEICJFAFFMDNKIAPNFO(int groupId, DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user, int type) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2326)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(groupId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(user.GetId());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(user.Look);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(type);
+            WriteInteger(groupId);
+            WriteInteger(user.GetId());
+            WriteString(user.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+            WriteString(user.Look);
+            WriteInteger(type);
         }
     }
 
@@ -47,10 +47,10 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NMKCJDJKCKHFKHPLANODAEIHOKEANMJBBKFL(HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group, int itemId, int userId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2329)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.GetId());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(itemId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
+            WriteInteger(group.GetId());
+            WriteString(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
+            WriteInteger(itemId);
+            WriteInteger(userId);
         }
     }
 }

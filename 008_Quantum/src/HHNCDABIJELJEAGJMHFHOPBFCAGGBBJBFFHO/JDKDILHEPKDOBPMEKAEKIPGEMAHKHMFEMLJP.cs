@@ -136,39 +136,39 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             // The value written ahead of the count is a fixed field, so the reader gets it before
             // any entry data, even when the collection is empty.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(PDDEOEMCIGJFKDAPFGHMMBCHLLONNLLMEADL.BIAEPNFOPBINNDGFFFHCFANHGAADABMAOCAN);
+            WriteInteger(PDDEOEMCIGJFKDAPFGHMMBCHLLONNLLMEADL.BIAEPNFOPBINNDGFFFHCFANHGAADABMAOCAN);
             // The count is taken once before the loop. Changing the collection while this
             // constructor runs would make the count disagree with the entries written, and the
             // foreach would throw.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entries.Count);
+            WriteInteger(entries.Count);
             foreach (BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI entry in entries)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entry.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+                WriteInteger(entry.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteString(entry.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
                 // Each entry always gets a false flag. No value from the entry is used for it, so
                 // every entry carries the same flag.
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                WriteBoolean(false);
             }
             // These seventeen fixed values follow the last entry with no tags or separators. Their
             // position alone places them, so adding, removing or reordering one shifts every value
             // after it.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000005);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000002);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000002);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000004);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x0000001A);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x0000000E);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000004);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0x00000000);
+            WriteInteger(0x00000005);
+            WriteInteger(0x00000002);
+            WriteInteger(0x00000002);
+            WriteInteger(0x00000004);
+            WriteInteger(0x0000001A);
+            WriteInteger(0x0000000E);
+            WriteInteger(0x00000004);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
+            WriteInteger(0x00000000);
         }
     }
     
@@ -181,46 +181,46 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
             // Five blocks are written back to back, each a count followed by that many records. An
             // empty collection still writes a count of zero, so later blocks keep their positions.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(firstItems.Count);
+            WriteInteger(firstItems.Count);
             foreach (BKADAOFLIICLAHINDECNCFOCJPEJGEBPPPFL first in firstItems)
             {
                 // Records in the first and second blocks have three fields: a number and two
                 // strings. Records in the third, fourth and fifth blocks have only a number and
                 // one string.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(first.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(first.LMDDJJFNPOECILIJBAELJJELANNFAOOECEAI);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(first.HFJOKPBCOJLLGIJGLNAJJEPPACECEHJAHHFN);
+                WriteInteger(first.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteString(first.LMDDJJFNPOECILIJBAELJJELANNFAOOECEAI);
+                WriteString(first.HFJOKPBCOJLLGIJGLNAJJEPPACECEHJAHHFN);
             }
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(secondItems.Count);
+            WriteInteger(secondItems.Count);
             foreach (AOLLHOMCJNPKJEGCMFAJFOFBJALHLLMONOAF second in secondItems)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(second.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(second.LMDDJJFNPOECILIJBAELJJELANNFAOOECEAI);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(second.HFJOKPBCOJLLGIJGLNAJJEPPACECEHJAHHFN);
+                WriteInteger(second.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteString(second.LMDDJJFNPOECILIJBAELJJELANNFAOOECEAI);
+                WriteString(second.HFJOKPBCOJLLGIJGLNAJJEPPACECEHJAHHFN);
             }
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(thirdItems.Count);
+            WriteInteger(thirdItems.Count);
             foreach (BJGKBCFFNOCCHFHLLPGOFLGKFGFLKFHHIOLK third in thirdItems)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(third.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(third.BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH);
+                WriteInteger(third.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteString(third.BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH);
             }
 
             // The dictionary Count matches the number of values enumerated below, so the count and
             // the entries always agree.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(fourthItems.Count);
+            WriteInteger(fourthItems.Count);
             // Only the dictionary values are written, never the keys. Their order follows
             // dictionary enumeration, not key order, so a reader must not assume the entries are
             // sorted.
             foreach (HMGGIAAHOILLHDCIDCIDBBGECLOKFKLBDLDC fourth in fourthItems.Values)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(fourth.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(fourth.BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH);
+                WriteInteger(fourth.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteString(fourth.BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH);
             }
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(fifthItems.Count);
+            WriteInteger(fifthItems.Count);
             foreach (OAOPOFDAGAGIHFPHDPPKJFHILMJFMANOHMME fifth in fifthItems.Values)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(fifth.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(fifth.BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH);
+                WriteInteger(fifth.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+                WriteString(fifth.BIIHMDKKNBCGDAPJFBFGAOJHELIOFAEDJPNH);
             }
         }
     }

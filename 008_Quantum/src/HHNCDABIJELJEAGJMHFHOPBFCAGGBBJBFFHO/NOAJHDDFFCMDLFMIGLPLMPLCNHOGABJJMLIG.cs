@@ -27,22 +27,22 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         public JBLDPIOIPFNOKAPPOMCKADPCEPALJMKCAJMM(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group, KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, bool flag) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2320)
         {
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.GetId());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM((int)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hrz(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsa(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsb(group));
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsc(group));
+            WriteInteger(group.GetId());
+            WriteInteger((int)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(group));
+            WriteString((string)hrz(group));
+            WriteString((string)hsa(group));
+            WriteString((string)hsb(group));
+            WriteInteger(hsc(group));
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI room = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL()).DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH(), hsc(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(room == null ? string.Empty : room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsd(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hsd(group)));
+            WriteString(room == null ? string.Empty : room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
+            WriteInteger(hsd(group));
+            WriteString((string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hsd(group)));
             int userId = hse(hsg(session));
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(group.ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(userId));
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(hsi(group, userId));
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsf(group));
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsh(group));
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(flag);
+            WriteBoolean(group.ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(userId));
+            WriteBoolean(hsi(group, userId));
+            WriteInteger(hsf(group));
+            WriteInteger(hsh(group));
+            WriteBoolean(flag);
         }
 
 
@@ -159,16 +159,16 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
             // This call comes first and writes nothing itself, so the first payload field is still
             // the group value below.
             JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.GetId());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.RoomId);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+            WriteInteger(group.GetId());
+            WriteString(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
+            WriteInteger(group.RoomId);
+            WriteString(group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
             // memberCount is the caller's overall total and can exceed members.Count. Paging uses
             // this total while the next field counts the entries actually sent.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(memberCount);
+            WriteInteger(memberCount);
             // This count is written even when no entries follow. Callers should pass memberCount 0
             // only with an empty collection, so the count matches the entries.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(members.Count);
+            WriteInteger(members.Count);
             // Entries are written only when memberCount is positive. A zero or negative total
             // skips the loop whatever the collection holds.
             if (memberCount > 0)
@@ -180,24 +180,24 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
                     // OACAHEJBFOFMIKPCKAKGAIGNKIPKMIPNKBJP gives 1, passing
                     // ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH gives 2, and everything else gives 3. A
                     // member who passes several tests gets the lowest number.
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK() == member.GetId() ? 0 : group.OACAHEJBFOFMIKPCKAKGAIGNKIPKMIPNKBJP(member.GetId()) ? 1 : group.ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(member.GetId()) ? 2 : 3);
-                    EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(member.GetId());
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(member.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(member.Look);
+                    WriteInteger(group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK() == member.GetId() ? 0 : group.OACAHEJBFOFMIKPCKAKGAIGNKIPKMIPNKBJP(member.GetId()) ? 1 : group.ELNHPONLLKNFAIOMLHFKLABAFEDHACOHKBGH(member.GetId()) ? 2 : 3);
+                    WriteInteger(member.GetId());
+                    WriteString(member.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    WriteString(member.Look);
                     // Each entry ends with an empty string, so every entry has the same five
                     // fields.
-                    GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string.Empty);
+                    WriteString(string.Empty);
                 }
             }
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(isAdmin);
+            WriteBoolean(isAdmin);
             // This fixed value sits between the admin flag and the page number. It must stay in
             // this slot to keep the later fields aligned.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(14);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(page);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(requestType);
+            WriteInteger(14);
+            WriteInteger(page);
+            WriteInteger(requestType);
             // searchValue is written as passed. Whatever the writer does with a null string is
             // what happens here.
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(searchValue);
+            WriteString(searchValue);
         }
     }
     /// <summary>
@@ -217,19 +217,19 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         public PHECFDAJECCMHCHMIDCMMNKJLFEGCPLKMHML(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2321)
         {
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsj(group));
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)hsk(group));
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.RoomId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.GCCPDEOFDAEFNIPIOJDDPHKPOIKFELFKNGAC());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsl(group));
+            WriteInteger(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(group));
+            WriteString((string)hsj(group));
+            WriteString((string)hsk(group));
+            WriteInteger(group.RoomId);
+            WriteInteger(group.GCCPDEOFDAEFNIPIOJDDPHKPOIKFELFKNGAC());
+            WriteInteger(hsl(group));
             string[] parts = (string[])AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(hso(group), "b", string.Empty), "s", "|"), new[] { '|' });
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(parts.Length);
+            WriteInteger(parts.Length);
             foreach (string part in parts)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 0, 2)));
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 2, 2)));
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 4, hsn(part) - 4)));
+                WriteInteger(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 0, 2)));
+                WriteInteger(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 2, 2)));
+                WriteInteger(hsm(AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(part, 4, hsn(part) - 4)));
             }
         }
 
@@ -323,8 +323,8 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         public OCCEDDABPKGBEAPNOGINLCFCMLIFDPGIOEOI(int roomId, int groupId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2322)
         {
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(roomId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(groupId);
+            WriteInteger(roomId);
+            WriteInteger(groupId);
         }
 
 
@@ -372,7 +372,7 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         public DEBHHOCHJMIAMLNJOINFNJAILKNPLJCJPCBE(int userId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2323)
         {
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
+            WriteInteger(userId);
         }
 
 
@@ -405,10 +405,10 @@ namespace HHNCDABIJELJEAGJMHFHOPBFCAGGBBJBFFHO
         public GOAJCPEBJCOFOCIIDIMBBPMJNIOGPOIIJFNF(int userId, MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group, int virtualId) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2324)
         {
             AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL();
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group == null ? 0 : group.GetId());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group == null ? string.Empty : group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
+            WriteInteger(userId);
+            WriteInteger(group == null ? 0 : group.GetId());
+            WriteString(group == null ? string.Empty : group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+            WriteInteger(virtualId);
         }
 
 

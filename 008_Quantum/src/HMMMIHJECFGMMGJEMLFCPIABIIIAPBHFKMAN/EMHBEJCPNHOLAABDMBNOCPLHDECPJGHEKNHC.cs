@@ -17,9 +17,9 @@ namespace HMMMIHJECFGMMGJEMLFCPIABIIIAPBHFKMAN
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC(int x, int y, int direction) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.EMHBEJCPNHOLAABDMBNOCPLHDECPJGHEKNHC)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(x);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(y);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(direction);
+            WriteInteger(x);
+            WriteInteger(y);
+            WriteInteger(direction);
         }
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -32,12 +32,12 @@ namespace HMMMIHJECFGMMGJEMLFCPIABIIIAPBHFKMAN
 			{
 				// The count must match the number of pairs that follow, so it is taken from the
 				// finished list.
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(list.Count);
+				WriteInteger(list.Count);
                 foreach (Quantum.Pathfinding.ThreeDCoord room in list)
 				{
 					// The order is fixed: this int first, then the second, for every room.
-					EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(room.X);
-					EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(room.Y);
+					WriteInteger(room.X);
+					WriteInteger(room.Y);
 				}
 			}
 		}

@@ -15,22 +15,22 @@ namespace JIOLMGOJGAPCGEFIKHBNGIDCAMBANNAGEPMP
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PHOOBPNPIFBMDBNFIDPKFCBBDHJMACDMAIPJ(Dictionary<int, string> badges) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2451)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(badges.Count);
+            WriteInteger(badges.Count);
             foreach (KeyValuePair<int, string> badge in badges)
             {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(badge.Key);
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(badge.Value);
+                WriteInteger(badge.Key);
+                WriteString(badge.Value);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PHOOBPNPIFBMDBNFIDPKFCBBDHJMACDMAIPJ(MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2328)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.GetId());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK());
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(group.RoomId);
+            WriteInteger(group.GetId());
+            WriteString(group.LMIIKKOANLFPBBDIPOLOKNLNBJNFAHHMLGCH());
+            WriteString(group.BFJPHAJKOFJKDLNNENHGOIGBFGLHMDNLEHOO());
+            WriteInteger(group.HOECMCEMHNGPJDKPHAONCPAMOHKBDIJCNJFK());
+            WriteInteger(group.RoomId);
         }
     }
 }

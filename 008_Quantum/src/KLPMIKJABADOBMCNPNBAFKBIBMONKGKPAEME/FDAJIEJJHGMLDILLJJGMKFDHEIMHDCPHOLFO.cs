@@ -13,11 +13,11 @@ namespace KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME
         [MethodImpl(MethodImplOptions.NoInlining)]
         public FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO(string image, string message, string kind, string linkTitle, string link) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.FDAJIEJJHGMLDILLJJGMKFDHEIMHDCPHOLFO)
         {
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(image);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(message);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(kind);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(linkTitle);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(link);
+            WriteString(image);
+            WriteString(message);
+            WriteString(kind);
+            WriteString(linkTitle);
+            WriteString(link);
         }
     }
 }

@@ -13,7 +13,7 @@ namespace KLPMIKJABADOBMCNPNBAFKBIBMONKGKPAEME
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM(string message) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.HGBJBDIOHNFDAMGDCHLCCKIILBJNEGEOKNHM)
         {
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(message);
+            WriteString(message);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace LAIABBDJAJDAIEDFKLDFODOIAOAJHNCMLBDF
         [MethodImpl(MethodImplOptions.NoInlining)]
         public LFNDGHOJBFBAECDHFGNOFCNKKLFBNKCJIOIL(int virtualId, int lives) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2201)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(lives);
+            WriteInteger(virtualId);
+            WriteInteger(lives);
         }
     }
 }

@@ -13,20 +13,20 @@ namespace LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM(string title, string message, string image, string buttonText, string link) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM)
         {
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(title);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(message);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(image);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(buttonText);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(link);
+            WriteString(title);
+            WriteString(message);
+            WriteString(image);
+            WriteString(buttonText);
+            WriteString(link);
         }
 
         /// <summary>A notice of one kind with one key and its value (the furni placement error's message key).</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM(string kind, string key, string value) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ABIMBOLBBNIGCFEIDBOKCLPBGMIOBPMDIJCM)
         {
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(kind);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(key);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(value);
+            WriteString(kind);
+            WriteString(key);
+            WriteString(value);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CIKMMKCDLBNGIGONEICBIPJJLEJIKCPFCAMK(int code) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2509)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(code);
+            WriteInteger(code);
         }
     }
 }

@@ -13,8 +13,8 @@ namespace LOCLMMDDEJLLOPFHMLMLLGICLHBHNLOKLFMM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public HBJJFAIDAFCNABEAHHLMOKOCIEJFLMFJKOEM(int result, string username) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2505)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(result);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(username);
+            WriteInteger(result);
+            WriteString(username);
         }
     }
 }

@@ -16,9 +16,9 @@ namespace MDPGIDECCBKOAGHLACPCKMPAPMJCNMDPJEEJ
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public EGEPIHHODGEFJKBGMOFHOFLEFMMGJBGNCLEB(int credits, int duckets, int publishDuckets) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2470)
 		{
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(credits);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(duckets);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(publishDuckets);
+			WriteInteger(credits);
+			WriteInteger(duckets);
+			WriteInteger(publishDuckets);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -13,11 +13,11 @@ namespace MIKFLLNOAOCLNNGPKLPHJIDAEGBCNMHCBODB
         [MethodImpl(MethodImplOptions.NoInlining)]
         public GICNGFKEAHHPPFFHABGAKMFCECPJIFGCGCOD(bool rented, string ownerName, int ownerId, int secondsLeft, int cost) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2370)
         {
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(rented);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(ownerName);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(ownerId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(secondsLeft);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(cost);
+            WriteBoolean(rented);
+            WriteString(ownerName);
+            WriteInteger(ownerId);
+            WriteInteger(secondsLeft);
+            WriteInteger(cost);
         }
     }
 }

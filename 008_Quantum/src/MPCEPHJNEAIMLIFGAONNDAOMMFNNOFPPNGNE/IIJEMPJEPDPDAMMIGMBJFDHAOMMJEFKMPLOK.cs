@@ -16,20 +16,20 @@ namespace MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE
 			: base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.ONNFCKOHMIIOINPLPDHCOKHPJDFFNFIKOKAA)
 		{
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(competition.Count);
+			WriteInteger(competition.Count);
 			foreach (NavigatorCategory current in competition)
 			{
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.GetId());
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.GetPublicName());
+				WriteInteger(current.GetId());
+				WriteString(current.GetPublicName());
 				// True when the required rank is at or below maxProgression. For example, 5 with a max
 				// of 5 gives true, and 6 gives false.
-				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(current.GetRequiredRank() <= maxProgression);
+				WriteBoolean(current.GetRequiredRank() <= maxProgression);
 				// Constant filler (false, two empty strings, false). It must stay, because the
 				// reader reads every field by position.
-				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
-				AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+				WriteBoolean(false);
+				WriteString("");
+				WriteString("");
+				WriteBoolean(false);
 			}
 		}
 	}

@@ -16,12 +16,12 @@ namespace MPCEPHJNEAIMLIFGAONNDAOMMFNNOFPPNGNE
 			: base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.LGPNOICBCNMFFDJODIBGKNBAJLFLABLINDDD)
 		{
 			JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(items.Count);
+			WriteInteger(items.Count);
 			foreach (KeyValuePair<string, int> current in items)
 			{
 				// The key is written before its value, and the reader expects that pairing order.
-				GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.Key);
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.Value);
+				WriteString(current.Key);
+				WriteInteger(current.Value);
 			}
 		}
 	}

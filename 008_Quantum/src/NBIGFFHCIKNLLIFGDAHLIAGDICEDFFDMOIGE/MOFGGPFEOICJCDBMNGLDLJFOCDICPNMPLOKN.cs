@@ -24,23 +24,23 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 			// Fixed root header: true, 0, -1, "root", "", 0. The client reads these positions
 			// before the child count, so they must stay in this order.
-			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(true);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("root");
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+			WriteBoolean(true);
+			WriteInteger(0);
+			WriteInteger(-1);
+			WriteString("root");
+			WriteString("");
+			WriteInteger(0);
 			// Only the top-level count is written here; each node writes its own child count
 			// inside WriteNode.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(nodes.Count);
+			WriteInteger(nodes.Count);
 			foreach (CatalogPage item in nodes)
 			{
 				WriteNode(context, item, options);
 			}
 			// Trailing flag read from the context after all nodes, followed by the constant mode
 			// text.
-			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(context.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PIMLPENCKIFCNEMNAKDNAKIDJFMGIMEIGAII);
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("NORMAL");
+			WriteBoolean(context.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().PIMLPENCKIFCNEMNAKDNAKIDJFMGIMEIGAII);
+			WriteString("NORMAL");
 		}
 
 		/// <summary>
@@ -54,22 +54,22 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 			// Children are fetched fresh for each node from the game instance, filtered by context
 			// and options, not read from the node itself.
 			ICollection<CatalogPage> children = ((PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGameInstance()).PPJNPPELHGONFOILDCNKEFJHOFMJILEANCEB().KEBPDPBHJKAIMHLCDFLCBEAGOIBEAPMIEODE(context, node.GetId(), options);
-			AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(node.GetVisible());
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetNodeValue(node));
+			WriteBoolean(node.GetVisible());
+			WriteInteger(GetNodeValue(node));
 			// Writes the node's id only when it is flagged, otherwise -1.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(IsNodeFlagged(node) ? node.GetId() : -1);
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.GetPageLink());
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(node.Caption);
+			WriteInteger(IsNodeFlagged(node) ? node.GetId() : -1);
+			WriteString(node.GetPageLink());
+			WriteString(node.Caption);
 			// Writes the page's offer ids (the keys the offer request looks up); the values are
 			// never written.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetDictionaryCount(node.GetItemOffers()));
+			WriteInteger(GetDictionaryCount(node.GetItemOffers()));
 			foreach (int item in node.GetItemOffers().Keys)
 			{
-				EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(item);
+				WriteInteger(item);
 			}
 			// The child count must come right before the children, because the client uses it to
 			// know how many nested nodes to read.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(GetCollectionCount(children));
+			WriteInteger(GetCollectionCount(children));
 			foreach (CatalogPage child in children)
 			{
 				WriteNode(context, child, options);

@@ -19,19 +19,19 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
         {
             // Runs before any field is written.
             JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(username);
+            WriteString(username);
             // The count must equal the number of entries the loop writes, or the reader goes out
             // of step. A null collection throws here.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(badges.Count);
+            WriteInteger(badges.Count);
             foreach (IOGBCACBDHMMIDKNKGEPFEEAHBBKNGGEHMOD badge in badges)
             {
                 // The same nobadges value is repeated in every entry rather than sent once. Each
                 // entry is three ints followed by two strings.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(nobadges);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(badge.LICHKFJLLIMHAHGNLLHLICHPMDMCFGGEPENP());
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(badge.MPDDNKMDMCKHCADLPJBMNKPNBMKNOCAHIDJM());
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(badge.CBMDOEHGHGFDDMEENCMAPHNGCDDABPMNGCLP());
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(badge.IOPFJIPBMHELIKLGMPOGEEGPLPHEMHICMIAP());
+                WriteInteger(nobadges);
+                WriteInteger(badge.LICHKFJLLIMHAHGNLLHLICHPMDMCFGGEPENP());
+                WriteInteger(badge.MPDDNKMDMCKHCADLPJBMNKPNBMKNOCAHIDJM());
+                WriteBoolean(badge.CBMDOEHGHGFDDMEENCMAPHNGCDDABPMNGCLP());
+                WriteBoolean(badge.IOPFJIPBMHELIKLGMPOGEEGPLPHEMHICMIAP());
             }
         }
     }

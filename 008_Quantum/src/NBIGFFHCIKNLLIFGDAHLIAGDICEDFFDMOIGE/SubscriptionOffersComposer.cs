@@ -12,7 +12,7 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
         {
             DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offers.Count);
+            WriteInteger(offers.Count);
             foreach (LGNPBAEMCHENODDIFANNGBCPAAJNPCEGFFAI.LKNBHOAHENIPNPOKIODCMCIOKLICACAAKLOP offer in offers)
             {
                 Quantum.Catalog.SubscriptionOffer subscription = offer.CFMPLFABLAIADLGPEJEHBKFMBFHMJDAIILLE();
@@ -24,34 +24,34 @@ namespace NBIGFFHCIKNLLIFGDAHLIAGDICEDFFDMOIGE
 
                 int totalSeconds = durationSeconds;
 
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offer.GetId());
-                GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(subscription.Name);
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                WriteInteger(offer.GetId());
+                WriteString(subscription.Name);
+                WriteBoolean(false);
 
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offer.BAFBMMLCJJONEEIENIKNMNDKDBGIALGECNBN());
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(offer.OLPKPHIEBCOCAKCPCAFBPJJKIPOBHJMHFHGL());
+                WriteInteger(offer.BAFBMMLCJJONEEIENIKNMNDKDBGIALGECNBN());
+                WriteInteger(offer.OLPKPHIEBCOCAKCPCAFBPJJKIPOBHJMHFHGL());
 
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(5);
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(true);
+                WriteInteger(5);
+                WriteBoolean(true);
 
                 // This uses integer division with 31-day months. For example, 2678400 s is 31
                 // days, which gives 1 month, while 30 days gives 0 months. Any remainder is
                 // dropped.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(totalSeconds / 86400 / 31);
+                WriteInteger(totalSeconds / 86400 / 31);
                 // This is the whole duration in days, not what is left after the months. For
                 // example, 62 days writes 2 months and 62 days.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(totalSeconds / 86400);
+                WriteInteger(totalSeconds / 86400);
 
-                AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+                WriteBoolean(false);
 
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(3);
+                WriteInteger(3);
                 // Year, month and day are sent as three separate ints. The time of day is not
                 // sent.
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(expiry.Year);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(expiry.Month);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(expiry.Day);
+                WriteInteger(expiry.Year);
+                WriteInteger(expiry.Month);
+                WriteInteger(expiry.Day);
 
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(6);
+                WriteInteger(6);
             }
         }
     }

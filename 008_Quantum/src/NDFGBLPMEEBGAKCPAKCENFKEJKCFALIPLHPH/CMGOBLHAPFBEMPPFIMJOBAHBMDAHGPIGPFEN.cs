@@ -16,8 +16,8 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN(int virtualId, bool typing) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.CMGOBLHAPFBEMPPFIMJOBAHBMDAHGPIGPFEN)
 		{
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(typing ? 1 : 0);
+			WriteInteger(virtualId);
+			WriteInteger(typing ? 1 : 0);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

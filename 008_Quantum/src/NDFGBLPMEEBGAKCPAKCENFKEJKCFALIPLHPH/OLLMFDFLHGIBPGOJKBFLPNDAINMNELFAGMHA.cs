@@ -14,13 +14,13 @@ namespace NDFGBLPMEEBGAKCPAKCENFKEJKCFALIPLHPH
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA(int virtualId, string message, int gesture, int colour) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.OLLMFDFLHGIBPGOJKBFLPNDAINMNELFAGMHA)
 		{
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(virtualId);
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(message);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(gesture);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(colour);
+			WriteInteger(virtualId);
+			WriteString(message);
+			WriteInteger(gesture);
+			WriteInteger(colour);
 			// No links in the line, and no tracking number for the client to echo.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(-1);
+			WriteInteger(0);
+			WriteInteger(-1);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

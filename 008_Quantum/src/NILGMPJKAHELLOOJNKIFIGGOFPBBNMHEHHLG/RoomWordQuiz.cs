@@ -56,14 +56,14 @@ namespace NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG
             Question = question;
 
             DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH y = new DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH(DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.C3);
-            y.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+            y.WriteString("");
             AppendInt(y, 0);
-            y.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+            y.WriteInteger(0);
             AppendInt(y, 1);
-            y.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(Id);
-            y.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(120);
+            y.WriteInteger(Id);
+            y.WriteInteger(120);
             AppendInt(y, 3);
-            y.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(question);
+            y.WriteString(question);
             return y;
         }
 
@@ -92,8 +92,8 @@ namespace NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG
             }
 
             var o = new DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH(DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.C1);
-            o.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(userId);
-            o.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(answer);
+            o.WriteInteger(userId);
+            o.WriteString(answer);
             SerializeOptions(ref o);
             return o;
         }
@@ -120,14 +120,14 @@ namespace NILGMPJKAHELLOOJNKIFIGGOFPBBNMHEHHLG
         internal static void AppendInt(object message, int value)
         {
             var o = (DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)message;
-            o.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(value);
+            o.WriteInteger(value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void AppendString(object message, object value)
         {
             var o = (DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)message;
-            o.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH((string)value);
+            o.WriteString((string)value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

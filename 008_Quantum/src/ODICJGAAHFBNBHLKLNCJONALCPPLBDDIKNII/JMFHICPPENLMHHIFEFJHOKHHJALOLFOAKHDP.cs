@@ -12,7 +12,7 @@ namespace ODICJGAAHFBNBHLKLNCJONALCPPLBDDIKNII
         [MethodImpl(MethodImplOptions.NoInlining)]
         public JMFHICPPENLMHHIFEFJHOKHHJALOLFOAKHDP(bool flag) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2520)
         {
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(flag);
+            WriteBoolean(flag);
         }
     }
 }

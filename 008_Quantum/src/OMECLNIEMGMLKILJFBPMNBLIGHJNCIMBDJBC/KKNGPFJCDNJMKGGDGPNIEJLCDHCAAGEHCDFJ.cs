@@ -12,8 +12,8 @@ namespace OMECLNIEMGMLKILJFBPMNBLIGHJNCIMBDJBC
         [MethodImpl(MethodImplOptions.NoInlining)]
         public KKNGPFJCDNJMKGGDGPNIEJLCDHCAAGEHCDFJ(int petId, int level) : base((DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)2454)
         {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(petId);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level);
+            WriteInteger(petId);
+            WriteInteger(level);
         }
     }
 }

@@ -40,7 +40,7 @@ internal class AchievementsComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAK
     [MethodImpl(MethodImplOptions.NoInlining)]
     public AchievementsComposer(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN user, System.Collections.Generic.List<ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA> allBadges) : base(DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.NFJPGNKEAFNAODJCFFDEFCLBEKLKOEICAKLD) {
         JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(allBadges.Count);
+        WriteInteger(allBadges.Count);
         foreach (ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA achievement in allBadges) {
             // A null result means the user has no progress on this achievement yet. The code below
             // treats that as level 1 with progress 0.
@@ -55,29 +55,29 @@ internal class AchievementsComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAK
             // The level is used as a key, not a list index, so levels must be keyed from 1 to
             // Count. A missing key throws KeyNotFoundException and stops the whole message.
             ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH levelData = achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB[level];
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(achievement.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level);
+            WriteInteger(achievement.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
+            WriteInteger(level);
             // The badge code is the achievement code followed by the level number; code ABC at
             // level 3 becomes ABC3.
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ + level);
+            WriteString(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ + level);
             // A constant 1 sits in this slot for every achievement.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(1);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(levelData.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(levelData.OEAFINJOPPDKBNIJIJKNHGELAHMKJPDMIIFM);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(levelData.HKKCJECNONNNFJFKLJKKADFNAAIJFOEKCLBC);
+            WriteInteger(1);
+            WriteInteger(levelData.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
+            WriteInteger(levelData.OEAFINJOPPDKBNIJIJKNHGELAHMKJPDMIIFM);
+            WriteInteger(levelData.HKKCJECNONNNFJFKLJKKADFNAAIJFOEKCLBC);
             // With no progress record, progress is sent as 0.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM((progress != null) ? progress.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD : 0);
+            WriteInteger((progress != null) ? progress.PLOFCBCCNLBFFMCAGPNMEMPILMGJLMKDJDBD : 0);
             // True only when the stored level has reached the level count. A user with no record
             // is never shown as complete.
-            AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(progress != null && progress.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC >= levelCount);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(achievement.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
+            WriteBoolean(progress != null && progress.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC >= levelCount);
+            WriteString(achievement.MGINMDKBICINJHDEGNLEDGGKAFONFNDOBKAO);
             // An empty string fills this field for every entry.
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(string.Empty);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(levelCount);
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+            WriteString(string.Empty);
+            WriteInteger(levelCount);
+            WriteInteger(0);
         }
         // One trailing empty string follows the list. The client reads it after the last entry.
-        GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+        WriteString("");
     }
 }
 
@@ -120,16 +120,16 @@ internal class AchievementLevelsComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.
         JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         // The prefix uses the dictionary count, so it matches the number of entries the loop
         // writes.
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(data.Count);
+        WriteInteger(data.Count);
         foreach (ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.BLCGJNNAAPBDEDLGAIOLPFILJPIINFKHBHFA achievement in data.Values) {
             // Replace removes every "ACH_" in the code, not only a leading one.
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ.Replace("ACH_", ""));
+            WriteString(achievement.LGHFLNGCIACOICILADFOANJKHGAKFENEMBHJ.Replace("ACH_", ""));
             // Each level list is prefixed with its own count, and the entries come from the same
             // dictionary's Values.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB.Count);
+            WriteInteger(achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB.Count);
             foreach (ACFGPEDPIGDJAGNIJHIEBJNLBIBIAFKPPGJA.DJMCAOJDJCHMONJCHLNEJGBIEJGFGHEOBGDH level in achievement.BLOPEEOCPHNNLEBODOOFBGFBALEBGEAEJGKB.Values) {
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC);
-                EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(level.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
+                WriteInteger(level.AICKFDCPADNMDCLCAPDOMJKCGPMPPNHLPGNC);
+                WriteInteger(level.CEDAGNMBDGBNGIFADDELNHEBCJBHMPDLHFLM);
             }
         }
     }

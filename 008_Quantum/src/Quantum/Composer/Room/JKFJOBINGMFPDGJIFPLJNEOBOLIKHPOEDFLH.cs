@@ -15,18 +15,18 @@ internal class SwitchFurniPartsComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.N
         JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         // The count is read once per array. If the collection changes between the two reads, the
         // two prefixes and the two arrays can disagree in length.
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(parts.Count);
+        WriteInteger(parts.Count);
         // ToList iterates over a snapshot, so the loop itself does not fail if the collection is
         // modified during enumeration.
         foreach (CKBMAGJOOMIJLKGOKKBBLDEDGBHPHPDHOOGI.PKAMNHCJIFPKCJMCDOGLENBFMELLICOKICMM part in parts.ToList()) {
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(part.PartId);
+            WriteInteger(part.PartId);
         }
 
         // The same count is written again for the second array, and the client expects both arrays
         // to be the same length.
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(parts.Count);
+        WriteInteger(parts.Count);
         foreach (CKBMAGJOOMIJLKGOKKBBLDEDGBHPHPDHOOGI.PKAMNHCJIFPKCJMCDOGLENBFMELLICOKICMM part in parts.ToList()) {
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(part.Part);
+            WriteString(part.Part);
         }
     }
 }

@@ -34,15 +34,15 @@ internal class TalentLevelComposer : DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKK
         JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         // The parameters are written in reverse order (third, second, first), so the client reads
         // them in that order. Swapping them changes the wire layout.
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(third);
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(second);
-        EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(first);
+        WriteInteger(third);
+        WriteInteger(second);
+        WriteInteger(first);
         // The entry count is not written first, so the reader has to know the length some other
         // way.
         foreach (Quantum.Users.Badges.Badge entry in entries) {
             // A constant 0 comes before each entry's string.
-            EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
-            GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(entry.Code);
+            WriteInteger(0);
+            WriteString(entry.Code);
         }
     }
 

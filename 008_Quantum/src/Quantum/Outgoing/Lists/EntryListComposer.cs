@@ -16,11 +16,11 @@ internal class EntryListComposer : global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.
 		: base((global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN)124)
 	{
 		global::JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-		EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(id);
-		GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(text);
+		WriteInteger(id);
+		WriteString(text);
 		// The count goes before the entries so the reader knows how many follow. It must equal the
 		// number the loop writes. With three entries, it writes 3 and then three entry records.
-		EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(entries.Count);
+		WriteInteger(entries.Count);
 		// An empty collection writes a count of 0 and no entries. A null collection throws before
 		// anything more is written.
 		foreach (global::FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI entry in entries)
@@ -28,7 +28,7 @@ internal class EntryListComposer : global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.
 			global::FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.NALMIFLHBANBMOCNBGDKAMFPFKNFBFJHPNBJ.IFMCAFLHOKEAGMENPJMOMNHJJJDIPPKDKLBN(this, entry, entry.KFEBNPPHJEFMJIHLMLHDJJOCFKAMCDDKLCAB());
 		}
 		// This runs only after every entry is written, so it ends the body after the list.
-		AEJIHAMDGDKMJKPPFJBGOCCJFMEDLMNICCAI(false);
+		WriteBoolean(false);
 	}
 }
 }

@@ -18,13 +18,13 @@ internal class NameListComposer : global::DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.N
 		global::JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 		// The count must match the number of name-and-zero pairs that follow. Two items give 2,
 		// name, 0, name, 0.
-		EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(items.Count);
+		WriteInteger(items.Count);
 		foreach (global::CNBBLMDEDKNNMIKFACFENFMPBHIPAKNGJIHO.NavigatorEntry item in items)
 		{
-			GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(item.GetName());
+			WriteString(item.GetName());
 			// A constant 0 follows each name, so each item takes two fields. Dropping it would
 			// shift every later field the client reads.
-			EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(0);
+			WriteInteger(0);
 		}
 	}
 }

@@ -16,17 +16,17 @@ namespace Quantum.Communication.Packets.Outgoing
 		public NamedItemListComposer(List<DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI> items) : base(DMAMAAOMBJFPMHAKCANGPFJBPNDCAMCDEHJN.DHCNBAMPCHAMGECEKLJLOBHCGGIPFAFLEFBOE)
 		{
 			DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
-			this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(items.Count);
+			this.WriteInteger(items.Count);
 			using (List<DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI>.Enumerator enumerator = items.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
 					DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI current = enumerator.Current;
-					this.EBFFKKBGFBIIPLPOBPIJBOKOJFPHFPDHCLFM(current.GetId());
-					this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH(current.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+					this.WriteInteger(current.GetId());
+					this.WriteString(current.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
 					// A third, always-empty string completes every entry, so each entry has a
 					// fixed length.
-					this.GFHOINOFPNDIEHIGOFHOECBJBINLJJMPGPAH("");
+					this.WriteString("");
 				}
 			}
 		}
