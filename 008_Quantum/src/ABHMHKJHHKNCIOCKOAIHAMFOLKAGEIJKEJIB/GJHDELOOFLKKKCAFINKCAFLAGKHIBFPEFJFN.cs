@@ -46,7 +46,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 
 			// The client value is read after the player's pending state has already been touched,
 			// so a rejected or malformed packet still has that side effect.
-			int value = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int value = packet.PopInt();
 			// Anything outside 0 to 5 is treated as 0 rather than rejected, so a bad packet still
 			// stores, broadcasts and records a zero. For example, 7 or -1 both become 0.
 			if (value < 0 || value > 5) {

@@ -41,8 +41,8 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB
 
             // The target tile is read as x then y, so this read order must match the client's
             // packet layout.
-            int x = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int y = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int x = packet.PopInt();
+            int y = packet.PopInt();
 
             // While the flag is set the alternate coordinates count as the current position, so
             // rotation is measured from there.

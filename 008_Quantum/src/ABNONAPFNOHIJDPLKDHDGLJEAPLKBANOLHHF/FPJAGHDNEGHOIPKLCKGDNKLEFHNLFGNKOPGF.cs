@@ -86,7 +86,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ReadInt(object e)
         {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -40,7 +40,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
 
             // The requested count is clamped to 1..100, so zero or negative asks still offer one
             // item and larger asks offer at most 100.
-            int amount = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int amount = m.PopInt();
             if (amount < 1)
             {
                 amount = 1;
@@ -53,7 +53,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI habbo = (DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(e);
             // The same packet integer read for the amount is passed here as the item lookup key,
             // so the first read value serves both purposes.
-            context.Item = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetInventoryItem(habbo.EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB(), m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+            context.Item = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetInventoryItem(habbo.EPMDJNPKICJAFGCEIBCLGJOKPIAGJPIGCHEB(), m.PopInt());
             if (context.Item == null)
             {
                 return;

@@ -26,7 +26,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
                 // The value is recorded against the sender's identifier, and the integer is read
                 // from the message only at this point. If the entry is not of the owned subtype,
                 // that integer is never consumed.
-                owned.MCDNEIPDHPKNLCIAMOPIGHJGCGNBCLAPNBJM(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()).GetId(), m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                owned.MCDNEIPDHPKNLCIAMOPIGHJGCGNBCLAPNBJM(((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()).GetId(), m.PopInt());
             }
         }
 

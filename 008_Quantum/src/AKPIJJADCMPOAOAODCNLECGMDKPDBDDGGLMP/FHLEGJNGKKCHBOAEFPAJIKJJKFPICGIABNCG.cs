@@ -9,7 +9,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
         {
             // The id is read first, before any lookup, so the message cursor advances even when
             // the handler returns early.
-            int id = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int id = m.PopInt();
             EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.Quest target = (EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.Quest)((EMKPFLJDGILLCAJJNJCHIBKCMNKFNNHAEKNC.AJFDNOBAFBLKBCANKENNCMIPGGHKPGKLPKAO)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG()).DBELOOJLFHAOJKOCDOLAMCFBLJBNEDHNDLEH(id);
             // An unknown id ends the request silently, and nothing is sent back to the sender.
             if (target == null)

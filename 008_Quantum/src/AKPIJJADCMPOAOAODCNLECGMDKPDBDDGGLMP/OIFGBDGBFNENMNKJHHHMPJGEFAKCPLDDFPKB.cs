@@ -14,7 +14,7 @@ namespace AKPIJJADCMPOAOAODCNLECGMDKPDBDDGGLMP
         {
             try
             {
-                string data = m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+                string data = m.PopString();
                 // Any payload containing this marker answers with one random promo and skips all
                 // entry parsing below.
                 if (StringContains(data, "gamesmaker"))

@@ -18,8 +18,8 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
                 return;
 
             // Both values are read in this order: first the item id, then the requested height.
-            int itemId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int height = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int itemId = packet.PopInt();
+            int height = packet.PopInt();
 
             var itemHandler = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO();
             FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = itemHandler.LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(itemId);

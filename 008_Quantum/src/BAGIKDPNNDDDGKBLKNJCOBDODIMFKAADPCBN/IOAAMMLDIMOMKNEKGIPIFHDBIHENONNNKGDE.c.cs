@@ -21,7 +21,7 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
             // Two ints are read in wire order: the item id first, then the definition id. Swapping
             // these lines would swap their meaning.
             int itemId = PopInt((object)message);
-            int definitionId = message.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int definitionId = message.PopInt();
 
             // The item is looked up only in the room the user is currently in, so ids from other
             // rooms resolve to null.
@@ -58,7 +58,7 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int PopInt(object message)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)message).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)message).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -156,13 +156,13 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int PopInt(object message)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)message).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)message).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object PopString(object message)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)message).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)message).PopString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -67,7 +67,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetMessageString(object packet)
         {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,7 +25,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
                 // the packet, and its value is discarded.
                 ReadFlag((object)packet);
 
-                string release = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+                string release = packet.PopString();
 
                 // A second release message is refused: the session is dropped and the event logged
                 // instead of replacing the release.
@@ -78,7 +78,7 @@ namespace BPGGEKDGAMJAKKOKJEECMDAHGEJNAEJHGGGP
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool ReadFlag(object packet)
         {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopBoolean();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -21,7 +21,7 @@ namespace DDHHBKEAGNJDNPLBGLBAKKBGCJFINJMMHGHL
                 return;
             // The notice text comes from the message itself. This is the only handler here that
             // passes non-empty text.
-            string msg = message.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            string msg = message.PopString();
             // Sends ERROR_GENERIC carrying that text, with the same trailing 24 used by the other
             // handlers.
             PHECDPBODDMMBFHLDPAEHIMKFECDJBECPKED.ELCIJIFGKPIIMBPGFFODCLJKBNHGHGAPCLKG(NEGGLADIJFLDAIDAJJEHIOKLMMMCMFDHJGOF.ERROR_GENERIC, client, msg, 24);

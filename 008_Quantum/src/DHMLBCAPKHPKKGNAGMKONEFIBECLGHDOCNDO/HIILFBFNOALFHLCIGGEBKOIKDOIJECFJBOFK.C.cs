@@ -14,7 +14,7 @@ namespace DHMLBCAPKHPKKGNAGMKONEFIBECLGHDOCNDO
       {
          // The category and the search text are read in this order from the packet; swapping the
          // reads would swap the two values.
-         string category = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+         string category = packet.PopString();
          string search = (string) ReadString(packet);
 
          // Both values are read before this check, so the packet is consumed even when the request
@@ -66,7 +66,7 @@ namespace DHMLBCAPKHPKKGNAGMKONEFIBECLGHDOCNDO
       [MethodImpl(MethodImplOptions.NoInlining)]
       static object ReadString(object packet)
       {
-         return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM) packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+         return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM) packet).PopString();
       }
 
       [MethodImpl(MethodImplOptions.NoInlining)]

@@ -199,14 +199,14 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 		{
 			// The first integer read is discarded. The item count that follows it drives the loop.
 			ReadInt((object)e);
-			e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			e.PopString();
 			// The chosen set is always rebuilt from the message, so items chosen earlier are
 			// dropped.
 			if (CountItems((object)this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH()) > 0)
 			{
 				ClearItems((object)this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH());
 			}
-			int num = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int num = e.PopInt();
 			for (int i = 0; i < num; i++)
 			{
 				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetItemHandler((object)this.GetRoom()), ReadInt((object)e));
@@ -343,7 +343,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ReadInt(object e)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -57,7 +57,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 			int count = PopInt(packet);
 			for (int i = 0; i < count; i++)
 			{
-				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemManager(GetRoom())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemManager(GetRoom())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
 				// Ids that do not resolve to an item in the room are skipped silently instead of
 				// failing the whole save.
 				if (item != null)
@@ -173,13 +173,13 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int PopInt(object packet)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object PopString(object packet)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopString();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -117,8 +117,8 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
         {
             // The value is read twice, and only the second read becomes the delay and the counter.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int m = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
+            int m = e.PopInt();
             OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(m);
         }
 

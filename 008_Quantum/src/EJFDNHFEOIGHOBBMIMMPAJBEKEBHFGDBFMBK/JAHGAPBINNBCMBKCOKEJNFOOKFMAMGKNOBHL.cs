@@ -116,9 +116,9 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         {
             // The first integer in the packet is read and discarded. The next one is the
             // owner-only flag, so the read order has to match the packet layout.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int ownerOnly = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string message = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            int ownerOnly = packet.PopInt();
+            string message = packet.PopString();
 
             // Only the value 1 turns on owner-only; any other number leaves it off.
             HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(ownerOnly == 1);

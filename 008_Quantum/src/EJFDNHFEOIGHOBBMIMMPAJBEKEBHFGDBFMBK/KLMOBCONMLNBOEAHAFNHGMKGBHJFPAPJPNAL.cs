@@ -198,7 +198,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
         {
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
             // The first read on the packet discards one integer; the second is the delay setting.
             // It is multiplied by 5000 unchecked, so values above 429496 wrap negative.
             int m = PopInt(e) * 5000;
@@ -310,7 +310,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int PopInt(object e)
         {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -99,8 +99,8 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             string keyword;
             // The first value is read and discarded so that the keyword string is read from the
             // right position in the packet. Keep this order.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            keyword = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            keyword = packet.PopString();
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(keyword);
         }
         public bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)

@@ -114,8 +114,8 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
             OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet
         )
         {
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            System.String userName = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            System.String userName = packet.PopString();
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(userName);
         }
 

@@ -241,7 +241,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         static int GetDelayValue(object e)
         {
             // Throws InvalidCastException when the argument is not of the expected settings type.
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static object GetHandler(object e)

@@ -57,9 +57,9 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
         {
             // The first integer in the packet is read and dropped so that the owner flag and the
             // command text come next in order.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int ownerOnly = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string command = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            int ownerOnly = packet.PopInt();
+            string command = packet.PopString();
 
             // Only a packed value of exactly 1 turns on the owner-only rule; any other value, 0
             // included, leaves it off.

@@ -15,7 +15,7 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
         {
             // Reads the proposed name. The checks below run cheapest first, and the first failure
             // answers and returns, so only one status is ever sent.
-            string name = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            string name = packet.PopString();
 
             // Names shorter than 2 characters get status 2, with the minimum length "2" as its
             // parameter.

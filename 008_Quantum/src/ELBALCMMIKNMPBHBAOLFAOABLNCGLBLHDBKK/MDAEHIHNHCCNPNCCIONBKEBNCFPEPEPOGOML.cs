@@ -21,8 +21,8 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
             {
                 // This first string is read and discarded so that the next read lands on the
                 // comma-separated field.
-                packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-                values = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD().Split(new char[] { ',' });
+                packet.PopString();
+                values = packet.PopString().Split(new char[] { ',' });
             }
 
             // Outside this one deployment mode the listing result is sent here. In that mode it is

@@ -14,7 +14,7 @@ namespace ELBALCMMIKNMPBHBAOLFAOABLNCGLBLHDBKK
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {
             // The string is read and discarded; this handler takes no parameters from the packet.
-            packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopString();
 
             // This reply with 0 is always sent, before any listing result.
             session.SendMessage(new PLMPFGEBPLFCGLLJFBAPOPJFGOKLNCNFNGJP(0));

@@ -9,7 +9,7 @@ namespace FAFFLHGCHJCEMIFNHGHOGHNJMKFEPINBNKBB
         {
             // The item id comes straight from the client message. It is used unchanged for both
             // lookups below.
-            int itemId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int itemId = m.PopInt();
             JIFFOGFMKIPBDEDFPFOBELFMDHDMGHLGDOEL.GAOMOJLODCFHKGEAJIIEFIJLENDDBPLDCJPN item = e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NJPAOHJNNBMJHLAOEDJFKMOBPONANJBKBHAF().ODHKJBEKAJNHHMHGJJENICJFCNJJFECALJMO(itemId, false, true);
             if (item == null)
                 return;

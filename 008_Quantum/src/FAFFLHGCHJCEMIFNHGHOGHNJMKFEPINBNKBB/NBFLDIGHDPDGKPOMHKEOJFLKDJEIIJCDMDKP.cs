@@ -7,7 +7,7 @@ namespace FAFFLHGCHJCEMIFNHGHOGHNJMKFEPINBNKBB
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN e, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM m)
         {
-            int amount = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int amount = m.PopInt();
             // A negative requested amount is treated as 0. It then stops at the zero check below
             // and is never applied.
             if (amount < 0)

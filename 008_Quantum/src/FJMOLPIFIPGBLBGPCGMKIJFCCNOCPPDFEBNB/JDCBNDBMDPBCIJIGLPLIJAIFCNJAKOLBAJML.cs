@@ -8,8 +8,8 @@ namespace FJMOLPIFIPGBLBGPCGMKIJFCCNOCPPDFEBNB
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN e, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM m)
         {
-            int itemId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string text = m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            int itemId = m.PopInt();
+            string text = m.PopString();
 
             // ToList takes a copy of the videos before the loop starts, so the loop does not run
             // over the live collection.

@@ -18,7 +18,7 @@ namespace FJMOLPIFIPGBLBGPCGMKIJFCCNOCPPDFEBNB
                 return;
             }
 
-            int itemId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int itemId = m.PopInt();
             ICollection<ODNHNACLMCKODICJOFNNCLHMGDKJGHMLMANA.FHMHBJKDFPMJMONEHPODCAGOMEOCDFCJOGDO> videos = ((EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO)GetGame()).LDDPNDMLMMFPNELDMMHNMLGMLBALJHMEHJNP().NIDHHBKAHPGPNKKNDIHMGHAMEOJMHMILJLGA();
             // An empty collection ends the handler with a message to the user, and no packets are
             // sent.

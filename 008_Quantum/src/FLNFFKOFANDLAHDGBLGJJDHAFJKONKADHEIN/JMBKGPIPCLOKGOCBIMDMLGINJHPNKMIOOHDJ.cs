@@ -26,7 +26,7 @@ namespace FLNFFKOFANDLAHDGBLGJJDHAFJKONKADHEIN
 
             // Read order follows the message layout: the integer first, then the string. Swapping
             // these reads would misparse the payload.
-            int value = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int value = m.PopInt();
             string text = (string) ReadString(m);
             // The user is fetched again here instead of reusing the checked value. The null check
             // above covers it only if the session user does not change in between.
@@ -48,7 +48,7 @@ namespace FLNFFKOFANDLAHDGBLGJJDHAFJKONKADHEIN
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadString(object e)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

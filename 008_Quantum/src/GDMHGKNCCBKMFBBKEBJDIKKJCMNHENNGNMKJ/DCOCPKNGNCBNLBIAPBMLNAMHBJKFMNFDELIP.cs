@@ -31,7 +31,7 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
                 return;
             }
 
-            int friendId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int friendId = packet.PopInt();
             // Zero and the requester's own id are dropped with no reply, so a player can never
             // follow themselves.
             if (friendId == 0 || friendId == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId())

@@ -9,16 +9,16 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
         {
             if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() != null && e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GPDCMCMGOABCCBPKDOAJIPPNCLMGOHBLEIMK() != null)
             {
-                var message = m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-                var categoryId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-                var reportedId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-                var count = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+                var message = m.PopString();
+                var categoryId = m.PopInt();
+                var reportedId = m.PopInt();
+                var count = m.PopInt();
 
                 var Echats = new List<Tuple<int, string>>();
                 for (int i = 0; i < count; i++)
                 {
-                    var senderId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-                    Echats.Add(Tuple.Create(senderId, m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD()));
+                    var senderId = m.PopInt();
+                    Echats.Add(Tuple.Create(senderId, m.PopString()));
                 }
 
                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().PABBFEIPIDPCJJGGOHGPKOJHFEIOGCLOMAPJ().HGENBFGMJGAIHGOCMOHHOADBBJCFMILNEGPN(e, categoryId, 2, reportedId, message, Echats);

@@ -20,7 +20,7 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
 				return;
 			}
 
-			int targetId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int targetId = packet.PopInt();
 			if (targetId == 0)
 			{
 				return;
@@ -32,7 +32,7 @@ namespace GDMHGKNCCBKMFBBKEBJDIKKJCMNHENNGNMKJ
 				return;
 			}
 
-			string message = Quantum.Core.Util.StringCleaner.CleanParameter(packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD(), false);
+			string message = Quantum.Core.Util.StringCleaner.CleanParameter(packet.PopString(), false);
 			if (string.IsNullOrWhiteSpace(message))
 			{
 				return;

@@ -102,8 +102,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
         {
             string m;
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            var coords = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            e.PopInt();
+            var coords = e.PopString();
             // Clear is skipped when the set is already empty; either way the set ends empty, since
             // this effect uses no furni.
             if (_setItems.Count > 0)

@@ -177,18 +177,18 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Clear();
             }
 
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int firstSetting = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int secondSetting = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            int itemCount = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
+            int firstSetting = e.PopInt();
+            int secondSetting = e.PopInt();
+            e.PopString();
+            int itemCount = e.PopInt();
             // Settings go through the same "a;b" string form used for saving, so loading and
             // message handling share one parser.
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG($"{firstSetting};{secondSetting}");
 
             for (int i = 0; i < itemCount; i++)
             {
-                int itemId = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+                int itemId = e.PopInt();
                 LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetRoom().PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().NEGHFDILNDJBOOJLOIENLFEMKBMJCDAGLNI(itemId);
                 // Missing ids and items for which the room-side check on this rule returns true
                 // are skipped silently, so the stored count can be lower than the count in the
@@ -206,7 +206,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
             // The delay is read last, after the item list, so the message fields must arrive in
             // this order: skipped int, two settings, skipped field, item count, item ids, delay.
-            OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+            OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.PopInt());
         }
 
         public bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)

@@ -100,14 +100,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
         /// then that many item ids.
         /// </summary>
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet) {
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string data = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            string data = packet.PopString();
             // The stored set is rebuilt from scratch on each save, so pieces from an earlier save
             // never linger.
             if (LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count > 0) {
                 LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Clear();
             }
-            int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int count = packet.PopInt();
             for (int i = 0; i < count; i++) {
                 // Ids the room's item handler does not return are skipped without error.
                 LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetHandlerItem(GetItemHandler(GetRoom()), ReadPacketInt(packet));
@@ -180,7 +180,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
         }
 
         internal static int ReadPacketInt(object packet) {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
 
         internal static object GetHandlerItem(object handler, int id) {

@@ -51,7 +51,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
 		{
 			// The first integer in the message is read and discarded; the name string follows it.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
 			string m = (string)ReadString(e);
 			// Loading a new configuration replaces the whole set rather than merging it with the
 			// previous items.
@@ -152,7 +152,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		}
 		internal static object ReadString(object e)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopString();
 		}
 		internal static int CountSetItems(object e)
 		{
@@ -164,7 +164,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		}
 		internal static int ReadInt(object e)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
 		}
 		internal static object GetItem(object e, int m)
 		{

@@ -123,11 +123,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		{
 			// Reads must follow the packet's field order exactly: skip an int, read the team, skip
 			// an int, skip a string, then read the delay.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
 			int n = CCBBEDPKIEKGGBJJJLMDLIGHCEAAMPKOAIID.ReadInt(e);
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-			this.OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			e.PopInt();
+			e.PopString();
+			this.OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.PopInt());
 			// The team is kept as text and parsed back to a number when the effect runs.
 			this.MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(n.ToString());
 		}
@@ -258,7 +258,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ReadInt(object e)
         {
-			return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -152,12 +152,12 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM reader)
         {
-            reader.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int x = reader.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int y = reader.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            reader.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            reader.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int delay = reader.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            reader.PopInt();
+            int x = reader.PopInt();
+            int y = reader.PopInt();
+            reader.PopString();
+            reader.PopInt();
+            int delay = reader.PopInt();
 
             // Setting the delay also resets the countdown to the new value.
             OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(delay);

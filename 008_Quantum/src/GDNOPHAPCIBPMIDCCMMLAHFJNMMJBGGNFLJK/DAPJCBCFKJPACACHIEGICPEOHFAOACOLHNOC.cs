@@ -168,10 +168,10 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
 		{
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
 			// The first value read is skipped. The second is taken as the shout flag.
-			int shout = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			string message = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			int shout = e.PopInt();
+			string message = e.PopString();
 			// Data that fails this check is rejected before anything is stored, so the previous
 			// message stays in force.
 			if (HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE().GOJBPOPCGBOCEMHIABIHELKBNCLAMBMPPAMN().PDFLDDCLPJBNNLPJNANHLPGNBDJBGFIMAJKG(message, null))
@@ -184,9 +184,9 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			// Stored as "part0;message;shout". Tabs in the message become ';' here, so every ';'
 			// inside the message shifts the later fields when the string is split again.
 			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG($"{message.Replace('\t', ';')};{shout}");
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
 			// Setting the delay also restarts the tick countdown at the same value.
-			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.PopInt());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

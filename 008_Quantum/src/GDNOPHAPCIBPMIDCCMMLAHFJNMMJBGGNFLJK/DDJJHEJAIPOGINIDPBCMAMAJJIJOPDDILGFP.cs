@@ -95,14 +95,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
         {
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            e.PopInt();
+            e.PopString();
             // The selection is replaced, not merged.
             this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Clear();
-            int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int count = e.PopInt();
             for (int index = 0; index < count; ++index)
             {
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.PopInt());
                 // Ids with no matching item in the room are dropped silently.
                 if (selectedItem != null)
                 {
@@ -112,7 +112,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             }
             // Goes through the delay setter, so the tick counter is reset to the new delay as
             // well.
-            this.OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+            this.OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.PopInt());
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

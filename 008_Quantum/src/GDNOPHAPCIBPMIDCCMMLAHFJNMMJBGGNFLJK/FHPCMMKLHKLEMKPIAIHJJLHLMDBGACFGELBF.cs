@@ -155,8 +155,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // skipped, and the fourth value becomes the delay. Changing this order shifts which
             // value is taken as the delay.
             PopInt(e);
-            e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopString();
+            e.PopInt();
             OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(PopInt(e));
         }
 
@@ -217,7 +217,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
         internal static int PopInt(object e)
         {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
 
         internal static object GetRoomComponent(object e)

@@ -137,9 +137,9 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
             int mode = ReadInt((object)packet);
-            string text = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            string text = packet.PopString();
             // A blocked word aborts the whole configuration: payload, target and delay all keep
             // their previous values.
             if (((JNNDAIFNJLKFCIJGGEACJMJFGNMBDOMEBPEG.DMGPIIHCDBPAEOECBKCFHHELAHNONMJBJMJB)GetWordFilter((object)HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().BLIJGJECLEMBENAJGHJINOMNADANCFAMLJOE())).PDFLDDCLPJBNNLPJNANHLPGNBDJBGFIMAJKG(text, null))
@@ -294,7 +294,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
         internal static int ReadInt(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
 
         internal static object GetWordFilter(object source)

@@ -218,11 +218,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			// The packet is read in a fixed order: an int, then a value read only to move past it,
 			// then the item count, that many item ids, and finally the delay. Changing the order
 			// shifts every later read.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			e.PopInt();
+			e.PopString();
 			// A count of zero or less skips the loop and leaves the set empty, so the trigger will
 			// never fire.
-			int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int count = e.PopInt();
 			for (int i = 0; i < count; i++)
 			{
 				LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF x = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetItem(GetItemManager(GetRoom()), ReadInt(e));
@@ -234,7 +234,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 					LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().TryAdd(x.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, x);
 				}
 			}
-			int o = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int o = e.PopInt();
 			// Saving the delay here also restarts the countdown.
 			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(o);
 		}
@@ -324,7 +324,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		
 		internal static int ReadInt(object e)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

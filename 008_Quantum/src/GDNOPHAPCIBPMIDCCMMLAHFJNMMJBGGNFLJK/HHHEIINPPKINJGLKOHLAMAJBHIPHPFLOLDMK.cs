@@ -184,14 +184,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Clear();
 			// The first two values read here are discarded; only the third value read is taken as
 			// the item count.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-			int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
+			e.PopString();
+			int count = e.PopInt();
 			for (int i = 0; i < count; i++)
 			{
 				// Each id is looked up in the current room; ids with no matching item are skipped,
 				// so the saved set can be smaller than the count read.
-				FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+				FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.PopInt());
 				if (selected != null)
 				{
 					// Keyed by the item's id, so a duplicate id in the input is kept once.
@@ -200,7 +200,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			}
 			// The delay is the last value read; setting it also resets the tick count to the same
 			// number.
-			int delay = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int delay = e.PopInt();
 			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(delay);
 		}
 

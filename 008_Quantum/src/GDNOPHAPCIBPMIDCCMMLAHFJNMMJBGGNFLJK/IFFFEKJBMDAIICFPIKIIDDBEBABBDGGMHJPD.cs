@@ -131,12 +131,12 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 		public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e) {
 			// The client's save request is read in a fixed order. The first and third values are
 			// read only to move past them, and dropping either read would shift every later field.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			string data = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
+			string data = e.PopString();
+			e.PopInt();
 			// Reading the delay through its setter also resets the tick counter to that same
 			// value, so a new save restarts any countdown already running.
-			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.PopInt());
 			// The number to apply is stored as text exactly as sent and is not checked here. A
 			// value that cannot be parsed makes each later apply return false.
 			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(data);

@@ -132,11 +132,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 		public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e) {
 			// The stream is read in a fixed order: one skipped value, the effect string, one more
 			// skipped value, then the delay. Reordering these reads shifts every later field.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			string data = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			e.PopInt();
+			string data = e.PopString();
+			e.PopInt();
 			// The delay is set before the effect string so that loading also resets the countdown.
-			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(e.PopInt());
 			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(data);
 		}
 

@@ -186,9 +186,9 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         {
             // Packet fields are read in a fixed order: an integer that is discarded, the message,
             // another discarded integer, then the delay.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string message = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
+            string message = packet.PopString();
+            packet.PopInt();
 
             // If the filter flags the message, the method returns before touching any setting, so
             // both the old delay and the old message stay in place.
@@ -198,7 +198,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             }
 
             // Setting the delay also resets the tick count to the same value through its setter.
-            OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+            OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(packet.PopInt());
             // Only "<" is escaped here, so the message cannot open markup when shown to clients;
             // other characters are stored as sent.
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(message.Replace("<", "&lt;"));

@@ -130,8 +130,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Clear();
             }
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string g = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            e.PopInt();
+            string g = e.PopString();
             this.MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(g);
             int i;
             // Only text that int.TryParse accepts is kept. Anything else, including null or text

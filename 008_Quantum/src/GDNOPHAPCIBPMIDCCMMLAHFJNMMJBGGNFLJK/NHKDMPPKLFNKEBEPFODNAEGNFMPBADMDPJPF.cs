@@ -34,12 +34,12 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         /// </summary>
         public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM e)
         {
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int rewardTime = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            bool unique = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO() == 1;
-            int limit = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string rewards = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            e.PopInt();
+            int rewardTime = e.PopInt();
+            bool unique = e.PopInt() == 1;
+            int limit = e.PopInt();
+            e.PopInt();
+            string rewards = e.PopString();
 
             HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(unique);
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(rewards + "-" + rewardTime + "-" + limit);

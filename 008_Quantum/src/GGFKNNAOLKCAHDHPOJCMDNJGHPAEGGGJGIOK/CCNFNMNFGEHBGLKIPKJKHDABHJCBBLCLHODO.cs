@@ -112,8 +112,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         {
             // Each call reads the next value from the packet, so these two discarded reads skip
             // leading fields and must stay before the count is read.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            e.PopInt();
+            e.PopString();
 
             // A new save replaces the previous selection rather than adding to it.
             if (LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count > 0)
@@ -123,12 +123,12 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
             // The count is the number of item ids that follow; each loop pass reads one of them in
             // order.
-            int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int count = e.PopInt();
             for (int i = 0; i < count; i++)
             {
                 // Ids not found in the room resolve to null and are dropped, so the stored set can
                 // be smaller than the count sent.
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.PopInt());
                 if (selectedItem == null)
                 {
                     continue;

@@ -119,8 +119,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         /// </summary>
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            packet.PopString();
 
             // Clearing before reading means a request with a count of zero leaves the set empty
             // rather than keeping the old selection.
@@ -138,7 +138,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
                 // the set can end up smaller than the count.
                 LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem = this.GetRoom()
                             .PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO()
-                            .LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                            .LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
                 if (selectedItem != null)
                 {
                     // Entries are keyed by the piece's own key; a duplicate id in the request
@@ -180,7 +180,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         /// </summary>
         internal static int ReadCount(object packet)
         {
-            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM) packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM) packet).PopInt();
         }
     }
 }

@@ -110,7 +110,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 			// The first integer in the stream is read and discarded, so the team number is taken
 			// from the second integer; dropping this call would save the wrong value.
 			ReadInt(e);
-			int id = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int id = e.PopInt();
 			// The team is kept as its decimal string, for example 2 becomes "2", and is parsed
 			// back when the rule is evaluated.
 			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(id.ToString());
@@ -187,7 +187,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		internal static int ReadInt(object e)
 		{
 			// The argument must be the same stream type the caller passes in, or the cast throws.
-			return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -135,7 +135,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             // The first int and the value after it are read only to move past them. Their order
             // must match the packet layout, or the furniture count would be read from the wrong
             // place.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
             SkipValue(packet);
 
             // Saving replaces the earlier picks instead of merging with them. The clear happens
@@ -147,7 +147,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
             // A count of zero or below skips the loop, so the selection stays empty after the
             // clear.
-            int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int count = packet.PopInt();
             for (int i = 0; i < count; i++)
             {
                 // Each id is looked up through the room's item manager. An id with no matching
@@ -208,7 +208,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object SkipValue(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -226,7 +226,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int ReadInt(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
     }
 }

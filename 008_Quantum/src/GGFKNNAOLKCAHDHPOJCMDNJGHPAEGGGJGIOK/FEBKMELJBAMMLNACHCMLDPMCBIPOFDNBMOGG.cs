@@ -39,20 +39,20 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             int count; int index; LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected;
             // The leading two reads are consumed and discarded so the stream is positioned at the
             // item count; dropping or reordering them would misalign every id that follows.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            e.PopInt();
+            e.PopString();
             // The selection is rebuilt from scratch on each load, so a message with zero items
             // leaves an empty set.
             if (this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count > 0)
             {
                 LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Clear();
             }
-            count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            count = e.PopInt();
             for (index = 0; index < count; index++)
             {
                 // Each id is resolved against the room's current furniture; ids that resolve to
                 // null are skipped rather than failing the whole load.
-                selected = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                selected = (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)this.GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.PopInt());
                 if (selected != null)
                 {
                     // TryAdd keys by the item's id, so a duplicate id in the message is kept once

@@ -60,8 +60,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         {
             // This read only advances past the leading integer; dropping it would make the next
             // read take the wrong value as the team.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int team = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
+            int team = packet.PopInt();
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(team.ToString());
         }
         /// <summary>

@@ -153,7 +153,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 			// The first integer is read and discarded. The minimum and maximum are the second and
 			// third values, so these three reads must stay in this order.
 			ReadInteger(packet);
-			int minimum = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int minimum = packet.PopInt();
 			int maximum = ReadInteger(packet);
 			// Stored as "min;max", for example 2 and 10 become "2;10". Evaluation splits on ';'
 			// and reads index 0 and index 1.
@@ -207,7 +207,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		internal static int ReadInteger(object packet)
 		{
 			// The packet must be the packet type cast here, or the cast throws.
-			return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -122,14 +122,14 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             // reads line up with the packet layout.
             ReadInt(e);
             int state = ReadInt(e);
-            int rotation = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int position = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int rotation = e.PopInt();
+            int position = e.PopInt();
 
             // This string is discarded for the same reason. The read order here must match the
             // packet order exactly.
             PopString(e);
 
-            int count = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int count = e.PopInt();
             for (int i = 0; i < count; i++)
             {
                 FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selected = (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF)
@@ -243,11 +243,11 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         /// </summary>
         internal static int ReadInt(object e)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
         internal static object PopString(object e)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopString();
         }
 
         internal static object GetItemManager(object e)

@@ -50,16 +50,16 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             }
             // The first integer is read only to advance past it. The three flag integers must be
             // read in this order.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int state = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
+            int state = e.PopInt();
             int rotation = ReadInt(e);
-            int position = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int position = e.PopInt();
             // A string field is skipped to keep the reader aligned before the item count.
             ReadString(e);
             int count = ReadInt(e);
             for (int i = 0; i < count; i++)
             {
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemHandler(GetRoom())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)GetItemHandler(GetRoom())).LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(e.PopInt());
                 // Unknown item ids are ignored rather than rejected.
                 if (item == null)
                     continue;
@@ -158,8 +158,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         internal static void InitializeRuntime() => JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
         internal static int CountItems(object e) => ((ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>)e).Count;
         internal static void ClearItems(object e) => ((ConcurrentDictionary<int, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF>)e).Clear();
-        internal static int ReadInt(object e) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-        internal static object ReadString(object e) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+        internal static int ReadInt(object e) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
+        internal static object ReadString(object e) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopString();
         internal static object GetItemHandler(object e) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO();
         internal static object Concat(object e) => string.Concat((object[])e);
         internal static bool IsEmpty(object e) => string.IsNullOrEmpty((string)e);

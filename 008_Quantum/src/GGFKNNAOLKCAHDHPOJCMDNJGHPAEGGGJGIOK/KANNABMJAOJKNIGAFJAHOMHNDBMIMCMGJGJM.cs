@@ -55,7 +55,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             // second is kept as the condition value.
             ReadInteger(e);
             int 
-                value = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+                value = e.PopInt();
             // Stored as text so it can share the string data field; the check parses it back with
             // int.Parse.
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(value.ToString());
@@ -97,7 +97,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         /// </summary>
         internal static int ReadInteger(object e)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)e).PopInt();
         }
     }
 }

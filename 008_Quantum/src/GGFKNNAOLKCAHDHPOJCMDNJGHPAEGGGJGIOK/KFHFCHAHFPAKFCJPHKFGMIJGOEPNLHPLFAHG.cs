@@ -127,9 +127,9 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         {
             // The first int in the packet is read only to advance the reader. Removing this call
             // would shift every later read.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
             // The second int is the delay that is kept, stored as text.
-            int num = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int num = e.PopInt();
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(num.ToString());
         }
 

@@ -64,9 +64,9 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
         {
             // The first integer of the editor packet is read and discarded; the next two are the
             // minimum and maximum, in that order.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int minimum = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int maximum = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
+            int minimum = e.PopInt();
+            int maximum = e.PopInt();
             MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(string.Concat(minimum, ";", maximum));
         }
 

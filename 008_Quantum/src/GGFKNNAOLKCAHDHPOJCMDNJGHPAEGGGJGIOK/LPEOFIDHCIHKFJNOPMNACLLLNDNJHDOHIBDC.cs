@@ -101,7 +101,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             int value;
             // The first value in the message is read and discarded, so the second value becomes
             // the setting. Reordering or removing this read shifts which number is stored.
-            message.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            message.PopInt();
             value = ReadValue(message);
             // The setting is kept as text, so a setting loaded from elsewhere may not be numeric.
             // The check below parses it again each time.
@@ -136,7 +136,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 
         internal static void InitializeRuntime() => JGHHLPOEPGKIEHFGGBENOCLKFFPKDCCLNLGO.DGKPAOFAHGPANBKCELJHMGDBPFIKHLIACGPJ.JIKBKMKDOEDFFMPBPEHJFFKKJNOAANOEGHPO();
 
-        internal static int ReadValue(object source) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)source).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+        internal static int ReadValue(object source) => ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)source).PopInt();
 
         internal static int ReadId(object source) => ((DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)source).GetId();
 

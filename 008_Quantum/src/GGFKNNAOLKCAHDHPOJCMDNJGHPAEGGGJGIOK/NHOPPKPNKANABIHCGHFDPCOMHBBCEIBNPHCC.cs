@@ -233,8 +233,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		{
 			// These first two values are read only to move past them in the packet. Their values
 			// are not used.
-			packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			packet.PopInt();
+			packet.PopString();
 			if (LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count > 0)
 			{
 				// Replaces the old selection rather than adding to it.
@@ -252,7 +252,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 				}
 			}
 			// The delay is the last integer in the packet, after the item ids.
-			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			OIDFGELBHNCNLBKDOFFPINNJBALEGFMKAIPM(packet.PopInt());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -371,7 +371,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int ReadInt(object packet)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

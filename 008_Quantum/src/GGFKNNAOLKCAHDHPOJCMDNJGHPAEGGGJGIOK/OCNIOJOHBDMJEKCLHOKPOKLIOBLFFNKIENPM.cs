@@ -86,8 +86,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		{
 			// This call runs before the badge code is read from the request, so the call order
 			// must stay as it is.
-			e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			string badge = e.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			e.PopInt();
+			string badge = e.PopString();
 			// The badge code is stored unchanged as the text setting and later compared as given.
 			this.MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(badge);
 		}

@@ -35,7 +35,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object ReadString(object packet) {
             return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM) packet)
-                .FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+                .PopString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -218,8 +218,8 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(
             BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet) {
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            var mode = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
+            var mode = packet.PopInt();
             ReadString(packet);
             // Only mode value 1 selects all mode; any other value falls back to any mode.
             HMOLAHLNNBJBBAMBFHGJBMGIBJEKEOBNFLHC(mode == 1);
@@ -229,12 +229,12 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
             if (LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Count > 0)
                 ClearItems(LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH());
 
-            var count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            var count = packet.PopInt();
             // A zero or negative count leaves the set empty.
             for (var i = 0; i < count; i++) {
                 var item = ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)
                         GetItemHandler(GetRoom()))
-                    .LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                    .LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
                 // Ids that the room cannot resolve are dropped silently; TryAdd keys on the item's
                 // id, so a repeated id keeps its first entry.
                 if (item != null)

@@ -135,7 +135,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 			// The first integer read is discarded; only the second becomes the configured
 			// hand-item number, stored as its decimal string (e.g. 0 then 5 stores "5").
 			PopInteger(e);
-			int m = e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int m = e.PopInt();
 			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG(m.ToString());
 		}
 
@@ -190,7 +190,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int PopInteger(object obj)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)obj).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)obj).PopInt();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -32,7 +32,7 @@ namespace GKHJCOLGEIGMEOEDCAFPNKJJFPLIFLFEDOGD
             // this read would shift every later field.
             ReadInt(packet);
             bool add = ReadBool(packet);
-            string word = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            string word = packet.PopString();
             // True adds the word and false removes it; the result of either call is discarded, so
             // a duplicate add or a missing word gives the client no feedback.
             if (add)
@@ -63,12 +63,12 @@ namespace GKHJCOLGEIGMEOEDCAFPNKJJFPLIFLFEDOGD
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ReadInt(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool ReadBool(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopBoolean();
         }
         /// <summary>
         /// Returns the filter's own result for the add; the handler ignores it.

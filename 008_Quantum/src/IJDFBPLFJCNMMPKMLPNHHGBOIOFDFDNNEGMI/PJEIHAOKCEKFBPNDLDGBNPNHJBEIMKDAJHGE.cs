@@ -17,7 +17,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         {
             // The first integer of the message is the item id; zero means nothing was picked, so
             // the request is dropped without a reply.
-            int itemId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int itemId = m.PopInt();
 
             if (itemId == 0)
                 return;
@@ -52,9 +52,9 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
 
             // X, Y and rotation are read in this order after the id, so reordering these reads
             // would swap the values.
-            int roomX = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int roomY = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int rotation = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int roomX = m.PopInt();
+            int roomY = m.PopInt();
+            int rotation = m.PopInt();
 
             // A request that leaves position and rotation unchanged is ignored, so no progress,
             // log or placement work is done for it.

@@ -25,10 +25,10 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 		{
 			// Only the first boolean is kept as the duty flag; the next three are read solely to
 			// consume them in order.
-			Boolean onDuty = packet.HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
-			packet.HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
+			Boolean onDuty = packet.PopBoolean();
+			packet.PopBoolean();
 			ReadBoolean(packet);
-			packet.HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
+			packet.PopBoolean();
 
 			// Users without "guidetool" get no reply at all.
 			if(!((Quantum.HabboHotel.Users.Permissions.PermissionComponent)GetPermissions(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO())).HasRight("guidetool"))
@@ -69,7 +69,7 @@ namespace KEBBLDPBCPCOPMCCGEKDJEAIOKJOMMCPEIHN
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static internal Boolean ReadBoolean(Object packet)
 		{
-			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB();
+			return ((BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopBoolean();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,7 +18,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC {
                 return;
             if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC() == null)
                 return;
-            username = m.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            username = m.PopString();
             k = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.LPNPILCDENAEPCAHOFLLLDDFCGPFPDNELLIL(username);
             if (k == null)
                 return;

@@ -24,7 +24,7 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC {
             user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if(user == null)
                 return;
-            target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+            target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(m.PopInt());
             if(target == null)
                 return;
             // The target counts as nearby only when it is under 3 tiles away on both axes, e.g. a

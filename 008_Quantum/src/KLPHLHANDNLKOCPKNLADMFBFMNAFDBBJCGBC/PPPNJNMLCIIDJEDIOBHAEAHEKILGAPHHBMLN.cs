@@ -7,13 +7,13 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
     {
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {
-            int targetId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int targetId = packet.PopInt();
             // The second int is read and thrown away. It must still be read so the packet position
             // moves on and the next read gets the action value.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
             // Values 1 to 3 pick a direct action on the target. Any larger value is a mute length
             // in minutes.
-            int value = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int value = packet.PopInt();
 
             var habbo = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO();
             var room = habbo.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();

@@ -5,10 +5,10 @@ namespace KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN Session, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM Packet)
         {
-            Packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO()/*PopInt()*/;
-            var teleOneId = Packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();/*PopInt()*/
-            Packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO()/*PopInt()*/;
-            var teleTwoId = Packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();/*PopString()*/
+            Packet.PopInt()/*PopInt()*/;
+            var teleOneId = Packet.PopInt();/*PopInt()*/
+            Packet.PopInt()/*PopInt()*/;
+            var teleTwoId = Packet.PopString();/*PopString()*/
 
             if (teleOneId == -1)
             {

@@ -9,7 +9,7 @@ namespace KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN
             if (Session == null || Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)
                 return;
 
-            var key = Packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            var key = Packet.PopString();
             var action = PopInteger(Packet);
             var room = ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI)GetHabbo(Session)).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC();
 
@@ -62,7 +62,7 @@ namespace KMAODCFLOCDIDPBAGDNJHEFCDAMIAMEEGPCN
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int PopInteger(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -20,7 +20,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 return;
             }
 
-            int petId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int petId = packet.PopInt();
             // The packet id is looked up among the users of the current room only, so a pet
             // elsewhere cannot be changed.
             if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(petId, out petUser))

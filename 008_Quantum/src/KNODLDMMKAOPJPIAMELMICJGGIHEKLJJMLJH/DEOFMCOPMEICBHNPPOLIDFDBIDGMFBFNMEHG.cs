@@ -22,7 +22,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     if (!IsInRoom (GetHabbo ((object)session )))
     return ;
 
-    int itemId =packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO ();
+    int itemId =packet.PopInt ();
     FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomItem ;
     // The first lookup goes through the user's current room item handler. A hit here always ends
     // the handler, whether or not a reply is sent.

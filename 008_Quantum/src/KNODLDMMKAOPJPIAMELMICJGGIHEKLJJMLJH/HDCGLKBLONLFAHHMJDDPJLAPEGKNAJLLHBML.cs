@@ -36,11 +36,11 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                         FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI firstPlant, secondPlant;
                         // The packet is read in order: breed type, then the first plant id, then
                         // the second plant id. Each read consumes one int.
-                        if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomItemHandler(room)).LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO(), out firstPlant))
+                        if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomItemHandler(room)).LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(packet.PopInt(), out firstPlant))
                         {
                             return;
                         }
-                        if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO(), out secondPlant))
+                        if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(packet.PopInt(), out secondPlant))
                         {
                             return;
                         }
@@ -326,7 +326,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int PopInt(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -25,7 +25,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 return;
             }
 
-            int petId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int petId = packet.PopInt();
 
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI pet;
             // A failed lookup means the id does not belong to a pet in this room, so it is treated

@@ -32,7 +32,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     return ;
     }
 
-    int itemId =packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO ();
+    int itemId =packet.PopInt ();
     // The item is looked up in two places: first through the room's item handler, then through the
     // second lookup on the same handler. The handler returns early only when both lookups fail.
     if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN )GetRoomItemHandler ((object)room )).LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH (itemId,out item )
@@ -49,7 +49,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     // the tile check below has passed.
     double height =room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK ().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD (newX ,newY );
     // Rotation comes after x and y in the packet, so these reads must stay in this order.
-    int rotation =packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO ();
+    int rotation =packet.PopInt ();
 
     // When the target tile is rejected, the item is still flagged and the client gets composer
     // code 4. Neither the position nor the rotation changes.
@@ -99,7 +99,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoomItemHandler (object room ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )room ).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static int PopInt (object packet ){return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM )packet ).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO ();}[System.Runtime.CompilerServices.MethodImpl(
+        internal static int PopInt (object packet ){return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM )packet ).PopInt ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void MoveItemOnMap (object gameMap ,Point oldCoordinate ,Point newCoordinate ,object item){((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC )gameMap ).GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN (oldCoordinate ,newCoordinate ,(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )item );}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

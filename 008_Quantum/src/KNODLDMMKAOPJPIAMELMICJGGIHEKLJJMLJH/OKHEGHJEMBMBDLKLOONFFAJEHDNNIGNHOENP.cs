@@ -23,7 +23,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                 return;
             }
 
-            int petId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int petId = packet.PopInt();
             if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetRoomUserManager(room)).LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(petId, out petUser))
             {
                 // Only this lookup failure is logged; the other failed checks return without a

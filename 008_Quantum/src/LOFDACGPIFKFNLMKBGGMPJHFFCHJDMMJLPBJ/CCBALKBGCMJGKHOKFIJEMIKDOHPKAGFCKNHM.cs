@@ -11,10 +11,10 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             CCBALKBGCMJGKHOKFIJEMIKDOHPKAGFCKNHM.SongNameFilter filter = new CCBALKBGCMJGKHOKFIJEMIKDOHPKAGFCKNHM.SongNameFilter();
             // The packet is read sequentially: room, page, prefix, then type. Reordering these
             // reads would shift every field.
-            int roomId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int page = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            filter.Prefix = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            int type = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int roomId = packet.PopInt();
+            int page = packet.PopInt();
+            filter.Prefix = packet.PopString();
+            int type = packet.PopInt();
             MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM room;
             if (!HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED().PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(roomId, out room))
             {

@@ -14,7 +14,7 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
             }
 
             // The group id is the only value read from the packet.
-            int groupId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int groupId = packet.PopInt();
 
             MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group;
             // An unknown group id ends the request silently, with no reply.

@@ -49,8 +49,8 @@ fqj(this);
         public void EHCMGAMDFDAFIKHHEPBDFGDNDGMGMMMPHECO(KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session, OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM packet)
         {
             // The group id is read before the user id; the packet carries them in that order.
-            int groupId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int userId = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int groupId = packet.PopInt();
+            int userId = packet.PopInt();
 
             bool isSelf = userId == session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
             MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group;

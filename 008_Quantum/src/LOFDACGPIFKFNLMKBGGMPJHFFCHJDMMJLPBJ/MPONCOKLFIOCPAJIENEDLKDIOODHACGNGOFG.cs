@@ -22,8 +22,8 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
 		{
 			// The group id must be read before the user id, because both come from the same
 			// message in order and swapping the reads would swap the values.
-			int groupId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			int userId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int groupId = m.PopInt();
+			int userId = m.PopInt();
 			// An unknown group id ends the handler with no reply to the caller.
 			if (!ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC().CNEILKLFANGABFJGNGIJFOADHLMBMHNOPLED().PJHMLGECOGOKHOEGIOEMNNLNELHBHNFMKJKG(groupId, out HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM group))
 				return;

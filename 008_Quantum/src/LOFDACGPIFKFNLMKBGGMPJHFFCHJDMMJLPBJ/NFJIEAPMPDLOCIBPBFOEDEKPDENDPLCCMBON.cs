@@ -9,8 +9,8 @@ namespace LOFDACGPIFKFNLMKBGGMPJHFFCHJDMMJLPBJ
         {
             // The room id and the user id are read in this order, so the client must send them in
             // the same order.
-            int num = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int userId = m.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int num = m.PopInt();
+            int userId = m.PopInt();
             MNKJBDBGNLLLMOINDNAJMKDLDJHNABLELCCE.HICHEDPBFCJNFDIELFMDMIKPOEIOMLMEABNM room = null;
             // If the room cannot be resolved, the handler returns silently and the caller gets no
             // reply.

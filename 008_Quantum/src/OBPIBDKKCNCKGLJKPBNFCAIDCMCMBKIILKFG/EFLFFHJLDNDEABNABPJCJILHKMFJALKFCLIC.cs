@@ -38,7 +38,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                 return;
             }
 
-            string message = Quantum.Core.Util.StringCleaner.CleanParameter(packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD(), false);
+            string message = Quantum.Core.Util.StringCleaner.CleanParameter(packet.PopString(), false);
             // Messages longer than 120 characters are cut to their first 120, so everything after
             // this works on at most 120 characters.
             if (message.Length > 120)
@@ -46,7 +46,7 @@ namespace OBPIBDKKCNCKGLJKPBNFCAIDCMCMBKIILKFG
                 message = message.Substring(0, 120);
             }
 
-            int colour = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int colour = packet.PopInt();
 
             EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.PIFNGOBHLDNJKPNCAOGCLNBOAJGJJJBHMFIO game = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JPJMGAMEIAPIOHMAGHHMNNOFAFHGOIHANNIC();
 

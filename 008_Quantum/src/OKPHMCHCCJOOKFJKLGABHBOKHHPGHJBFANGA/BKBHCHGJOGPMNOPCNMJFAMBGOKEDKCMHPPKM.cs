@@ -96,12 +96,6 @@ namespace OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA
             return "[" + Id + "] BODY: " + body;
         }
 
-        public int BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO() => PopInt();
-
         public int EFLDDKHBELAIMJEEMOPNGNKHFOOEIGPKHKHK() => PopInt();
-
-        public string FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD() => PopString();
-
-        public bool HOCIGHKMKOPIGDAOOMDIBGPKMGGACHANMHCB() => PopBoolean();
     }
 }

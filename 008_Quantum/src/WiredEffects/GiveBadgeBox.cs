@@ -112,13 +112,13 @@ namespace WiredEffects
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int ReadInt(object packet)
         {
-            return ((ClientPacket)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((ClientPacket)packet).PopInt();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ReadString(object packet)
         {
-            return ((ClientPacket)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((ClientPacket)packet).PopString();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -122,18 +122,18 @@ namespace Quantum.Wired.Conditions
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
 		{
-			packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			int mode = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+			packet.PopInt();
+			int mode = packet.PopInt();
+			packet.PopString();
 			SetBoolData(mode == 1);
 			if (GetSelectedItems().Count > 0)
 			{
 				GetSelectedItems().Clear();
 			}
-			int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int count = packet.PopInt();
 			for (int i = 0; i < count; i++)
 			{
-				Item selected = GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+				Item selected = GetRoom().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
 				if (selected != null)
 				{
 					GetSelectedItems().TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);

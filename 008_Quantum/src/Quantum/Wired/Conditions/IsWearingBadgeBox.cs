@@ -47,8 +47,8 @@ namespace Quantum.Wired.Conditions
         public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
             // The leading integer from the editor is read and discarded to reach the badge string.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string badgeCode = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            string badgeCode = packet.PopString();
             this.StringData = badgeCode;
         }
 

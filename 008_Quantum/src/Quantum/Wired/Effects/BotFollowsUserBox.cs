@@ -43,9 +43,9 @@ namespace Quantum.Wired.Effects {
         public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet) {
             // The first integer is read only to advance the packet past it; the mode and bot name
             // follow.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int mode = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string botName = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            int mode = packet.PopInt();
+            string botName = packet.PopString();
 
             // This effect targets a bot by name, not furniture, so any previously selected items
             // are dropped.

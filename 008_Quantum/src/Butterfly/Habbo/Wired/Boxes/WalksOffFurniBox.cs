@@ -71,13 +71,13 @@ internal class WalksOffFurniBox : BoxBase
 	/// </summary>
 	public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
 	{
-		packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-		packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+		packet.PopInt();
+		packet.PopString();
 		SetItems.Clear();
-		int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+		int count = packet.PopInt();
 		for (int i = 0; i < count; i++)
 		{
-			Item selected = Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+			Item selected = Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
 			if (selected != null)
 			{
 				SetItems.TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);

@@ -35,7 +35,7 @@ namespace Quantum.Items.Wired.Conditions
         {
             // The leading integer is read and dropped so that the two bounds that follow are read
             // from the right position.
-            e.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            e.PopInt();
             int l = ReadInt(e);
             int s = ReadInt(e);
             // Stored as "first;second". Execute splits on ';' and reads both parts, so this format
@@ -61,7 +61,7 @@ namespace Quantum.Items.Wired.Conditions
             return true;
         }
 
-        internal static int ReadInt(object e) { return ((ClientPacket)e).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO(); }
+        internal static int ReadInt(object e) { return ((ClientPacket)e).PopInt(); }
         internal static int ParseInt(object e) { return int.Parse((string)e); }
     }
 }

@@ -49,7 +49,7 @@ namespace Quantum.Wired.Boxes.Conditions
         {
             // The leading int is read and discarded so the stream stays aligned; the string that
             // follows is consumed without being stored.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
             ReadString(packet);
         }
 
@@ -93,7 +93,7 @@ namespace Quantum.Wired.Boxes.Conditions
 
         internal static object ReadString(object packet)
         {
-            return ((ClientPacket)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            return ((ClientPacket)packet).PopString();
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace Quantum.Wired.Boxes.Conditions
         {
             // The int and string are read only to advance the packet; neither is stored.
             ReadInt(packet);
-            packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopString();
         }
 
         public override bool EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN(params object[] Params)
@@ -96,7 +96,7 @@ namespace Quantum.Wired.Boxes.Conditions
 
         internal static int ReadInt(object packet)
         {
-            return ((ClientPacket)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((ClientPacket)packet).PopInt();
         }
 
         internal static object GetGroup(object room)

@@ -68,7 +68,7 @@ namespace Quantum.communication.packets.incoming.moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int PopInt(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

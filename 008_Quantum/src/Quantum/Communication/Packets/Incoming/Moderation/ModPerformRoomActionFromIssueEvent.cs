@@ -46,7 +46,7 @@ namespace Quantum.communication.packets.incoming.moderation
 
             // The first integer is read only to move past it. Removing this read would make that
             // value be taken as the target id.
-            _request.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            _request.PopInt();
             // This handler acts on a single target id, unlike the list form that reads a count
             // first.
             o = PopInt(_request);
@@ -77,7 +77,7 @@ namespace Quantum.communication.packets.incoming.moderation
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int PopInt(object packet)
         {
-            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM)packet).PopInt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

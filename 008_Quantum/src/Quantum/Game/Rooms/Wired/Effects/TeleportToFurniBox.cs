@@ -101,18 +101,18 @@ namespace Quantum.Game.Rooms.Wired.Effects
         {
             // The leading int and string in the packet are read and discarded so the reader
             // reaches the item list.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            packet.PopString();
 
             SetItems.Clear();
             
-            int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            int count = packet.PopInt();
             
             for (int i = 0; i < count; i++)
             {
                 // Unknown item ids are skipped, so SetItems may end up empty. TeleportUser then
                 // does nothing.
-                Item selected = Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+                Item selected = Instance.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
                 
                 if (selected == null)
                     continue;
@@ -120,7 +120,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
                 SetItems.TryAdd(selected.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, selected);
             }
 
-            Delay = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            Delay = packet.PopInt();
         }
 
         public override bool FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD()

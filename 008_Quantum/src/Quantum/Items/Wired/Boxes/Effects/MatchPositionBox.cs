@@ -162,17 +162,17 @@ namespace Quantum.Items.Wired.Boxes.Effects
 
 			// Fields are read in the order the packet carries them; skipping a read would shift
 			// every later value.
-			packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			int state = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			int direction = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			int position = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-			packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-			int count = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			packet.PopInt();
+			int state = packet.PopInt();
+			int direction = packet.PopInt();
+			int position = packet.PopInt();
+			packet.PopString();
+			int count = packet.PopInt();
 
 			for (int i = 0; i < count; i++)
 			{
 				// Ids that no longer resolve to a room item are dropped silently.
-				Item item = this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO());
+				Item item = this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(packet.PopInt());
 				if (item == null)
 				{
 					continue;
@@ -184,7 +184,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			// Each flag is 1 to restore that aspect, e.g. "1;0;1" restores state and position but
 			// not rotation.
 			this.SetStringData(state + ";" + direction + ";" + position);
-			int delay = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+			int delay = packet.PopInt();
 			this.SetDelay(delay);
 		}
 

@@ -40,8 +40,8 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
 
         public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet)
         {
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string message = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
+            packet.PopInt();
+            string message = packet.PopString();
             this.StringData = message;
         }
 

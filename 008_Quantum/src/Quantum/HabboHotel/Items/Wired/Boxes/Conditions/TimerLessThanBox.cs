@@ -76,8 +76,8 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Conditions {
         public override void FJGNDJPDBBEBFPLBJONEKHBFLOBALCNNKLPM(ClientPacket packet) {
             // The first integer in the packet is read and dropped so the limit is read from the
             // second one. Keep this read order.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            int time = packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
+            int time = packet.PopInt();
             this.StringData = time.ToString();
         }
 

@@ -41,10 +41,10 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
         {
             // The packet fields are read in order; the integers before and after the string are
             // consumed only to keep the read position aligned.
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            string achievement = packet.FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD();
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
-            packet.BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO();
+            packet.PopInt();
+            string achievement = packet.PopString();
+            packet.PopInt();
+            packet.PopInt();
             // Angle brackets are escaped before storing, so the saved code is compared and
             // progressed in this escaped form.
             StringData = achievement.Replace("<", "&lt;");
@@ -85,8 +85,8 @@ namespace Quantum.HabboHotel.Items.Wired.Boxes.Effects
         internal static bool AlwaysTrue() { return true; }
         internal static bool AlwaysFalse() { return false; }
         internal static void InitializeRuntime() { Quantum.Runtime.RuntimeGuard.Initialize(); }
-        internal static object PopStringFromPacket(object packet) { return ((ClientPacket)packet).FPOENKNMNCCAMDHNFFDCGDHBCKOAPBKHDEFD(); }
-        internal static int PopIntFromPacket(object packet) { return ((ClientPacket)packet).BAAIJOMOMIPONCMMMMKDNKGNIAHKAMIFKENO(); }
+        internal static object PopStringFromPacket(object packet) { return ((ClientPacket)packet).PopString(); }
+        internal static int PopIntFromPacket(object packet) { return ((ClientPacket)packet).PopInt(); }
         internal static object ReplaceText(object text, object oldValue, object newValue) { return ((string)text).Replace((string)oldValue, (string)newValue); }
         internal static bool IsNullOrEmptyText(object text) { return string.IsNullOrEmpty((string)text); }
         internal static object GetSettingsManagerObject() { return QuantumEnvironment.GetSettingsManager(); }
