@@ -83,8 +83,8 @@ namespace Quantum.Tests
                         Thread.Sleep(100);
                     player.Session = clients.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(player.Id);
                     Assert.NotNull(player.Session);
-                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(player.Session));
-                    player.User = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.Id);
+                    Assert.True(room.GetRoomUserManager().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(player.Session));
+                    player.User = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.Id);
                 }
                 body(room, players, itemIds);
             }

@@ -42,7 +42,7 @@ namespace Quantum.Tests
         {
             InRoom(Port, "e2s", (owner, ownerId, visitor, visitorId, room) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId);
                 visitor.Send(4146, 7);
                 for (int i = 0; i < 50 && !user.CNPAHOOGHMBGOPGMMAHDJOBGKLBKHFKCEBDH.ContainsKey("sign"); i++)
                     Thread.Sleep(100);
@@ -55,7 +55,7 @@ namespace Quantum.Tests
         {
             InRoom(Port, "e2c", (owner, ownerId, visitor, visitorId, room) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId);
                 user.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN = true;
                 visitor.Send(4144, 0);
                 for (int i = 0; i < 50 && user.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN; i++)
@@ -140,11 +140,11 @@ namespace Quantum.Tests
         {
             InRoom(Port, "e2p", (db, roomId, ownerId) => SavedPet(db, roomId, 934201, ownerId, 1), (owner, ownerId, visitor, visitorId, room) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI pet = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[934201];
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI pet = room.GetRoomUserManager().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[934201];
                 IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.GEGNABCDEPIODPPCGLEGAJINIJIJKJJOIOFP data = pet.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI;
                 foreach (int userId in new[] { ownerId, visitorId })
                 {
-                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
                     pet.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK;
                     pet.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ;
                     user.NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI = 5;
@@ -162,7 +162,7 @@ namespace Quantum.Tests
                 for (int i = 0; i < 50 && data.Experience == 0; i++)
                     Thread.Sleep(100);
                 Assert.Equal(5, data.Experience);
-                Assert.Equal(0, room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId).NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI);
+                Assert.Equal(0, room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId).NALBKOHKEGEJKLHGGPEMMGKJIPFBIMNOEHNI);
             });
         }
 

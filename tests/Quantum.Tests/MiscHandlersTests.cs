@@ -89,7 +89,7 @@ namespace Quantum.Tests
                         socket.Send(3515);
                         IBINPJGEBBDKJHHOBOCGLNMKEJDOPEMBDONM rooms = game.DMEFFKGBAPLNAPMKGMDLDNENEGGGDENGBONH();
                         LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room = null;
-                        for (int i = 0; i < 50 && (room == null || room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId) == null); i++)
+                        for (int i = 0; i < 50 && (room == null || room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId) == null); i++)
                         {
                             Thread.Sleep(100);
                             if (room == null)

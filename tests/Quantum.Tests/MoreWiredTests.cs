@@ -79,8 +79,8 @@ namespace Quantum.Tests
                     clients[i].Send(4001, name + i);
                     WaitForLogin(ids[i]);
                     JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
-                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
-                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
+                    Assert.True(room.GetRoomUserManager().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
+                    users[i] = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
                 }
                 body(room, users, clients, item);
             }
@@ -257,7 +257,7 @@ namespace Quantum.Tests
                 return Stack(db, roomId, ids[0], 2, "follow me", "183", Kind.EffectBotFollowsUserBox, "1;mwbot", false);
             }, (room, users, clients, lamp) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[945001];
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = room.GetRoomUserManager().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[945001];
                 Say(users[0], "follow me");
                 Assert.Equal(users[0].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId(), bot.IHDPGOIFNEFBJEAEHFGEMHMBMICLAFPJDKPF.INPIPOKLAAHDLKOCJCKABBDBACEAHNAKGKJK());
                 WaitFor(() => bot.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK < 2);
@@ -274,9 +274,9 @@ namespace Quantum.Tests
                 Assert.True(Whispered(clients[0], "Wired Kick Exception: Unkickable Player"));
                 Say(users[1], "kick me");
                 Assert.True(Whispered(clients[1], "bye"));
-                WaitFor(() => room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null);
-                Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[0].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()));
-                Assert.Null(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()));
+                WaitFor(() => room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null);
+                Assert.NotNull(room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[0].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()));
+                Assert.Null(room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()));
             });
         }
     }

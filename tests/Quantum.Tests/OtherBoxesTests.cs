@@ -66,8 +66,8 @@ namespace Quantum.Tests
                 client.Send(4001, name);
                 WaitForLogin(userId);
                 JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN session = QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(userId);
-                Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
-                body(userId, room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId), client);
+                Assert.True(room.GetRoomUserManager().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
+                body(userId, room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId), client);
             }
             finally
             {

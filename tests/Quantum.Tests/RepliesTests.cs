@@ -131,7 +131,7 @@ namespace Quantum.Tests
 
         /// <summary>The room user of the room's pet of the id.</summary>
         private static BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI Pet(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, int petId) =>
-            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[petId];
+            room.GetRoomUserManager().KIPBNGPFMAMBMIMCGMIFJFNJFJGAKPPBIPBM[petId];
 
         [Fact]
         public void APlantsOwnerTogglesItsFlagForTheRoomAndAnotherUserCannot()

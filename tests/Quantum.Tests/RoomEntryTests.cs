@@ -139,7 +139,7 @@ namespace Quantum.Tests
                         Assert.Equal(roomId, rights.ReadInt());
                         Assert.False(rights.ReadBoolean());
                         Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
-                        Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId));
+                        Assert.NotNull(room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(visitorId));
                         // The visit is logged after the answers.
                         int visits = 0;
                         for (int i = 0; i < 50 && visits == 0; i++, Thread.Sleep(100))
@@ -202,7 +202,7 @@ namespace Quantum.Tests
                     Assert.True(rights.ReadBoolean());
 
                     Assert.True(rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room));
-                    Assert.NotNull(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
+                    Assert.NotNull(room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
                     rooms.LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, false, true, null);
                 }
             }

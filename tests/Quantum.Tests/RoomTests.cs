@@ -91,7 +91,7 @@ namespace Quantum.Tests
                         // The room asked for becomes the user's current room, which the entry then joins.
                         session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().MNFHEHHJFFBGIHCKAKEGABHABPKHECDMAJJD(ids.roomId, "");
                         Assert.Same(room, session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC());
-                        Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
+                        Assert.True(room.GetRoomUserManager().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session));
                         body(room, item, session, client);
                     }
                 }
@@ -139,7 +139,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomdoor", true, (room, item, session, client) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 Assert.Equal(new Point(0, 0), new Point(user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ));
                 Assert.Equal(2, user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
             });
@@ -170,7 +170,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomwalk", true, (room, item, session, client) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(0, 0, 0);
                 List<Point> tiles = Walk(user, 4, 3);
                 Assert.Equal(new Point(4, 3), tiles.Last());
@@ -201,7 +201,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomblock", true, (room, item, session, client) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 user.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(0, 0, 0);
                 List<Point> tiles = Walk(user, 2, 0);
                 Assert.Equal(new Point(2, 0), tiles.Last());
@@ -219,7 +219,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomleave", true, (room, item, session, client) =>
             {
-                HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN users = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+                HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN users = room.GetRoomUserManager();
                 int userId = session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId();
                 Assert.NotNull(users.LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId));
                 client.Dispose();

@@ -255,7 +255,7 @@ namespace Quantum.Tests
 
         /// <summary>The virtual id the room shows the user's avatar under.</summary>
         internal static int VirtualId(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, int userId) =>
-            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
+            room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId).MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ;
 
         /// <summary>
         /// Logs in an owner and a visitor on the port (names from the prefix), makes the owner's
@@ -359,8 +359,8 @@ namespace Quantum.Tests
                         Thread.Sleep(100);
                     sessions[i] = manager.EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ids[i]);
                     Assert.NotNull(sessions[i]);
-                    Assert.True(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(sessions[i]));
-                    users[i] = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
+                    Assert.True(room.GetRoomUserManager().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(sessions[i]));
+                    users[i] = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ids[i]);
                 }
                 body(room, sessions, clients, users);
             }

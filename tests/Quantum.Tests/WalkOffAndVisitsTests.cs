@@ -46,7 +46,7 @@ namespace Quantum.Tests
                 WiredBox(db, Item(db, roomId, ownerId, "wov_toggle", 0, 3, 1), "", lamp);
             }, (owner, ownerId, visitor, visitorId, room) =>
             {
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId);
                 string Lamp() => room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(lamp).HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO;
                 WalkTo(user, 2, 2);
                 WalkTo(user, 3, 2);
@@ -82,7 +82,7 @@ namespace Quantum.Tests
                 owner.Send(3022, trigger, 0, "", 1, pad, 0);
                 using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
                     WaitFor(() => Scalar(db, "SELECT COUNT(*) FROM `wired_items` WHERE `id` = " + trigger + " AND `items` = '" + pad + ";'") == 1);
-                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId);
+                BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId);
                 string Lamp() => room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(lamp).HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO;
                 WalkTo(user, 2, 0);
                 WalkTo(user, 3, 0);
@@ -102,7 +102,7 @@ namespace Quantum.Tests
                 {
                     string visits = "SELECT COUNT(*) FROM `user_roomvisits` WHERE `user_id` = " + ownerId + " AND `room_id` = " + room.RoomId;
                     WaitFor(() => Scalar(db, visits) == 2);
-                    room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DOODHJEALMLHICOELBHDBLCNKEIJENLLNLFJ(QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ownerId), true);
+                    room.GetRoomUserManager().DOODHJEALMLHICOELBHDBLCNKEIJENLLNLFJ(QuantumEnvironment.GetClientManager().EEMHHEPCIECJEFJEFICENNFAEGOKDELGNPLC(ownerId), true);
                     WaitFor(() => Scalar(db, visits + " AND `entry_timestamp` > 1000 AND `exit_timestamp` > 0") == 1);
                     Assert.Equal(1, Scalar(db, visits + " AND `entry_timestamp` > 1000 AND `exit_timestamp` > 0"));
                     Assert.Equal(1, Scalar(db, visits + " AND `entry_timestamp` = 1000 AND `exit_timestamp` = 2000"));

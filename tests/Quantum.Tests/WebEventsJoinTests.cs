@@ -96,7 +96,7 @@ namespace Quantum.Tests
                         {
                             Thread.Sleep(100);
                             if (room != null || rooms.FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(roomId, out room))
-                                user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
+                                user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
                         }
                         Assert.NotNull(user);
                         try

@@ -29,7 +29,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 			}
 
 			// A player missing from the room's game registry ends the handler with no change.
-			GamePlayer player = (GamePlayer)GetPlayer(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), GetPlayerKey(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+			GamePlayer player = (GamePlayer)GetPlayer(room.GetRoomUserManager(), GetPlayerKey(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
 			if (player == null) {
 				return;
 			}

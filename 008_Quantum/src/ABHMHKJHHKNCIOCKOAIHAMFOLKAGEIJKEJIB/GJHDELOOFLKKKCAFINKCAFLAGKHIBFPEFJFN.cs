@@ -37,7 +37,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 
 			// The player is looked up in the room's game registry by the session user's key; a
 			// user in the room but not in the game gets null.
-			GamePlayer player = (GamePlayer)GetPlayer(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), GetPlayerKey(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+			GamePlayer player = (GamePlayer)GetPlayer(room.GetRoomUserManager(), GetPlayerKey(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
 			if (player == null) {
 				return;
 			}
@@ -104,7 +104,7 @@ namespace ABHMHKJHHKNCIOCKOAIHAMFOLKAGEIJKEJIB {
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetTracker(object game) { return ((Game)game).MLOCILHLMMFDNFONLFPLFAHIODAABNLGGCPG(); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static object GetRoomGame(object room) { return ((Room)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(); }
+		internal static object GetRoomGame(object room) { return ((Room)room).GetRoomUserManager(); }
 		/// <summary>
 		/// Throws if the registry's player collection is not a List of GamePlayer.
 		/// </summary>

@@ -39,7 +39,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                 return;
             }
 
-            var user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habbo.GetId());
+            var user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habbo.GetId());
             if (user == null)
             {
                 return;
@@ -80,7 +80,7 @@ namespace ABNONAPFNOHIJDPLKDHDGLJEAPLKBANOLHHF
                 return;
             }
 
-            var target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(packet.PopInt());
+            var target = room.GetRoomUserManager().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(packet.PopInt());
             // Also refuses trading with oneself and targets with no live session or player, such
             // as bots. The name is sent only when a target was found.
             if (target == null || target == user || target.GetClient() == null || target.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)

@@ -52,7 +52,7 @@ namespace EJDFKFNNOIDPHNOCKJAPPNIOGDAPDHDIAHJH
 
             // Being the owner is not enough: the player must also be listed among the room's
             // current users.
-            if (GetRoomUserByHabbo(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), GetHabboId(GetHabbo(session))) == null)
+            if (GetRoomUserByHabbo(room.GetRoomUserManager(), GetHabboId(GetHabbo(session))) == null)
             {
                 return;
             }

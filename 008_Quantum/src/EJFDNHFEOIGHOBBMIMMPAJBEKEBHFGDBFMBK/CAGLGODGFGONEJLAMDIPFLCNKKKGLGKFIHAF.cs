@@ -379,7 +379,7 @@ namespace EJFDNHFEOIGHOBBMIMMPAJBEKEBHFGDBFMBK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetUserManager(object e)
 		{
-			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetRoomUserManager();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

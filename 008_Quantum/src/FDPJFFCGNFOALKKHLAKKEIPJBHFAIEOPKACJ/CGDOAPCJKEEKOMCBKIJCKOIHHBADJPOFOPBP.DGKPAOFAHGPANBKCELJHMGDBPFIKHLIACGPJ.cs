@@ -39,7 +39,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
 
             // ToList copies the filtered entities first, so the room collection is not enumerated
             // while later steps may change it. Null entities and inactive ones are skipped.
-            foreach (var entity in m.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE()
+            foreach (var entity in m.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE()
                 .Where(t => t != null && t.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK)
                 .ToList())
             {
@@ -102,7 +102,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 return;
             }
 
-            foreach (var s in e.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE()
+            foreach (var s in e.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE()
                 .Where(t => t != null && t.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK)
                 .ToList())
             {

@@ -124,7 +124,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUsers(object room)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -34,7 +34,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			// A null session leaves user null, and the method returns at the next check. Later
 			// lines call the session directly, so it must not be null past this point.
 			if (session != null) {
-				user = ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+				user = ((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager()).LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 			}
 			if (user == null) {
 				return;
@@ -67,8 +67,8 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 			default:
 				return;
 			}
-			firstUser = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()).LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(firstPoint.X, firstPoint.Y);
-			secondUser = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()).LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(secondPoint.X, secondPoint.Y);
+			firstUser = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager()).LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(firstPoint.X, firstPoint.Y);
+			secondUser = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)((HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager()).LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(secondPoint.X, secondPoint.Y);
 			// Both side tiles must hold a user with a live client. Otherwise only the caller is
 			// told that no partner is present.
 			if (firstUser == null || secondUser == null || firstUser.GetClient() == null || secondUser.GetClient() == null) {
@@ -106,7 +106,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static Object GetUserManager(object room) {
-			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static Object GetSessionHabbo(object session) {

@@ -44,7 +44,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             {
                 return;
             }
-            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetRoomUser((object)room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), GetPlayerId((object)e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetRoomUser((object)room.GetRoomUserManager(), GetPlayerId((object)e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
             if (user == null)
             {
                 return;

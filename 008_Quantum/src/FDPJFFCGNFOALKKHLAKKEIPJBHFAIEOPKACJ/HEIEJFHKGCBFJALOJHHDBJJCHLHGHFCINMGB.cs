@@ -33,7 +33,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             {
                 return;
             }
-            y = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetRoomUser((object)x.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), GetUserId(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            y = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetRoomUser((object)x.GetRoomUserManager(), GetUserId(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
             if (y == null)
             {
                 return;
@@ -130,7 +130,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
             KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN y, z;
             // Both slot holders are looked up again in the room. Someone who has left no longer
             // counts.
-            s = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+            s = m.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
             x = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetRoomUser(GetRoomUsers(m), e.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
             // An owner who left frees the owner slot.
             if (s == null)
@@ -360,7 +360,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetRoomUsers(object e)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetRoomUserManager();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SendPacket(object e, object m)

@@ -58,7 +58,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ
                 item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "1";
             }
             // The user list is read after the flip, and both branches work on this same list.
-            users = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
+            users = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
             if (item.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1")
             {
                 // With nobody in the room the switch stays on without handing out an effect.

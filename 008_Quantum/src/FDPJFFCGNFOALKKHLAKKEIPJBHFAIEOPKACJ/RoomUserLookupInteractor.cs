@@ -45,7 +45,7 @@ namespace FDPJFFCGNFOALKKHLAKKEIPJBHFAIEOPKACJ {
 		internal static object GetRoomUserManager(object room) {
 			// Throws InvalidCastException if the argument is not a room, and
 			// NullReferenceException if it is null.
-			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
 		}
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object GetHabbo(object session) {

@@ -43,7 +43,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                 // resolved from the item's own X/Y. When the tile is empty, the
                                 // state falls back to "0" and is broadcast. Otherwise the item is
                                 // re-armed two ticks ahead to keep checking.
-                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null || GetMapItemAt((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) == null)
+                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null || GetMapItemAt((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) == null)
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
                                     this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -57,7 +57,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.PresentPickup:
                         {
-                            if (GetMapItemAt((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) != null)
+                            if (GetMapItemAt((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()) != null)
                             {
                                 // The counter goes up only on ticks where a user occupies the
                                 // tile. A tick with the tile empty leaves the counter unchanged
@@ -113,7 +113,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             // Resolves the user standing on the item's own X/Y. No user, or no
                             // room, means nothing happens and the item is not re-armed.
-                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI tileUser = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
+                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI tileUser = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA());
                             if (tileUser != null)
                             {
                                 InvokeUserAction(tileUser);
@@ -169,7 +169,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // cleared either way. This keeps a user from being processed twice.
                             if (this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO > 0)
                             {
-                                Itm = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
+                                Itm = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
                                 if (Itm != null)
                                 {
                                     MoveUserTo((object)Itm, this.EHDLFOJAJBBNOHDFHKJFGIDILPIHIOJIJDME());
@@ -207,7 +207,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // their way to this item.
                             if (this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL > 0)
                             {
-                                Target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                                Target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager(), this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                                 if (Target != null)
                                 {
                                     // The user has reached the point returned by
@@ -313,7 +313,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             else if (this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO > 0)
                             {
-                                Itm = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
+                                Itm = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetMapEntry((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager(), this.MLEGLFEEPMIKMLBBAGGFNFPOLOCAJMKHFIOO);
                                 if (Itm != null)
                                 {
                                     invoke = true;
@@ -364,7 +364,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                         }
                         case FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB.AVATAR_WALL_SHOWUP:
                         {
-                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI otry = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI otry = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                             // A user who can't be resolved, or who has no client, clears the
                             // stored id, so later ticks stop retrying.
                             if (otry != null && GetUserClient(otry) != null)
@@ -386,7 +386,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // state goes to "0" and the user id is cleared.
                             if (this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL > 0)
                             {
-                                Target = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                                Target = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                             }
                             if (Target != null)
                             {
@@ -575,7 +575,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // Respawn runs only in state "1". The stored user id and the state are
                             // cleared before the null check, so a user who left can't block the
                             // item.
-                            Target = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
+                            Target = this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL);
                             this.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL = 0;
                             this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
                             if (Target == null)

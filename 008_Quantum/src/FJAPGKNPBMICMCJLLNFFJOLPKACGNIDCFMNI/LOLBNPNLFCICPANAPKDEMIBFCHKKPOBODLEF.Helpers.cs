@@ -184,7 +184,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 			/// </summary>
 			internal bool IsTileOccupied(Point point)
 			{
-				return this.room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(point.X, point.Y) != null;
+				return this.room.GetRoomUserManager().LCNCGEPGJMBDBLEFKADMIGNEPMCHCCEPLFMB(point.X, point.Y) != null;
 			}
 
 			/// <summary>
@@ -208,7 +208,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 
 			internal static object GetRoomMap(object room)
 			{
-				return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+				return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
 			}
 		}
 	}

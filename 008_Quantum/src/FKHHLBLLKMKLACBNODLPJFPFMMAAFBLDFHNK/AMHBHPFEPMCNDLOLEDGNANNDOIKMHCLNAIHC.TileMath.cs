@@ -170,7 +170,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object avr(object room)
         {
-            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

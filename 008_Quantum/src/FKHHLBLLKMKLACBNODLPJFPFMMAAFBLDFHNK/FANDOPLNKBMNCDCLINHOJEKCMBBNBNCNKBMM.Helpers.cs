@@ -155,7 +155,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         internal static object AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(object e, object m, Point o, int s, double x) => ((FANDOPLNKBMNCDCLINHOJEKCMBBNBNCNKBMM)e).GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)m, o, s, x);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object bcu(object e) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+        internal static object bcu(object e) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetRoomUserManager();
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool bdk(object e, int m, int o) => ((AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)e).BFBFCAGGHHLHGLCMNJJCJHJEIDCBCMNMEOBE(m, o);

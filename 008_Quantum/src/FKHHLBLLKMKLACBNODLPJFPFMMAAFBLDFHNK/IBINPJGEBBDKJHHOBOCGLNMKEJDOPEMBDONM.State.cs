@@ -209,7 +209,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         {
             foreach (LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room in KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.ToList())
             {
-                if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE == 0)
+                if (room.GetRoomUserManager().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE == 0)
                     LDLMPONGAMFJDPNMAHLFIALBAOFBGCNDGADC(room, true, false, null);
             }
         }
@@ -436,7 +436,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             [MethodImpl(MethodImplOptions.NoInlining)]
             internal static object bfk(object e)
             {
-                return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+                return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetRoomUserManager();
             }
 
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -84,7 +84,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetSettingsManager().TryGetInt("gamespromo_category", out gamesPromoCategory);
 
                 // At or above threshold the room is featured whatever its category.
-                if (target.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE >= threshold)
+                if (target.GetRoomUserManager().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE >= threshold)
                 {
                     return true;
                 }

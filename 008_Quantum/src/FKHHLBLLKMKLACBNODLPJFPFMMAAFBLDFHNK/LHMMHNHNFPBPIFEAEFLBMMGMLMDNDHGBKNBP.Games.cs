@@ -81,7 +81,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             int secondValue)
         {
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI target =
-                (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)bap(JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), targetId);
+                (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)bap(GetRoomUserManager(), targetId);
             if (target == null || target.GetClient() == null)
                 return;
 

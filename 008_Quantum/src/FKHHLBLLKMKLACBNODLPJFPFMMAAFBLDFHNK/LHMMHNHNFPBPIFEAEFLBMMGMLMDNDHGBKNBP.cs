@@ -251,7 +251,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
             {
                 foreach (int userId in userIds)
                 {
-                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
                     // Ids whose user, or whose chained objects, resolve to null are skipped rather
                     // than stopping the reset for everyone else.
                     if (user == null || user.GetClient() == null || user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO() == null)

@@ -179,7 +179,7 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
     [MethodImpl(MethodImplOptions.NoInlining)]
     internal static object GetItemCollection(object roomUser)
     {
-      return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)roomUser).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+      return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)roomUser).GetRoomUserManager();
     }
     
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -157,7 +157,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 // A player whose user cannot be found in the room is rejected with false and never
                 // queued.
-                if (GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
+                if (GetRoom().GetRoomUserManager()
                         .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
                     return false;
 
@@ -200,7 +200,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                     continue;
 
                 FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI
-                    user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF()
+                    user = GetRoom().GetRoomUserManager()
                         .LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
                 if (user == null)
                     continue;

@@ -167,7 +167,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
       return HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp();
     }
     internal static System.Object GetRoomService(System.Object room) {
-      return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+      return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).GetRoomUserManager();
     }
     internal static void DisposeObject(System.Object disposable) {
       ((System.IDisposable) disposable).Dispose();

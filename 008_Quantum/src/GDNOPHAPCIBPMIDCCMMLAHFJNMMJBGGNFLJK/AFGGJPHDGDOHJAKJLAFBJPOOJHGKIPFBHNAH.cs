@@ -128,7 +128,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (parts.Length == 2)
             {
                 var botName = parts[0];
-                var pet = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
+                var pet = GetRoom().GetRoomUserManager().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
 
                 if (pet != null)
                 {

@@ -128,7 +128,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             }
             // The player is looked up by the stored name in the current room. If they are absent,
             // nothing happens.
-            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().GetRoomUserManager().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN());
             if (user == null) {
                 return false;
             }

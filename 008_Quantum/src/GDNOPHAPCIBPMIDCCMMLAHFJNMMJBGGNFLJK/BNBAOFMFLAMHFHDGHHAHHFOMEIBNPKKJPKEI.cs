@@ -143,7 +143,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			// The user is moved onto the item first, and only then is the user's state sent
 			// through the user manager.
 			GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(user, item, true);
-			GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
+			GetRoom().GetRoomUserManager().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
 			return true;
 		}
 		internal static void Initialize()
@@ -176,7 +176,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		}
 		internal static object GetUserManager(object e)
 		{
-			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetRoomUserManager();
 		}
 		internal static object GetUserByName(object e, object m)
 		{

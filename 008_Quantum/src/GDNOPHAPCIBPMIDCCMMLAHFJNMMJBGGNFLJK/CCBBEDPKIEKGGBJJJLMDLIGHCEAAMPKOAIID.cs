@@ -170,7 +170,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			{
 				// The user must resolve to a room user. If not, nothing is queued and the trigger
 				// reports failure.
-				if (this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(g.GetId()) == null) { return false; }
+				if (this.GetRoom().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(g.GetId()) == null) { return false; }
 				// Every new queued user restarts the countdown from the configured delay.
 				this.BCGJDGEJMGENEPBAHJACFLCLNDENEPFBLIHO(this.MJHNINFCLDCEKBGCNHNGHBKHJDELBGFBFAPO());
 				this.AHEGBJOHGILGEEBJGHAMJJKNDECDEMNPIFMG(true);
@@ -206,7 +206,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 				object gs = CCBBEDPKIEKGGBJJJLMDLIGHCEAAMPKOAIID.Dequeue(this._queue);
 				if (gs is PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI s)
 				{
-					FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI ss = this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(s.GetId());
+					FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI ss = this.GetRoom().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(s.GetId());
 					if (ss != null)
                     {
 						// The stored team string is parsed for every dequeued user. It is numeric

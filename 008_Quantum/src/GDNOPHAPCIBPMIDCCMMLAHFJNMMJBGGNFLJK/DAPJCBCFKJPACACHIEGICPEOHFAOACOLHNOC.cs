@@ -231,11 +231,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // stored in field 0.
             if (_botId > -1)
             {
-                GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO(_botId, out bot);
+                GetRoom().GetRoomUserManager().ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO(_botId, out bot);
             }
             if (bot == null)
             {
-                bot = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[0]);
+                bot = GetRoom().GetRoomUserManager().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[0]);
             }
             if (bot == null)
             {

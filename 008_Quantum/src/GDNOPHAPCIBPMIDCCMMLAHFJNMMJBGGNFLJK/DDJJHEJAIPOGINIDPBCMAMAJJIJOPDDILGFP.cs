@@ -152,7 +152,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             // Opens a 0.1 window from the current time during which further runs are ignored.
             this.nextRunTime = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetUnixTimestamp() + 0.1;
             List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH> updates = new List<NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH>(0);
-            List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
+            List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = this.GetRoom().GetRoomUserManager().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL();
             foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF selectedItem in this.LDFDNMEHHDDGPDMDIGGIJJMOEDKHNPDLCFGH().Values)
             {
                 // Items removed from the room since selection are skipped, but they stay in the

@@ -219,7 +219,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                 ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN)GetClientManager((object)GetRoom())).ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO(targetId, out target);
 
             if (target == null)
-                target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetClientByName((object)GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[0]);
+                target = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetClientByName((object)GetRoom().GetRoomUserManager(), ((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[0]);
 
             if (target == null)
                 return false;
@@ -329,7 +329,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
         internal static object GetClientManager(object source)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)source).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)source).GetRoomUserManager();
         }
 
         internal static object GetClientByName(object manager, object name)

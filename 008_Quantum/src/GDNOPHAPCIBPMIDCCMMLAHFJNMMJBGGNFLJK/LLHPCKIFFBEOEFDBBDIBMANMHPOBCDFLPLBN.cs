@@ -236,7 +236,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 // The room must still resolve this player to a user; otherwise the trigger fails
                 // for this player and nothing is queued.
-                if (GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
+                if (GetRoom().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
                 {
                     return false;
                 }
@@ -302,7 +302,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
                     // The user is resolved again at send time; players who left between trigger
                     // and flush are skipped rather than failing the whole batch.
-                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
                     if (user == null)
                     {
                         continue;

@@ -157,7 +157,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
                 }
 
                 bool flag = false;
-                foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+                foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in GetRoom().GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                 {
                     // The item under this visitor, looked up in this room; null when they are not
                     // on any item.

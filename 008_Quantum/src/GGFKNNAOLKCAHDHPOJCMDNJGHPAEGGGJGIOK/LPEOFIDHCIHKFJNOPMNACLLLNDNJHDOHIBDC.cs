@@ -126,7 +126,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
             if (!int.TryParse(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), out expected)) { return false; }
             // The id comes from the trigger object, not from the linked item, so whichever object
             // the event names is the one tested.
-            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI found = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)Lookup(this.GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ReadId(trigger));
+            BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI found = (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)Lookup(this.GetRoom().GetRoomUserManager(), ReadId(trigger));
             if (found == null) { return false; }
             // This is an exact equality test. For example, a setting of "3" matches only a value
             // of 3, not 4 or above.

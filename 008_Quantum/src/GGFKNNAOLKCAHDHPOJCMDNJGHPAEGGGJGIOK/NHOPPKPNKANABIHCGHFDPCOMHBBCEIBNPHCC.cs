@@ -407,7 +407,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetUserManager(object room)
 		{
-			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -167,7 +167,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK
 				return false;
 			}
 			// The player must have an avatar in this room; a player outside it fails the check.
-			BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(habbo));
+			BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = GetRoom().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(habbo));
 			if (user == null)
 			{
 				return false;

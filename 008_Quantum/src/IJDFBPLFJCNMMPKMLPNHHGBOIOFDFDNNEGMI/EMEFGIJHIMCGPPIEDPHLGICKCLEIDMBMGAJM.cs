@@ -41,12 +41,12 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
             // If the player already has a user entry in this room, the request is dropped.
             // Repeating the steps below would send the layout again, fire entry events twice and
             // log a second visit row.
-            if (GetRoomUserByHabbo(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), habbo.GetId()) != null)
+            if (GetRoomUserByHabbo(room.GetRoomUserManager(), habbo.GetId()) != null)
                 return;
 
             // The room's user list decides whether the session may join. When it returns false,
             // nothing below runs, so no layout, quests or database row are produced.
-            if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session))
+            if (!room.GetRoomUserManager().MLKHLHCILECMKCEDJJGEBKLOPOBJDGIJHMFI(session))
                 return;
 
             // A pending task held by the player is signalled before the layout is sent. A null
@@ -297,7 +297,7 @@ namespace IJDFBPLFJCNMMPKMLPNHHGBOIOFDFDNNEGMI
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUserManager(object room)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -90,7 +90,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
         {
             // If any non-bot user with the guidetool permission is still in the room, the bot
             // stays off duty. The bot user is reset only after the last guide leaves.
-            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser in LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser in LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 if (roomUser.GetClient() == null)
                     continue;
@@ -185,7 +185,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
                 // in the room. If no guide is present, nothing is said.
                 if (answer.Length == 0)
                 {
-                    foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser in LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+                    foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI roomUser in LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                     {
                         if (roomUser.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK())
                             continue;

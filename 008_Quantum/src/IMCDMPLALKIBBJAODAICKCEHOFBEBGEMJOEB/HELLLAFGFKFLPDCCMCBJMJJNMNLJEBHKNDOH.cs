@@ -185,7 +185,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
                         }
                         else if (habboSettings.INPIPOKLAAHDLKOCJCKABBDBACEAHNAKGKJK() > 0)
                         {
-                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI followedUser = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habboSettings.INPIPOKLAAHDLKOCJCKABBDBACEAHNAKGKJK());
+                            FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI followedUser = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habboSettings.INPIPOKLAAHDLKOCJCKABBDBACEAHNAKGKJK());
                             // If the followed guest is no longer in the room, the follow id is
                             // reset to 0 and the bot's movement is stopped.
                             if (followedUser == null)

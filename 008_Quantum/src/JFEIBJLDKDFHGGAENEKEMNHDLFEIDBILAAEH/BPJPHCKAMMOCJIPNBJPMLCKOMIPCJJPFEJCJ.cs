@@ -464,7 +464,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
             if (user == null) {
                 // Physics moves pass no user, so the last kicker is looked up by id to credit
                 // wired events. The lookup can still return null.
-                user = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetUserByHabboId(this._room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA);
+                user = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetUserByHabboId(this._room.GetRoomUserManager(), ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA);
             }
             double newZ = GetTileHeight(this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), x, y);
             // Downward moves of any size are allowed; only a rise of more than 1.0 stops the ball.

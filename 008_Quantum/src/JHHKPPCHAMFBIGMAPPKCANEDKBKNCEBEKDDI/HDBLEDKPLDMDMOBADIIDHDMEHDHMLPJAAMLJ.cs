@@ -41,7 +41,7 @@ internal partial class HDBLEDKPLDMDMOBADIIDHDMEHDHMLPJAAMLJ : NJGKMHFDANBDHBJGBM
 
         // Looks up the floor item using a value taken from the caller's user object. If that
         // lookup finds nothing, the command ends without a message.
-        var floorItem = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+        var floorItem = m.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
         if (floorItem == null)
             return;
         // The parsed number is passed through as the last argument, together with a value taken

@@ -22,13 +22,13 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
                 return;
             }
 
-            var self = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habbo.GetId());
+            var self = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(habbo.GetId());
             if (self == null)
             {
                 return;
             }
 
-            var target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(targetId);
+            var target = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(targetId);
             if (target == null)
             {
                 return;
@@ -170,8 +170,8 @@ namespace KLPHLHANDNLKOCPKNLADMFBFMNAFDBBJCGBC
                 return;
             }
 
-            var self = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
-            var target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(targetId);
+            var self = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            var target = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(targetId);
             // Both users are looked up again and checked, because either may have left or changed
             // state during the walk.
             if (self == null || self.EPLDBFEGNJNNKDKMMCIGDDCLAOPDHKKLFLOD || target == null || target.EPLDBFEGNJNNKDKMMCIGDDCLAOPDHKKLFLOD)

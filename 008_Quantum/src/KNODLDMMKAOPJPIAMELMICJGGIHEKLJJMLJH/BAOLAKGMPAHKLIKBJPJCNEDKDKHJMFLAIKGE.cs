@@ -27,7 +27,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
 
             int id = m.PopInt();
             BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI pet;
-            if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(id, out pet))
+            if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC().GetRoomUserManager().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(id, out pet))
             {
                 // A pet found by number but lodged in another room is ignored rather than falling
                 // through to the player lookup, so a number that matches a pet never returns
@@ -89,7 +89,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUsers(object e)
         {
-            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

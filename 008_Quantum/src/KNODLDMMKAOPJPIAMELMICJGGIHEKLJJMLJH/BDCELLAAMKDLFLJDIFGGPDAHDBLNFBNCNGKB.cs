@@ -23,7 +23,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             int petId = packet.PopInt();
             // The packet id is looked up among the users of the current room only, so a pet
             // elsewhere cannot be changed.
-            if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(petId, out petUser))
+            if (!room.GetRoomUserManager().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(petId, out petUser))
             {
                 return;
             }

@@ -41,7 +41,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
 
     // If the first lookup misses, the item is fetched again through the direct getter. This path
     // never sends the linked-data reply.
-    FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI item =(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK .BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )GetItem ((object)((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK .LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )GetCurrentRoom ((object)session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO ())).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF (),itemId );
+    FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI item =(FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK .BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI )GetItem ((object)((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK .LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )GetCurrentRoom ((object)session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO ())).GetRoomUserManager (),itemId );
     if (item ==null )
     return ;
 
@@ -66,7 +66,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static bool IsInRoom (object habbo ){return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD .DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI )habbo ).MGFMJAKMKEEHJKDMPNFEFCGNNPKPEIGJJAJN ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRoomItemHandler (object room ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )room ).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF ();}[System.Runtime.CompilerServices.MethodImpl(
+        internal static object GetRoomItemHandler (object room ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )room ).GetRoomUserManager ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object GetCurrentRoom (object habbo ){return ((PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD .DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI )habbo ).INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -40,7 +40,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
                         {
                             return;
                         }
-                        if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(packet.PopInt(), out secondPlant))
+                        if (!room.GetRoomUserManager().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(packet.PopInt(), out secondPlant))
                         {
                             return;
                         }
@@ -123,11 +123,11 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             }
 
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI firstItem, secondItem;
-            if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(firstItemId, out firstItem))
+            if (!room.GetRoomUserManager().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(firstItemId, out firstItem))
             {
                 return;
             }
-            if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(secondItemId, out secondItem))
+            if (!room.GetRoomUserManager().LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH(secondItemId, out secondItem))
             {
                 return;
             }
@@ -282,7 +282,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
             secondItem.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.IJLGIGIBOGNMNDAGNEOKILKPEAMIMCFIOMMB = true;
             secondItem.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI.GONOGBKAEPCDBIHFFBIIIBIPEJAENMGKBLCK = IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.AIBDFAFLIINGEOEHLNLJNFIKIEEHFELMEDOI.HJGPAMAFHDMFGEOHALPBMPKLLGDHEHFMMLKP;
             // This runs after both plants have changed, so it sees the used state.
-            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEEKMAHMBFDLBCMEMGABMNJOJPBECEACEJLK();
+            room.GetRoomUserManager().BEEKMAHMBFDLBCMEMGABMNJOJPBECEACEJLK();
 
             // The partner user is null for a solo breed. The argument order (caller seed, partner
             // seed, then levels and level-ups) must match what the client expects.
@@ -332,7 +332,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomItemHandler(object room)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -36,7 +36,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     // The item is looked up in two places: first through the room's item handler, then through the
     // second lookup on the same handler. The handler returns early only when both lookups fail.
     if (!((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.HIIPPJAEGLLJKLLLDAKPFLMICOFFNAPFBJLN )GetRoomItemHandler ((object)room )).LKOIJOCAACPNMFJGFJALPGDINFIGPEBMCNEH (itemId,out item )
-        && !room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF ().ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO (itemId,out item ))
+        && !room.GetRoomUserManager ().ENCKCCNDBDJLIGNEKFNGMFAMGKDCILDCECLO (itemId,out item ))
     return ;
 
     // A lookup can report success and still give back null, so this is checked separately.
@@ -76,7 +76,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     if (item.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI !=null )
     {
     item.LOHPEFBCOKCLFELELOHOPCJJECOFODMCENNI .GONOGBKAEPCDBIHFFBIIIBIPEJAENMGKBLCK =IPOOCFJECBPNNLBEEMJCBLNCDNADLBIDIHEK.AIBDFAFLIINGEOEHLNLJNFIKIEEHFELMEDOI.Updated ;
-    room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF ().BEEKMAHMBFDLBCMEMGABMNJOJPBECEACEJLK ();
+    room.GetRoomUserManager ().BEEKMAHMBFDLBCMEMGABMNJOJPBECEACEJLK ();
     }
 }
 
@@ -97,7 +97,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SendComposer (object session ,object composer){((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN )session ).SendMessage ((BHLIFKPMGIBCNBFBFLKOBHBNNLNMEPJJCPLN.IIIFHNDENBHPCHJNJOGBGAKDHJHHAHOMILJK )composer );}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static object GetRoomItemHandler (object room ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )room ).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF ();}[System.Runtime.CompilerServices.MethodImpl(
+        internal static object GetRoomItemHandler (object room ){return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP )room ).GetRoomUserManager ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static int PopInt (object packet ){return ((OKPHMCHCCJOOKFJKLGABHBOKHHPGHJBFANGA.BKBHCHGJOGPMNOPCNMJFAMBGOKEDKCMHPPKM )packet ).PopInt ();}[System.Runtime.CompilerServices.MethodImpl(
       System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

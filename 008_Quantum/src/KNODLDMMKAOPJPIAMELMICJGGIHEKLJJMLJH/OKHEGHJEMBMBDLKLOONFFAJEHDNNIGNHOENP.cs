@@ -71,7 +71,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
 
             // The pet leaves the room only after both deletes have finished; it is removed by its
             // in-room id, with the kicked flag false.
-            RemoveBot(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), petUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, false);
+            RemoveBot(room.GetRoomUserManager(), petUser.MBCODCPICBKHMCHBMOHOBGKDIOLLBOFCPHOJ, false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -92,7 +92,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUserManager(object room)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -18,11 +18,11 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
          if (room == null || item == null) {
             return false;
          }
-         if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE < 1) {
+         if (room.GetRoomUserManager().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE < 1) {
             return false;
          }
          foreach (Point tile in tiles) {
-            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL()) {
+            foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in room.GetRoomUserManager().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL()) {
                if (user.GetClient() != null) {
                   // Distance below 2 means the user stands on the tile or right next to it. When
                   // the flag is set, the alternate pair of coordinates is used as the user's
@@ -39,7 +39,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
       [MethodImpl(MethodImplOptions.NoInlining)]
       public void EIDIEGBLKKBPNFFFPPNKMIEGKCIAOJIDLEDD(LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP room, LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF item, Point tile) {
          // An empty room returns before the tile lookup, so no trigger can fire.
-         if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE < 1) {
+         if (room.GetRoomUserManager().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE < 1) {
             return;
          }
          // The users are copied into a list before any trigger runs, so a trigger that changes who
@@ -100,7 +100,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
          message = message.Replace("%usuario%", userName);
          if (message.Contains("%usuariossala%")) {
             // Appending "" turns the count into a string.
-            message = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(message, "%usuariossala%", AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE + "");
+            message = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(message, "%usuariossala%", AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetRoomUserManager().HDBAKHADCMHFAGGLDJLMMFFGKNDBGHALDAKE + "");
          }
          if (bnl(message, "%onlines%")) {
             message = (string)AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL(message, "%onlines%", bmw(bmv(bmf())) + "");

@@ -82,7 +82,7 @@ namespace PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG
             }
 
             // The caller must be a user in this room. If not, the command stops without any reply.
-            user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
+            user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()));
             if (user == null)
                 return;
 
@@ -161,7 +161,7 @@ namespace PINBMDAEINJNBBHMNBBHAJBNEJLOKJHBOFDG
         internal static object GetClientByUsername(object clientManager, object username) { return ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO)clientManager).HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL((string)username); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRoomUserManager(object room) { return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(); }
+        internal static object GetRoomUserManager(object room) { return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetRoomUserManager(); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetHabbo(object client) { return ((KMNABDDPDNCCFCICNNAFLOIBGFNNGLPKCCKM.JCGGBLMADFKMEPBIELOGOOHIDIPODJKHENHN)client).FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(); }

@@ -144,7 +144,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomDetail(object room) => 
-            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).GetRoomUserManager();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetRoomId(object room) => 

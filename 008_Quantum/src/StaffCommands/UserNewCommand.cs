@@ -34,7 +34,7 @@ namespace StaffCommands
         {
             List<Habbo> newUsers = new List<Habbo>();
 
-            foreach (RoomUser roomUser in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            foreach (RoomUser roomUser in room.GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 // Users without a client are skipped, since the account details are read through
                 // the client.

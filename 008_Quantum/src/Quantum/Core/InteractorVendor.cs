@@ -35,7 +35,7 @@ namespace Quantum.Core
             }
 
             Room room = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
-            RoomUser user = room != null ? room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL) : null;
+            RoomUser user = room != null ? room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(item.GJBIKKGEAELFDJHIHDDFIAFGLOCPKEKNBFPL) : null;
             if (user != null)
             {
                 user.IGMIMEGCHLEGAPILHEJPNBCGGNHCBFCENAON();
@@ -64,7 +64,7 @@ namespace Quantum.Core
             }
 
             Room room = item.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD();
-            RoomUser user = room != null ? room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) : null;
+            RoomUser user = room != null ? room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) : null;
             if (user == null)
             {
                 return;

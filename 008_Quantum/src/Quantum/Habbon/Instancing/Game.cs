@@ -46,7 +46,7 @@ namespace Quantum.Habbon.Instancing
             if (Room == null)
                 return;
 
-            RoomUser User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+            RoomUser User = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
             if (User == null)
                 return;
 
@@ -59,7 +59,7 @@ namespace Quantum.Habbon.Instancing
                 return;
             }
 
-            RoomUser Bot = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NBCOMMBPPMPOOAMNHCHBJBDBDBMIOAOFIDBH());
+            RoomUser Bot = Room.GetRoomUserManager().AHAGNHKLEKJMCHKDEAODDFGNILJFMBHFIBEH(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NBCOMMBPPMPOOAMNHCHBJBDBDBMIOAOFIDBH());
             // The id must belong to a bot in this room; a missing user or a non-bot avatar ends
             // the event without telling the room.
             if (Bot == null || !Bot.IKCMLDDJHEHGIOIHKOHIILKJIKLLIPKEDCEM)

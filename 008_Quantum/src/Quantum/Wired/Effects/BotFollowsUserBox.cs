@@ -68,7 +68,7 @@ namespace Quantum.Wired.Effects {
             if (player == null)
                 return false;
 
-            RoomUser human = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
+            RoomUser human = Instance.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
             if (human == null)
                 return false;
 
@@ -80,7 +80,7 @@ namespace Quantum.Wired.Effects {
 
             string botName = parts[1];
 
-            RoomUser bot = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
+            RoomUser bot = Instance.GetRoomUserManager().BEOEJBBOODJIGMJAHAEGEBMFHLODCKNANLCK(botName);
             if (bot == null)
                 return false;
 

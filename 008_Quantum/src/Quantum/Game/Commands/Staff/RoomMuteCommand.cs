@@ -48,7 +48,7 @@ namespace Quantum.Game.Commands.Staff
 
             // Only users with a live client and loaded Habbo are whispered; bots or disconnected
             // entries would have no client to send to.
-            foreach (var avatar in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            foreach (var avatar in room.GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 if (avatar.GetClient() != null && avatar.GetClient().GetHabbo() != null)
                 {

@@ -32,7 +32,7 @@ namespace Quantum.Game.Commands.Staff
             {
                 room.RoomMuted = false;
 
-                foreach (var avatar in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+                foreach (var avatar in room.GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                 {
                     // Skips room entries without a client or Habbo, which cannot receive a
                     // whisper.

@@ -31,7 +31,7 @@ namespace Quantum.Game.Inventory.Commands
                 return;
             }
 
-            RoomUser TargetUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            RoomUser TargetUser = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (TargetUser == null)
             {
                 Session.BGKFNFBONJIHGNILILHHGMIDMPEJKIKGAHJB("¡Oops! El usuario no está en la sala.", 1);
@@ -56,7 +56,7 @@ namespace Quantum.Game.Inventory.Commands
                 return;
             }
 
-            RoomUser ThisUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            RoomUser ThisUser = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (ThisUser == null)
                 return;
 

@@ -32,7 +32,7 @@ namespace Quantum.Habbo.Commands.Items
             if (Room == null)
                 return;
 
-            if (Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null)
+            if (Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null)
                 return;
 
             // ExtraData must hold at least one comma; otherwise the user is whispered an error and

@@ -40,7 +40,7 @@ namespace Quantum.IO.Command.Commands
 
 			if (target == null || target.GetHabbo() == null)
 			{
-				userReference = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(args[1]);
+				userReference = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(args[1]);
 
 				if (userReference == null)
 				{
@@ -51,7 +51,7 @@ namespace Quantum.IO.Command.Commands
 			}
 			else
 			{
-				userReference = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+				userReference = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(target.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 			}
 
 			if (userReference == null)
@@ -77,7 +77,7 @@ namespace Quantum.IO.Command.Commands
 				}
 			}
 
-			RoomUser who = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+			RoomUser who = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 
 			if (who == null)
 			{

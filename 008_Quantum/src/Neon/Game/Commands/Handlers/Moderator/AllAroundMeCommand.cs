@@ -16,11 +16,11 @@ namespace Neon.Game.Commands.Handlers.Moderator
         {
             // The caller's own room user is the target; if the caller has no user in this room
             // there is nothing to gather around, so the command does nothing.
-            RoomUser selected = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            RoomUser selected = m.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (selected == null)
                 return;
 
-            foreach (RoomUser c in m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+            foreach (RoomUser c in m.GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
             {
                 // Skip the caller so they are not sent walking to their own tile.
                 if (e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId() == c.CIMIDJMENKHLFFCIAMKPDKPHMHGFOCPHNJFP)

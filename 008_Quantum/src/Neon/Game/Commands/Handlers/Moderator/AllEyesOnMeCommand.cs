@@ -16,13 +16,13 @@ namespace Neon.Game.Commands.Handlers.Moderator
 
         public void Execute(GameClient e, Room m, string[] o)
         {
-            RoomUser s = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            RoomUser s = m.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (s == null)
                 return;
 
             // Iterates over a copy of the user list, so changes to the room's users during the
             // loop do not disturb the enumeration.
-            foreach (RoomUser c in m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE().ToList())
+            foreach (RoomUser c in m.GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE().ToList())
             {
                 if (c == null)
                     continue;

@@ -15,7 +15,7 @@ namespace Neon.Game.Commands.Handlers.Moderator
         public void Execute(GameClient e, Room m, string[] o)
         {
             // Without a room user for the caller there are no coordinates to report.
-            RoomUser room = m.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            RoomUser room = m.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(e.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (room == null)
                 return;
 

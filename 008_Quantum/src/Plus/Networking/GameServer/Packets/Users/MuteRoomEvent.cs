@@ -33,7 +33,7 @@ namespace Plus.Networking.GameServer.Packets.Users
             {
                 // The flag is flipped, not set. Two packets in a row leave the room as it was.
                 room.RoomMuted = !room.RoomMuted;
-                foreach (RoomUser user in room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
+                foreach (RoomUser user in room.GetRoomUserManager().BNPMMDDEIMIAHEOGFIGIHOOPPKMOCKEJHIPE())
                 {
                     // Entries without a connected client, or null entries, are skipped instead of
                     // being whispered to.

@@ -58,7 +58,7 @@ namespace Quantum.Communication.Packets.Incoming.Misc
                     return;
                 }
 
-                RoomUser user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+                RoomUser user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
                 if (user == null)
                 {
                     return;
@@ -78,7 +78,7 @@ namespace Quantum.Communication.Packets.Incoming.Misc
 
                 // The target must be a user in the sender's current room. A target found by id but
                 // standing elsewhere is ignored.
-                RoomUser targetUser = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(target.GetId());
+                RoomUser targetUser = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(target.GetId());
                 if (targetUser == null)
                 {
                     return;

@@ -40,7 +40,7 @@ namespace Quantum.Communication.Packets.Incoming.Moderation
             // The owner counts as present only if a user in the loaded room matches the stored
             // owner name. For example, an owner elsewhere in the hotel while the room stays loaded
             // is reported absent.
-            session.SendPacket(new ModeratorRoomInfoComposer(data, room != null && GetRoomUserByHabbo(room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF(), data.KIJLFFMOCJGBJMNIFHNGEMINOKJHGOMKODDC) != null));
+            session.SendPacket(new ModeratorRoomInfoComposer(data, room != null && GetRoomUserByHabbo(room.GetRoomUserManager(), data.KIJLFFMOCJGBJMNIFHNGEMINOKJHGOMKODDC) != null));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

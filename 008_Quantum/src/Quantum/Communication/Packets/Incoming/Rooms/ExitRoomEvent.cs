@@ -11,7 +11,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
         public void Parse(GameClient session, ClientPacket packet)
         {
             // The room the user is in lets it go through its room user manager, with the leave packet.
-            session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()?.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()?.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DOODHJEALMLHICOELBHDBLCNKEIJENLLNLFJ(session, true);
+            session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO()?.INDNPMJKEKBABGBPOMGGGAJFCHNOFKHDEOLC()?.GetRoomUserManager().DOODHJEALMLHICOELBHDBLCNKEIJENLLNLFJ(session, true);
         }
     }
 }

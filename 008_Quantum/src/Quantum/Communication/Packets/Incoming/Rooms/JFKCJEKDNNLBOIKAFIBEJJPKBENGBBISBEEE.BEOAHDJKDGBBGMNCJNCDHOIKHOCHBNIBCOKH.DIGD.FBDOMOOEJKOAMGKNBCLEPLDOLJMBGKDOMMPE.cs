@@ -28,7 +28,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
             // The mute is cleared by user id in the database, but the live mute is only cleared
             // for a user currently present in this room; an absent user returns here before any
             // update.
-            RoomUser target = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(userId));
+            RoomUser target = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.JEPIINEKOELEHONPLFGEKFKGAJGLDKKHCCEK(userId));
             if (target == null)
                 return;
 
@@ -80,12 +80,12 @@ namespace Quantum.Communication.Packets.Incoming.Rooms
             if (!QuantumEnvironment.GetGame().GetRoomManager().FBOGOMKGAMPBFCNNLCECHJMDLAMKJLILPOBA(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().BGJOEIGAJPEKCFNLHFGIPHHCELDPIKINBAEA(), out room))
                 return;
 
-            RoomUser user = room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            RoomUser user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
             if (user == null)
                 return;
 
             RoomUser pet = null;
-            if (!room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TryGetPet(Packet.PopInt(), out pet))
+            if (!room.GetRoomUserManager().TryGetPet(Packet.PopInt(), out pet))
                 return;
 
             // Pet must be within two tiles on both axes; mod_tool holders skip the distance check.

@@ -174,7 +174,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             // them.
             if (!_queue.Contains(player))
             {
-                RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
+                RoomUser user = Instance.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
                 
                 if (user == null)
                     return false;
@@ -214,7 +214,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             if (room == null)
                 return;
 
-            RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
+            RoomUser user = Instance.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId());
             
             if (user == null)
                 return;
@@ -321,7 +321,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
                 room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().OAGHLADGONCFLEIFMPMDMDENGJKAFEHIABBF(HLHPKMPGCAHNNBFIEJKBJEFPFPKDGMMKJOAP.TriggerWalkOnFurni, new object[] { user.GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO(), landed, true });
             }
 
-            room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
+            room.GetRoomUserManager().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);
         }
     }
 }

@@ -394,7 +394,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			// map.
 			foreach (RoomUser user in users)
 			{
-				RoomUserManager userManager = this.GetInstance().JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+				RoomUserManager userManager = this.GetInstance().GetRoomUserManager();
 				if (userManager != null)
 				{
 					userManager.DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, true, null);

@@ -66,7 +66,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
                 return true;
             }
 
-            if (this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
+            if (this.Instance.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(player.GetId()) == null)
             {
                 return false;
             }
@@ -121,7 +121,7 @@ namespace SydedexEmulator.Game.Items.Wired.Effects
                         continue;
                     }
 
-                    this.Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().KGGOPOCEALDGJJILKNFHHJPGMBEHEIHEKOFE(player.GetClient(), true);
+                    this.Instance.GetRoomUserManager().KGGOPOCEALDGJJILKNFHHJPGMBEHEIHEKOFE(player.GetClient(), true);
                 }
             }
 

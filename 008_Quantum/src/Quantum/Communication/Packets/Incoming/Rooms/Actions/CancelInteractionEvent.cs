@@ -24,7 +24,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Actions
             if (room == null)
                 return;
             // Stops when the player is no longer in the room, so no teleport is touched.
-            if (room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null)
+            if (room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()) == null)
                 return;
             foreach (Item item in room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().HAKMELLNCNOLDCPJAPOKICJDPKJKELAINDII(InteractionType.Teleport))
             {

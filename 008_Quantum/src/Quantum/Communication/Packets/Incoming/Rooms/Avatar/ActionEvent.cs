@@ -45,7 +45,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 return;
             }
 
-            User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            User = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 
             if (User == null)
             {
@@ -71,7 +71,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 User.ELAILNGMMNIDKCKFEALKPGMCLNDGJAIENHLO = 0;
             }
 
-            if (Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HasListeners(User, 3))
+            if (Room.GetRoomUserManager().HasListeners(User, 3))
             {
                 QuantumEnvironment.GetGame().GetQuestManager().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(Session, QuestType.TrackedAction, Id, "");
             }
@@ -99,11 +99,11 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 Room.SendMessage(new SleepComposer(User, true), false);
             }
 
-            Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 3, QuestType.AvatarAction, Id, "");
+            Room.GetRoomUserManager().TriggerEvent(User, 3, QuestType.AvatarAction, Id, "");
 
             // Actions of the same kind in the last 5000 units; a group event needs at least two,
             // e.g. two users waving inside that window give Count 2.
-            int Count = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().CountRecentActions((AvatarAction)Id, 5000);
+            int Count = Room.GetRoomUserManager().CountRecentActions((AvatarAction)Id, 5000);
 
             if (Count < 2)
             {
@@ -111,7 +111,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
             }
 
             // The action id travels as a string, while the count goes as the numeric argument.
-            Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 14, QuestType.GroupAction, Count, Id.ToString());
+            Room.GetRoomUserManager().TriggerEvent(User, 14, QuestType.GroupAction, Count, Id.ToString());
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -32,7 +32,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 return;
             }
 
-            User = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
+            User = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId());
 
             if (User == null)
             {
@@ -60,12 +60,12 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Avatar
                 }
             }
 
-            if (Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().HasListeners(User, 3))
+            if (Room.GetRoomUserManager().HasListeners(User, 3))
             {
                 QuantumEnvironment.GetGame().GetQuestManager().LMNCINKHBBOCJIOJMCOFHNKOLNFCJCEIJHOH(Session, QuestType.TrackedSign, Id, "");
             }
 
-            Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().TriggerEvent(User, 3, QuestType.AvatarSign, Id, "");
+            Room.GetRoomUserManager().TriggerEvent(User, 3, QuestType.AvatarSign, Id, "");
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

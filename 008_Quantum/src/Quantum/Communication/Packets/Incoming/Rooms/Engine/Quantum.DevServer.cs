@@ -91,7 +91,7 @@ namespace Quantum.Communication.Packets.Incoming.Rooms.Engine
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomUserManager(object room)
         {
-            return ((Room)room).JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF();
+            return ((Room)room).GetRoomUserManager();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

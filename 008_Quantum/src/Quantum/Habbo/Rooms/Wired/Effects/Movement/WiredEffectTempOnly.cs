@@ -55,7 +55,7 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
             if (player == null) {
                 return false;
             }
-            RoomUser user = Instance.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(player));
+            RoomUser user = Instance.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(GetHabboId(player));
             if (user == null) {
                 return false;
             }

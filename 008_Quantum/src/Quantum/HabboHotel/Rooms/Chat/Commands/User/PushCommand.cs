@@ -40,7 +40,7 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Execute(GameClient Session, Room Room, string[] Params)
         {
-            RoomUser ThisUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+            RoomUser ThisUser = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Session.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
             if (ThisUser == null)
             {
                 return;
@@ -63,13 +63,13 @@ namespace Quantum.HabboHotel.Rooms.Chat.Commands.User
                 GameClient TargetClient = QuantumEnvironment.GetGame().GetClientManager().HJOONGDCEBFPDIDDKKAINECCFBIOIJEJOOAL(Params[1]);
                 if (TargetClient != null)
                 {
-                    TargetUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
+                    TargetUser = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(TargetClient.FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().NEOOMLAKMKOKJOPILNINHLGBNHFNCMOHIIAL());
                 }
                 else
                 {
                     // Used when no online client has this name. A user found this way skips the
                     // teleport check below.
-                    TargetUser = Room.JDJDPHCIMIPIPNLFJKMCFIGDGFDLKOMCEAAF().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Params[1]);
+                    TargetUser = Room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(Params[1]);
                     if (TargetUser == null)
                     {
                         // Nothing is whispered when this lookup fails.
