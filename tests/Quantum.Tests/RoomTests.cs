@@ -130,7 +130,7 @@ namespace Quantum.Tests
                 Assert.Equal("p2roomload", room.CNPPMPADGDHJMGOMPMLNEJFFDIAEFICBMMNH);
                 Assert.NotNull(item);
                 Assert.Equal(new Point(1, 0), new Point(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()));
-                Assert.Contains(item, room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(1, 0));
+                Assert.Contains(item, room.GetGameMap().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(1, 0));
             });
         }
 
@@ -234,7 +234,7 @@ namespace Quantum.Tests
         {
             InRoom("p2roomtick", false, (room, item, session, client) =>
             {
-                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF bottle = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(4, 0).Single();
+                LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF bottle = room.GetGameMap().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(4, 0).Single();
                 bottle.KMIMJJPHKNHFBLKHJNANCHLPLPICGFMLOLHE(true);
                 for (int i = 0; i < 40 && bottle.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "-1"; i++)
                     Thread.Sleep(50);

@@ -132,7 +132,7 @@ namespace Quantum.Tests
         public void ASquareLeftOfTheGridHasTheFallbackHeight()
         {
             InRoom(Port, "wov_height", (owner, ownerId, visitor, visitorId, room) =>
-                Assert.Equal(0.01, room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(new Point(-1, 0))));
+                Assert.Equal(0.01, room.GetGameMap().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(new Point(-1, 0))));
         }
     }
 }

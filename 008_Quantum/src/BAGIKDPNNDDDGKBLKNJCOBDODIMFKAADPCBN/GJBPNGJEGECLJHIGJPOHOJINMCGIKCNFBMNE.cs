@@ -41,7 +41,7 @@ namespace BAGIKDPNNDDDGKBLKNJCOBDODIMFKAADPCBN
             // at the stacking height of its own tile.
             if (height == SnapToStackHeight)
             {
-                var gameMap = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+                var gameMap = room.GetGameMap();
                 // Other stack-tool items on the tile are left out of the list, so the helper is
                 // not counted when the height it snaps to is worked out.
                 List<FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF> tileItems =

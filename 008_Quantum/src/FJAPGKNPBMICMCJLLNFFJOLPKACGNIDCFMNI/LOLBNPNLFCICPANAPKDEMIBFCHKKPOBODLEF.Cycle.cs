@@ -79,7 +79,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             }
                             foreach (Point tile in this.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP())
                             {
-                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null || !this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(tile.X, tile.Y))
+                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() == null || !this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetGameMap().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(tile.X, tile.Y))
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "0";
                                     this.GFMHGNKLIJHCIIFNOKBPBDCHNNJJALPHPEBP(false, true);
@@ -246,7 +246,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                                                     // pending id. The local id is then cleared, so the
                                                     // user belongs to one item at a time.
                                                     SetItemValue((object)linkedItem, 2, true);
-                                                    UpdateUserMove((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), GetItemPosition(linkedItem), (object)Target);
+                                                    UpdateUserMove((object)this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetGameMap(), this.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), GetItemPosition(linkedItem), (object)Target);
                                                     Target.BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(linkedItem.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), GetItemNumber(linkedItem), linkedItem.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF());
                                                     Target.JNCOBLJBPEJKAHDPKNIEBPJDGPFBAHJFAFOP(linkedItem.PIGJIOPHBCJLGKIAABFPHADPBLDAAGNBOIAI, false, true);
                                                     linkedItem.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = "2";
@@ -687,7 +687,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
                             // passed, and the value must fit a byte.
                             if (this.BGJCCAEEKGMKLJFGFECOKNKFNMJFFAMDDJEJ <= 0)
                             {
-                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() != null && !CheckCoordinates(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD() != null && !CheckCoordinates(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetGameMap(), this.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), this.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO = this.HGFKAAHBOMLCFKGPCLDGGLLHEBMLOKDMKBDO == "1" ? "0" : "1";
                                     ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC)GetRoomFirstComponent(this.LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD()))?.AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(this);

@@ -41,7 +41,7 @@ namespace FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI
 
 		internal static object GetRoomFirstComponent(object room)
 		{
-			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetGameMap();
 		}
 
 		internal static object GetRoomSecondComponent(object room)

@@ -16,7 +16,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         /// frame and shows in stack traces.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object bcf(object e) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+        internal static object bcf(object e) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetGameMap();
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void bbo(object e, int m) => ((DHGIAPHCIAFICAKFHFBCBNPHLOBDEEFFHPPK.NCLAKKBGIGJBODHEOGGHDFCMLIOJPBFJMKFH)e).WriteInteger(m);

@@ -82,7 +82,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 foreach (Quantum.Pathfinding.GridPoint direction in Pathfinding.PathFinder.DiagonalMovePoints)
                                 {
                                     Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
+                                    if (!room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
@@ -111,7 +111,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     // The move is reported only when the room accepts it, and the
                                     // report carries the height read after the move. A refused
                                     // move still resets the countdown below.
-                                    if (room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(item, target.X, target.Y, room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(target)))
+                                    if (room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(item, target.X, target.Y, room.GetGameMap().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(target)))
                                     {
                                         list.Add(new BFINALAGOKINDNBMLDEGOEFLGAOIHDJOHMOD(oldX, oldY, oldZ, target.X, target.Y, item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF(), -1, -1, item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO));
                                     }
@@ -138,7 +138,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 foreach (Quantum.Pathfinding.GridPoint direction in Pathfinding.PathFinder.DiagonalMovePoints)
                                 {
                                     Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
+                                    if (!room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
@@ -158,7 +158,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                     // visitor was doing; it is then cleared.
                                     bool previous = user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK;
                                     user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL = false;
-                                    list.Add(room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK(user, target, -1, room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(target)));
+                                    list.Add(room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK(user, target, -1, room.GetGameMap().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(target)));
                                     user.DFIJDIMDDCAIJKMCJPBICAAPJOCAFMENHLLN = previous;
                                     user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK = false;
                                 }
@@ -194,7 +194,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 foreach (Quantum.Pathfinding.GridPoint direction in Pathfinding.PathFinder.DiagonalMovePoints)
                                 {
                                     Quantum.Pathfinding.GridPoint temp = new Quantum.Pathfinding.GridPoint(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN()) + direction;
-                                    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
+                                    if (!room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(temp.X, temp.GetY(), false))
                                     {
                                         continue;
                                     }
@@ -214,7 +214,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                                 {
                                     bool previous = user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK;
                                     user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL = false;
-                                    list.Add(room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK(user, target, -1, room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(target)));
+                                    list.Add(room.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().GKPILAOEOFHNOJEAPEJDCNCFDJDHBHFBBAAK(user, target, -1, room.GetGameMap().CGAJLJGMBJJHMIMAANAHFHIOPHDKJHHAHIFN(target)));
                                     user.DFIJDIMDDCAIJKMCJPBICAAPJOCAFMENHLLN = previous;
                                     user.FCLNFAHOLBEDBPNHFPJPICHEBCNOLOPKHLBK = false;
                                 }

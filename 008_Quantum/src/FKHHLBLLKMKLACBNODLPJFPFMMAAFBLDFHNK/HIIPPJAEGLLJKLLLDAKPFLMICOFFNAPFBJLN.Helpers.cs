@@ -120,7 +120,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static int GetRoomId(object roomUser) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)roomUser).RoomId;
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetRoom(object roomUser) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)roomUser).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+        internal static object GetRoom(object roomUser) => ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)roomUser).GetGameMap();
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetTileLocation(object tile, int x, int y, double z) => ((BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)tile).BKLMLNBLBKLDGFOJJOEAOKIDLHHPAPEBNCPN(x, y, z);
         [MethodImpl(MethodImplOptions.NoInlining)]

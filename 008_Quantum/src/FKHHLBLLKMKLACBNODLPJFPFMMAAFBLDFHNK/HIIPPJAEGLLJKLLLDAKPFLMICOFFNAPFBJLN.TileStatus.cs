@@ -52,13 +52,13 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                 double topHeight = -1;
                 if (o == null)
                 {
-                    o = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
+                    o = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetGameMap().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ);
                 }
 
                 // The new height is the tile height worked out from the same item list o. One is
                 // added when the first check is true and the second is false. Example: a tile
                 // height of 0.5 gives 1.5.
-                height = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, o) + ((e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH() && !e.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD()) ? 1 : 0);
+                height = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetGameMap().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ, o) + ((e.PKMHKFACBJLBAINLEJNPJIAEPPBEIPADJMOH() && !e.PIEEOGOMMJGJPICGKFHIJCBBCIEDLBILNGFD()) ? 1 : 0);
                 // The update flag is only raised when the height really changed, so a user
                 // standing still on a flat tile causes no update from this step.
                 if (height != e.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM)
@@ -130,7 +130,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                     List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> sittingUsers = new List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI>(0);
                                     foreach (Point point in item.FHIIEMMKMFKNIEIBBBFOJCFFIILABMFAAJMP())
                                     {
-                                        BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI tileUser = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(point);
+                                        BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI tileUser = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetGameMap().NFDMHFPBDNOKHCKEOOGMNMNPAOBHPIDIALOJ(point);
                                         if (tileUser == null || tileUser.FGANLMGBMGFJEPLJGBKCJCAICBLDGOAMLJKK())
                                         {
                                             break;
@@ -476,7 +476,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK{
                                         LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF linkedItem = AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().LACLABJJCJMDEOGLNNNEFIEBDGDJAPMMCDEJ(linkedItemId);
                                         if (linkedItem != null)
                                         {
-                                            AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(e, linkedItem, false);
+                                            AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetGameMap().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(e, linkedItem, false);
                                         }
                                     }
                                     else if (linkedRoomId != AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.RoomId)

@@ -41,7 +41,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 			// The check receives the current tile, the next tile and whether the next tile is the
 			// goal. A refusal leaves the avatar where it is, although the step has already been
 			// used up.
-			if (!this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MNKJPKAICMGJBKJHBGMEFHHCJEONFHMIHNFG(e, new Quantum.Pathfinding.GridPoint(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ), new Quantum.Pathfinding.GridPoint(nextX, nextY), e.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA == nextX && e.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD == nextY, e.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN, false))
+			if (!this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetGameMap().MNKJPKAICMGJBKJHBGMEFHHCJEONFHMIHNFG(e, new Quantum.Pathfinding.GridPoint(e.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK, e.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ), new Quantum.Pathfinding.GridPoint(nextX, nextY), e.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA == nextX && e.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD == nextY, e.BDNIGMHEDFNMHIAMBJKIDKBDJBGMFHJGLIJN, false))
 			{
 				return false;
 			}
@@ -61,7 +61,7 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
 				{
 					if (this.bjp(e))
 					{
-						if (this.blf(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), nextX, nextY))
+						if (this.blf(this.AHLOEBEOOKJPDIGEJONDAMFNLPNNJBBOPPAE.GetGameMap(), nextX, nextY))
 						{
 							this.blb(horse, "gst");
 							// A ridden pet whose value has reached zero or below stops the whole

@@ -33,10 +33,10 @@ namespace GAGIAGBGBCFABFFOMIBBJOOPKKGBIJCFBCPF
             }
 
             // If the tile check fails, nothing runs: no interaction and no trigger.
-            if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(position.X, position.Y, false)) return;
+            if (!room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(position.X, position.Y, false)) return;
 
             // Sorted in descending order, so the item with the highest key is handled first.
-            var stack = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(position.X, position.Y)
+            var stack = room.GetGameMap().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(position.X, position.Y)
                 .OrderByDescending(stacked => stacked.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF());
 
             // Only the first item is ever handled. Every path through the body ends in break or

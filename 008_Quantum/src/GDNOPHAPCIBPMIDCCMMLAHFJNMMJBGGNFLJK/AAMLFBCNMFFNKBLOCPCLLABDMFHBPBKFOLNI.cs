@@ -147,7 +147,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (player == null)
                 return false;
 
-            if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null)
+            if (GetRoom().GetGameMap() == null)
                 return false;
 
             // A player already waiting in the queue is not added again, so repeated triggers

@@ -180,19 +180,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             // then straight ahead. Straight ahead has the highest priority.
                             if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East)
                             {
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -202,7 +202,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading West, the tiles checked are: second coordinate +1,
                                 // first coordinate +1, second coordinate −1, then first coordinate
                                 // −1. Continuing West wins if that tile passes.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -210,11 +210,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -223,7 +223,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading North, the tiles checked are: first −1, second +1,
                                 // first +1, then second −1. Continuing North has the final say.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -270,7 +270,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -291,15 +291,15 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -309,7 +309,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading SouthEast, the tiles checked are: (+1,−1), (−1,−1),
                                 // (−1,+1), then (+1,+1). Continuing SouthEast is the last
                                 // override.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -321,7 +321,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -331,7 +331,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading SouthWest, the tiles checked are: (+1,+1), (+1,−1),
                                 // (−1,−1), then (−1,+1). Keeping SouthWest has the highest
                                 // priority.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -339,7 +339,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -370,7 +370,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -379,7 +379,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading West, the tiles checked are: second −1, first +1,
                                 // second +1, then first −1. Continuing West has the final say.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -391,7 +391,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -401,7 +401,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // When heading North, the tiles checked are: first +1, second +1,
                                 // first −1, then second −1. Continuing North has the highest
                                 // priority.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -409,11 +409,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -430,7 +430,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -443,19 +443,19 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthWest, the tiles checked are: (+1,−1), (+1,+1),
                                 // (−1,+1), then (−1,−1). Keeping NorthWest is the last override.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -466,11 +466,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // That is the reverse of the priority rule in the other branches.
                                 // If none of the four tiles passes, this entry is skipped. The
                                 // entries after this one still move this call.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                else if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                else if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -500,11 +500,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -518,11 +518,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -547,15 +547,15 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading East, the order is SE, S, SW, W, NW, N, NE, then E.
                                 // Each later tile overrides the earlier ones.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -575,7 +575,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen)))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -584,7 +584,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading West, the order is NW, N, NE, E, SE, S, SW, then W.
                                 // Continuing West wins if that tile passes.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -592,7 +592,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -600,7 +600,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -629,11 +629,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -645,11 +645,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -658,11 +658,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading South, the order is SW, W, NW, N, NE, E, SE, then
                                 // S. Continuing South wins when possible.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -670,11 +670,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -682,11 +682,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -695,7 +695,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthWest, the order is N, NE, E, SE, S, SW, W,
                                 // then NW. Keeping NorthWest is the last override.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -703,15 +703,15 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -734,11 +734,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 // in the order E, SE, S, SW, W, NW, N, NE. If none passes, the
                                 // entry is skipped and the loop goes on to the remaining
                                 // entries.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                else if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                else if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -754,7 +754,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                else if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -762,7 +762,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                else if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
+                                else if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -775,7 +775,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading SouthEast, the order is S, SW, W, NW, N, NE, E,
                                 // then SE. Continuing SouthEast has the final say.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen), dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
@@ -787,7 +787,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -795,15 +795,15 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -820,11 +820,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -858,7 +858,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen), dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -866,7 +866,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -874,11 +874,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -890,7 +890,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             else if (citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI == NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West)
                             {
                                 // When heading West, the order is SW, S, SE, E, NE, N, NW, then W.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -902,7 +902,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -910,7 +910,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -918,7 +918,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
@@ -931,11 +931,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -943,7 +943,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -951,7 +951,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -972,11 +972,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) + 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen), citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
@@ -984,11 +984,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -1001,11 +1001,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading NorthWest, the order is W, SW, S, SE, E, NE, N,
                                 // then NW.
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen)))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -1013,15 +1013,15 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -1029,7 +1029,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -1050,7 +1050,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -1058,7 +1058,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -1066,7 +1066,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthEast;
                                 }
@@ -1075,7 +1075,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             {
                                 // When heading SouthEast, the order is E, NE, N, NW, W, SW, S,
                                 // then SE.
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA()))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.East;
                                 }
@@ -1087,7 +1087,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.North;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), dpr(citizen) - 1, dpp(citizen) - 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), dpr(citizen) - 1, dpp(citizen) - 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.NorthWest;
                                 }
@@ -1095,7 +1095,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, dpp(citizen) + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }
@@ -1103,7 +1103,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.South;
                                 }
-                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (AENHFKOMDOELCJJKFJCDPBLMPIFDPLMEIOHL((object)GetRoom().GetGameMap(), citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() + 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthEast;
                                 }
@@ -1140,7 +1140,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.West;
                                 }
-                                if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
+                                if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(citizen.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD() - 1, citizen.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA() + 1))
                                 {
                                     citizen.NNBBJAHGCBAGJCPLFHNGOPHPHOAJDNOJBAEI = NIHKLFKIMLKGCEBEJIHDOBLEKJKNLPABFOLM.SouthWest;
                                 }

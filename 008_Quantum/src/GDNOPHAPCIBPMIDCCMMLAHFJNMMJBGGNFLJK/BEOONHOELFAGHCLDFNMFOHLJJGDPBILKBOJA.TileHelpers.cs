@@ -15,12 +15,12 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			height = 0.0;
 			// The whole check fails at once when this first test on (X, Y) fails. The height then
 			// stays 0.0 and neither loop runs.
-			if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(position.X, position.Y))
+			if (GetRoom().GetGameMap().BBLEKHHKFDKICFDDLONDDMHNCGBMHOIKFMFA(position.X, position.Y))
 			{
-				height = GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(position.X, position.Y);
+				height = GetRoom().GetGameMap().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(position.X, position.Y);
 				// The per-tile entries are all checked before the item list, so a blocking entry
 				// returns false before any item is examined.
-				foreach (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF current in GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(position))
+				foreach (FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF current in GetRoom().GetGameMap().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(position))
 				{
 					// Skip the entry whose identifier equals the one returned by
 					// NCDBKLBPMOENHIHOIIEIIOFAPKEBKCOFEBLF(), so that entry never blocks the tile
@@ -204,7 +204,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static object dps(object target)
 		{
-			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)target).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+			return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)target).GetGameMap();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

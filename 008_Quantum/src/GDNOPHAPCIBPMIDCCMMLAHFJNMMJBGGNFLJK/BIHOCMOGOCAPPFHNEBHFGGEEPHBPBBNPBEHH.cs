@@ -166,7 +166,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
             }
             // This is checked only after a present piece is found, so missing pieces are still
             // pruned even when this returns false.
-            if (GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null) {
+            if (GetRoom().GetGameMap() == null) {
                 return false;
             }
             user.BAMMHJHMIHDJJIABHBDGKFHILFLJFFGIDBFD(selected);

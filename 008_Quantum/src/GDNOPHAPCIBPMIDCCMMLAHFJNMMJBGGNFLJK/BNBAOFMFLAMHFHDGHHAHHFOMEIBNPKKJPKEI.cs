@@ -142,7 +142,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			}
 			// The user is moved onto the item first, and only then is the user's state sent
 			// through the user manager.
-			GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(user, item, true);
+			GetRoom().GetGameMap().GMBIFAMDKJOKFABLHNJBLKNNJNJMNIGIFGKI(user, item, true);
 			GetRoom().GetRoomUserManager().DANEIAKCFBGLKMEKBGHMCDGMMJODPEHNHNIG(user, false, null);
 			return true;
 		}
@@ -192,7 +192,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 		}
 		internal static object GetWiredHandler(object e)
 		{
-			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+			return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetGameMap();
 		}
 		
 		/// <summary>

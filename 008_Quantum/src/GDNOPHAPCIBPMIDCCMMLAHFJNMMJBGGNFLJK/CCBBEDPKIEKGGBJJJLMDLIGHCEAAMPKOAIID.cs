@@ -264,7 +264,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetRoomComponent(object e)
         {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)e).GetGameMap();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -188,14 +188,14 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
                             newPos = posArray[Quantum.Core.Util.RandomUtil.NextInclusive(0, posArray.Count - 1)];
                         }
                     }
-                    if (this.GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(newPos.X, newPos.Y, true))
+                    if (this.GetRoom().GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(newPos.X, newPos.Y, true))
                     {
-                        double newHeight = this.GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(newPos.X, newPos.Y);
+                        double newHeight = this.GetRoom().GetGameMap().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(newPos.X, newPos.Y);
                         bool canMove = true;
                         // Every other item on the target tile must have both flags set, or the
                         // move is cancelled. The landing height becomes the largest of the tile
                         // height and those items' values.
-                        foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other in this.GetRoom().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(newPos))
+                        foreach (LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other in this.GetRoom().GetGameMap().IAEKMDBHNDAEDGPGONDHOGNGJKGIPMOHECJB(newPos))
                         {
                             // Skips the moving item itself, so its current footprint does not
                             // block it.

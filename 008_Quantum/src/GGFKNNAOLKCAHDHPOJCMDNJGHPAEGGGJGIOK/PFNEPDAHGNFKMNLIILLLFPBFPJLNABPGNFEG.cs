@@ -52,7 +52,7 @@ namespace GGFKNNAOLKCAHDHPOJCMDNJGHPAEGGGJGIOK {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetGameMap(object room) {
-            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            return ((LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP) room).GetGameMap();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -139,7 +139,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
                 }
                 else
                 {
-                    System.Drawing.Point teleportTarget = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().HKBELNHBNBHHMGNDOJODINEDGFGOBCCNBPKH(false);
+                    System.Drawing.Point teleportTarget = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetGameMap().HKBELNHBNBHHMGNDOJODINEDGFGOBCCNBPKH(false);
                     // The effect is cleared and the state reset before the move, so the teleport
                     // branch can't fire again on the following tick.
                     GJAANGNBGLHMAFDHJGGNLDKLPJEHADGKBIPN().NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(0);
@@ -223,7 +223,7 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
                         }
                         else if (habboSettings.GLMEACFLILCCEMDCJPEGJBIGOCMLCODAFDLM() == 0)
                         {
-                            System.Drawing.Point p2 = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().HKBELNHBNBHHMGNDOJODINEDGFGOBCCNBPKH(false);
+                            System.Drawing.Point p2 = LMFEHLAOONECJGEKKEFIBNNNKMECNJAOLFBD().GetGameMap().HKBELNHBNBHHMGNDOJODINEDGFGOBCCNBPKH(false);
                             GJAANGNBGLHMAFDHJGGNLDKLPJEHADGKBIPN().FJNHBMFOELJAFJJLOKLJHDGPDLKDLCJOBGNJ(p2.X, p2.Y);
                         }
 

@@ -98,7 +98,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                     // afterwards.
                     if (!moving || user.IOLPIFHFIOMGNKBDAOJGAHIHGCMIDLOHABIL) {
                         Point target = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(user.KAADDNPDGHOPBCGDAKICGEJKMGINMLOFKECB, user.EGJDGAFNFMFLIBHFPBEHAMBMMKHPEGGFJFBC, user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
-                        if (!this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(target.X, target.Y, true)) {
+                        if (!this._room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(target.X, target.Y, true)) {
                             continue;
                         }
                         this.CDIAFDKHFIKBJNLMOANLGNEAFBDNODIKMMMP(ball, target.X, target.Y, user, true);
@@ -109,7 +109,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                     }
                     // A 2-node path means the avatar reached the ball in one step, and this is
                     // treated as a full-power kick.
-                    if (user.DLEOCLBFFBCHKJNEEDHIDMBFJNDCKBJDOFOK.Count == 2 && this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(inFront.X, inFront.Y, true)) {
+                    if (user.DLEOCLBFFBCHKJNEEDHIDMBFJNDCKBJDOFOK.Count == 2 && this._room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(inFront.X, inFront.Y, true)) {
                         ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF = user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC;
                         ball.NDIADAGOIIEEIAHEOJKIDBGOHJPJDJGPKNLL = ALKHFOOBODDDEDJPLLPKPCOPGJIDBNMBPJHP(ball, ball.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FABKBPAFODPIFFBHPFDHCPAAHENHIMNLIPBO, false, user.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC);
                         continue;
@@ -248,7 +248,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                 // the obstacle and not from the last free tile.
                 direction = InvertRotation(direction);
                 Point bounce = GetPointInFront(x, y, direction);
-                if (!this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(bounce.X, bounce.Y, true) || remaining <= 2) {
+                if (!this._room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(bounce.X, bounce.Y, true) || remaining <= 2) {
                     return steps;
                 }
                 remaining--;
@@ -287,7 +287,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                     Point next = GetPointInFront(ball.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), GetItemY(ball), ball.IKOCFDDLKKOKFIPCEIICBJNIAGHHNEKAFPOF);
                     // The collision check skips the ball's own id and looks only for items of the
                     // same interaction type, so a ball never collides with itself.
-                    FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other = this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GNMAJFDBEJMFAKIDIJNCONCMEGFBKIEBDJEA(next.X, next.Y, ball.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, ball.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB);
+                    FJAPGKNPBMICMCJLLNFFJOLPKACGNIDCFMNI.LOLBNPNLFCICPANAPKDEMIBFCHKKPOBODLEF other = this._room.GetGameMap().GNMAJFDBEJMFAKIDIJNCONCMEGFBKIEBDJEA(next.X, next.Y, ball.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO, ball.HEECGENFDLPNOEEPMDJLPGDEOEJMJGBHHGKC().FPLOECEPHHAEBPGNHNHGNJBGEKJNFGKLLJCB);
                     // On a collision the moving ball hands its direction, its steps left, its last
                     // kicker and its team to the ball it struck, then stops. It is pushed one tile
                     // backwards if that tile can be entered.
@@ -331,7 +331,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                                 next = FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.AMHBHPFEPMCNDLOLEDGNANNDOIKMHCLNAIHC.NJHAFPLNLLIMEJLDKOJMGHMIFKAPCDCLMNDH(GetItemX(ball), GetItemY(ball), direction);
                             }
                         }
-                        if (this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(next.X, next.Y, true)) {
+                        if (this._room.GetGameMap().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC(next.X, next.Y, true)) {
                             this.CDIAFDKHFIKBJNLMOANLGNEAFBDNODIKMMMP(ball, next.X, next.Y, null, false);
                         } else {
                             ball.NDIADAGOIIEEIAHEOJKIDBGOHJPJDJGPKNLL = 0;
@@ -466,7 +466,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
                 // wired events. The lookup can still return null.
                 user = (FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI)GetUserByHabboId(this._room.GetRoomUserManager(), ball.EGFFEOMCIGMNAKPEIOOAHINDLGKAIKGIMKIA);
             }
-            double newZ = GetTileHeight(this._room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK(), x, y);
+            double newZ = GetTileHeight(this._room.GetGameMap(), x, y);
             // Downward moves of any size are allowed; only a rise of more than 1.0 stops the ball.
             if (newZ - GetItemZ(ball) > 1d) {
                 return;
@@ -540,7 +540,7 @@ namespace JFEIBJLDKDFHGGAENEKEMNHDLFEIDBILAAEH {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Object GetGameMap(Object room) {
-            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK();
+            return ((FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP)room).GetGameMap();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

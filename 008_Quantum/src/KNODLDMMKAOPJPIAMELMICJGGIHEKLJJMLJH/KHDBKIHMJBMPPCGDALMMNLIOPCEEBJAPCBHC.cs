@@ -47,13 +47,13 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
     int newY =PopInt ((object)packet );
     // Height is taken from the target tile before the tile is validated. It is only stored once
     // the tile check below has passed.
-    double height =room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK ().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD (newX ,newY );
+    double height =room.GetGameMap ().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD (newX ,newY );
     // Rotation comes after x and y in the packet, so these reads must stay in this order.
     int rotation =packet.PopInt ();
 
     // When the target tile is rejected, the item is still flagged and the client gets composer
     // code 4. Neither the position nor the rotation changes.
-    if (!room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK ().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC (newX ,newY ,true ))
+    if (!room.GetGameMap ().JLPNCCPENALDJJIMCMFHMHINMHCNGFHAFKPC (newX ,newY ,true ))
     {
     item.KLLFKMMBNKHKEAHHLOPDLNIOJJALIBMNFLLH =true ;
     session.SendMessage (new LLLABHGKGKFCHJDGFPAJHDAKPJFOJFCKHKOO.CIKMMKCDLBNGIGONEICBIPJJLEJIKCPFCAMK (4 ));
@@ -62,7 +62,7 @@ namespace KNODLDMMKAOPJPIAMELMICJGGIHEKLJJMLJH
 
     // The map has to be moved using the item's current coordinate, before x and y are overwritten
     // below. If the order were swapped, the old tile would stay occupied.
-    MoveItemOnMap ((object)room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK (),item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN (),new Point (newX ,newY ),(object)item );
+    MoveItemOnMap ((object)room.GetGameMap (),item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN (),new Point (newX ,newY ),(object)item );
     // Both rotation fields get the same value.
     item.EHEEKGAMJLBHDIJCBPAFGDCOEAMGGFHMMMHM =rotation ;
     item.NIMBHHEOMCGOBBPCOIBIINNKCBFGIEGHNIKC =rotation ;

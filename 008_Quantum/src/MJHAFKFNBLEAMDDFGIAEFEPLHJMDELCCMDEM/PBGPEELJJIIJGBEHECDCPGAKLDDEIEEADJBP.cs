@@ -44,7 +44,7 @@ namespace MJHAFKFNBLEAMDDFGIAEFEPLHJMDELCCMDEM {
          }
          // The users are copied into a list before any trigger runs, so a trigger that changes who
          // is on the tile cannot disturb this loop.
-         List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(tile).ToList();
+         List<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> users = room.GetGameMap().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(tile).ToList();
          foreach (BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user in users) {
             int x = user.BHEAPHJBIJKLCDJDNHKHDFBCIMAEBIKCJGKL ? user.KAADDNPDGHOPBCGDAKICGEJKMGINMLOFKECB : user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK;
             // Distance must be 0, so only users standing exactly on the tile count, not

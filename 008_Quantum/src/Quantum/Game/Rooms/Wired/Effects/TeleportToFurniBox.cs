@@ -164,7 +164,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             if (player == null)
                 return false;
 
-            if (Instance.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK() == null)
+            if (Instance.GetGameMap() == null)
                 return false;
 
             if (player.KLLCOINIPCMIMIKCDLEDJAFCCCHCABIAKPPH())
@@ -250,7 +250,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             
             foreach (Point position in positions)
             {
-                if (room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(position.X, position.Y))
+                if (room.GetGameMap().AOLLDCFKIAOLPJKELFOEGBHIMAMIMEGDEGHK(position.X, position.Y))
                     continue;
                 
                 // Once one free tile has been found, each later free tile stops the scan with even
@@ -269,7 +269,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
                 target = positions[RandomUtil.NextInclusive(0, positions.Count - 1)];
             }
 
-            room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), target, user);
+            room.GetGameMap().GCKAFKMPIOBCMLKIKFEOBIAMEKPPJNOOCFHN(user.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN(), target, user);
 
             // Restores the effect stored in Execute. Both sides test Delay > 0, so changing Delay
             // while players are queued can skip the restore or leave effect 4 on.
@@ -286,7 +286,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
             user.KFIKKNBCIOJPMPMFKCGOKEHDDNCOGDAIOOLO = false;
             user.NFJMHEEANDGIPKONFDCPGPLGMNNNIGFPBJJK = target.X;
             user.JAEEEHGCDNKDGMNKAMMOECALDLIFBGDPCIKJ = target.Y;
-            user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(target.X, target.Y);
+            user.LPHNPOELLOJGBJOCBJPNGDPJACBIAHGCHLPM = room.GetGameMap().MABIMLMGNEFMDAEIFHNBGPKPEGIDICAEPHGD(target.X, target.Y);
             user.GALLIFNDIAMNDJNKAGENHJMJMGABADHAONFA = target.X;
             user.IGOPLDCKMKAMKADCLPJGPNOINBJICKKENMGD = target.Y;
             user.PBHCAEMALMNKOOOODEFNFNABFBNKNIBNBEMH = false;
@@ -314,7 +314,7 @@ namespace Quantum.Game.Rooms.Wired.Effects
 
             // This runs after CurrentItemId has been reset, so a user landing on the same
             // furniture gets walk-on again but not walk-off.
-            if (room.GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().NDIKIKMAHJMNBLAOAPFHCODOMBHJDFFBKIAK(user, target, out Item landed))
+            if (room.GetGameMap().NDIKIKMAHJMNBLAOAPFHCODOMBHJDFFBKIAK(user, target, out Item landed))
             {
                 user.CurrentItemId = landed.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO;
                 landed.UserWalksOnFurni(user);

@@ -343,7 +343,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 			{
 				// The map is refreshed so tiles under the gate follow its new open or closed
 				// state.
-				this.GetInstance().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(item);
+				this.GetInstance().GetGameMap().AJNNPIAMIEAMPECEPEINNNJDFAHGONOMBAJN(item);
 				return true;
 			}
 
@@ -381,7 +381,7 @@ namespace Quantum.Items.Wired.Boxes.Effects
 
 			// Users and the slide start point are taken before the move, while the item still sits
 			// at its old tile.
-			List<RoomUser> users = this.GetInstance().GIDIGAFIODKLAAKLDCJEJELJNBHEEAPMJEEK().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
+			List<RoomUser> users = this.GetInstance().GetGameMap().ADCIHAEECEDDJINDDCGPFMEEFKLFBJFDKOKL(item.AICPFFMGBFBCAHCMBGIFCKNEKBFEIOGGEABN());
 			SlideObjectBundleComposer composer = new SlideObjectBundleComposer(item.KGGBNHCKIODFHKBCOHLINDFGOGKEMOKNAHOD(), item.JFOEMNHKIFJMABODHBLMOOBHKCCEAMDHDGNA(), item.GDDLPHAIMNOIDINFAJMMNOELHLLEFIKNGFIF(), x, y, z, 0, 0, item.LCHLOPFIMBPHJOOECDGGPMKNCMLJDCIBMFNO);
 
 			if (this.GetInstance().PFCKCPKJFNEPJJEMJNNJKGEJJEBMBEOPDFJO().CHIECBMJMMLICLFOOENJDPNENNMLMGBOILBM(item, x, y, z))
