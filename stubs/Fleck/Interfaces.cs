@@ -1,4 +1,4 @@
-// Stand-in for the Fleck WebSocket server: the connection contract 008_Quantum uses.
+// Stand-in for the Fleck WebSocket server: the connection contract Quantum uses.
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows console API that 008_Quantum's Program imports from kernel32
+ * Stand-in for the Windows console API that Quantum's Program imports from kernel32
  * (SetConsoleCtrlHandler), mapped to this library by Mono's dllmap in Quantum.exe.config.
  *
  * Closing the terminal sends SIGHUP; it is reported to the registered handler as the console

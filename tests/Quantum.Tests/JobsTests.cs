@@ -135,7 +135,7 @@ namespace Quantum.Tests
         {
             // The server as it is run: its build output in a directory of its own, whose settings
             // listen on this class's port, with a terminal for its prompt (the prompt reads keys).
-            string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(JobsTests).Assembly.Location), "../../../../008_Quantum/bin/Debug"));
+            string bin = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(JobsTests).Assembly.Location), "../../../../Quantum/bin/Debug"));
             string dir = Path.Combine(Path.GetTempPath(), Unique("quantum"));
             foreach (string file in Directory.GetFiles(bin, "*", SearchOption.AllDirectories))
             {
