@@ -162,7 +162,8 @@ namespace Quantum.Tests
             {
                 QuantumEnvironment.GetSettingsManager().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("rentablespaces_minutes", "0");
                 Rent(visitor, visitorId, spaceId);
-                for (int i = 0; i < 50 && room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(spaceId) != null; i++)
+                // The cycle takes the rental from the space first and deletes its row after.
+                for (int i = 0; i < 50 && (room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(spaceId) != null || Scalar(db, "SELECT COUNT(*) FROM `room_rentable_spaces` WHERE `item_id` = " + spaceId) != 0); i++)
                     Thread.Sleep(100);
                 Assert.Null(room.ICGIDKOKKGHBMPCBGGNFKJBNJGKLPOBAGAGP().GJMFJMNOEGIPDIPDLKLDBADODAPCKNEGMFGE(spaceId));
                 Assert.Equal(0, Scalar(db, "SELECT COUNT(*) FROM `room_rentable_spaces` WHERE `item_id` = " + spaceId));
