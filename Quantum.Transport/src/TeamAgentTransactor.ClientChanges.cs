@@ -64,6 +64,9 @@ namespace Quantum.Transport
                 catch
                 {
                 }
+                // With processing stopped no pass sets it again, so the drain ends any wait for the
+                // queued changes.
+                ClientPendingChangesProcessingClear.Set();
             }
             // Leaving offline mode clears the flag only; teardown of the hub connection happens
             // only when online.
