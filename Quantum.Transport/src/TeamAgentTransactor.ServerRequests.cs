@@ -208,6 +208,7 @@ namespace Quantum.Transport
 					else
 						ClientPendingChangeSetProcessor?.Change(100, -1);
 				}
+				return true;
 			}
 			catch (ChangeSetRejectedException e)
 			{

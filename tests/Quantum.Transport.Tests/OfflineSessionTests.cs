@@ -43,6 +43,16 @@ namespace Quantum.Transport.Tests
         }
 
         [Fact]
+        public async Task AChangeSetThatIsQueuedIsReportedAsSent()
+        {
+            var (_, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { AdminIds = new[] { PersonId } });
+
+            await agent.StartOfflineSessionAsync(tryToReconnect: false);
+
+            Assert.True(await agent.SendChangeSetAsync(CreateItem(Guid.NewGuid())));
+        }
+
+        [Fact]
         public async Task GoingOfflineClosesThePersonsTimedPeriodAtTheClipAwayTime()
         {
             var (core, agent) = await ConnectAgentAsync(new TeamAgentTransactorParameters { AdminIds = new[] { PersonId } });
