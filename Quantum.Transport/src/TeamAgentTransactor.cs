@@ -383,8 +383,10 @@ namespace Quantum.Transport
         {
             if (this.Status != TransportStatus.Connected) throw new TransactorStatusException();
 
-            // The reconnect timer is scheduled before going offline and detaching handlers.
-            await this.SwitchToTransientOfflineModeAsync();
+            // An explicit disconnect restarts nothing: a reconnect timer already armed is discarded
+            // before going offline and detaching handlers.
+            this.TransientOfflineConnector?.Dispose();
+            this.TransientOfflineConnector = null;
             this.SetProperty(nameof(this.IsOffline), true, v => this.IsOffline = v);
             this._IsSessionActive = false;
 

@@ -24,6 +24,19 @@ namespace Quantum.Server.Tests
         }
 
         [Fact]
+        public async Task AClientThatPairedCanStartASessionMoreThanASecondLater()
+        {
+            await TeamAsync("weyland", "ripley");
+            var (_, agent) = await PairedAsync("weyland", "ripley");
+
+            await Task.Delay(1500);
+            await agent.StartSessionAsync(false);
+
+            Assert.True(agent.IsSessionActive);
+            await agent.EndSessionAsync();
+        }
+
+        [Fact]
         public async Task AChangeSetRejectedInAClientSessionReachesTheCaller()
         {
             var plexus = Host.Current.FlowStacksManager;
