@@ -64,6 +64,19 @@ namespace Quantum.Transport
 				{ // ignore
 				}
 			}
+			catch (Exception exception)
+			{
+				// No caller sees a failure here, so it is reported; the change stays queued and
+				// the timer polls again after 100 ms.
+				OnCommunicationError(new CommunicationErrorEventArgs(exception));
+				try
+				{
+					ServerPendingChangeProcessor?.Change(TimeSpan.FromMilliseconds(100), TimeSpan.FromMilliseconds(-1));
+				}
+				catch (ObjectDisposedException)
+				{ // ignore
+				}
+			}
 			finally
 			{
 				// unblock, if apropos
