@@ -199,14 +199,12 @@ namespace EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO
             // StartGameLoop and StopGameLoop; the loop re-reads it only once per pass.
             while (_cycleActive)
             {
-                // These two calls sit outside the try, so an exception from either escapes
-                // GameCycle and ends the loop thread for good, while _cycleActive stays true.
-                _module02.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
-                _module11.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
                 // An exception from any call in this block is logged and the loop carries on;
                 // calls after the failing one are skipped for that pass only.
                 try
                 {
+                    _module02.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
+                    _module11.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
                     _module17.FBFDPODBKOOCFNBMCGEOJACHCKIJACHNIOJO(false);
                     _module18.FPCPFPGJEHMAHNNLFJILCHHJLCEEKIAKNJOD();
                     _module14.CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF().KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG();
