@@ -47,6 +47,16 @@ namespace Quantum.Tests
         }
 
         [Fact]
+        public void AFlushWhoseConnectionCannotBeOpenedLetsNoExceptionEscape()
+        {
+            TestDatabase();
+            var saver = new AMBJGOFLOGHHOBOMICBOGJFFECFJNEPDEJGK();
+            saver.HJANHAOGAJMLGKNDAJBCCFOIDHKFOLONJEKF(7, 1, "state", "1", 1700000000);
+            Thread.Sleep(5100);
+            Assert.Equal(0, EscapedWithTheDatabaseDown(saver.KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG));
+        }
+
+        [Fact]
         public void WordQuizCountsEachUserOncePerAnswerAndOnlyWhileAQuestionIsOpen()
         {
             var quiz = new RoomWordQuiz(3);

@@ -19,17 +19,46 @@ namespace Quantum.Tests
     /// <summary>The environment the tests share: the test database of .ci/run and the environment's fields.</summary>
     internal static class TestEnvironment
     {
-        internal static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO TestDatabase()
+        internal static DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO TestDatabase(int port = 3306)
         {
             string path = Path.GetTempFileName();
             File.WriteAllLines(path, new[]
             {
-                "db.hostname=127.0.0.1", "db.port=3306", "db.username=quantum", "db.password=quantum",
+                "db.hostname=127.0.0.1", "db.port=" + port, "db.username=quantum", "db.password=quantum",
                 "db.name=quantum", "db.pool.minsize=1", "db.pool.maxsize=5"
             }.Select(l => "profile.test." + l));
             var database = new DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO(new ConfigurationData("test", path));
             SetEnvironment("_manager", database);
             return database;
+        }
+
+        /// <summary>
+        /// Runs the tick with the environment's database on a port where nothing listens, under a
+        /// context that keeps what an async void method lets escape; the count of those escapes.
+        /// </summary>
+        internal static int EscapedWithTheDatabaseDown(Action tick)
+        {
+            var context = new KeepingContext();
+            SynchronizationContext previous = SynchronizationContext.Current;
+            TestDatabase(31450);
+            SynchronizationContext.SetSynchronizationContext(context);
+            try
+            {
+                tick();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+                TestDatabase();
+            }
+            return context.Posted;
+        }
+
+        private sealed class KeepingContext : SynchronizationContext
+        {
+            internal int Posted;
+
+            public override void Post(SendOrPostCallback callback, object state) => Posted++;
         }
 
         /// <summary>A packet manager with one handler registered under the incoming id.</summary>

@@ -178,9 +178,9 @@ namespace FFCOADIHOGDNLLFPDMBDOLGJEOGEIMHLGBEK
                 // list.
                 if (added > 0)
                 {
-					connection = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK();
 					try
 					{
+						connection = ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK();
 						await query.PDJJLIMJBCIIEMBALKAENFOHPJPLDAAEHGPD(connection).ConfigureAwait(false);
 					}
 					catch { }
