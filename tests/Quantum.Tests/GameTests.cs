@@ -61,6 +61,16 @@ namespace Quantum.Tests
                 rows.Select(r => r["user_id"] + "|" + r["message"] + "|" + r["timestamp"]).ToArray());
         }
 
+        [Fact]
+        public void AChatLogFlushWhoseConnectionCannotBeOpenedLetsNoExceptionEscape()
+        {
+            TestDatabase();
+            LogQueueManager queue = new IJPHEHGPGAEMCEPHBCGOOJEIDFFALCHAJJOP().CPPKFJOKCNIMNHPELEIJONNHPAAJMLIJKPBF();
+            queue.PCDGJGLCPOJHLBHGKENPFPAJDIAMIEFBABCM(new JJNAGFIOEELAMJGINNEJGNDMBLMCGJKICJCE(3, 1, "hi", 1700000000));
+            Thread.Sleep(20100);
+            Assert.Equal(0, EscapedWithTheDatabaseDown(queue.KHPEEGMDKDKKDAJOOKOCHCOODJFHOHLMLNAG));
+        }
+
         private static DataRow[] Rows(DCJPNNANNBMJHGOHDKCDBJEKAMNMDAMGGLEO database, int roomId)
         {
             using (var adapter = database.GetQueryReactor())

@@ -121,16 +121,17 @@ namespace KOFDNJPBAIFMGAANIAOOAJOHOKCELENIMIDL
                 // With both lists empty, no connection is opened.
                 if (rows > 0)
                 {
-                    using (BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ.CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK connection = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
+                    try
                     {
-                        try
+                        using (BHDJGOHALBJEBPJJICAOOHOEPLGEGIFNPOFJ.CFBKGGJBGLCEPCKIIDNJDBGCKNAJPNGICEOK connection = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.GetDatabaseManager().LGFJGMAGGPBGOGCKBHPBCLMMBLIDPKOALGAK())
                         {
-                            // Errors are swallowed and the batch is not retried.
+                            // Errors, opening the connection's included, are swallowed and the
+                            // batch is not retried.
                             await query.PDJJLIMJBCIIEMBALKAENFOHPJPLDAAEHGPD(connection).ConfigureAwait(false);
                         }
-                        catch
-                        {
-                        }
+                    }
+                    catch
+                    {
                     }
                 }
             }
