@@ -288,7 +288,34 @@ namespace Quantum.Tests
         [Fact]
         public void TheTemporaryFreezeFreezesAPlayerEnteringTheRoomUnderItsEffect()
         {
-            LoggedInWith("ce_freeze", db =>
+            FrozenOnEntry("ce_freeze", user =>
+            {
+                Assert.True(user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG);
+                Assert.False(user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK);
+                Assert.Equal(12, user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC());
+            });
+        }
+
+        [Fact]
+        public void TheTemporaryFreezeLetsThePlayerWalkAgainWhenItEnds()
+        {
+            FrozenOnEntry("ce_thaw", user =>
+            {
+                for (int i = 0; i < 50 && user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() == 12; i++)
+                    Thread.Sleep(100);
+                Assert.NotEqual(12, user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC());
+                Assert.False(user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG);
+                Assert.True(user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK);
+            });
+        }
+
+        /// <summary>
+        /// The user of the name enters its room with a room-entry trigger and the temporary freeze
+        /// stacked on one tile; the check gets the avatar once it is frozen under effect 12.
+        /// </summary>
+        private static void FrozenOnEntry(string name, Action<BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI> check)
+        {
+            LoggedInWith(name, db =>
             {
                 foreach (var box in new[] { ("ce_enters", "185", 1), ("ce_tempfreeze", "183", 133) })
                 {
@@ -299,7 +326,7 @@ namespace Quantum.Tests
             {
                 // The room-entry trigger and the effect stacked on one tile; the entering player
                 // (the trigger's one value) is frozen and shows effect 12.
-                int roomId = OwnRoom(db, userId, "ce_freeze");
+                int roomId = OwnRoom(db, userId, name);
                 int z = 0;
                 foreach (string box in new[] { "ce_enters", "ce_tempfreeze" })
                 {
@@ -314,9 +341,7 @@ namespace Quantum.Tests
                     BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI user = room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(userId);
                     for (int i = 0; i < 50 && (!user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG || user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC() != 12); i++)
                         Thread.Sleep(100);
-                    Assert.True(user.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG);
-                    Assert.False(user.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK);
-                    Assert.Equal(12, user.JKOCFGHDALEMDFBPLJIAIEPKOHBCKIOGNIFC());
+                    check(user);
                 }
                 finally
                 {

@@ -103,9 +103,11 @@ namespace Quantum.Habbo.Rooms.Wired.Effects.Movement {
 
                 var m = (RoomUser)IObject;
                 // Restores the saved effect, then resets it to 0 so a stale value is not
-                // reapplied.
+                // reapplied, and lets the user walk again.
                 m.NBNLGAOELHPDOFIFOFFGILPAJOLGLJLGEHJM(m.LastEffect);
                 m.LastEffect = 0;
+                m.OOEAFFOEKJLLCLCMNKLHPJONFIMDDGPIGOKG = false;
+                m.BMGPJIAGCOFFPANPFGBCJMPKHKJLHFHNPEBK = true;
             }
 
             return true;
