@@ -172,10 +172,7 @@ namespace Quantum.Sim.Game.Rooms
                 externalClient = true;
             }
 
-            SaveAI();
-            GetRoomItemHandler().SaveFurniture(dbClient);
             _processTimer?.Stop();
-            GetRoomChatlog().Save();
 
             // Waits, with a limit, for a running process step to finish before saving and clearing
             // the state that step may still use.
@@ -183,6 +180,10 @@ namespace Quantum.Sim.Game.Rooms
             {
                 _processTask.Wait(RoomSettings.ProcessTaskTimeout);
             }
+
+            SaveAI();
+            GetRoomItemHandler().SaveFurniture(dbClient);
+            GetRoomChatlog().Save();
 
             // A failure while saving is logged, and the rest of the cleanup still runs.
             try
