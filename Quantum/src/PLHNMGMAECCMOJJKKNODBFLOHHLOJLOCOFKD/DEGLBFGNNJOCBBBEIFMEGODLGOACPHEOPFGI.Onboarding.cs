@@ -173,8 +173,8 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
         }
         /// <summary>
         /// Appends one line to the recent-chat buffer and returns every buffered line joined with
-        /// no separator. The oldest line is dropped only for temporary sessions, which caps those
-        /// at 9 entries. For other sessions the list keeps growing with every call.
+        /// no separator. The oldest line is dropped once 9 are held, which caps the buffer at 9
+        /// entries.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string PGOAPEHHCMDJCMLLNCOMCBBHBBBOGMEDEEMC(string message)
@@ -183,10 +183,7 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             // count back to 9.
             if (HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC.Count >= 9)
             {
-                if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM)
-                {
-                    HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC.RemoveAt(0);
-                }
+                HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC.RemoveAt(0);
             }
             HBOJKFBNCKCDGHLCBOFKLDAGFGNICMMOAPKC.Add(message);
             
