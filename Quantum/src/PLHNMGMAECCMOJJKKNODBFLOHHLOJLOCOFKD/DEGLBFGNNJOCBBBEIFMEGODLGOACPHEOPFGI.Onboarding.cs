@@ -145,17 +145,17 @@ namespace PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD
             }
         }
         /// <summary>
-        /// Whether the user is a temporary session kept from the action (one with
-        /// IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF set); when notify is true, that blocked visitor
-        /// also gets the "create an account" message, but only if the connection object is not
-        /// null. Other users are not kept from it.
+        /// Whether the user is a temporary session kept from the action (one without
+        /// IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF set, which lets it act); when notify is true, that
+        /// blocked visitor also gets the "create an account" message, but only if the connection
+        /// object is not null. Other users are not kept from it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool BBKKDOHINNDBLDBLMFPDHJCGLIAGKAOAKLLL(bool notify)
         {
             if (DHDDMPMBFOFEOFJJDLELKJNIFNHJPJLKDAFM)
             {
-                if (!IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF)
+                if (IJBOGPMEMNLOCNDNFGODNAHGNHCCALFNEIIF)
                 {
                     return false;
                 }
