@@ -34,7 +34,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 
 		private int _botId;
 
-		private Queue _queue;
+		private Queue _queue = new Queue();
 
 		private int _delay;
 

@@ -24,7 +24,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
         private bool pending;
         private int ticksLeft;
         private int targetId;
-        private Queue queue;
+        private Queue queue = new Queue();
         private int delay;
         public LHMMHNHNFPBPIFEAEFLBMMGMLMDNDHGBKNBP GetRoom()
         {

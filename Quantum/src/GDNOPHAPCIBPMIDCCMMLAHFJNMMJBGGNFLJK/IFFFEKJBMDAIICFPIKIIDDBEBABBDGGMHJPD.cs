@@ -18,7 +18,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
 		private bool boolData;
 		private bool requested;
 		private string itemsData;
-		private System.Collections.Queue queue;
+		private System.Collections.Queue queue = new System.Collections.Queue();
 		private int tickCount;
 		private int delay;
 		[MethodImpl(MethodImplOptions.NoInlining)]

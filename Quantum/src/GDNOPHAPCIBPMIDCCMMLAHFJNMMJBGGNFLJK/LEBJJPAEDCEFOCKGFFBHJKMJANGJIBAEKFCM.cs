@@ -16,7 +16,7 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK {
         bool _boolData;
         bool _requested;
         string _itemsData;
-        Queue _queue;
+        Queue _queue = new Queue();
         int _tickCount;
         int _delay;
         
