@@ -279,5 +279,33 @@ namespace Quantum.Tests
                 Assert.Null(room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(users[1].GetClient().FNJEJEMCCHHAMJDOPCKDIGBLFAJEIIHOKBLO().GetId()));
             });
         }
+
+        /// <summary>
+        /// The bot-talks-to-user effect (box 39) saved through the editor (3022: the mode, 1 a
+        /// whisper, and the bot's name and line) whispers the whole line, a ';' in it too.
+        /// </summary>
+        [Fact]
+        public void TheBotWhispersItsWholeLineThoughItHoldsASemicolon()
+        {
+            int box = 0;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+            {
+                Furniture(db, "mw_trigger2", "185", 2);
+                Furniture(db, "mw_box39", "183", (int)Kind.AKIGKIBLNGGPKGAPMLOFDAPJGCEAIMCDFD);
+            }
+            TestEnvironment.InRoom(31400, "mwtalk", (db, roomId, ownerId) =>
+            {
+                db.RunQuery("REPLACE INTO `bots` (`id`, `room_id`, `name`, `x`) VALUES (945002, " + roomId + ", 'mwtalker', 3)");
+                WiredBox(db, Item(db, roomId, ownerId, "mw_trigger2", 3, 3), "talk");
+                box = Item(db, roomId, ownerId, "mw_box39", 3, 3, 1);
+            }, (owner, ownerId, visitor, visitorId, room) =>
+            {
+                owner.Send(3022, box, 1, 1, "mwtalker\thi; there", 0, 0);
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    WaitFor(() => Scalar(db, "SELECT COUNT(*) FROM `wired_items` WHERE `id` = " + box + " AND `string` = 'mwtalker;hi; there;1'") == 1);
+                Say(room.GetRoomUserManager().LKLGBIPPNHMCHDBALIHLPGFCIFFGLALCGEJP(ownerId), "talk");
+                Assert.True(Whispered(owner, "hi; there"));
+            });
+        }
     }
 }

@@ -181,8 +181,8 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
 			// Resetting the cached bot id makes the next send look the bot up again by field 0 of
 			// the stored data.
 			_botId = -1;
-			// Stored as "part0;message;shout". Tabs in the message become ';' here, so every ';'
-			// inside the message shifts the later fields when the string is split again.
+			// Stored as "part0;message;shout" (the client's tab after the bot's name becomes ';');
+			// a ';' inside the message is read back as part of it.
 			MKOMIGPAJNDIAMPHJJJNKLCGELHOJDCIIDDG($"{message.Replace('\t', ';')};{shout}");
 			e.PopInt();
 			// Setting the delay also restarts the tick countdown at the same value.
@@ -219,12 +219,11 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             {
                 return false;
             }
-            // Field 1 is the message text. A message that itself contained ';' or a tab is cut at
-            // the first one when read back.
-            string text = NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[1].Replace("<", "&lt;");
-            // Field 2 holds the shout value. Any extra ';' in the message moves a piece of the
-            // text into this slot instead.
-            bool shout = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool(NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';')[2]);
+            // The message text is every field between the first (the bot's name) and the last
+            // (the shout value), so a ';' in the message stays in it.
+            string[] fields = NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(';');
+            string text = string.Join(";", fields, 1, fields.Length - 2).Replace("<", "&lt;");
+            bool shout = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool(fields[fields.Length - 1]);
             DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI user = null;
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI bot = null;
             // A cached id is tried first. If that bot is gone, the lookup falls back to the name

@@ -204,12 +204,12 @@ namespace GDNOPHAPCIBPMIDCCMMLAHFJNMMJBGGNFLJK
             if (IsEmpty((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN()))
                 return false;
 
-            // The stored payload has the form "text;mode" with tabs in the text turned into ';',
-            // so any tab in the configured text shifts the fields: index 1 is then not the message
-            // and index 2 not the mode. Index 1 throws if the payload has no ';' at all, which
-            // cannot happen for payloads written by the configure method.
-            string message = (string)ReplaceText((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN().Split(new char[] { ';' })[1], (object)"<", (object)"&lt;");
-            bool whisper = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool((string)((object[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' }))[2]);
+            // The stored payload has the form "name;text;mode" (the client's tab between the bot's
+            // name and the text turned into ';'): the name is the first field, the mode the last,
+            // and the text all between, so a ';' in the text stays in it.
+            string[] fields = (string[])Split((object)NBOAKAFGDDPOCAFKAKFAAJEFDOGMFJKKNBMN(), (object)new char[] { ';' });
+            string message = (string)ReplaceText((object)string.Join(";", fields, 1, fields.Length - 2), (object)"<", (object)"&lt;");
+            bool whisper = HGJJKCCFEFOPIHDBJOABLPMPCDOODDIONCEC.ICEMFCAMMPIKBNLKGBKFKAFKACEMLNICCCFJ.EnumToBool(fields[fields.Length - 1]);
             PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI context = item as PLHNMGMAECCMOJJKKNODBFLOHHLOJLOCOFKD.DEGLBFGNNJOCBBBEIFMEGODLGOACPHEOPFGI;
             FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK.BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI target = null;
 
