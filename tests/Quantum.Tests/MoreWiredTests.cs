@@ -307,5 +307,26 @@ namespace Quantum.Tests
                 Assert.True(Whispered(owner, "hi; there"));
             });
         }
+
+        /// <summary>
+        /// The room's user count condition (box 68) saved through the editor (3022: the count of
+        /// numbers, then the least and the most) holds for the room's two users with 1 to 2.
+        /// </summary>
+        [Fact]
+        public void TheUserCountConditionSavedFromTheEditorKeepsItsLeastAndMost()
+        {
+            int box = 0;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+                Furniture(db, "mw_box68", "182", (int)Kind.RANGE_CHECK);
+            TestEnvironment.InRoom(31401, "mwcount", (db, roomId, ownerId) => box = Item(db, roomId, ownerId, "mw_box68", 3, 3),
+                (owner, ownerId, visitor, visitorId, room) =>
+            {
+                owner.Send(3022, box, 2, 1, 2, "", 0);
+                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
+                    WaitFor(() => Scalar(db, "SELECT COUNT(*) FROM `wired_items` WHERE `id` = " + box) == 1);
+                Assert.True(room.PKHEHCFEPKNBEPLEHDHBIKBGLGEIBPKNAPPF().FLCEHNGOCNJAHBGPONJACKJMDKMGCBHFGIAI(box, out NAKIPEFEMDKMHFGEDKAIBOIMCBEOODDPGMAF.AMJNMPIPDKLBIBPCJNOFEAAOIFAIOKBDNEOA condition));
+                Assert.True(condition.EALKKEBDBMLNCEEKMOGGKOMAEBKFLBONGFCN());
+            });
+        }
     }
 }
