@@ -98,6 +98,29 @@ namespace Quantum.Tests
             }
         }
 
+        /// <summary>
+        /// Settling a game whose stored week is the running one (a game with no week of its own
+        /// takes the running week at the load) picks no winners from its ranking.
+        /// </summary>
+        [Fact]
+        public void SettlingAGameWhoseWeekIsStillRunningPicksNoWinners()
+        {
+            AddGame();
+            try
+            {
+                EEEJHKAGNAMDLFHLHECFEHHGFGICGILIAIEO.Game game = TestGame();
+                LMDJHCADBONDIGNIDHJLBBAGIOIDACIPJFOH rankings = game.GetModule19().DMAFAFHOFOBBDMMENPFNONEDIJNLNBGFIDCM();
+                GameScoreboard week = rankings.AJDONOFAGHJHBDLMEOLLIINBLDBLCOPGJFHG("snowwar");
+                week.AddScore(1, 50);
+                rankings.BGMIEGECEMIELCPNKBEONFNELEPLMLJKIDIO(game.GetModule19().AFLKOBOOHLIMBHNPNGOKDPDJKNBFEJDMLBJC("snowwar"));
+                Assert.Empty(week.GetTopWinners());
+            }
+            finally
+            {
+                RemoveGame();
+            }
+        }
+
         [Fact]
         public void TheAcknowledgementRequestGetsTheEmptyAcknowledgement()
         {

@@ -156,6 +156,7 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             if (game.BKFIOHHMNAEACOLIANFDFIJAEBNAOMEEDAON() == currentWeek)
             {
                 Log.Info("Not finalized");
+                return;
             }
             // The finished week comes from the week stored on the game, not from the clock. A
             // missing or malformed value gives a null key, and the method stops when no ranking is
