@@ -365,11 +365,16 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             {
                 return null;
             }
-            foreach (GameScoreboard ranking in FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
+            // Scores on the game threads add rankings while the weekly timer looks them up, so
+            // the list is read and added to under its own lock.
+            lock (FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
             {
-                if (ranking.Owner.Equals(key))
+                foreach (GameScoreboard ranking in FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
                 {
-                    return ranking;
+                    if (ranking.Owner.Equals(key))
+                    {
+                        return ranking;
+                    }
                 }
             }
             return null;
@@ -381,16 +386,19 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
             // Current-week rankings are keyed by _weekStart rather than the clock, so they switch
             // only when the timer resets.
             NBOAGMGGBLJKHIFBMIAEOFNJADEOFJKHABOC key = CreateKey(_weekStart, gameName);
-            GameScoreboard ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(key);
-            if (ranking != null)
+            lock (FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
             {
+                GameScoreboard ranking = CIMOPFEPNGFCPMGGOFBCICJJOEGBKHJMDHIK(key);
+                if (ranking != null)
+                {
+                    return ranking;
+                }
+                // A game with no ranking for this week gets an empty one, which is added so later
+                // scores find it.
+                ranking = new GameScoreboard(key);
+                FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF.Add(ranking);
                 return ranking;
             }
-            // A game with no ranking for this week gets an empty one, which is added so later
-            // scores find it.
-            ranking = new GameScoreboard(key);
-            FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF.Add(ranking);
-            return ranking;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -405,7 +413,10 @@ namespace DICGBLCJOLLCGAPBLGAPHCCCGIOKBBFFAHJF
                 return ranking;
             }
             ranking = LoadRanking(key.KBGGKFKNLGDKJCLHAHHNJPLBJCJIGHEGBHPO, key.OOFLNJBDBGLJPAIANAPFOLKGJNEGOHFPBMBD, gameName);
-            FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF.Add(ranking);
+            lock (FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF)
+            {
+                FCDDKFMJPIFHKMJJOIHBEOKFHPPAPAOLEKAF.Add(ranking);
+            }
             return ranking;
         }
 
