@@ -48,11 +48,11 @@ namespace FKHHLBLLKMKLACBNODLPJFPFMMAAFBLDFHNK
                 ? Math.Max(KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Min(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.GMIABMNHDJLFHHJNEGGIDAJGEDAHDIGAAPPA), 30)
                 : 5;
             
-            // Take runs before OrderBy, so the first limit matches in dictionary order are kept
-            // and only those are sorted; offset is never read.
+            // All the matches are put in a random order before limit of them are taken, so any
+            // match may be among them; offset is never read.
             return KNFJDGHFNHLKOOBHBJBIIAGMAAJFDLLCDOIP.Values.Where(state.BHDDJOPLCPGDOONBFAGGPKPDCMIPBLCIEDHM)
-                .Take(limit)
                 .OrderBy(JIHCMDAGHDJLEEIMOPAOHJOKGBNOMFIJLFPK.NGBFGGIFFPHHBJFGHEHPMGKNFDHIKJOHMBBL.MIDHABOEPGEELOIIEJNKCGGEFMCFCDDEGNJG)
+                .Take(limit)
                 .ToList<BCCHCPIAENHOKHJCLIIKCKKJMNCJDGKDOJJI>();
         }
 
