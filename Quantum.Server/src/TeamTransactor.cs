@@ -243,16 +243,17 @@ namespace Quantum.Server
         /// Deleted IDs can never be reused. A null dictionary passes.
         /// </summary>
         private void CheckCreateOrUpdateIntegrity<TEntity>(
+            ChangeSet changeSet,
             IReadOnlyDictionary<Guid, TEntity> createsOrUpdates,
             HashSet<Guid> deletedIds)
         {
             var invalidId = createsOrUpdates?.Keys.FirstOrDefault(id => deletedIds.Contains(id)) ?? default(Guid);
             if (invalidId != default(Guid))
             {
-                throw new Exception(string.Format(
+                throw new ChangeSetRejectedException(changeSet, this, ChangeSetRejectionReason.Invalid, string.Format(
                     "Attempting to create or update {0} with ID {1} would violate integrity",
                     typeof(TEntity).Name,
-                    invalidId));
+                    invalidId), invalidId);
             }
         }
 
@@ -572,12 +573,12 @@ namespace Quantum.Server
             {
                 // Integrity is checked only once the data is initialized, because the deleted-ID
                 // sets are used only then.
-                this.CheckCreateOrUpdateIntegrity(changesToBeApplied.CreateOrUpdateAttributes, this.DeletedAttributeIds);
-                this.CheckCreateOrUpdateIntegrity(changesToBeApplied.CreateOrUpdateEnumerationValues, this.DeletedEnumerationValueIds);
-                this.CheckCreateOrUpdateIntegrity(changesToBeApplied.CreateOrUpdateInterests, this.DeletedInterestIds);
-                this.CheckCreateOrUpdateIntegrity(changesToBeApplied.CreateOrUpdateItems, this.DeletedItemIds);
-                this.CheckCreateOrUpdateIntegrity(changesToBeApplied.CreateOrUpdatePeople, this.DeletedPersonIds);
-                this.CheckCreateOrUpdateIntegrity(changesToBeApplied.CreateOrUpdatePeriods, this.DeletedPeriodIds);
+                this.CheckCreateOrUpdateIntegrity(changesToBeApplied, changesToBeApplied.CreateOrUpdateAttributes, this.DeletedAttributeIds);
+                this.CheckCreateOrUpdateIntegrity(changesToBeApplied, changesToBeApplied.CreateOrUpdateEnumerationValues, this.DeletedEnumerationValueIds);
+                this.CheckCreateOrUpdateIntegrity(changesToBeApplied, changesToBeApplied.CreateOrUpdateInterests, this.DeletedInterestIds);
+                this.CheckCreateOrUpdateIntegrity(changesToBeApplied, changesToBeApplied.CreateOrUpdateItems, this.DeletedItemIds);
+                this.CheckCreateOrUpdateIntegrity(changesToBeApplied, changesToBeApplied.CreateOrUpdatePeople, this.DeletedPersonIds);
+                this.CheckCreateOrUpdateIntegrity(changesToBeApplied, changesToBeApplied.CreateOrUpdatePeriods, this.DeletedPeriodIds);
 
                 // Records which people in this change set have no PersonTransactor yet. Their
                 // transactors are connected after the change set is applied.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
@@ -70,6 +71,19 @@ namespace Quantum.Server.Tests
             }
 
             Assert.Equal(itemId, (await plexus.ApiSnapshotAsync(apiKey)).Periods[periodId].ItemId);
+        }
+
+        [Fact]
+        public async Task AnUpdateOfAnItemTheTeamDeletedIsRejectedInAClientSession()
+        {
+            var plexus = Host.Current.FlowStacksManager;
+            var (_, clientSessionId, _) = await GrantedTeamAsync("dunder", "dwight");
+            var itemId = Guid.NewGuid();
+            PortableChangeSet Named(string name) => new PortableChangeSet(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item(name) }));
+            await plexus.ApplyChangesViaClientSessionAsync(clientSessionId, Named("Paper"));
+            await plexus.ApplyChangesViaClientSessionAsync(clientSessionId, new PortableChangeSet(new Quantum.Entities.ChangeSet(deleteItems: new[] { itemId })));
+
+            await Assert.ThrowsAsync<ChangeSetRejectedException>(() => plexus.ApplyChangesViaClientSessionAsync(clientSessionId, Named("Cardstock")));
         }
     }
 }
