@@ -142,8 +142,8 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 
-								return rejectedChangeSet.PeriodsStartTiming.Contains(id) ||
-									pendingChanges != null && pendingChanges.PeriodsStartTiming.Contains(id);
+								return rejectedChangeSet.PeriodsStartTiming?.Contains(id) == true ||
+									pendingChanges != null && pendingChanges.PeriodsStartTiming?.Contains(id) == true;
 							}).ToList();
 						// Every extended set below follows the same pattern. It unions candidate
 						// ids, keeps those named by the rejected or pending changes, and takes
@@ -157,10 +157,10 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateAttributes.ContainsKey(id) ||
-									   rejectedChangeSet.DeleteAttributes.Contains(id)            ||
-									pendingChanges != null && pendingChanges.CreateOrUpdateAttributes.ContainsKey(id);
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateAttributes.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateAttributes[id] : rejectedChanges.CreateOrUpdateAttributes[id]).NullIfZeroCount();
+								return rejectedChangeSet.CreateOrUpdateAttributes?.ContainsKey(id) == true ||
+									   rejectedChangeSet.DeleteAttributes?.Contains(id) == true            ||
+									pendingChanges != null && pendingChanges.CreateOrUpdateAttributes?.ContainsKey(id) == true;
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateAttributes?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateAttributes[id] : rejectedChanges.CreateOrUpdateAttributes[id]).NullIfZeroCount();
 						// Keys related to rejected attribute, enumeration-value and item deletions
 						// are added as candidates. They survive only if they also appear among the
 						// rejected updates or deletions, or among the pending updates.
@@ -174,10 +174,10 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateAttributeValues.ContainsKey(key) ||
-									   rejectedChangeSet.DeleteAttributeValues.Contains(key)            ||
-									pendingChanges != null && pendingChanges.CreateOrUpdateAttributeValues.ContainsKey(key);
-							}).ToDictionary(key => key, key => pendingChangeSet?.CreateOrUpdateAttributeValues.ContainsKey(key) == true ? pendingChangeSet.CreateOrUpdateAttributeValues[key] : rejectedChanges.CreateOrUpdateAttributeValues[key]).NullIfZeroCount();
+								return rejectedChangeSet.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ||
+									   rejectedChangeSet.DeleteAttributeValues?.Contains(key) == true            ||
+									pendingChanges != null && pendingChanges.CreateOrUpdateAttributeValues?.ContainsKey(key) == true;
+							}).ToDictionary(key => key, key => pendingChangeSet?.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ? pendingChangeSet.CreateOrUpdateAttributeValues[key] : rejectedChanges.CreateOrUpdateAttributeValues[key]).NullIfZeroCount();
 						// Enumeration values related to rejected attribute deletions are also
 						// kept, so a rejected attribute deletion restores the values that belong
 						// to it.
@@ -188,10 +188,10 @@ namespace Quantum.Server
 							(pendingChangeSet?.CreateOrUpdateEnumerationValues?.Keys ?? Enumerable.Empty<Guid>())).Where(id =>
 							{
 								var rejectedChangeSet = rejectedChanges;
-								return rejectedChangeSet.CreateOrUpdateEnumerationValues.ContainsKey(id) ||
-									   rejectedChangeSet.DeleteEnumerationValues.Contains(id)            ||
-									   rejectedChangeSet.DeleteAttributes.SelectMany(DetermineRelatedEnumerationValueIds).Contains(id);
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateEnumerationValues.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateEnumerationValues[id] : rejectedChanges.CreateOrUpdateEnumerationValues[id]).NullIfZeroCount();
+								return rejectedChangeSet.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ||
+									   rejectedChangeSet.DeleteEnumerationValues?.Contains(id) == true            ||
+									   rejectedChangeSet.DeleteAttributes?.SelectMany(DetermineRelatedEnumerationValueIds).Contains(id) == true;
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateEnumerationValues[id] : rejectedChanges.CreateOrUpdateEnumerationValues[id]).NullIfZeroCount();
 						// Interests related to rejected item and person deletions become
 						// candidates the same way.
 						var extendedInterests =
@@ -203,10 +203,10 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateInterests.ContainsKey(id) ||
-									   rejectedChangeSet.DeleteInterests.Contains(id)            ||
-									pendingChanges != null && pendingChanges.CreateOrUpdateInterests.ContainsKey(id);
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateInterests.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateInterests[id] : rejectedChanges.CreateOrUpdateInterests[id]).NullIfZeroCount();
+								return rejectedChangeSet.CreateOrUpdateInterests?.ContainsKey(id) == true ||
+									   rejectedChangeSet.DeleteInterests?.Contains(id) == true            ||
+									pendingChanges != null && pendingChanges.CreateOrUpdateInterests?.ContainsKey(id) == true;
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateInterests?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateInterests[id] : rejectedChanges.CreateOrUpdateInterests[id]).NullIfZeroCount();
 						var extendedItems =
 							(rejectedChanges.CreateOrUpdateItems?.Keys ?? Enumerable.Empty<Guid>()).Union(
 							(rejectedChanges.DeleteItems              ?? Enumerable.Empty<Guid>())).Union(
@@ -214,10 +214,10 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateItems.ContainsKey(id) ||
-									   rejectedChangeSet.DeleteItems.Contains(id)            ||
-									pendingChanges != null && pendingChanges.CreateOrUpdateItems.ContainsKey(id);
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateItems.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateItems[id] : rejectedChanges.CreateOrUpdateItems[id]).NullIfZeroCount();
+								return rejectedChangeSet.CreateOrUpdateItems?.ContainsKey(id) == true ||
+									   rejectedChangeSet.DeleteItems?.Contains(id) == true            ||
+									pendingChanges != null && pendingChanges.CreateOrUpdateItems?.ContainsKey(id) == true;
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateItems?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateItems[id] : rejectedChanges.CreateOrUpdateItems[id]).NullIfZeroCount();
 						var extendedPeople =
 							(rejectedChanges.CreateOrUpdatePeople?.Keys ?? Enumerable.Empty<Guid>()).Union(
 							(rejectedChanges.DeletePeople              ?? Enumerable.Empty<Guid>())).Union(
@@ -225,10 +225,10 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdatePeople.ContainsKey(id) ||
-									   rejectedChangeSet.DeletePeople.Contains(id)            ||
-									pendingChanges != null && pendingChanges.CreateOrUpdatePeople.ContainsKey(id);
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeople.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeople[id] : rejectedChanges.CreateOrUpdatePeople[id]).NullIfZeroCount();
+								return rejectedChangeSet.CreateOrUpdatePeople?.ContainsKey(id) == true ||
+									   rejectedChangeSet.DeletePeople?.Contains(id) == true            ||
+									pendingChanges != null && pendingChanges.CreateOrUpdatePeople?.ContainsKey(id) == true;
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeople?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeople[id] : rejectedChanges.CreateOrUpdatePeople[id]).NullIfZeroCount();
 						// Periods whose rejected start-timing was collected above are included, so
 						// the client receives their full state again.
 						var extendedPeriods =
@@ -241,11 +241,11 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdatePeriods.ContainsKey(id) ||
-									   rejectedChangeSet.DeletePeriods.Contains(id)            ||
+								return rejectedChangeSet.CreateOrUpdatePeriods?.ContainsKey(id) == true ||
+									   rejectedChangeSet.DeletePeriods?.Contains(id) == true            ||
 									   rejectedStartTimingPeriodIds.Contains(id)               ||
-									pendingChanges != null && pendingChanges.CreateOrUpdatePeriods.ContainsKey(id);
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeriods.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeriods[id] : rejectedChanges.CreateOrUpdatePeriods[id]).NullIfZeroCount();
+									pendingChanges != null && pendingChanges.CreateOrUpdatePeriods?.ContainsKey(id) == true;
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeriods?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeriods[id] : rejectedChanges.CreateOrUpdatePeriods[id]).NullIfZeroCount();
 						// The delete lists pair the client's rejected creates and updates with the
 						// server's pending deletes. A rejected create must be removed from the
 						// client again, just like a server-side deletion.
@@ -255,8 +255,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateAttributes.ContainsKey(id) ||
-									pendingChanges != null && pendingChanges.DeleteAttributes.Contains(id);
+								return rejectedChangeSet.CreateOrUpdateAttributes?.ContainsKey(id) == true ||
+									pendingChanges != null && pendingChanges.DeleteAttributes?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 						var deleteExtendedAttributeValues =
 							(rejectedChanges.CreateOrUpdateAttributeValues?.Keys ?? Enumerable.Empty<AttributeObjectCompositeKey>()).Union(
@@ -264,8 +264,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateAttributeValues.ContainsKey(key) ||
-									pendingChanges != null && pendingChanges.DeleteAttributeValues.Contains(key);
+								return rejectedChangeSet.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ||
+									pendingChanges != null && pendingChanges.DeleteAttributeValues?.Contains(key) == true;
 							}).ToList().NullIfZeroCount();
 						var deleteExtendedEnumerationValues =
 							(rejectedChanges.CreateOrUpdateEnumerationValues?.Keys ?? Enumerable.Empty<Guid>()).Union(
@@ -273,8 +273,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateEnumerationValues.ContainsKey(id) ||
-									pendingChanges != null && pendingChanges.DeleteEnumerationValues.Contains(id);
+								return rejectedChangeSet.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ||
+									pendingChanges != null && pendingChanges.DeleteEnumerationValues?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 						var deleteExtendedInterests =
 							(rejectedChanges.CreateOrUpdateInterests?.Keys ?? Enumerable.Empty<Guid>()).Union(
@@ -282,8 +282,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateInterests.ContainsKey(id) ||
-									pendingChanges != null && pendingChanges.DeleteInterests.Contains(id);
+								return rejectedChangeSet.CreateOrUpdateInterests?.ContainsKey(id) == true ||
+									pendingChanges != null && pendingChanges.DeleteInterests?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 						var deleteExtendedItems =
 							(rejectedChanges.CreateOrUpdateItems?.Keys ?? Enumerable.Empty<Guid>()).Union(
@@ -291,8 +291,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdateItems.ContainsKey(id) ||
-									pendingChanges != null && pendingChanges.DeleteItems.Contains(id);
+								return rejectedChangeSet.CreateOrUpdateItems?.ContainsKey(id) == true ||
+									pendingChanges != null && pendingChanges.DeleteItems?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 						var deleteExtendedPeople =
 							(rejectedChanges.CreateOrUpdatePeople?.Keys ?? Enumerable.Empty<Guid>()).Union(
@@ -300,8 +300,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdatePeople.ContainsKey(id) ||
-									pendingChanges != null && pendingChanges.DeletePeople.Contains(id);
+								return rejectedChangeSet.CreateOrUpdatePeople?.ContainsKey(id) == true ||
+									pendingChanges != null && pendingChanges.DeletePeople?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 						var deleteExtendedPeriods =
 							(rejectedChanges.CreateOrUpdatePeriods?.Keys ?? Enumerable.Empty<Guid>()).Union(
@@ -309,8 +309,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.CreateOrUpdatePeriods.ContainsKey(id) ||
-									pendingChanges != null && pendingChanges.DeletePeriods.Contains(id);
+								return rejectedChangeSet.CreateOrUpdatePeriods?.ContainsKey(id) == true ||
+									pendingChanges != null && pendingChanges.DeletePeriods?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 						// Stop-timing is the mirror of the start-timing list. It holds rejected
 						// stops together with pending starts.
@@ -320,8 +320,8 @@ namespace Quantum.Server
 							{
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
-								return rejectedChangeSet.PeriodsStopTiming.Contains(id) ||
-									pendingChanges != null && pendingChanges.PeriodsStartTiming.Contains(id);
+								return rejectedChangeSet.PeriodsStopTiming?.Contains(id) == true ||
+									pendingChanges != null && pendingChanges.PeriodsStartTiming?.Contains(id) == true;
 							}).ToList().NullIfZeroCount();
 
 						// The arguments are positional and must keep the ChangeSet constructor's

@@ -85,5 +85,26 @@ namespace Quantum.Server.Tests
 
             await Assert.ThrowsAsync<ChangeSetRejectedException>(() => plexus.ApplyChangesViaClientSessionAsync(clientSessionId, Named("Cardstock")));
         }
+
+        [Fact]
+        public async Task AClientWithOfflineChangesStartsItsSessionAndReceivesATeammatesItemMadeMeanwhile()
+        {
+            await TeamAsync("vandelay", "kramer", "dwight");
+            Guid offlineItemId = Guid.NewGuid(), teammatesItemId = Guid.NewGuid();
+            var (_, other) = await PairedAsync("vandelay", "dwight");
+            var (core, agent) = await PairedAsync("vandelay", "kramer");
+            await agent.StartOfflineSessionAsync(tryToReconnect: false);
+            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [offlineItemId] = new Quantum.Entities.Item("Latex") }));
+            await agent.EndSessionAsync();
+
+            await other.StartSessionAsync(false);
+            await other.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [teammatesItemId] = new Quantum.Entities.Item("Import") }));
+            await other.WaitForChangesRoundtripAsync();
+
+            await agent.StartSessionAsync(true);
+            Assert.True((await core.SnapshotAsync()).Items.ContainsKey(teammatesItemId));
+            await agent.EndSessionAsync();
+            await other.EndSessionAsync();
+        }
     }
 }
