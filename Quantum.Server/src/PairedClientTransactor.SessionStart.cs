@@ -188,9 +188,11 @@ namespace Quantum.Server
 							(pendingChangeSet?.CreateOrUpdateEnumerationValues?.Keys ?? Enumerable.Empty<Guid>())).Where(id =>
 							{
 								var rejectedChangeSet = rejectedChanges;
+								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ||
 									   rejectedChangeSet.DeleteEnumerationValues?.Contains(id) == true            ||
-									   rejectedChangeSet.DeleteAttributes?.SelectMany(DetermineRelatedEnumerationValueIds).Contains(id) == true;
+									   rejectedChangeSet.DeleteAttributes?.SelectMany(DetermineRelatedEnumerationValueIds).Contains(id) == true ||
+									pendingChanges != null && pendingChanges.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true;
 							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateEnumerationValues[id] : rejectedChanges.CreateOrUpdateEnumerationValues[id]).NullIfZeroCount();
 						// Interests related to rejected item and person deletions become
 						// candidates the same way.

@@ -106,5 +106,34 @@ namespace Quantum.Server.Tests
             await agent.EndSessionAsync();
             await other.EndSessionAsync();
         }
+
+        [Fact]
+        public async Task AnEnumerationValueMadeWhileAClientWasAwayReachesItWhenItsOfflineChangesAreRejected()
+        {
+            await TeamAsync("initrode", "milton", "kramer");
+            var itemId = Guid.NewGuid();
+            var (_, other) = await PairedAsync("initrode", "kramer");
+            await other.StartSessionAsync(false);
+            await other.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Stapler") }));
+            await other.WaitForChangesRoundtripAsync();
+            await other.EndSessionAsync();
+
+            var (core, agent) = await PairedAsync("initrode", "milton");
+            await agent.StartOfflineSessionAsync(tryToReconnect: false);
+            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Red stapler") }));
+            await agent.EndSessionAsync();
+
+            Guid attributeId = Guid.NewGuid(), valueId = Guid.NewGuid();
+            await other.StartSessionAsync(false);
+            await other.SendChangeSetAsync(new Quantum.Entities.ChangeSet(deleteItems: new[] { itemId },
+                createOrUpdateAttributes: new Dictionary<Guid, Quantum.Entities.Attribute> { [attributeId] = new Quantum.Entities.Attribute("Floor", isEnumeration: true) },
+                createOrUpdateEnumerationValues: new Dictionary<Guid, Quantum.Entities.AttributeCorrelation<Quantum.Entities.EnumerationValue>> { [valueId] = new Quantum.Entities.AttributeCorrelation<Quantum.Entities.EnumerationValue>(attributeId, new Quantum.Entities.EnumerationValue("Basement")) }));
+            await other.WaitForChangesRoundtripAsync();
+            await other.EndSessionAsync();
+
+            await agent.StartSessionAsync(true);
+            Assert.True((await core.SnapshotAsync()).EnumerationValues.ContainsKey(valueId));
+            await agent.EndSessionAsync();
+        }
     }
 }
