@@ -140,51 +140,51 @@ namespace Quantum.Server
                     .Where(id => pendingChangeSet.PeriodsStopTiming?.Contains(id) != true)
                     .ToList().NullIfZeroCount());
             }
-            // Rebuilds rejectedChanges from the offline entries whose keys were not in the
-            // previous rejectedChanges. Start and stop timing are passed as null, so timing
+            // Rebuilds rejectedChanges from the offline entries whose keys were in the previous
+            // rejectedChanges. Start and stop timing are passed as null, so timing
             // requests never end up in this set.
             rejectedChanges = new ChangeSet(
                 (offlineChanges.CreateOrUpdateAttributes ?? Enumerable.Empty<KeyValuePair<Guid, Attribute>>())
-                .Where(kv => rejectedChanges.CreateOrUpdateAttributes?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdateAttributes?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.CreateOrUpdateAttributeValues ?? Enumerable.Empty<KeyValuePair<AttributeObjectCompositeKey, object>>())
-                .Where(kv => rejectedChanges.CreateOrUpdateAttributeValues?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdateAttributeValues?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.CreateOrUpdateEnumerationValues ?? Enumerable.Empty<KeyValuePair<Guid, AttributeCorrelation<EnumerationValue>>>())
-                .Where(kv => rejectedChanges.CreateOrUpdateEnumerationValues?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdateEnumerationValues?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.CreateOrUpdateInterests ?? Enumerable.Empty<KeyValuePair<Guid, ItemPersonCorrelation<Interest>>>())
-                .Where(kv => rejectedChanges.CreateOrUpdateInterests?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdateInterests?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.CreateOrUpdateItems ?? Enumerable.Empty<KeyValuePair<Guid, Item>>())
-                .Where(kv => rejectedChanges.CreateOrUpdateItems?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdateItems?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.CreateOrUpdatePeople ?? Enumerable.Empty<KeyValuePair<Guid, Person>>())
-                .Where(kv => rejectedChanges.CreateOrUpdatePeople?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdatePeople?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.CreateOrUpdatePeriods ?? Enumerable.Empty<KeyValuePair<Guid, ItemPersonCorrelation<Period>>>())
-                .Where(kv => rejectedChanges.CreateOrUpdatePeriods?.ContainsKey(kv.Key) != true)
+                .Where(kv => rejectedChanges.CreateOrUpdatePeriods?.ContainsKey(kv.Key) == true)
                 .ToDictionary(kv => kv.Key, kv => kv.Value).NullIfZeroCount(),
                 (offlineChanges.DeleteAttributes ?? Enumerable.Empty<Guid>())
-                .Where(id => rejectedChanges.DeleteAttributes?.Contains(id) != true)
+                .Where(id => rejectedChanges.DeleteAttributes?.Contains(id) == true)
                 .ToList().NullIfZeroCount(),
                 (offlineChanges.DeleteAttributeValues ?? Enumerable.Empty<AttributeObjectCompositeKey>())
-                .Where(key => rejectedChanges.DeleteAttributeValues?.Contains(key) != true)
+                .Where(key => rejectedChanges.DeleteAttributeValues?.Contains(key) == true)
                 .ToList().NullIfZeroCount(),
                 (offlineChanges.DeleteEnumerationValues ?? Enumerable.Empty<Guid>())
-                .Where(id => rejectedChanges.DeleteEnumerationValues?.Contains(id) != true)
+                .Where(id => rejectedChanges.DeleteEnumerationValues?.Contains(id) == true)
                 .ToList().NullIfZeroCount(),
                 (offlineChanges.DeleteInterests ?? Enumerable.Empty<Guid>())
-                .Where(id => rejectedChanges.DeleteInterests?.Contains(id) != true)
+                .Where(id => rejectedChanges.DeleteInterests?.Contains(id) == true)
                 .ToList().NullIfZeroCount(),
                 (offlineChanges.DeleteItems ?? Enumerable.Empty<Guid>())
-                .Where(id => rejectedChanges.DeleteItems?.Contains(id) != true)
+                .Where(id => rejectedChanges.DeleteItems?.Contains(id) == true)
                 .ToList().NullIfZeroCount(),
                 (offlineChanges.DeletePeople ?? Enumerable.Empty<Guid>())
-                .Where(id => rejectedChanges.DeletePeople?.Contains(id) != true)
+                .Where(id => rejectedChanges.DeletePeople?.Contains(id) == true)
                 .ToList().NullIfZeroCount(),
                 (offlineChanges.DeletePeriods ?? Enumerable.Empty<Guid>())
-                .Where(id => rejectedChanges.DeletePeriods?.Contains(id) != true)
+                .Where(id => rejectedChanges.DeletePeriods?.Contains(id) == true)
                 .ToList().NullIfZeroCount(),
                 null,
                 null);
