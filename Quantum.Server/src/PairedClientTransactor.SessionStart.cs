@@ -148,8 +148,9 @@ namespace Quantum.Server
 						// Every extended set below follows the same pattern. It unions candidate
 						// ids, keeps those named by the rejected or pending changes, and takes
 						// each value from the pending change set first, falling back to the
-						// rejected one. A value the server already holds as pending therefore wins
-						// over the client's rejected copy.
+						// rejected one and then to the server's current state, which a rejected
+						// deletion still held there restores. A value the server already holds as
+						// pending therefore wins over the client's rejected copy.
 						var extendedAttributes =
 							(rejectedChanges.CreateOrUpdateAttributes?.Keys ?? Enumerable.Empty<Guid>()).Union(
 							(rejectedChanges.DeleteAttributes        ?? Enumerable.Empty<Guid>())).Union(
@@ -158,9 +159,9 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdateAttributes?.ContainsKey(id) == true ||
-									   rejectedChangeSet.DeleteAttributes?.Contains(id) == true            ||
+									   rejectedChangeSet.DeleteAttributes?.Contains(id) == true && OfflineChangesFrame.Attributes.ContainsKey(id) ||
 									pendingChanges != null && pendingChanges.CreateOrUpdateAttributes?.ContainsKey(id) == true;
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateAttributes?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateAttributes[id] : rejectedChanges.CreateOrUpdateAttributes[id]).NullIfZeroCount();
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateAttributes?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateAttributes[id] : rejectedChanges.CreateOrUpdateAttributes?.ContainsKey(id) == true ? rejectedChanges.CreateOrUpdateAttributes[id] : OfflineChangesFrame.Attributes[id]).NullIfZeroCount();
 						// Keys related to rejected attribute, enumeration-value and item deletions
 						// are added as candidates. They survive only if they also appear among the
 						// rejected updates or deletions, or among the pending updates.
@@ -175,9 +176,9 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ||
-									   rejectedChangeSet.DeleteAttributeValues?.Contains(key) == true            ||
+									   rejectedChangeSet.DeleteAttributeValues?.Contains(key) == true && OfflineChangesFrame.AttributeValues.ContainsKey(key) ||
 									pendingChanges != null && pendingChanges.CreateOrUpdateAttributeValues?.ContainsKey(key) == true;
-							}).ToDictionary(key => key, key => pendingChangeSet?.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ? pendingChangeSet.CreateOrUpdateAttributeValues[key] : rejectedChanges.CreateOrUpdateAttributeValues[key]).NullIfZeroCount();
+							}).ToDictionary(key => key, key => pendingChangeSet?.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ? pendingChangeSet.CreateOrUpdateAttributeValues[key] : rejectedChanges.CreateOrUpdateAttributeValues?.ContainsKey(key) == true ? rejectedChanges.CreateOrUpdateAttributeValues[key] : OfflineChangesFrame.AttributeValues[key]).NullIfZeroCount();
 						// Enumeration values related to rejected attribute deletions are also
 						// kept, so a rejected attribute deletion restores the values that belong
 						// to it.
@@ -190,10 +191,10 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ||
-									   rejectedChangeSet.DeleteEnumerationValues?.Contains(id) == true            ||
+									   rejectedChangeSet.DeleteEnumerationValues?.Contains(id) == true && OfflineChangesFrame.EnumerationValues.ContainsKey(id) ||
 									   rejectedChangeSet.DeleteAttributes?.SelectMany(DetermineRelatedEnumerationValueIds).Contains(id) == true ||
 									pendingChanges != null && pendingChanges.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true;
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateEnumerationValues[id] : rejectedChanges.CreateOrUpdateEnumerationValues[id]).NullIfZeroCount();
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateEnumerationValues[id] : rejectedChanges.CreateOrUpdateEnumerationValues?.ContainsKey(id) == true ? rejectedChanges.CreateOrUpdateEnumerationValues[id] : OfflineChangesFrame.EnumerationValues[id]).NullIfZeroCount();
 						// Interests related to rejected item and person deletions become
 						// candidates the same way.
 						var extendedInterests =
@@ -206,9 +207,9 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdateInterests?.ContainsKey(id) == true ||
-									   rejectedChangeSet.DeleteInterests?.Contains(id) == true            ||
+									   rejectedChangeSet.DeleteInterests?.Contains(id) == true && OfflineChangesFrame.Interests.ContainsKey(id) ||
 									pendingChanges != null && pendingChanges.CreateOrUpdateInterests?.ContainsKey(id) == true;
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateInterests?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateInterests[id] : rejectedChanges.CreateOrUpdateInterests[id]).NullIfZeroCount();
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateInterests?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateInterests[id] : rejectedChanges.CreateOrUpdateInterests?.ContainsKey(id) == true ? rejectedChanges.CreateOrUpdateInterests[id] : OfflineChangesFrame.Interests[id]).NullIfZeroCount();
 						var extendedItems =
 							(rejectedChanges.CreateOrUpdateItems?.Keys ?? Enumerable.Empty<Guid>()).Union(
 							(rejectedChanges.DeleteItems              ?? Enumerable.Empty<Guid>())).Union(
@@ -217,9 +218,9 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdateItems?.ContainsKey(id) == true ||
-									   rejectedChangeSet.DeleteItems?.Contains(id) == true            ||
+									   rejectedChangeSet.DeleteItems?.Contains(id) == true && OfflineChangesFrame.Items.ContainsKey(id) ||
 									pendingChanges != null && pendingChanges.CreateOrUpdateItems?.ContainsKey(id) == true;
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateItems?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateItems[id] : rejectedChanges.CreateOrUpdateItems[id]).NullIfZeroCount();
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdateItems?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdateItems[id] : rejectedChanges.CreateOrUpdateItems?.ContainsKey(id) == true ? rejectedChanges.CreateOrUpdateItems[id] : OfflineChangesFrame.Items[id]).NullIfZeroCount();
 						var extendedPeople =
 							(rejectedChanges.CreateOrUpdatePeople?.Keys ?? Enumerable.Empty<Guid>()).Union(
 							(rejectedChanges.DeletePeople              ?? Enumerable.Empty<Guid>())).Union(
@@ -228,9 +229,9 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdatePeople?.ContainsKey(id) == true ||
-									   rejectedChangeSet.DeletePeople?.Contains(id) == true            ||
+									   rejectedChangeSet.DeletePeople?.Contains(id) == true && OfflineChangesFrame.People.ContainsKey(id) ||
 									pendingChanges != null && pendingChanges.CreateOrUpdatePeople?.ContainsKey(id) == true;
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeople?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeople[id] : rejectedChanges.CreateOrUpdatePeople[id]).NullIfZeroCount();
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeople?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeople[id] : rejectedChanges.CreateOrUpdatePeople?.ContainsKey(id) == true ? rejectedChanges.CreateOrUpdatePeople[id] : OfflineChangesFrame.People[id]).NullIfZeroCount();
 						// Periods whose rejected start-timing was collected above are included, so
 						// the client receives their full state again.
 						var extendedPeriods =
@@ -244,10 +245,10 @@ namespace Quantum.Server
 								var rejectedChangeSet = rejectedChanges;
 								var pendingChanges = pendingChangeSet;
 								return rejectedChangeSet.CreateOrUpdatePeriods?.ContainsKey(id) == true ||
-									   rejectedChangeSet.DeletePeriods?.Contains(id) == true            ||
-									   rejectedStartTimingPeriodIds.Contains(id)               ||
+									   rejectedChangeSet.DeletePeriods?.Contains(id) == true && OfflineChangesFrame.Periods.ContainsKey(id) ||
+									   rejectedStartTimingPeriodIds.Contains(id) && OfflineChangesFrame.Periods.ContainsKey(id) ||
 									pendingChanges != null && pendingChanges.CreateOrUpdatePeriods?.ContainsKey(id) == true;
-							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeriods?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeriods[id] : rejectedChanges.CreateOrUpdatePeriods[id]).NullIfZeroCount();
+							}).ToDictionary(id => id, id => pendingChangeSet?.CreateOrUpdatePeriods?.ContainsKey(id) == true ? pendingChangeSet.CreateOrUpdatePeriods[id] : rejectedChanges.CreateOrUpdatePeriods?.ContainsKey(id) == true ? rejectedChanges.CreateOrUpdatePeriods[id] : OfflineChangesFrame.Periods[id]).NullIfZeroCount();
 						// The delete lists pair the client's rejected creates and updates with the
 						// server's pending deletes. A rejected create must be removed from the
 						// client again, just like a server-side deletion.

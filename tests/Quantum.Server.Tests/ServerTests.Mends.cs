@@ -108,19 +108,19 @@ namespace Quantum.Server.Tests
         }
 
         [Fact]
-        public async Task AnEnumerationValueMadeWhileAClientWasAwayReachesItWhenItsOfflineChangesAreRejected()
+        public async Task WhenAClientsOfflineChangesAreRejectedItGetsTheEnumerationValueMadeMeanwhileAndTheItemItDeletedBack()
         {
             await TeamAsync("initrode", "milton", "kramer");
-            var itemId = Guid.NewGuid();
+            Guid itemId = Guid.NewGuid(), deletedItemId = Guid.NewGuid();
             var (_, other) = await PairedAsync("initrode", "kramer");
             await other.StartSessionAsync(false);
-            await other.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Stapler") }));
+            await other.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Stapler"), [deletedItemId] = new Quantum.Entities.Item("Basement") }));
             await other.WaitForChangesRoundtripAsync();
             await other.EndSessionAsync();
 
             var (core, agent) = await PairedAsync("initrode", "milton");
             await agent.StartOfflineSessionAsync(tryToReconnect: false);
-            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Red stapler") }));
+            await agent.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Red stapler") }, deleteItems: new[] { deletedItemId }));
             await agent.EndSessionAsync();
 
             Guid attributeId = Guid.NewGuid(), valueId = Guid.NewGuid();
@@ -133,6 +133,7 @@ namespace Quantum.Server.Tests
 
             await agent.StartSessionAsync(true);
             Assert.True((await core.SnapshotAsync()).EnumerationValues.ContainsKey(valueId));
+            Assert.True((await core.SnapshotAsync()).Items.ContainsKey(deletedItemId));
             await agent.EndSessionAsync();
         }
     }
