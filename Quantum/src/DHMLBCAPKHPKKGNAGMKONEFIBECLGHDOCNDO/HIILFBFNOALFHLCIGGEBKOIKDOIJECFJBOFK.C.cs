@@ -24,8 +24,8 @@ namespace DHMLBCAPKHPKKGNAGMKONEFIBECLGHDOCNDO
             return;
          }
 
-         // Any non-empty search text replaces the requested category, and the results come from
-         // the fixed "query" lookup, not from the text itself.
+         // Any non-empty search text replaces the requested category; the categories come from the
+         // fixed "query" lookup, and the reply lists under them the rooms that match the text.
          if (!IsNullOrEmpty(search))
          {
             category = "hotel_view";
