@@ -157,6 +157,9 @@ namespace Quantum.Tests
         [Fact]
         public void BreedingTwoOwnGrownPlantsGivesTheOwnerASeedAndUsesBothAndAGrowingOneCannotBreed()
         {
+            int seedBase;
+            using (IQueryAdapter db = TestDatabase().GetQueryReactor())
+                seedBase = Furniture(db, "replies_seed", "", 0);
             InRoom(Port, "replies_plants", (db, roomId, ownerId) =>
             {
                 SavedPet(db, roomId, 934011, ownerId, 16, "std");
@@ -164,9 +167,6 @@ namespace Quantum.Tests
                 SavedPet(db, roomId, 934013, ownerId, 16);
             }, (owner, ownerId, visitor, visitorId, room) =>
             {
-                int seedBase;
-                using (IQueryAdapter db = QuantumEnvironment.GetDatabaseManager().GetQueryReactor())
-                    seedBase = Scalar(db, "SELECT MIN(`id`) FROM `furniture`");
                 QuantumEnvironment.GetSettingsManager().BOFIDJDAIKIAGGFCNEFIOHPDBIOCEHKFJJBG("mp_breedseedid", seedBase.ToString());
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI first = Pet(room, 934011);
                 BOIHFCPDGJAHDIPCMAKFIOBGBCNIJPEGHJEI second = Pet(room, 934012);
