@@ -96,9 +96,11 @@ namespace Quantum.Network
                     if (_connection.IsConnected())
                     {
                         // At most one processing task runs at a time. A finished task is replaced,
-                        // and a running one will drain what was just queued.
-                        if (_processTask == null || _processTask.IsCompleted)
-                            _processTask = Task.Factory.StartNew(ProcessPackets, TaskCreationOptions.PreferFairness);
+                        // and a running one, which has not yet found the queue empty, will drain
+                        // what was just queued.
+                        lock (_packets)
+                            if (_processTask == null || _processTask.IsCompleted)
+                                _processTask = Task.Factory.StartNew(ProcessPackets, TaskCreationOptions.PreferFairness);
                     }
                 }
                 catch (Exception)
@@ -254,7 +256,10 @@ namespace Quantum.Network
                         return;
 
                     if (_packets.Count == 0)
+                    {
+                        _processTask = null;
                         return;
+                    }
 
                     packet = _packets.Dequeue();
                 }
