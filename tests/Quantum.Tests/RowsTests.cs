@@ -75,6 +75,10 @@ namespace Quantum.Tests
             {
                 visitor.Send(3101, VirtualId(room, ownerId));
                 ReceiveUntil(owner, 2301);
+                // The state is sent before the room keeps the trade; the visitor's accept (3104),
+                // handled after the opening, answers once it is kept.
+                visitor.Send(3104);
+                ReceiveUntil(owner, 2301);
                 Assert.NotNull(room.OLPJKCNBBAJCOLCDICGBPGHNPPOAMHIDOAGL(visitorId));
             }, 12);
         }
