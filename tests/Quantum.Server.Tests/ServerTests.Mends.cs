@@ -132,8 +132,9 @@ namespace Quantum.Server.Tests
             await other.EndSessionAsync();
 
             await agent.StartSessionAsync(true);
-            Assert.True((await core.SnapshotAsync()).EnumerationValues.ContainsKey(valueId));
-            Assert.True((await core.SnapshotAsync()).Items.ContainsKey(deletedItemId));
+            var snapshot = await core.SnapshotAsync();
+            Assert.True(snapshot.EnumerationValues.ContainsKey(valueId));
+            Assert.True(snapshot.Items.ContainsKey(deletedItemId));
             await agent.EndSessionAsync();
         }
     }
