@@ -409,9 +409,11 @@ namespace Quantum.Transport
 
         private void StartProcessingServerPendingChanges()
         {
-            // A zero due time with a -1 ms period runs the processor once right away. Later runs
-            // are scheduled explicitly.
-            this.ServerPendingChangeProcessor = Entanglement.TimerTimeSpanConstructor(_ => this.ProcessServerPendingChanges(), null, TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
+            // The timer is kept before its first run, which a zero due time with a -1 ms period
+            // then starts right away, so that run finds the timer it re-arms. Later runs are
+            // scheduled explicitly.
+            this.ServerPendingChangeProcessor = Entanglement.TimerTimeSpanConstructor(_ => this.ProcessServerPendingChanges(), null, TimeSpan.FromMilliseconds(-1), TimeSpan.FromMilliseconds(-1));
+            this.ServerPendingChangeProcessor.Change(TimeSpan.Zero, TimeSpan.FromMilliseconds(-1));
         }
 
         private void StopProcessingServerPendingChanges()

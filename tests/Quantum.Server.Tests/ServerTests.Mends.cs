@@ -38,6 +38,34 @@ namespace Quantum.Server.Tests
         }
 
         [Fact]
+        public async Task ATeammatesItemReachesAClientWhoseServerChangesProcessorFirstRanBeforeItsTimerWasKept()
+        {
+            await TeamAsync("soylent", "sarah", "kyle");
+            var (_, other) = await PairedAsync("soylent", "kyle");
+            var (core, agent) = await PairedAsync("soylent", "sarah");
+            var itemId = Guid.NewGuid();
+            // A busy machine may run a timer that is due at once before its constructor returns.
+            var timers = Entanglement.TimerTimeSpanConstructor;
+            Entanglement.TimerTimeSpanConstructor = (callback, state, dueTime, period) =>
+            {
+                if (dueTime == TimeSpan.Zero) callback(state);
+                return timers(callback, state, dueTime == TimeSpan.Zero ? TimeSpan.FromMilliseconds(-1) : dueTime, period);
+            };
+            try { await agent.StartSessionAsync(false); }
+            finally { Entanglement.TimerTimeSpanConstructor = timers; }
+
+            await other.StartSessionAsync(false);
+            await other.SendChangeSetAsync(new Quantum.Entities.ChangeSet(createOrUpdateItems: new Dictionary<Guid, Quantum.Entities.Item> { [itemId] = new Quantum.Entities.Item("Chip") }));
+            await other.WaitForChangesRoundtripAsync();
+            for (var i = 0; i < 100 && !(await core.SnapshotAsync()).Items.ContainsKey(itemId); i++)
+                await Task.Delay(100);
+
+            Assert.True((await core.SnapshotAsync()).Items.ContainsKey(itemId));
+            await agent.EndSessionAsync();
+            await other.EndSessionAsync();
+        }
+
+        [Fact]
         public async Task AChangeSetRejectedInAClientSessionReachesTheCaller()
         {
             var plexus = Host.Current.FlowStacksManager;
