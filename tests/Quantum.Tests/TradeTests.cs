@@ -97,6 +97,8 @@ namespace Quantum.Tests
                     ReceiveUntil(visitor, 2301);
                     visitor.Send(3003);
                     Assert.True(ReceiveUntil(visitor, 2301).ReadBoolean());
+                    // The closed state is sent before the room lets the trade go.
+                    WaitFor(() => room.OLPJKCNBBAJCOLCDICGBPGHNPPOAMHIDOAGL(visitorId) == null);
                     Assert.Null(room.OLPJKCNBBAJCOLCDICGBPGHNPPOAMHIDOAGL(visitorId));
                     Assert.Equal(ownerId, Scalar(db, "SELECT `user_id` FROM `items` WHERE `id` = " + itemId));
                 }
