@@ -148,5 +148,41 @@ namespace Quantum.Tests
                 service.Close();
             }
         }
+
+        [Fact]
+        public void AQuestionTheChatBotServiceLeavesUnansweredHoldsTheAskersChatOnlyFiveSeconds()
+        {
+            string path = Path.GetTempFileName();
+            File.WriteAllText(path, "profile.test.bots.visitor.ask.url=http://127.0.0.1:" + (Port + 2) + "/ask\n");
+            SetEnvironment("_configuration", new ConfigurationData("test", path));
+            // A service that takes the connection and never answers.
+            var service = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, Port + 2);
+            service.Start();
+            try
+            {
+                Entered("bpslow", (db, roomId, ownerId) => SavedBot(db, roomId, "`name`, `ai`", "'bpslow', 'visitor'"), (owner, users, botId) =>
+                {
+                    owner.Send(3023, "bpslow what is a room", 0);
+                    owner.Send(3023, "hello", 0);
+                    int ownerVirtualId;
+                    GameTestClient.Packet question;
+                    do
+                    {
+                        question = ReceiveUntil(owner, 2031);
+                        ownerVirtualId = question.ReadInt();
+                    }
+                    while (question.ReadString() != "bpslow what is a room");
+
+                    // The question's request gives up after 5 s, so the next line comes long before
+                    // the default 100 s.
+                    owner.ReceiveTimeout = 15000;
+                    Assert.Equal("hello", LineOf(owner, ownerVirtualId));
+                });
+            }
+            finally
+            {
+                service.Stop();
+            }
+        }
     }
 }

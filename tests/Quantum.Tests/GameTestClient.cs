@@ -22,6 +22,9 @@ namespace Quantum.Tests
             _stream = _client.GetStream();
         }
 
+        /// <summary>How long (ms) a read waits for the server.</summary>
+        public int ReceiveTimeout { set => _client.ReceiveTimeout = value; }
+
         public static byte[] Frame(short header, params object[] values)
         {
             var body = new List<byte> { (byte)(header >> 8), (byte)header };

@@ -267,6 +267,9 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             // ContentLength must be set before the request stream is opened and must equal the
             // bytes written.
             cleverRequest.ContentLength = postBytes.Length;
+            // The asker's chat waits for this request, so a slow or unreachable service fails it
+            // after 5 seconds instead of the default 100.
+            cleverRequest.Timeout = 5000;
 
             try
             {
@@ -287,8 +290,8 @@ namespace IMCDMPLALKIBBJAODAICKCEHOFBEBGEMJOEB
             }
             catch (Exception e)
             {
-                // Any network or HTTP error is logged to the console and reported as "", which
-                // callers treat as "no answer".
+                // Any network or HTTP error, a timeout included, is logged to the console and
+                // reported as "", which callers treat as "no answer".
                 Console.WriteLine(e.ToString());
                 return "";
             }
