@@ -968,7 +968,7 @@ namespace Quantum.Server
                             }
                             snapshot.pt.SetSupervision(supervisees, supervisors);
                         }
-                        // Added and removed links are stored as (supervisor, supervisee) pairs,
+                        // Added and removed links are stored as (supervisee, supervisor) pairs,
                         // after the in-memory links are updated.
                         await BackingStore.Current.CommitSupervisionAsync(
                             linksToBeAdded,
