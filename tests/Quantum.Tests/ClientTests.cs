@@ -46,6 +46,7 @@ namespace Quantum.Tests
                 "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=30961", "ws.tcp.secure=false",
                 "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false" }.Select(l => "profile.test." + l));
             var connections = new ConnectionHandling(new Quantum.Core.ConfigurationData("test", path));
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             try
             {

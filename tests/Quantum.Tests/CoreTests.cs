@@ -65,6 +65,7 @@ namespace Quantum.Tests
                 "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=" + (Port + 1), "ws.tcp.secure=false", "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"
             }.Select(l => "profile.test." + l));
             var connections = new ConnectionHandling(new ConfigurationData("test", path));
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             try
             {

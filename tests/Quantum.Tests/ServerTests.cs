@@ -66,6 +66,7 @@ namespace Quantum.Tests
                 "game.tcp.bindip=127.0.0.1", "game.tcp.port=30910",
                 "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=30911", "ws.tcp.secure=false",
                 "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"));
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             try
             {
@@ -101,6 +102,7 @@ namespace Quantum.Tests
                 "game.tcp.bindip=127.0.0.1", "game.tcp.port=30930",
                 "ws.tcp.bindip=127.0.0.1", "ws.tcp.html5.port=30931", "ws.tcp.secure=false",
                 "ws.secure.cert.file=", "ws.secure.cert.pw=", "ws.tcp.html5.enabled=false"));
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             try
             {
@@ -135,6 +137,7 @@ namespace Quantum.Tests
             SetEnvironment("_clientManager", new INJDFLAEFOFINPEJOGEKDJAHEDJFEKFFJEFO());
 
             var connections = new ConnectionHandling(config);
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             try
             {

@@ -89,10 +89,21 @@ namespace Quantum.Tests
             return packetManager;
         }
 
+        private static uint _connectionIdsTaken;
+
+        /// <summary>
+        /// Where a new listener's connection ids start: each listener numbers its connections from a
+        /// thousand of its own, as the client manager disposes a closed connection by its id, and a
+        /// client of an earlier test that closes late would otherwise take a later test's client of
+        /// the same id with it.
+        /// </summary>
+        internal static uint FreshConnectionIds() => _connectionIdsTaken += 1000;
+
         /// <summary>The game's TCP listener on 127.0.0.1 at the port (its WebSocket one above it, off).</summary>
         internal static ConnectionHandling Listen(int port)
         {
             var connections = new ConnectionHandling(ListenerSettings(port, port + 1, false));
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             return connections;
         }
@@ -106,6 +117,7 @@ namespace Quantum.Tests
             ConfigurationData config = ListenerSettings(port, webPort, true);
             SetEnvironment("_configuration", config);
             var connections = new ConnectionHandling(config);
+            connections.ConnectionCounter = FreshConnectionIds();
             connections.Init();
             return connections;
         }
